@@ -1,0 +1,71 @@
+namespace ns_gartaria {
+using System.Collections.Generic;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+
+internal class cls_fb_exceptions : List<cls_fb_exception> {
+
+    internal cls_fb_exceptions() { }
+
+    internal cls_fb_exception p_f_item(string l_name) {
+
+        cls_startwerte.p_v_default();
+
+        cls_fb_exception l_fb_exception = null;
+        cls_fb_exception l_fb_exception1 = null;
+
+        int l_from = 0;
+        int l_index = 0;
+
+        if (string.IsNullOrEmpty(l_name)) {
+            return l_fb_exception;
+        }
+        else if (this.Count == 0) {
+            return l_fb_exception;
+        }
+        else {
+
+            l_from = 0;
+            l_from = this.Count;
+
+            l_index = 0;
+            for (l_index = 0; l_index < l_from; l_index++) {
+
+                l_fb_exception1 = null;
+                l_fb_exception1 = this[l_index];
+
+                if (l_fb_exception1.p_name == l_name) {
+
+                    l_fb_exception = null;
+                    l_fb_exception = l_fb_exception1;
+                    break;
+
+                }
+
+            }
+
+            l_index = 0;
+
+            if (cls_statics.p_eigenschaften.p_stop) {
+
+            }
+
+            l_fb_exception1 = null;
+
+            return l_fb_exception;
+
+        }
+
+    }
+
+    internal void p_v_add(cls_fb_exception l_fb_exception) {
+
+        cls_startwerte.p_v_default();
+
+        this.Add(l_fb_exception);
+
+    }
+
+}
+
+}
