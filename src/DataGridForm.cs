@@ -15,7 +15,7 @@ using System.Windows.Forms;
 
 namespace ns_gartaria
 {
-    public partial class DataGridForm : Form
+    public partial class frm_dgv : Form
     {
         #region Events
         /// <summary>
@@ -438,7 +438,7 @@ namespace ns_gartaria
                                 }
                                 catch (Exception fe)
                                 {
-                                    ErrorHandler.p_f_err(fe, true, true, false, "" + var_fehler_ende_wdh_i + "");
+                                    cls_try.p_f_err(fe, true, true, false, "" + var_fehler_ende_wdh_i + "");
                                 }
                             }
                             else
@@ -478,7 +478,7 @@ namespace ns_gartaria
                                 }
                                 catch (Exception fe)
                                 {
-                                    ErrorHandler.p_f_err(fe, true, true, false, "" + var_fehler_ende_wdh_i + "");
+                                    cls_try.p_f_err(fe, true, true, false, "" + var_fehler_ende_wdh_i + "");
                                 }
                             }
 
@@ -598,7 +598,7 @@ namespace ns_gartaria
                 }
                 catch (Exception fe)
                 {
-                    ErrorHandler.p_f_err(fe, true, true, false, "" + var_fehler_ende_wdh_i + "");
+                    cls_try.p_f_err(fe, true, true, false, "" + var_fehler_ende_wdh_i + "");
                 }
             }
             #endregion  #region Falls Fehlerende
@@ -648,7 +648,7 @@ namespace ns_gartaria
                                 }
                                 catch (Exception fe)
                                 {
-                                    ErrorHandler.p_f_err(fe, true, true, false, "" + var_fehler_ende_wdh_i + "");
+                                    cls_try.p_f_err(fe, true, true, false, "" + var_fehler_ende_wdh_i + "");
                                 }
                             }
                         }
@@ -938,5 +938,5 @@ namespace ns_gartaria
             base.Dispose(disposing);
         }
         #endregion  #region Code
-    } // public partial class DataGridForm : Form
+    } // public partial class frm_dgv : Form
 } // namespace ns_gartaria

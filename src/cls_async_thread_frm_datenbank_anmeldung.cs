@@ -1,4 +1,3 @@
-using bits_controls;
 using System;
 using System.Data;
 using System.Threading.Tasks;

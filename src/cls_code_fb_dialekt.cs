@@ -1,7 +1,5 @@
 namespace ns_gartaria
 {
-    using ns_bits_allgemein;
-
     internal class cls_code_fb_dialekt
     {
         internal static bool p_f_dialect_auslesen(cls_fb_datenbank l_fb_datenbank)

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
-using pc = ns_eigene_controls.pc_enum;
+using pc = ns_gartaria.pc_enum;
 
 namespace ns_gartaria
 {

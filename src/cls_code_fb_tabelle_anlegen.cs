@@ -1,7 +1,6 @@
 namespace ns_gartaria
 {
     using FirebirdSql.Data.FirebirdClient;
-    using ns_bits_allgemein;
     using System;
     using System.Windows.Forms;
 

@@ -5,14 +5,10 @@ using System.Windows.Forms;
 
 using FirebirdSql.Data.FirebirdClient;
 
-using static ns_log.cls_log;
-using static ns_controls.cls_controls;
-
 using static ns_gartaria.cls_statics;
 using static ns_gartaria.cls_try;
 using static ns_gartaria.cls_stop;
 using static ns_gartaria.cls_texte;
-using static ns_gartaria.cls_datenbank;
 using static ns_gartaria.cls_konvertierung;
 
 namespace ns_gartaria

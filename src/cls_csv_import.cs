@@ -6,8 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using ns_texte_und_nachrichten;
-
 namespace ns_gartaria
 {
     class cls_csv_import

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using FirebirdSql.Data.FirebirdClient;
-using bits_controls;
 using System.Data.SqlClient;
 
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using FirebirdSql.Data.FirebirdClient;
-using ns_bits;
-
     namespace ns_gartaria
 {
     /// <summary>

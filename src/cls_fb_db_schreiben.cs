@@ -8,8 +8,6 @@ namespace ns_gartaria
     using FirebirdSql.Data.FirebirdClient;
     using FirebirdSql.Data.Services;
 
-    using ns_sql;
-
     class cls_fb_db_schreiben
     {
         /// <summary>
@@ -130,7 +128,7 @@ namespace ns_gartaria
                     l_sql_string = cls_texte.p_f_sql_string_dialect_1(l_sql_string);
                 }
 
-                if (ns_statics.cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben)
+                if (cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben)
                 {
                     l_fb_datenbank.p_liste_sql_strings.p_v_add(l_sql_string);
                 }
@@ -442,7 +440,7 @@ namespace ns_gartaria
 
                 if (l_fb_datenbank.p_fb_connection_string_builder.Dialect == 1) { l_sql_string = cls_texte.p_f_sql_string_dialect_1(l_sql_string); }
 
-                if (ns_statics.cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) { l_fb_datenbank.p_liste_sql_strings.p_v_add(l_sql_string); }
+                if (cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) { l_fb_datenbank.p_liste_sql_strings.p_v_add(l_sql_string); }
 
                 cls_code_sql.p_v_sql_string_anzeigen(l_fb_datenbank, l_sql_string);
 
@@ -627,7 +625,7 @@ namespace ns_gartaria
                     l_sql_string = cls_texte.p_f_sql_string_dialect_1(l_sql_string);
                 }
 
-                if (ns_statics.cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben)
+                if (cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben)
                 {
                     l_fb_datenbank.p_liste_sql_strings.p_v_add(l_sql_string);
                 }
@@ -1107,7 +1105,7 @@ namespace ns_gartaria
 
 
                 if (l_fb_datenbank.p_fb_connection_string_builder.Dialect == 1) { l_sql_string = cls_texte.p_f_sql_string_dialect_1(l_sql_string); }
-                if (ns_statics.cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) { l_fb_datenbank.p_liste_sql_strings.p_v_add(l_sql_string); }
+                if (cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) { l_fb_datenbank.p_liste_sql_strings.p_v_add(l_sql_string); }
                 cls_code_sql.p_v_sql_string_anzeigen(l_fb_datenbank, l_sql_string);
 
 
@@ -1292,7 +1290,7 @@ namespace ns_gartaria
 
 
                 if (l_fb_datenbank.p_fb_connection_string_builder.Dialect == 1) { l_sql_string = cls_texte.p_f_sql_string_dialect_1(l_sql_string); }
-                if (ns_statics.cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) { l_fb_datenbank.p_liste_sql_strings.p_v_add(l_sql_string); }
+                if (cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) { l_fb_datenbank.p_liste_sql_strings.p_v_add(l_sql_string); }
                 cls_code_sql.p_v_sql_string_anzeigen(l_fb_datenbank, l_sql_string);
 
 
@@ -1513,7 +1511,7 @@ namespace ns_gartaria
 
 
                 if (l_fb_datenbank.p_fb_connection_string_builder.Dialect == 1) { l_fb_command.CommandText = cls_texte.p_f_sql_string_dialect_1(l_fb_command.CommandText); }
-                if (ns_statics.cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) { l_fb_datenbank.p_liste_sql_strings.p_v_add(l_fb_command.CommandText); }
+                if (cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) { l_fb_datenbank.p_liste_sql_strings.p_v_add(l_fb_command.CommandText); }
                 cls_code_sql.p_v_sql_string_anzeigen(l_fb_datenbank, l_fb_command.CommandText);
 
 
@@ -1657,7 +1655,7 @@ namespace ns_gartaria
 
 
                 if (l_fb_datenbank.p_fb_connection_string_builder.Dialect == 1) { l_fb_command.CommandText = cls_texte.p_f_sql_string_dialect_1(l_fb_command.CommandText); }
-                if (ns_statics.cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) { l_fb_datenbank.p_liste_sql_strings.p_v_add(l_fb_command.CommandText); }
+                if (cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) { l_fb_datenbank.p_liste_sql_strings.p_v_add(l_fb_command.CommandText); }
                 cls_code_sql.p_v_sql_string_anzeigen(l_fb_datenbank, l_fb_command.CommandText);
 
 
@@ -1900,7 +1898,7 @@ namespace ns_gartaria
 
 
                 if (l_fb_datenbank.p_fb_connection_string_builder.Dialect == 1) { l_fb_command.CommandText = cls_texte.p_f_sql_string_dialect_1(l_fb_command.CommandText); }
-                if (ns_statics.cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) { l_fb_datenbank.p_liste_sql_strings.p_v_add(l_fb_command.CommandText); }
+                if (cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) { l_fb_datenbank.p_liste_sql_strings.p_v_add(l_fb_command.CommandText); }
                 cls_code_sql.p_v_sql_string_anzeigen(l_fb_datenbank, l_fb_command.CommandText);
 
 

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using FirebirdSql.Data.FirebirdClient;
 
-using bib_global;
-
 namespace ns_gartaria
 {
     /// <summary>

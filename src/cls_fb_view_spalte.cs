@@ -2,21 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using FirebirdSql.Data.FirebirdClient;
-using static bits_controls.cls_ausgabe;
-using static bits_controls.cls_fehler;
-using static bits_controls.cls_monitor;
-using static bits_controls.cls_tastatur;
-using static bits_controls.cls_verarbeitung;
-using static ns_gartaria.cls_metadaten;
-using static ns_gartaria.cls_fb_metadaten;
-using static ns_gartaria.cls_sql_metadaten;
 using static ns_gartaria.cls_fb_view;
-using static ns_gartaria.cls_ausgabe_intern;
-using static ns_gartaria.cls_fehler_intern;
-using static ns_gartaria.cls_jobs;
-using static ns_gartaria.cls_diverses;
-using static ns_gartaria.modglobal;
-
 namespace ns_gartaria
 {
     class cls_fb_view_spalte : IDisposable

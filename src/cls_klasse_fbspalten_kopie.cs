@@ -1,4 +1,3 @@
-using bits_controls;
 using FirebirdSql.Data.FirebirdClient;
 using System;
 using System.Collections.Generic;

@@ -4,8 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using ns_bits_controls;
-using ns_bits_klassen;
-
 namespace ns_gartaria
 {
     internal class cls_konvertierung

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 //
-using pub = ns_selvelix_lib;
 using System.Diagnostics;
 using static System.Windows.Forms.AxHost;
 using System.Data.Common;
@@ -22,7 +21,7 @@ namespace ns_gartaria
     // ----------------
     // Menü
     // ----------------
-    internal class cls_menue_code
+    internal partial class cls_menue_code
     {
 
         // ----------------

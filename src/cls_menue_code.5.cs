@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using ns_programm;
-
 namespace ns_gartaria
 {
     partial class cls_menue_code

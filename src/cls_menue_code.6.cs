@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace ns_gartaria
 {
-    internal class cls_menue_code
+    internal partial class cls_menue_code
     {
         internal static bool p_f_fb_spalte_aendern(cls_fb_spalte l_fb_spalte)
         {

@@ -10,11 +10,7 @@ using System.Security.Principal;
 using System.ServiceProcess;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static ns_allgemein.cls_enum;
-using static ns_allgemein.cls_statics;
-using static ns_allgemein.cls_typen;
-using static ns_allgemein.cls_variante_loeschen;
-using static ns_allgemein.cls_variante_loeschen.pc_loesch_antworten;
+using static ns_gartaria.cls_statics;
 namespace ns_gartaria
 {
     partial class cls_menue_code

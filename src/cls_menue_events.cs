@@ -1,4 +1,3 @@
-using pub_var;
 using System;
 using System.Windows.Forms;
 

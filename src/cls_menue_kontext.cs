@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
-using bits = ns_bits_code.cls_code;
 using System.Resources;
 
 namespace ns_gartaria

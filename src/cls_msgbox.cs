@@ -774,7 +774,7 @@ namespace ns_gartaria
             return lr_msgdlg_button;
         }
 
-        internal static DialogResult p_f_frm_msgbox_information_ok(string l_meldung, bool l_log_datei_schreiben,
+        internal static DialogResult p_f_frm_msgbox_information_ok(string l_meldung, bool l_log_datei_schreiben = false,
         string l_titel=null, bool l_show = false)
         {
             bool l_stop = cls_statics.p_eigenschaften.p_stop;
@@ -812,7 +812,7 @@ namespace ns_gartaria
             return lr_msgdlg_button;
         }
 
-        internal static DialogResult p_f_frm_msgbox_warnung_ok(string l_meldung, bool l_log_datei_schreiben, string l_titel=null)
+        internal static DialogResult p_f_frm_msgbox_warnung_ok(string l_meldung, bool l_log_datei_schreiben = false, string l_titel=null)
         {
             bool l_stop = cls_statics.p_eigenschaften.p_stop;
             frm_msgbox lfrm_msgbox = null;
@@ -902,7 +902,7 @@ namespace ns_gartaria
             return lr_msgdlg_button;
         }
 
-        internal static DialogResult p_f_frm_msgbox_warnung_ok_cancel(string l_meldung, bool l_log_datei_schreiben, string l_titel=null)
+        internal static DialogResult p_f_frm_msgbox_warnung_ok_cancel(string l_meldung, bool l_log_datei_schreiben = false, string l_titel=null)
         {
             bool l_stop = cls_statics.p_eigenschaften.p_stop;
             frm_msgbox lfrm_msgbox = null;
@@ -932,7 +932,7 @@ namespace ns_gartaria
             return lr_msgdlg_button;
         }
 
-        internal static DialogResult p_f_frm_msgbox_error_ok(string l_meldung, bool l_log_datei_schreiben, string l_titel=null)
+        internal static DialogResult p_f_frm_msgbox_error_ok(string l_meldung, bool l_log_datei_schreiben = false, string l_titel=null)
         {
             bool l_stop = cls_statics.p_eigenschaften.p_stop;
             frm_msgbox lfrm_msgbox = null;
@@ -962,7 +962,7 @@ namespace ns_gartaria
             return lr_msgdlg_button;
         }
 
-        internal static DialogResult p_f_frm_msgbox_question_ok_cancel(string l_meldung, bool l_log_datei_schreiben, string l_titel=null)
+        internal static DialogResult p_f_frm_msgbox_question_ok_cancel(string l_meldung, bool l_log_datei_schreiben = false, string l_titel=null)
         {
             bool l_stop = cls_statics.p_eigenschaften.p_stop;
             frm_msgbox lfrm_msgbox = null;

@@ -398,7 +398,7 @@ namespace ns_gartaria
             return string.Format("{0:yyyyMMdd}", DateTime.Now);
         }
 
-        internal static string p_f_format(object[] l_textteile)
+        internal static string p_f_format(params object[] l_textteile)
         {
             cls_startwerte.p_v_default();
 

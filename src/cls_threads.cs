@@ -1,7 +1,6 @@
 using System.Drawing ;
 using System.Windows.Forms ;
 using ns_bits_controls ;
-using ns_bits_methoden ;
 using FirebirdSql.Data.FirebirdClient ;
 
 namespace ns_gartaria

@@ -1468,7 +1468,7 @@ namespace ns_gartaria
         }
 
         //--
-        internal static cls_datatable p_f_clipboard_methode_html_v2(frm_einfuegen_neu l_frm_einfuegen)
+        internal static cls_datatable p_f_clipboard_methode_html_v2(frm_einfuegen l_frm_einfuegen)
         {
             cls_startwerte.p_v_default();
             //--

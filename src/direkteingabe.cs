@@ -19,7 +19,6 @@ namespace ns_gartaria
   using System.Text.RegularExpressions;
   using System.Windows.Forms;
   using FirebirdSql.Data.FirebirdClient;
-  using bits_controls;
   #region direkteingabe
   public partial class frm_direkteingabe : Form
   {
@@ -343,7 +342,7 @@ namespace ns_gartaria
       }
       catch (Exception ex)
       {
-        ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
+        cls_try.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
       }
     }
 
@@ -479,11 +478,11 @@ namespace ns_gartaria
       blnReturnWert = pr_fb_datenbank.p_f_fb_datenbank_aktualisieren();
       if (blnReturnWert == false)
       {
-        MessageBoxHelper.p_f_frm_msgbox_warnung_ok("Bei der Aktualisierung ist ein Fehler aufgetreten.", true, null);
+        cls_msgbox.p_f_frm_msgbox_warnung_ok("Bei der Aktualisierung ist ein Fehler aufgetreten.", true, null);
       }
       else
       {
-        MessageBoxHelper.p_f_frm_msgbox_information_ok("Die Aktualisierung wurde erfolgreich ausgeführt.", true, null, false);
+        cls_msgbox.p_f_frm_msgbox_information_ok("Die Aktualisierung wurde erfolgreich ausgeführt.", true, null, false);
       }
 
       pr_v_cursor_position_berechnen();
@@ -580,7 +579,7 @@ namespace ns_gartaria
         }
         catch (Exception ex)
         {
-          ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
+          cls_try.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
         }
       }
     }
@@ -633,7 +632,7 @@ namespace ns_gartaria
       }
       catch (Exception ex)
       {
-        ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
+        cls_try.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
       }
     }
     #endregion textboxes
@@ -665,7 +664,7 @@ namespace ns_gartaria
           }
           catch (Exception ex)
           {
-            ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
+            cls_try.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
           }
         }
       }
@@ -856,7 +855,7 @@ namespace ns_gartaria
       }
       catch (Exception ex)
       {
-        ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
+        cls_try.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
       }
 
       tb_sql_code.Focus();
@@ -914,7 +913,7 @@ namespace ns_gartaria
       }
       catch (Exception ex)
       {
-        ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
+        cls_try.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
       }
 
       if (intFindIndex >= 0)
@@ -954,7 +953,7 @@ namespace ns_gartaria
       }
       catch (Exception ex)
       {
-        ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
+        cls_try.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
       }
 
       tb_sql_code.Focus();
@@ -973,8 +972,6 @@ namespace ns_gartaria
   using System.Collections.Generic;
   using System.Drawing;
   using System.Windows.Forms;
-  using bits_controls;
-
   partial class frm_direkteingabe
   {
     private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;

@@ -11,8 +11,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ns_log;
-
 namespace ns_gartaria
 {
     internal partial class frm_anfrage : Form
@@ -220,7 +218,7 @@ namespace ns_gartaria
             {
                 // _i shows how far the try block got and is passed to the error handler as
                 // context; the same pattern is used in every Close wrapper here.
-                ErrorHandler.p_f_err(_ex, true, true, false, $"{_i}");
+                cls_try.p_f_err(_ex, true, true, false, $"{_i}");
             }
         }
         private void pr_v_btn_beenden_click(object sender, EventArgs e)
@@ -239,7 +237,7 @@ namespace ns_gartaria
             }
             catch (Exception _ex)
             {
-                ErrorHandler.p_f_err(_ex, true, true, false, $"{_i}");
+                cls_try.p_f_err(_ex, true, true, false, $"{_i}");
             }
         }
         /// <summary>
@@ -434,7 +432,7 @@ namespace ns_gartaria
                 }
                 catch (Exception _ex)
                 {
-                    ErrorHandler.p_f_err(_ex, true, true, false, $"{_i}");
+                    cls_try.p_f_err(_ex, true, true, false, $"{_i}");
                 }
             }
 
@@ -642,7 +640,7 @@ namespace ns_gartaria
             }
             catch (Exception _ex)
             {
-                ErrorHandler.p_f_err(_ex, true, true, false, $"{_i}");
+                cls_try.p_f_err(_ex, true, true, false, $"{_i}");
             }
         }
         /// <summary>

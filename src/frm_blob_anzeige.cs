@@ -337,7 +337,7 @@ namespace ns_gartaria
         private void pr_v_btn_beenden_click(object sender, EventArgs e)
         {
             // Sets DialogResult to Cancel before closing. If Close throws, the counter value 1
-            // goes to ErrorHandler to mark the step reached.
+            // goes to cls_try to mark the step reached.
             cls_startwerte.p_v_default();
 
             //---
@@ -361,7 +361,7 @@ namespace ns_gartaria
             catch (System.Exception i_err)
             {
                 //---
-                ErrorHandler.p_f_err(i_err, true, true, false, $"{i_i}");
+                cls_try.p_f_err(i_err, true, true, false, $"{i_i}");
             }
         }
 

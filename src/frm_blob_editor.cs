@@ -99,7 +99,7 @@ namespace ns_gartaria
         private string pr_meldung_blau = null;
         private string pr_meldung_rot = null;
         internal pc_enum.blob_editor_objekt_typ ObjectKind { get; set; } = pc_enum.blob_editor_objekt_typ.none;
-        internal DataGridForm ParentGridForm { get; set; } = null;
+        internal frm_dgv ParentGridForm { get; set; } = null;
         internal cls_fb_tabelle_basis p_fb_tabelle_basis { get; set; } = null;
         internal DataGridViewCell p_dgv_zelle { get; set; } = null;
         internal object p_fb_primary_key_wert { get; set; } = null;
@@ -303,7 +303,7 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_versuch));
+                    cls_try.p_f_err(ex, true, true, false, (this + " - " + l_versuch));
                 }
                 cls_statics.p_eigenschaften.p_dummy = "hier nicht";
 
@@ -324,7 +324,7 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_versuch));
+                    cls_try.p_f_err(ex, true, true, false, (this + " - " + l_versuch));
                 }
                 cls_statics.p_eigenschaften.p_dummy = "hier nicht";
 
@@ -345,7 +345,7 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_versuch));
+                    cls_try.p_f_err(ex, true, true, false, (this + " - " + l_versuch));
                 }
                 cls_statics.p_eigenschaften.p_dummy = "hier nicht";
 
@@ -430,7 +430,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, l_try.ToString("0"));
+                cls_try.p_f_err(ex, true, true, false, l_try.ToString("0"));
             }
         }
 
@@ -512,7 +512,7 @@ namespace ns_gartaria
                         }
                         catch (Exception ex)
                         {
-                            ErrorHandler.p_f_err(ex, true, true, false, l_dummy_err.ToString("0"));
+                            cls_try.p_f_err(ex, true, true, false, l_dummy_err.ToString("0"));
                         }
                     }
                     else
@@ -542,7 +542,7 @@ namespace ns_gartaria
                         }
                         catch (Exception ex)
                         {
-                            ErrorHandler.p_f_err(ex, true, true, false, l_dummy_err.ToString("0"));
+                            cls_try.p_f_err(ex, true, true, false, l_dummy_err.ToString("0"));
                         }
                     }
                     else
@@ -678,7 +678,7 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
+                    cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
                 }
 
                 l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -702,7 +702,7 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
+                    cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
                 }
 
                 try
@@ -715,7 +715,7 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
+                    cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
                 }
                 rb_txt_default.Checked = true;
 
@@ -729,7 +729,7 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
+                    cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
                 }
 
                 rb_hex_auto.Checked = true;
@@ -881,7 +881,7 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
+                    cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
                 }
 
                 l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -909,7 +909,7 @@ namespace ns_gartaria
         {
             cls_startwerte.p_v_default();
             btn_beenden.Focus();
-            MessageBoxHelper.p_f_info_anzeigen(p_fb_tabelle_basis.p_fb_datenbank, pc_enum.info_modus.blob_editor, null);
+            cls_msgbox.p_f_info_anzeigen(p_fb_tabelle_basis.p_fb_datenbank, pc_enum.info_modus.blob_editor, null);
         }
 
         private void pr_v_tc_tab_index_changed(object sender, EventArgs e)
@@ -1018,7 +1018,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
+                        cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
                     }
                     rb_txt_default.Checked = true;
                     l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -1047,7 +1047,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
+                        cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
                     }
                     rb_hex_auto.Checked = true;
                     cls_statics.p_eigenschaften.p_dummy = "hier nicht";
@@ -1260,7 +1260,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
+                        cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
                     }
 
                     l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -1295,7 +1295,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
+                        cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
                     }
 
                     l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -1333,7 +1333,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
+                        cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
                     }
 
 
@@ -1361,7 +1361,7 @@ namespace ns_gartaria
                         }
                         catch (Exception ex)
                         {
-                            ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
+                            cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
                         }
 
                     }
@@ -1404,7 +1404,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
+                        cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
                     }
 
                     l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -1442,7 +1442,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
+                        cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
                     }
 
                     l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -1476,7 +1476,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
+                        cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
                     }
 
                     l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -1517,7 +1517,7 @@ namespace ns_gartaria
                             }
                             catch (Exception ex)
                             {
-                                ErrorHandler.p_f_err(ex, true, true, false, l_dummy_try.ToString("0"));
+                                cls_try.p_f_err(ex, true, true, false, l_dummy_try.ToString("0"));
                                 l_erfolg = false;
                             }
                         }
@@ -1526,7 +1526,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
+                        cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_try));
                     }
 
                     if (l_image != null)
@@ -1591,7 +1591,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
+                cls_try.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
             }
 
             l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -1618,7 +1618,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
+                cls_try.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
             }
 
             l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -1656,7 +1656,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
+                cls_try.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
             }
             if (!l_erfolg)
             {
@@ -1675,7 +1675,7 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
+                    cls_try.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
                 }
 
             }
@@ -1730,7 +1730,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
+                cls_try.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
             }
 
             l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -1772,7 +1772,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
+                cls_try.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
             }
 
             l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -1795,7 +1795,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
+                cls_try.p_f_err(ex, true, true, false, (this + " - " + l_schutzzaehler));
             }
 
             l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -1833,7 +1833,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
+                cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
             }
 
             l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -1869,7 +1869,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
+                cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
             }
 
             l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -1905,7 +1905,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
+                cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
             }
 
 
@@ -1924,7 +1924,7 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
+                    cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
                 }
             }
 
@@ -1943,7 +1943,7 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
+                    cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
                 }
             }
 
@@ -2017,7 +2017,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_cs_dummy_err));
+                        cls_try.p_f_err(ex, true, true, false, (this + " - " + l_cs_dummy_err));
                     }
 
                     l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -2044,7 +2044,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_cs_dummy_err));
+                        cls_try.p_f_err(ex, true, true, false, (this + " - " + l_cs_dummy_err));
                     }
 
                     l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -2071,7 +2071,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_cs_dummy_err));
+                        cls_try.p_f_err(ex, true, true, false, (this + " - " + l_cs_dummy_err));
                     }
 
                     l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -2098,7 +2098,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_cs_dummy_err));
+                        cls_try.p_f_err(ex, true, true, false, (this + " - " + l_cs_dummy_err));
                     }
 
                     l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -2157,7 +2157,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
+                cls_try.p_f_err(ex, true, true, false, (this + " - " + l_dummy_err));
             }
 
             l_err_lfd_nr = l_err_lfd_nr + 1;
@@ -2178,7 +2178,7 @@ namespace ns_gartaria
             { return; }
 
             l_cms = null;
-            l_cms = cls_menue_kontext.p_f_cms_generieren(rtbox, pc_enum.ContextMenuKind.blob_editor_rtf_box);
+            l_cms = cls_menue_kontext.p_f_cms_generieren(rtbox, pc_enum.cms_typ.blob_editor_rtf_box);
             if (l_cms != null)
             {
                 l_cms.Show(Cursor.Position);
@@ -2194,7 +2194,7 @@ namespace ns_gartaria
             { return; }
 
             l_cms = null;
-            l_cms = cls_menue_kontext.p_f_cms_generieren(pb_image, pc_enum.ContextMenuKind.blob_editor_pb_image);
+            l_cms = cls_menue_kontext.p_f_cms_generieren(pb_image, pc_enum.cms_typ.blob_editor_pb_image);
             if (l_cms != null)
             {
                 l_cms.Show(Cursor.Position);
@@ -2265,7 +2265,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, l_dummy_err.ToString("0"));
+                cls_try.p_f_err(ex, true, true, false, l_dummy_err.ToString("0"));
             }
 
             try
@@ -2283,7 +2283,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, l_dummy_err.ToString("0"));
+                cls_try.p_f_err(ex, true, true, false, l_dummy_err.ToString("0"));
             }
         }
 

@@ -314,7 +314,7 @@ namespace ns_gartaria
                 {
                     l_cms = null;
                     // p_f_cms_generieren may return null, in which case no menu is shown.
-                    l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.ContextMenuKind.user_tabellen);
+                    l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.cms_typ.user_tabellen);
                     if (l_cms != null)
                     {
                         l_cms.Show(System.Windows.Forms.Cursor.Position);
@@ -338,7 +338,7 @@ namespace ns_gartaria
                             break;
                         }
                         l_cms = null;
-                        l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.ContextMenuKind.user_tabelle);
+                        l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.cms_typ.user_tabelle);
                         if (l_cms != null)
                         {
                             l_cms.Show(System.Windows.Forms.Cursor.Position);
@@ -367,7 +367,7 @@ namespace ns_gartaria
                     // The column menu is kept in PendingContextMenu and shown at the event's X/Y,
                     // which are client coordinates of the tree rather than screen coordinates.
                     PendingContextMenu = null;
-                    PendingContextMenu = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.ContextMenuKind.spalte);
+                    PendingContextMenu = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.cms_typ.spalte);
                     if (PendingContextMenu != null)
                     {
                         PendingContextMenu.Show(trv_db_objekte, p_mouse_click_x, p_mouse_click_y);
@@ -376,7 +376,7 @@ namespace ns_gartaria
                 else if (l_tag.GetType() == typeof(cls_fb_views))
                 {
                     l_cms = null;
-                    l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.ContextMenuKind.views);
+                    l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.cms_typ.views);
                     if (l_cms != null)
                     {
                         l_cms.Show(System.Windows.Forms.Cursor.Position);
@@ -396,7 +396,7 @@ namespace ns_gartaria
                         break;
                     }
                     l_cms = null;
-                    l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.ContextMenuKind.view);
+                    l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.cms_typ.view);
                     if (l_cms != null)
                     {
                         l_cms.Show(System.Windows.Forms.Cursor.Position);
@@ -436,7 +436,7 @@ namespace ns_gartaria
                         break;
                     }
                     l_cms = null;
-                    l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.ContextMenuKind.system_tabelle);
+                    l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.cms_typ.system_tabelle);
                     if (l_cms != null)
                     {
                         l_cms.Show(System.Windows.Forms.Cursor.Position);
@@ -456,7 +456,7 @@ namespace ns_gartaria
                         break;
                     }
                     l_cms = null;
-                    l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.ContextMenuKind.trigger);
+                    l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.cms_typ.trigger);
                     if (l_cms != null)
                     {
                         l_cms.Show(System.Windows.Forms.Cursor.Position);
@@ -476,7 +476,7 @@ namespace ns_gartaria
                         break;
                     }
                     l_cms = null;
-                    l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.ContextMenuKind.generator);
+                    l_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.cms_typ.generator);
                     if (l_cms != null)
                     {
                         l_cms.Show(System.Windows.Forms.Cursor.Position);
@@ -916,7 +916,7 @@ namespace ns_gartaria
         }
         /// <summary>
         /// Sets Cancel and closes the form. Close raises FormClosing, which does the disconnect. An
-        /// exception thrown while closing goes to ErrorHandler with step 1.
+        /// exception thrown while closing goes to cls_try with step 1.
         /// </summary>
         private void pr_v_btn_beenden_click(object sender, System.EventArgs e)
         {
@@ -931,7 +931,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", i));
+                cls_try.p_f_err(ex, true, true, false, string.Format("{0}", i));
             }
         }
         /// <summary>
@@ -1034,7 +1034,7 @@ namespace ns_gartaria
                         }
                         catch (Exception ex)
                         {
-                            ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", t1));
+                            cls_try.p_f_err(ex, true, true, false, string.Format("{0}", t1));
                         }
                     }
                     if (l_frm.Visible == false)
@@ -1061,7 +1061,7 @@ namespace ns_gartaria
                         }
                         catch (Exception ex)
                         {
-                            ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", t1));
+                            cls_try.p_f_err(ex, true, true, false, string.Format("{0}", t1));
                         }
                     }
                     // The entry is removed even when Close threw, so each pass normally shrinks
@@ -1077,7 +1077,7 @@ namespace ns_gartaria
                     {
                         l_msg = string.Empty;
                         l_msg = "Es konnten nicht alle Fenster automatisch geschlossen werden.\r\nSchliessen Sie bitte die offenen Fenster manuell.";
-                        MessageBoxHelper.p_f_frm_msgbox_warnung_ok(l_msg, true, null);
+                        cls_msgbox.p_f_frm_msgbox_warnung_ok(l_msg, true, null);
                         break;
                     }
                     t2 = checked((int)p_fb_datenbank.p_liste_fenster.Count);

@@ -429,7 +429,7 @@ public partial class frm_datenbank_anmeldung : Form
         {
             // Exceptions from Close, including those raised in the closing handlers, are reported
             // with the counter value instead of propagating.
-            ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", l_fehler_cnt));
+            cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_fehler_cnt));
         }
     }
 
@@ -452,7 +452,7 @@ public partial class frm_datenbank_anmeldung : Form
         }
         catch (Exception ex)
         {
-            ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", l_fehler_cnt));
+            cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_fehler_cnt));
         }
     }
 
@@ -464,7 +464,7 @@ public partial class frm_datenbank_anmeldung : Form
         // Moves focus off the shortcut button before the info window opens; the returned window is
         // kept for closing later.
         this.btn_beenden.Focus();
-        this.pr_frm_info_tastenkombinationen = MessageBoxHelper.p_f_info_anzeigen(null, pc_enum.info_modus.tastenkombinationen, null);
+        this.pr_frm_info_tastenkombinationen = cls_msgbox.p_f_info_anzeigen(null, pc_enum.info_modus.tastenkombinationen, null);
     }
 
     private void pr_v_tb_name_text_changed(object sender, EventArgs e)
@@ -578,7 +578,7 @@ public partial class frm_datenbank_anmeldung : Form
                     ++l_fehler_cnt;
                     this.pr_frm_info_tastenkombinationen.Close();
                 }
-                catch (Exception ex) { ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", l_fehler_cnt)); }
+                catch (Exception ex) { cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_fehler_cnt)); }
             }
         }
         // Only a result other than Cancel reaches the data transfer and the removal from the

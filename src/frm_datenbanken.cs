@@ -16,12 +16,7 @@ namespace ns_gartaria {
   using System.Drawing;
   using System.Windows.Forms;
 
-  using ns_bits;
   using ns_bits_controls;
-  using ns_log;
-  using ns_sprache;
-  using ns_try;
-
   using FirebirdSql.Data.FirebirdClient;
 
   using ns_gartaria.Properties;
@@ -46,7 +41,7 @@ namespace ns_gartaria {
 
     /// <summary>
     /// Closed, if set, at the start of the closing actions; failures while closing it go to
-    /// ErrorHandler and do not stop the close.
+    /// cls_try and do not stop the close.
     /// </summary>
     frm_info pr_frm_info { get; set; } = null;
 
@@ -249,7 +244,7 @@ namespace ns_gartaria {
               Close();
             }
             catch (Exception ex) {
-              ErrorHandler.p_f_err(ex, true, true, false, string.Format ("{0}", f_result));
+              cls_try.p_f_err(ex, true, true, false, string.Format ("{0}", f_result));
             }
           }
         }
@@ -267,7 +262,7 @@ namespace ns_gartaria {
         btn_beenden.Focus ();
       }
       {
-        MessageBoxHelper.p_v_frm_msgbox_programm_info (true);
+        cls_msgbox.p_v_frm_msgbox_programm_info (true);
       }
     }
 
@@ -471,7 +466,7 @@ namespace ns_gartaria {
             f_cms = null;
             // The menu is built after p_fb_datenbank and the selected node are set, and this form
             // is passed in; a null result shows nothing.
-            f_cms = cls_menue_kontext.p_f_cms_generieren (this, pc_enum.ContextMenuKind.datenbank);
+            f_cms = cls_menue_kontext.p_f_cms_generieren (this, pc_enum.cms_typ.datenbank);
             if (f_cms != null) {
               // Cursor.Position is in screen coordinates, which matches the Show overload used
               // here.
@@ -524,7 +519,7 @@ namespace ns_gartaria {
               pr_frm_info.Close ();
             }
             catch (Exception ex) {
-              ErrorHandler.p_f_err (ex, true, true, false, string.Format ("{0}", f_result));
+              cls_try.p_f_err (ex, true, true, false, string.Format ("{0}", f_result));
             }
           }
         }
@@ -550,7 +545,7 @@ namespace ns_gartaria {
             f_text = string.Empty;
             f_text += "Alle geöffneten Datenbanken werden geschlossen.";
             // This message only informs; the user cannot stop the disconnect from it.
-            MessageBoxHelper.p_f_frm_msgbox_stop_ok (f_text, true, null);
+            cls_msgbox.p_f_frm_msgbox_stop_ok (f_text, true, null);
           }
           if (f_connections_geoeffnet) {
             f_connections_geoeffnet = false;
@@ -601,7 +596,7 @@ namespace ns_gartaria {
           f_text = string.Empty;
           f_text += "Es sind noch Datenbank Verbindungen geöffnet." + Environment.NewLine;
           f_text += "Alle Datenbank Verbindungen müssen geschlossen sein.";
-          MessageBoxHelper.p_f_frm_msgbox_information_ok (f_text, true, null, false);
+          cls_msgbox.p_f_frm_msgbox_information_ok (f_text, true, null, false);
           return f_ok;
         }
         else {

@@ -14,10 +14,6 @@ using System.Windows.Forms;
 using System.Timers;
 using System.Drawing;
 
-using ns_datenbank;
-using ns_texte;
-using ns_eigene_controls;
-
 namespace ns_gartaria
 {
     internal partial class frm_datensatz_anlegen : Form           
@@ -206,7 +202,7 @@ namespace ns_gartaria
         private void pr_v_btn_beenden_click(object sender, EventArgs e)
         {
             cls_startwerte.p_v_default();
-            // l_z counts the steps reached inside the try block and is passed to ErrorHandler as
+            // l_z counts the steps reached inside the try block and is passed to cls_try as
             // text, so a report shows how far the code got.
             int l_z = 0;
             DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -217,7 +213,7 @@ namespace ns_gartaria
             }
             catch (Exception l_ex)
             {
-                ErrorHandler.p_f_err(l_ex, true, true,false, l_z.ToString());
+                cls_try.p_f_err(l_ex, true, true,false, l_z.ToString());
             }
         }
         private void pr_v_tb_eingabe_key_up(object sender, KeyEventArgs e)
@@ -283,7 +279,7 @@ namespace ns_gartaria
             }
             catch (Exception l_ex)
             {
-                ErrorHandler.p_f_err(l_ex, true, true, false, l_z.ToString());
+                cls_try.p_f_err(l_ex, true, true, false, l_z.ToString());
             }
         }
         /// <summary>

@@ -3,16 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using ns_bits_controls;
-using ns_code;
-using ns_debug_data_base;
-using ns_enum;
-using ns_fb;
-using ns_konvertierung;
-using ns_setup;
-using ns_msgbox;
-using ns_db;
-using ns_dv;
-
 namespace ns_gartaria
 {
     /// <summary>

@@ -2,7 +2,7 @@
  * Lists the columns of a data grid in a checked list box and writes the user's choice back to the
  * grid, to the table's per-column visibility flags and, while filtering is active, to the filter
  * grid. The constructor registers the form in the global window list, and the caller must then run
- * p_f_initialisieren, which takes the database, table and grid from the DataGridForm and registers
+ * p_f_initialisieren, which takes the database, table and grid from the frm_dgv and registers
  * the dialog with the table and the database. Load fills the list and attaches the button
  * handlers, the OK handler applies the choice, and closing undoes every registration. Every step
  * is skipped once the shared p_stop flag is set.
@@ -26,7 +26,7 @@ namespace ns_gartaria {
         /// </summary>
         cls_fb_datenbank pr_fb_datenbank { get; set; } = null;
         cls_fb_tabelle_basis pr_fb_tabelle_basis { get; set; } = null;
-        DataGridForm pr_frm_dgv { get; set; } = null;
+        frm_dgv pr_frm_dgv { get; set; } = null;
         GridControl pr_dgv_daten { get; set; } = null;
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace ns_gartaria {
         /// numbers the check (null form 1, database 2, table 3, grid 4), and stores the result in
         /// p_stop.
         /// </summary>
-        internal bool p_f_initialisieren(DataGridForm l_frm_dgv) {
+        internal bool p_f_initialisieren(frm_dgv l_frm_dgv) {
             cls_startwerte.p_v_default();
 
             Boolean _f = false;
@@ -406,7 +406,7 @@ namespace ns_gartaria {
 
         #region Steuerungsmethoden Form
         /// <summary>
-        /// Close raises FormClosing, which runs the cleanup; any exception goes to ErrorHandler
+        /// Close raises FormClosing, which runs the cleanup; any exception goes to cls_try
         /// with _z as its location tag.
         /// </summary>
         void pr_v_frm_close() {
@@ -416,7 +416,7 @@ namespace ns_gartaria {
             try {
                 _z++; this.Close();
             } catch (Exception _ex) {
-                ErrorHandler.p_f_err(_ex, true, true, false, _z + "");
+                cls_try.p_f_err(_ex, true, true, false, _z + "");
             }
         }
 

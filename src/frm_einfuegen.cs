@@ -327,7 +327,7 @@ namespace ns_gartaria
             }
             catch (Exception x_ex)
             {
-                ErrorHandler.p_f_err(x_ex, true, true, false, string.Format("{0}", x_z_except));
+                cls_try.p_f_err(x_ex, true, true, false, string.Format("{0}", x_z_except));
             }
         }
 
@@ -344,7 +344,7 @@ namespace ns_gartaria
             }
             catch (Exception x_ex)
             {
-                ErrorHandler.p_f_err(x_ex, true, true, false, string.Format("{0}", x_z_except));
+                cls_try.p_f_err(x_ex, true, true, false, string.Format("{0}", x_z_except));
             }
         }
 
@@ -649,7 +649,7 @@ namespace ns_gartaria
                 }
                 catch (Exception x_ex)
                 {
-                    ErrorHandler.p_f_err(x_ex, true, true, false, string.Format("{0}", x_z_except));
+                    cls_try.p_f_err(x_ex, true, true, false, string.Format("{0}", x_z_except));
                 }
             }
             // The parsed table is released on every path; the grid already holds its own copy.

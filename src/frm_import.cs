@@ -14,8 +14,6 @@
 namespace ns_gartaria
 {
     using ns_bits_controls;
-    using ns_log;
-    using pc_messages;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -69,7 +67,7 @@ namespace ns_gartaria
         /// </summary>
         internal frm_import()
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             // Paints the form through an off-screen buffer, which reduces flicker while the grid
             // and text are redrawn.
@@ -183,7 +181,7 @@ namespace ns_gartaria
         /// <summary>
         /// Hält ein Datenbank Objekt!<br />
         /// </summary>
-        internal ns_sql.cls_fb_datenbank p_fb_datenbank { get; set; } = null;
+        internal cls_fb_datenbank p_fb_datenbank { get; set; } = null;
 
         /// <summary>
         /// Created anew in p_f_initialisieren and bound to dgv_daten; each rebuild of the preview
@@ -450,7 +448,7 @@ namespace ns_gartaria
         /// <returns>false im Fehlerfall.</returns>
         internal Boolean p_f_initialisieren(cls_csv_import l_csv_import)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             DataGridViewCellStyle v_style = null;
 
@@ -482,7 +480,7 @@ namespace ns_gartaria
                 {
                     // The error helper's result becomes the shared p_stop flag, which the
                     // following checks and the callers test.
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -494,7 +492,7 @@ namespace ns_gartaria
 
                 if (l_csv_import.p_fb_datenbank == null)
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -535,7 +533,7 @@ namespace ns_gartaria
 
                 if (!(v_erg))
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -559,7 +557,7 @@ namespace ns_gartaria
                 }
                 catch (Exception v_ex)
                 {
-                    ErrorHandler.p_f_err(v_ex, true, true, false, string.Format("{0}", v_vers));
+                    cls_try.p_f_err(v_ex, true, true, false, string.Format("{0}", v_vers));
                 }
 
                 // A new binding source on each call; the grid is bound to it below, and later
@@ -619,7 +617,7 @@ namespace ns_gartaria
 
         private void pr_v_frm_load(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             // Title precedence: p_frm_titel if set, else the program title, else the designer
             // text.
@@ -635,7 +633,7 @@ namespace ns_gartaria
                 }
             }
 
-            this.tb_meldung.Font = ns_bits_controls.cls_statics.p_font_ms_sans_serif_9;
+            this.tb_meldung.Font = cls_statics.p_font_ms_sans_serif_9;
             this.tb_meldung.ForeColor = ns_gartaria.cls_statics.p_color_blau;
 
             // The column-width button starts hidden; the preview rebuild shows it when the import
@@ -676,16 +674,16 @@ namespace ns_gartaria
 
         private void pr_v_frm_shown(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             // Reports the dialog's function to the shared function state once the form is visible;
             // closing reports none with datenbank_schliessen.
-            ns_code.cls_code.p_v_funktion_setzen(this.p_programm_funktion, pc_enum.sub_funktion.none, this.p_fb_datenbank);
+            cls_code.p_v_funktion_setzen(this.p_programm_funktion, pc_enum.sub_funktion.none, this.p_fb_datenbank);
         }
 
         private void pr_v_frm_closing(System.Object sender, FormClosingEventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             this.pr_v_frm_schliessen_aktionen();
         }
@@ -696,7 +694,7 @@ namespace ns_gartaria
 
         private void pr_v_frm_activated(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             if (!(this.p_set_activate))
             {
@@ -729,7 +727,7 @@ namespace ns_gartaria
 
         private void pr_v_frm_resize_begin(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             // During a drag Panel1 keeps its height and the splitter cannot move, so only the grid
             // panel grows or shrinks.
@@ -739,7 +737,7 @@ namespace ns_gartaria
 
         private void pr_v_frm_resize_end(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             // After the drag the splitter can move again, and both panels share later size
             // changes.
@@ -749,7 +747,7 @@ namespace ns_gartaria
 
         private void pr_v_btn_beenden_click(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             int v_vers = 0;
 
@@ -765,19 +763,19 @@ namespace ns_gartaria
             }
             catch (Exception v_ex)
             {
-                ErrorHandler.p_f_err(v_ex, true, true, false, string.Format("{0}", v_vers));
+                cls_try.p_f_err(v_ex, true, true, false, string.Format("{0}", v_vers));
             }
         }
 
         private void pr_v_btn_tastenkombinationen_click(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             // Focus moves to the close button before the info window opens; the returned window is
             // kept so that closing this form can close it too.
             this.btn_beenden.Focus();
 
-            this.pr_frm_info_tastenkombinationen = ns_gartaria.MessageBoxHelper.p_f_info_anzeigen(null, pc_enum.info_modus.tastenkombinationen, null);
+            this.pr_frm_info_tastenkombinationen = cls_msgbox.p_f_info_anzeigen(null, pc_enum.info_modus.tastenkombinationen, null);
         }
 
         /// <summary>
@@ -787,7 +785,7 @@ namespace ns_gartaria
         /// </summary>
         private void pr_v_btn_importieren_click(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             String v_txt = null;
 
@@ -818,7 +816,7 @@ namespace ns_gartaria
 
                 if (this.p_fb_datenbank == null)
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -832,7 +830,7 @@ namespace ns_gartaria
                 // import object.
                 if (this.p_fb_datenbank.p_csv_import.p_frm_import_dgv_tabelle == null)
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -844,7 +842,7 @@ namespace ns_gartaria
 
                 if (string.IsNullOrEmpty(this.p_fb_datenbank.p_csv_import.p_frm_import_tb_text))
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -884,7 +882,7 @@ namespace ns_gartaria
 
                 if (!(v_erg))
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -927,14 +925,14 @@ namespace ns_gartaria
                     v_txt = string.Empty;
                     v_txt += "Es ist noch keine Datei angegeben,\r\nin die exportiert werden soll.";
 
-                    ns_gartaria.MessageBoxHelper.p_f_frm_msgbox_warnung_ok(v_txt, true, null);
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok(v_txt, true, null);
                 }
 
                 v_var = v_var + 1;
 
                 if (string.IsNullOrEmpty(this.tb_datei.Text))
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -951,14 +949,14 @@ namespace ns_gartaria
                         v_txt = string.Empty;
                         v_txt += "Das Feld mit den zu expotierenden Daten ist leer.";
 
-                        ns_gartaria.MessageBoxHelper.p_f_frm_msgbox_warnung_ok(v_txt, true, null);
+                        cls_msgbox.p_f_frm_msgbox_warnung_ok(v_txt, true, null);
                     }
 
                     v_var = v_var + 1;
 
                     if (string.IsNullOrEmpty(this.rtb_import_text.Text))
                     {
-                        ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                        ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                     }
                 }
                 else if (this.tb_import_text.Visible)
@@ -968,14 +966,14 @@ namespace ns_gartaria
                         v_txt = string.Empty;
                         v_txt += "Das Feld mit den zu expotierenden Daten ist leer.";
 
-                        ns_gartaria.MessageBoxHelper.p_f_frm_msgbox_warnung_ok(v_txt, true, null);
+                        cls_msgbox.p_f_frm_msgbox_warnung_ok(v_txt, true, null);
                     }
 
                     v_var = v_var + 1;
 
                     if (string.IsNullOrEmpty(this.tb_import_text.Text))
                     {
-                        ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                        ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                     }
                 }
 
@@ -997,7 +995,7 @@ namespace ns_gartaria
 
                 if (!(v_erg))
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Format("{0}", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -1013,7 +1011,7 @@ namespace ns_gartaria
                 }
                 catch (Exception v_ex)
                 {
-                    ErrorHandler.p_f_err(v_ex, true, true, false, string.Format("{0}", v_vers));
+                    cls_try.p_f_err(v_ex, true, true, false, string.Format("{0}", v_vers));
                 }
 
                 // Ausfuehrung
@@ -1024,18 +1022,18 @@ namespace ns_gartaria
                 {
                     // Writes the text to the path in tb_datei using the application's default
                     // encoding.
-                    v_erg = ns_allgemein.cls_datei.p_f_datei_schreiben(this.tb_datei.Text, ns_gartaria.cls_statics.p_encoding_default, this.rtb_import_text.Text);
+                    v_erg = cls_datei.p_f_datei_schreiben(this.tb_datei.Text, ns_gartaria.cls_statics.p_encoding_default, this.rtb_import_text.Text);
                 }
                 else if (this.tb_import_text.Visible)
                 {
-                    v_erg = ns_allgemein.cls_datei.p_f_datei_schreiben(this.tb_datei.Text, ns_gartaria.cls_statics.p_encoding_default, this.tb_import_text.Text);
+                    v_erg = cls_datei.p_f_datei_schreiben(this.tb_datei.Text, ns_gartaria.cls_statics.p_encoding_default, this.tb_import_text.Text);
                 }
 
                 v_var = v_var + 1;
 
                 if (!(v_erg))
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 // After a failed write the message box shows the error text, and the progress bar
@@ -1061,7 +1059,7 @@ namespace ns_gartaria
                 v_txt = string.Empty;
                 v_txt += "Der Export wurde erfolgreich ausgeführt.";
 
-                ns_gartaria.MessageBoxHelper.p_f_frm_msgbox_information_ok(v_txt, true, null, false);
+                cls_msgbox.p_f_frm_msgbox_information_ok(v_txt, true, null, false);
 
                 this.tb_meldung.Text = "Der Export wurde erfolgreich ausgeführt.";
                 this.btn_beenden.Text = "Beenden";
@@ -1099,13 +1097,13 @@ namespace ns_gartaria
                 v_txt = string.Empty;
                 v_txt += "Es wurde noch keine Datei für dem Import angegeben.";
 
-                ns_gartaria.MessageBoxHelper.p_f_frm_msgbox_information_ok(v_txt, true, null, false);
+                cls_msgbox.p_f_frm_msgbox_information_ok(v_txt, true, null, false);
             }
         }
 
         private void pr_v_btn_datei_waehlen_click(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             String v_datei = null;
 
@@ -1122,13 +1120,13 @@ namespace ns_gartaria
                 if (this.p_programm_funktion == pc_enum.programm_funktion.tabelle_aus_csv_datei)
                 {
                     v_datei = string.Empty;
-                    v_datei = ns_allgemein.cls_allgemeine.p_f_datei_waehlen(pc_enum.dateitypen.csv_alle, "Tabelle aus csv Datei ...", false);
+                    v_datei = cls_allgemeine.p_f_datei_waehlen(pc_enum.dateitypen.csv_alle, "Tabelle aus csv Datei ...", false);
                 }
 
                 if (this.p_programm_funktion == pc_enum.programm_funktion.tabelle_export_nach_csv_datei)
                 {
                     v_datei = string.Empty;
-                    v_datei = ns_allgemein.cls_datei.p_f_datei_anlegen(pc_enum.dateitypen.csv_alle, false);
+                    v_datei = cls_datei.p_f_datei_anlegen(pc_enum.dateitypen.csv_alle, false);
                 }
 
                 v_var = v_var + 1;
@@ -1136,7 +1134,7 @@ namespace ns_gartaria
                 // An empty result sets p_stop and leaves the path fields unchanged.
                 if (string.IsNullOrEmpty(v_datei))
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -1161,7 +1159,7 @@ namespace ns_gartaria
 
         private void pr_v_btn_aktualisieren_click(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             // Ignored while a refresh runs; p_v_auswertung_aktualisieren guards itself the same
             // way.
@@ -1175,11 +1173,11 @@ namespace ns_gartaria
 
         private void pr_v_btn_spaltenbreite_optimieren_click(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             // Hands the whole form to the shared column-size routine, the same call a refresh
             // makes automatically when a row is too wide.
-            ns_menues.cls_menue_code.p_f_feldgroessen_optimieren(this);
+            cls_menue_code.p_f_feldgroessen_optimieren(this);
         }
 
         private void pr_v_cb_zeilenumbruch_checked_changed(System.Object sender, System.EventArgs e)
@@ -1198,7 +1196,7 @@ namespace ns_gartaria
 
         private void pr_v_cb_auto_aktualisieren_checked_changed(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             this.p_auto_aktualisieren = this.cb_auto_aktualisieren.Checked;
 
@@ -1222,7 +1220,7 @@ namespace ns_gartaria
         /// </summary>
         private void pr_v_tb_text_textchanged(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             String v_inhalt = null;
             Int32 v_text_pos = 0;
@@ -1336,7 +1334,7 @@ namespace ns_gartaria
 
         private void pr_v_cls_dgv_daten_cell_mouse_click(object sender, DataGridViewCellMouseEventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             ContextMenuStrip v_cms = null;
 
@@ -1376,14 +1374,14 @@ namespace ns_gartaria
             {
                 case pc_enum.programm_funktion.tabelle_aus_csv_datei:
                     {
-                        v_cms = ns_menues.cls_menue_kontext.p_f_cms_generieren(this, pc_enum.ContextMenuKind.csv_import);
+                        v_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.cms_typ.csv_import);
 
                         break;
                     }
 
                 case pc_enum.programm_funktion.tabelle_export_nach_csv_datei:
                     {
-                        v_cms = ns_menues.cls_menue_kontext.p_f_cms_generieren(this, pc_enum.ContextMenuKind.csv_export);
+                        v_cms = cls_menue_kontext.p_f_cms_generieren(this, pc_enum.cms_typ.csv_export);
 
                         break;
                     }
@@ -1404,7 +1402,7 @@ namespace ns_gartaria
 
         private void pr_v_tb_datei_text_changed(System.Object sender, System.EventArgs e)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             string v_datei = null;
 
@@ -1423,7 +1421,7 @@ namespace ns_gartaria
             v_erg = false;
             // Existence is checked first, so the read in pr_v_erstes_einlesen starts from a path
             // that existed at that moment.
-            v_erg = ns_allgemein.cls_dateisystem.p_f_datei_existiert(v_datei);
+            v_erg = cls_dateisystem.p_f_datei_existiert(v_datei);
 
             if (!(v_erg))
             {
@@ -1460,7 +1458,7 @@ namespace ns_gartaria
         /// </summary>
         private void pr_v_frm_schliessen_aktionen()
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             int v_vers = 0;
 
@@ -1473,7 +1471,7 @@ namespace ns_gartaria
             }
             catch (Exception v_ex)
             {
-                ErrorHandler.p_f_err(v_ex, true, true, false, string.Format("{0}", v_vers));
+                cls_try.p_f_err(v_ex, true, true, false, string.Format("{0}", v_vers));
             }
 
             // The import object is dropped from the database here, so code that reaches it through
@@ -1494,7 +1492,7 @@ namespace ns_gartaria
                     }
                     catch (Exception v_ex)
                     {
-                        ErrorHandler.p_f_err(v_ex, true, true, false, string.Format("{0}", v_vers));
+                        cls_try.p_f_err(v_ex, true, true, false, string.Format("{0}", v_vers));
                     }
                 }
             }
@@ -1507,7 +1505,7 @@ namespace ns_gartaria
             var v_liste = ns_gartaria.cls_statics.p_eigenschaften.p_liste_aller_fenster;
             v_liste.Remove(this);
 
-            ns_code.cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, this.p_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, this.p_fb_datenbank);
         }
 
         /// <summary>
@@ -1518,7 +1516,7 @@ namespace ns_gartaria
         /// </summary>
         private void pr_v_erstes_einlesen()
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             List<string> v_liste = null;
 
@@ -1545,7 +1543,7 @@ namespace ns_gartaria
 
                 if (this.p_fb_datenbank == null)
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -1584,13 +1582,13 @@ namespace ns_gartaria
 
                 // Reads p_datei into a list of lines using the import object's code page; a null
                 // result counts as a failed read.
-                v_liste = ns_allgemein.cls_datei.p_f_datei_in_string_liste_einlesen(this.p_datei, this.p_fb_datenbank.p_csv_import.p_codepage);
+                v_liste = cls_datei.p_f_datei_in_string_liste_einlesen(this.p_datei, this.p_fb_datenbank.p_csv_import.p_codepage);
 
                 v_var = v_var + 1;
 
                 if (v_liste == null)
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -1675,15 +1673,15 @@ namespace ns_gartaria
                     v_txt += "Die Summe der 'ColumnSize' (Summe aller Zeichen einer zu importierenden Zeile)\r\n" + "übersteigt die zulässige max. Grösse von 32767 Zeichen!";
                     v_txt += System.Environment.NewLine + "Die Spaltenbreiten werden automatisch optimiert.";
 
-                    ns_gartaria.MessageBoxHelper.p_f_frm_msgbox_warnung_ok(v_txt, true, null);
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok(v_txt, true, null);
 
                     this.p_fb_datenbank.p_csv_import.p_spaltenbreite_optimieren_erforderlich = false;
 
-                    ns_menues.cls_menue_code.p_f_feldgroessen_optimieren(this);
+                    cls_menue_code.p_f_feldgroessen_optimieren(this);
 
                     if (this.p_fb_datenbank.p_csv_import.p_spaltenbreite_optimieren_erforderlich)
                     {
-                        ns_gartaria.MessageBoxHelper.p_f_frm_msgbox_warnung_ok("Die Summe der 'ColumnSize' (Summe aller Zeichen einer zu importierenden Zeile)\r\n" + "übersteigt die zulässige max. Grösse von 32767 Zeichen!", true, null);
+                        cls_msgbox.p_f_frm_msgbox_warnung_ok("Die Summe der 'ColumnSize' (Summe aller Zeichen einer zu importierenden Zeile)\r\n" + "übersteigt die zulässige max. Grösse von 32767 Zeichen!", true, null);
                     }
                 }
 
@@ -1702,7 +1700,7 @@ namespace ns_gartaria
         /// </summary>
         internal void p_v_auswertung_aktualisieren()
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             DateTime v_dt1 = default;
             DateTime v_dt2 = default;
@@ -1730,7 +1728,7 @@ namespace ns_gartaria
 
                 if (this.p_fb_datenbank == null)
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -1744,7 +1742,7 @@ namespace ns_gartaria
                 // emptying the grid.
                 if (string.IsNullOrEmpty(this.p_fb_datenbank.p_csv_import.p_frm_import_tb_text))
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -1870,15 +1868,15 @@ namespace ns_gartaria
                 v_txt += "Die Summe der 'ColumnSize' (Summe aller Zeichen einer zu importierenden Zeile)\r\n" + "übersteigt die zulässige max. Grösse von 32767 Zeichen!";
                 v_txt += System.Environment.NewLine + "Die Spaltenbreiten werden automatisch optimiert.";
 
-                ns_gartaria.MessageBoxHelper.p_f_frm_msgbox_warnung_ok(v_txt, true, null);
+                cls_msgbox.p_f_frm_msgbox_warnung_ok(v_txt, true, null);
 
                 this.p_fb_datenbank.p_csv_import.p_spaltenbreite_optimieren_erforderlich = false;
 
-                ns_menues.cls_menue_code.p_f_feldgroessen_optimieren(this);
+                cls_menue_code.p_f_feldgroessen_optimieren(this);
 
                 if (this.p_fb_datenbank.p_csv_import.p_spaltenbreite_optimieren_erforderlich)
                 {
-                    ns_gartaria.MessageBoxHelper.p_f_frm_msgbox_warnung_ok("Die Summe der 'ColumnSize' (Summe aller Zeichen einer zu importierenden Zeile)\r\n" + "übersteigt die zulässige max. Grösse von 32767 Zeichen!", true, null);
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok("Die Summe der 'ColumnSize' (Summe aller Zeichen einer zu importierenden Zeile)\r\n" + "übersteigt die zulässige max. Grösse von 32767 Zeichen!", true, null);
                 }
             }
 
@@ -1913,9 +1911,9 @@ namespace ns_gartaria
         /// </summary>
         internal void p_dgv_daten_aus_text_liste_befuellen(List<string> l_text_liste)
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
-            ns_datatable.cls_datatable v_dt = null;
+            cls_datatable v_dt = null;
             DataGridViewColumn v_dc1 = null;
             DataGridViewColumn v_dc2 = null;
             string v_txt = null;
@@ -1947,7 +1945,7 @@ namespace ns_gartaria
                 // A null list sets p_stop and nothing is bound.
                 if (l_text_liste == null)
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Format("{0}", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -1982,7 +1980,7 @@ namespace ns_gartaria
 
                 if (v_dt == null)
                 {
-                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                    ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                 }
 
                 if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
@@ -2055,7 +2053,7 @@ namespace ns_gartaria
                                 v_txt += System.Environment.NewLine + "Der Spaltenname kann direkt in der Textliste geändert werden:";
                                 v_txt += System.Environment.NewLine + v_spalten_name2;
 
-                                ns_gartaria.MessageBoxHelper.p_f_frm_msgbox_warnung_ok(v_txt, true, null);
+                                cls_msgbox.p_f_frm_msgbox_warnung_ok(v_txt, true, null);
 
                                 break;
                             }
@@ -2090,7 +2088,7 @@ namespace ns_gartaria
         /// </summary>
         internal void p_v_btn_spaltenbreite_optimieren_anzeigen()
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             this.btn_spaltenbreite_optimieren.Visible = true;
             this.btn_spaltenbreite_optimieren.BackColor = Color.Orange;
@@ -2101,7 +2099,7 @@ namespace ns_gartaria
         /// </summary>
         internal void p_v_btn_spaltenbreite_optimieren_verbergen()
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             this.btn_spaltenbreite_optimieren.Visible = false;
             this.btn_spaltenbreite_optimieren.BackColor = DefaultBackColor;
@@ -2115,7 +2113,7 @@ namespace ns_gartaria
         /// </summary>
         internal Boolean p_f_nach_dem_import()
         {
-            ns_log.cls_startwerte.p_v_default();
+            cls_startwerte.p_v_default();
 
             Boolean v_erg = false;
 
@@ -2144,7 +2142,7 @@ namespace ns_gartaria
 
                     if ((v_abbruch == false))
                     {
-                        ns_gartaria.cls_statics.p_eigenschaften.p_stop = ns_stop.cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
+                        ns_gartaria.cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Concat(this, " - ", v_var));
                     }
 
                     if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)

@@ -8,8 +8,6 @@
  * form adds itself to a global window list and to the database's window list, and leaves both
  * while closing.
  */
-using bits_controls.subs.force;
-using bits_controls.subs.globals;
 using FirebirdSql.Data.FirebirdClient;
 using System;
 using System.Collections.Generic;
@@ -18,11 +16,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Reflection;
-using bits_controls.classes;
-using bits_controls.enums;
-using bits_controls.funktions;
-using bits_controls.controls;
-
 namespace ns_gartaria
 {
     internal class frm_import_spalten_einstellen : Form
@@ -242,7 +235,7 @@ namespace ns_gartaria
             }
             catch (Exception f_ex)
             {
-                ErrorHandler.p_f_err(f_ex, true, true, false, string.Format("{0}", i_fehler_pos));
+                cls_try.p_f_err(f_ex, true, true, false, string.Format("{0}", i_fehler_pos));
             }
         }
 
@@ -264,7 +257,7 @@ namespace ns_gartaria
             }
             catch (Exception f_ex)
             {
-                ErrorHandler.p_f_err(f_ex, true, true, false, string.Format("{0}", i_fehler_pos));
+                cls_try.p_f_err(f_ex, true, true, false, string.Format("{0}", i_fehler_pos));
             }
         }
 
@@ -297,7 +290,7 @@ namespace ns_gartaria
                 }
                 catch (Exception f_ex)
                 {
-                    ErrorHandler.p_f_err(f_ex, true, true, false, this + " - " + i_fehler_pos);
+                    cls_try.p_f_err(f_ex, true, true, false, this + " - " + i_fehler_pos);
                 }
 
                 i1++;
@@ -340,7 +333,7 @@ namespace ns_gartaria
                 }
                 catch (Exception f_ex)
                 {
-                    ErrorHandler.p_f_err(f_ex, true, true, false, this + " - " + i_fehler_pos);
+                    cls_try.p_f_err(f_ex, true, true, false, this + " - " + i_fehler_pos);
                 }
 
                 i1++;
@@ -377,7 +370,7 @@ namespace ns_gartaria
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
-                    MessageBoxHelper.p_f_frm_msgbox_warnung_ok("Beim Kopieren der Spalte ist ein Fehler aufgetreten.", true, null);
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok("Beim Kopieren der Spalte ist ein Fehler aufgetreten.", true, null);
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true) break;

@@ -200,7 +200,7 @@ namespace ns_gartaria
             }
             catch (Exception err)
             {
-                ErrorHandler.p_f_err(wo_err: err, anzeige: true, rethrow: true, exit: false
+                cls_try.p_f_err(wo_err: err, anzeige: true, rethrow: true, exit: false
                                 , zusatz_err_infos: $"{l_error}"
                                 );
             }

@@ -191,7 +191,7 @@ namespace ns_gartaria
 
         /// <summary>
         /// DialogResult is set to Cancel before Close so a caller reading it sees Cancel; l_try is
-        /// always 1 in the catch and is passed to ErrorHandler as the step label.
+        /// always 1 in the catch and is passed to cls_try as the step label.
         /// </summary>
         private void pr_v_btn_abbrechen_click(object sender, EventArgs e)
         {
@@ -211,7 +211,7 @@ namespace ns_gartaria
             }
             catch (Exception l_exc)
             {
-                ErrorHandler.p_f_err(l_exc, true, true, false, l_try.ToString());
+                cls_try.p_f_err(l_exc, true, true, false, l_try.ToString());
             }
         }
 
@@ -255,7 +255,7 @@ namespace ns_gartaria
                 l_meldung += "Die Lizenz Eingabe wird beendet.";
 
                 l_dlgresult = DialogResult.None;
-                l_dlgresult = MessageBoxHelper.p_f_frm_msgbox_warnung_ok(l_meldung);
+                l_dlgresult = cls_msgbox.p_f_frm_msgbox_warnung_ok(l_meldung);
 
                 // -- frm-Anzeigemodus definieren.
                 this.DialogResult = DialogResult.Cancel;
@@ -270,7 +270,7 @@ namespace ns_gartaria
                 }
                 catch (Exception l_exc)
                 {
-                    ErrorHandler.p_f_err(l_exc, true, true, false, l_try.ToString());
+                    cls_try.p_f_err(l_exc, true, true, false, l_try.ToString());
                 }
                 return;
             }
@@ -302,7 +302,7 @@ namespace ns_gartaria
                 l_meldung += "Soll diese Datei überschrieben werden?";
 
                 l_dlgresult = DialogResult.None;
-                l_dlgresult = MessageBoxHelper.p_f_frm_msgbox_question_ja_nein(l_meldung);
+                l_dlgresult = cls_msgbox.p_f_frm_msgbox_question_ja_nein(l_meldung);
 
                 // Any result other than OK leaves the existing file untouched and closes the
                 // dialog with Cancel.
@@ -321,7 +321,7 @@ namespace ns_gartaria
                     }
                     catch (Exception l_exc)
                     {
-                        ErrorHandler.p_f_err(l_exc, true, true, false, l_try.ToString());
+                        cls_try.p_f_err(l_exc, true, true, false, l_try.ToString());
                     }
                     return;
                 }
@@ -511,7 +511,7 @@ namespace ns_gartaria
             l_meldung += "Bitte starten Sie das Programm anschliessend erneut.";
 
             l_dlgresult = DialogResult.None;
-            l_dlgresult = MessageBoxHelper.p_f_frm_msgbox_warnung_ok(l_meldung);
+            l_dlgresult = cls_msgbox.p_f_frm_msgbox_warnung_ok(l_meldung);
 
             // -- frm-Anzeigemodus definieren.
             this.DialogResult = DialogResult.OK;
@@ -526,7 +526,7 @@ namespace ns_gartaria
             }
             catch (Exception l_exc)
             {
-                ErrorHandler.p_f_err(l_exc, true, true, false, l_try.ToString());
+                cls_try.p_f_err(l_exc, true, true, false, l_try.ToString());
             }
         }
 
@@ -564,7 +564,7 @@ namespace ns_gartaria
             l_meldung += "Beim Anlegen der Lizenz Datei ist ein Fehler aufgetreten." + Environment.NewLine;
             l_meldung += "Das Programm wird beendet.";
 
-            MessageBoxHelper.p_f_frm_msgbox_warnung_ok(l_meldung);
+            cls_msgbox.p_f_frm_msgbox_warnung_ok(l_meldung);
 
             // -- frm-Anzeigemodus definieren.
             this.DialogResult = DialogResult.Cancel;

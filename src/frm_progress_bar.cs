@@ -118,7 +118,7 @@ internal class frm_progress_bar : Form
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", n_ebene));
+                cls_try.p_f_err(ex, true, true, false, string.Format("{0}", n_ebene));
             }
 
             pr_timer = null;
@@ -214,7 +214,7 @@ internal class frm_progress_bar : Form
         }
         catch (Exception ex)
         {
-            ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", n_ebene));
+            cls_try.p_f_err(ex, true, true, false, string.Format("{0}", n_ebene));
         }
 
         cls_statics.p_eigenschaften.p_liste_aller_fenster.Remove(this);

@@ -374,7 +374,7 @@ namespace ns_gartaria
             {
                 // Close raises the closing events synchronously, so exceptions from the saving
                 // there are also reported here, with error number 1.
-                ErrorHandler.p_f_err(ex, true, true, false, l_fehlernr + "");
+                cls_try.p_f_err(ex, true, true, false, l_fehlernr + "");
             } // try
 
         } // pr_v_btn_beenden_click
@@ -565,12 +565,12 @@ namespace ns_gartaria
             if (pr_dgv_daten_mode_col_index < 0)
             {
                 l_cms = null;
-                l_cms = cls_menue_kontext.p_f_cms_generieren(sender, pc_enum.ContextMenuKind.dgv_row_header); pr_v_cms_anzeigen(l_cms);
+                l_cms = cls_menue_kontext.p_f_cms_generieren(sender, pc_enum.cms_typ.dgv_row_header); pr_v_cms_anzeigen(l_cms);
             }
             else if (pr_dgv_daten_mode_row_index < 0)
             {
                 l_cms = null;
-                l_cms = cls_menue_kontext.p_f_cms_generieren(sender, pc_enum.ContextMenuKind.dgv_column_header); pr_v_cms_anzeigen(l_cms);
+                l_cms = cls_menue_kontext.p_f_cms_generieren(sender, pc_enum.cms_typ.dgv_column_header); pr_v_cms_anzeigen(l_cms);
             }
             else
             {

@@ -15,8 +15,6 @@ using System.Linq;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using System.Drawing;
-using ns_gartaria.csv;
-
 namespace ns_gartaria
 {
     partial class frm_spalte : Form
@@ -80,7 +78,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
+                cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
             }
         }
 
@@ -102,7 +100,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
+                cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
             }
         }
 
@@ -137,7 +135,7 @@ namespace ns_gartaria
 
             btn_beenden.Focus();
 
-            pr_frm_info = MessageBoxHelper.p_f_info_anzeigen(pr_fb_tabelle_basis.p_fb_datenbank,
+            pr_frm_info = cls_msgbox.p_f_info_anzeigen(pr_fb_tabelle_basis.p_fb_datenbank,
                                                        pc_enum.info_modus.daten_typen);
         }
 
@@ -151,7 +149,7 @@ namespace ns_gartaria
 
             btn_beenden.Focus();
 
-            pr_frm_info_tastenkombinationen = MessageBoxHelper.p_f_info_anzeigen(null,
+            pr_frm_info_tastenkombinationen = cls_msgbox.p_f_info_anzeigen(null,
                                                                             pc_enum.info_modus.tastenkombinationen);
         }
 
@@ -162,7 +160,7 @@ namespace ns_gartaria
         {
             cls_startwerte.p_v_default();
 
-            MessageBoxHelper.p_f_frm_msgbox_information_ok("Zur Zeit noch ohne Funktion.", true);
+            cls_msgbox.p_f_frm_msgbox_information_ok("Zur Zeit noch ohne Funktion.", true);
         }
 
         /// <summary>
@@ -606,7 +604,7 @@ namespace ns_gartaria
                     }
                     if (cls_statics.p_eigenschaften.p_stop)
                     {
-                        MessageBoxHelper.p_f_frm_msgbox_warnung_ok("Beim Kopieren der Spalte ist ein Fehler aufgetreten.", true);
+                        cls_msgbox.p_f_frm_msgbox_warnung_ok("Beim Kopieren der Spalte ist ein Fehler aufgetreten.", true);
                     }
                     if (cls_statics.p_eigenschaften.p_stop)
                     {
@@ -712,7 +710,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
+                        cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
                     }
                 }
             }
@@ -729,7 +727,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
+                        cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
                     }
                 }
             }
@@ -746,7 +744,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
+                        cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
                     }
                 }
             }
@@ -1107,7 +1105,7 @@ namespace ns_gartaria
                 l_bo_erg = int.TryParse(tb_fb_column_size.Text, out l_int_neu);
                 if (!l_bo_erg)
                 {
-                    MessageBoxHelper.p_f_frm_msgbox_warnung_ok("Fehler bei der Konvertierung.", true);
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok("Fehler bei der Konvertierung.", true);
                     return;
                 }
             }
@@ -1286,7 +1284,7 @@ namespace ns_gartaria
             }
             catch (Exception ex)
             {
-                ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
+                cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
             }
 
             p_fb_spalte.p_DataType = cls_konvertierung.p_f_object_als_system_type_convert(tb_data_type_windows.Text);
@@ -1360,7 +1358,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        ErrorHandler.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
+                        cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_int_i));
                     }
                 }
             }
@@ -2417,7 +2415,7 @@ namespace ns_gartaria
                     {
                         l_str_info = string.Empty;
                         l_str_info += "Unbekannter Modus";
-                        MessageBoxHelper.p_f_frm_msgbox_stop_ok(l_str_info, true);
+                        cls_msgbox.p_f_frm_msgbox_stop_ok(l_str_info, true);
                     }
                 }
 

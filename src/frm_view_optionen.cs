@@ -456,7 +456,7 @@ namespace ns_gartaria
         #region Beenden-Button Click
         /// <summary>
         /// The result is set to Cancel again before closing, and any exception from Close is passed
-        /// to ErrorHandler with step 1.
+        /// to cls_try with step 1.
         /// </summary>
         private void pr_v_btn_beenden_click(object sender, EventArgs e)
         {
@@ -474,7 +474,7 @@ namespace ns_gartaria
             }
             catch (Exception f_ex)
             {
-                ErrorHandler.p_f_err(f_ex, true, true, false, t_step + "");
+                cls_try.p_f_err(f_ex, true, true, false, t_step + "");
             }
         }
         #endregion
@@ -492,7 +492,7 @@ namespace ns_gartaria
             // ### 
             this.btn_beenden.Focus();
             // ### Infotext anzeigen
-            MessageBoxHelper.p_f_info_anzeigen(pr_fb_datenbank, pc_enum.info_modus.view_erstellen, null);
+            cls_msgbox.p_f_info_anzeigen(pr_fb_datenbank, pc_enum.info_modus.view_erstellen, null);
         }
         #endregion
 
@@ -1266,7 +1266,7 @@ namespace ns_gartaria
                 }
                 catch (Exception f_ex)
                 {
-                    ErrorHandler.p_f_err(f_ex, true, true, false, t_i_4 + "");
+                    cls_try.p_f_err(f_ex, true, true, false, t_i_4 + "");
                 }
 
             }
@@ -1385,7 +1385,7 @@ namespace ns_gartaria
                                 }
                                 catch (Exception f_ex)
                                 {
-                                    ErrorHandler.p_f_err(f_ex, true, true, false, t_i_4 + "");
+                                    cls_try.p_f_err(f_ex, true, true, false, t_i_4 + "");
                                 }
                             }
                             t_i_x = 0;

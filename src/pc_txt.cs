@@ -1,5 +1,4 @@
 using FirebirdSql.Data.FirebirdClient;
-using ns_statics;
 using System;
 using System.Management;
 using System.Windows.Forms;
