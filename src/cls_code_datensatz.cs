@@ -41,10 +41,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -53,10 +53,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -113,10 +113,10 @@ namespace ns_gartaria
                         if (l_bool == Convert.ToBoolean(false))
                         {
                             cls_statics.p_eigenschaften.p_stop =
-                                                    cls_stop.p_f_err(l_b_anzeigen: true
-                                                                     , l_b_speichern: true
-                                                                     , l_b_speichern_dump: false
-                                                                     , l_s_zusatz_nachricht: String.Format("{0}"
+                                                    cls_stop.p_f_err(true
+                                                                     , true
+                                                                     , false
+                                                                     , String.Format("{0}"
                                                                                                                     , l_position));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) break;
@@ -128,7 +128,7 @@ namespace ns_gartaria
                     if (l_b_programm == Convert.ToByte(2))
                     {
                         l_cls_async_thread = null;
-                        l_cls_async_thread = new cls_async_thread_frm_datensatz_anlegen(p_fb_tabelle_basis: l_fb_tabelle_basis);
+                        l_cls_async_thread = new cls_async_thread_frm_datensatz_anlegen(l_fb_tabelle_basis);
 
 
 						_ = l_cls_async_thread.p_v_thread_start_async();
@@ -185,10 +185,10 @@ namespace ns_gartaria
                 if (l_frm_dgv == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -197,10 +197,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -209,10 +209,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -224,7 +224,7 @@ namespace ns_gartaria
 
 
                     l_cls_dt_fb_daten_org = null;
-                    l_cls_dt_fb_daten_org = cls_konvertierung.p_f_datatable_zu_cls_datatable(l_cls_datatable: l_fb_tabelle_basis.p_dt_fb_daten.GetChanges());
+                    l_cls_dt_fb_daten_org = cls_konvertierung.p_f_datatable_zu_cls_datatable(l_fb_tabelle_basis.p_dt_fb_daten.GetChanges());
 
                     l_int = Convert.ToInt32(0);
 
@@ -244,18 +244,18 @@ namespace ns_gartaria
 
                         l_msgbox_result = System.Windows.Forms.DialogResult.None;
                         l_msgbox_result =
-                                        cls_msgbox.p_f_msgbox_mb_question_yes_no_cancel(l_s_zeile: l_string
-                                                                                        , l_b_control: true
-                                                                                        , l_control: null);
+                                        cls_msgbox.p_f_msgbox_mb_question_yes_no_cancel(l_string
+                                                                                        , true
+                                                                                        , null);
 
 
                         if (l_msgbox_result == System.Windows.Forms.DialogResult.Cancel)
                         {
                             cls_statics.p_eigenschaften.p_stop =
-                                                    cls_stop.p_f_err(l_b_anzeigen: true
-                                                                     , l_b_speichern: true
-                                                                     , l_b_speichern_dump: false
-                                                                     , l_s_zusatz_nachricht: String.Format("{0}"
+                                                    cls_stop.p_f_err(true
+                                                                     , true
+                                                                     , false
+                                                                     , String.Format("{0}"
                                                                                                                     , l_position));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) break;
@@ -264,16 +264,16 @@ namespace ns_gartaria
                         if (l_msgbox_result == System.Windows.Forms.DialogResult.OK)
                         {
                             l_bool = Convert.ToBoolean(false);
-                            l_bool = Convert.ToBoolean(l_frm_dgv.p_f_uebernehmen(l_b_meldung_datentabelle_erstellen: Convert.ToBoolean(false)));
+                            l_bool = Convert.ToBoolean(l_frm_dgv.p_f_uebernehmen(Convert.ToBoolean(false)));
 
                             l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                             if (l_bool == Convert.ToBoolean(false))
                             {
                                 cls_statics.p_eigenschaften.p_stop =
-                                                        cls_stop.p_f_err(l_b_anzeigen: true
-                                                                         , l_b_speichern: true
-                                                                         , l_b_speichern_dump: false
-                                                                         , l_s_zusatz_nachricht: String.Format("{0}"
+                                                        cls_stop.p_f_err(true
+                                                                         , true
+                                                                         , false
+                                                                         , String.Format("{0}"
                                                                                                                         , l_position));
                             }
                             if (cls_statics.p_eigenschaften.p_stop) break;
@@ -327,10 +327,10 @@ namespace ns_gartaria
                         if (l_bool == Convert.ToBoolean(false))
                         {
                             cls_statics.p_eigenschaften.p_stop =
-                                                    cls_stop.p_f_err(l_b_anzeigen: true
-                                                                     , l_b_speichern: true
-                                                                     , l_b_speichern_dump: false
-                                                                     , l_s_zusatz_nachricht: String.Format("{0}"
+                                                    cls_stop.p_f_err(true
+                                                                     , true
+                                                                     , false
+                                                                     , String.Format("{0}"
                                                                                                                     , l_position));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) break;
@@ -343,7 +343,7 @@ namespace ns_gartaria
                     {
 
                         l_cls_async_thread = null;
-                        l_cls_async_thread = new cls_async_thread_frm_datensatz_anlegen(p_fb_tabelle_basis: l_fb_tabelle_basis);
+                        l_cls_async_thread = new cls_async_thread_frm_datensatz_anlegen(l_fb_tabelle_basis);
 
 
 						_ = l_cls_async_thread.p_v_thread_start_async();
@@ -361,9 +361,9 @@ namespace ns_gartaria
             l_bool_messages = Convert.ToBoolean(false);
 
 
-            l_bool_messages = Convert.ToBoolean(cls_code_fb_verbindung.p_f_fb_connection_close(l_cls_fb_datenbank: l_fb_tabelle_basis.p_fb_datenbank));
+            l_bool_messages = Convert.ToBoolean(cls_code_fb_verbindung.p_f_fb_connection_close(l_fb_tabelle_basis.p_fb_datenbank));
 
-            l_cls_dt_fb_daten_org = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable: l_cls_dt_fb_daten_org);
+            l_cls_dt_fb_daten_org = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_dt_fb_daten_org);
             l_frm_datensatz_anlegen = null;
             l_cls_async_thread = null;
 
@@ -437,10 +437,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -449,10 +449,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -461,10 +461,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_dt_fb_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -473,10 +473,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_dt_fb_spalten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -491,17 +491,17 @@ namespace ns_gartaria
                 {
 
                     l_bool = Convert.ToBoolean(false);
-                    l_bool = Convert.ToBoolean(cls_code_fb_primary_key.p_f_primary_key_auslesen_v3(p_fb_tabelle_basis: l_fb_tabelle_basis
-                                                                                                            , l_b_quellcode: Convert.ToBoolean(true)));
+                    l_bool = Convert.ToBoolean(cls_code_fb_primary_key.p_f_primary_key_auslesen_v3(l_fb_tabelle_basis
+                                                                                                            , Convert.ToBoolean(true)));
 
                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                     if (l_bool == Convert.ToBoolean(false))
                     {
                         cls_statics.p_eigenschaften.p_stop =
-                                                cls_stop.p_f_err(l_b_anzeigen: true
-                                                                 , l_b_speichern: true
-                                                                 , l_b_speichern_dump: false
-                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                cls_stop.p_f_err(true
+                                                                 , true
+                                                                 , false
+                                                                 , String.Format("{0}"
                                                                                                                 , l_position));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) break;
@@ -516,10 +516,10 @@ namespace ns_gartaria
                     if (l_int_anz_primary_keys == Convert.ToInt32(0))
                     {
                         cls_statics.p_eigenschaften.p_stop =
-                                                cls_stop.p_f_err(l_b_anzeigen: false
-                                                                 , l_b_speichern: false
-                                                                 , l_b_speichern_dump: false
-                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                cls_stop.p_f_err(false
+                                                                 , false
+                                                                 , false
+                                                                 , String.Format("{0}"
                                                                                                                 , l_position));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) break;
@@ -645,19 +645,19 @@ namespace ns_gartaria
 
 
                             l_object = null;
-                            l_object = cls_fb_db_lesen.p_f_fb_wert_auslesen(p_cls_fb_datenbank: l_fb_tabelle_basis.p_fb_datenbank
-                                                                          , l_cls_fb_command: null
-                                                                          , l_s_select_string: l_string);
+                            l_object = cls_fb_db_lesen.p_f_fb_wert_auslesen(l_fb_tabelle_basis.p_fb_datenbank
+                                                                          , null
+                                                                          , l_string);
 
 
                             l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                             if (l_object == null)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
-                                                        cls_stop.p_f_err(l_b_anzeigen: true
-                                                                         , l_b_speichern: true
-                                                                         , l_b_speichern_dump: false
-                                                                         , l_s_zusatz_nachricht: String.Format("{0}"
+                                                        cls_stop.p_f_err(true
+                                                                         , true
+                                                                         , false
+                                                                         , String.Format("{0}"
                                                                                                                         , l_position));
                             }
                             if (cls_statics.p_eigenschaften.p_stop) break;
@@ -677,17 +677,17 @@ namespace ns_gartaria
 
 
                                     l_bool = Convert.ToBoolean(false);
-                                    l_bool = Convert.ToBoolean(cls_code_fb_tabelle.p_f_fb_tabelle_daten_aktualisieren_v2(p_fb_tabelle_basis: l_fb_tabelle_basis
-                                                                                                                             , l_b_quellcode: Convert.ToBoolean(true)));
+                                    l_bool = Convert.ToBoolean(cls_code_fb_tabelle.p_f_fb_tabelle_daten_aktualisieren_v2(l_fb_tabelle_basis
+                                                                                                                             , Convert.ToBoolean(true)));
 
                                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                                     if (l_bool == Convert.ToBoolean(false))
                                     {
                                         cls_statics.p_eigenschaften.p_stop =
-                                                                cls_stop.p_f_err(l_b_anzeigen: true
-                                                                                 , l_b_speichern: true
-                                                                                 , l_b_speichern_dump: false
-                                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                                cls_stop.p_f_err(true
+                                                                                 , true
+                                                                                 , false
+                                                                                 , String.Format("{0}"
                                                                                                                                 , l_position));
                                     }
                                     if (cls_statics.p_eigenschaften.p_stop) break;
@@ -698,10 +698,10 @@ namespace ns_gartaria
                                 if ((l_fb_tabelle_basis.p_dt_fb_daten.Rows.Count == 0) == false)
                                 {
                                     cls_statics.p_eigenschaften.p_stop =
-                                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                                             , l_b_speichern: true
-                                                                             , l_b_speichern_dump: false
-                                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                                            cls_stop.p_f_err(true
+                                                                             , true
+                                                                             , false
+                                                                             , String.Format("{0}"
                                                                                                                     , l_position));
                                 }
                                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -722,10 +722,10 @@ namespace ns_gartaria
                             if (l_bool == Convert.ToBoolean(false))
                             {
                                 cls_statics.p_eigenschaften.p_stop =
-                                                        cls_stop.p_f_err(l_b_anzeigen: true
-                                                                         , l_b_speichern: true
-                                                                         , l_b_speichern_dump: false
-                                                                         , l_s_zusatz_nachricht: String.Format("{0}"
+                                                        cls_stop.p_f_err(true
+                                                                         , true
+                                                                         , false
+                                                                         , String.Format("{0}"
                                                                                                                         , l_position));
                             }
                             if (cls_statics.p_eigenschaften.p_stop) break;
@@ -823,10 +823,10 @@ namespace ns_gartaria
                         if (l_bool == Convert.ToBoolean(false))
                         {
                             cls_statics.p_eigenschaften.p_stop =
-                                                    cls_stop.p_f_err(l_b_anzeigen: true
-                                                                     , l_b_speichern: true
-                                                                     , l_b_speichern_dump: false
-                                                                     , l_s_zusatz_nachricht: String.Format("{0}"
+                                                    cls_stop.p_f_err(true
+                                                                     , true
+                                                                     , false
+                                                                     , String.Format("{0}"
                                                                                                                     , l_position));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) break;
@@ -875,20 +875,20 @@ namespace ns_gartaria
                     {
 
                         l_bool = Convert.ToBoolean(false);
-                        l_bool = Convert.ToBoolean(cls_fb_db_schreiben.p_f_sql_string_ausfuehren(p_cls_fb_datenbank: l_fb_tabelle_basis.p_fb_datenbank
-                                                                                                , l_s_sql_string: l_string
-                                                                                                , l_b_messages: Convert.ToBoolean(false)
-                                                                                                , l_b_muster_anwenden: Convert.ToBoolean(false)));
+                        l_bool = Convert.ToBoolean(cls_fb_db_schreiben.p_f_sql_string_ausfuehren(l_fb_tabelle_basis.p_fb_datenbank
+                                                                                                , l_string
+                                                                                                , Convert.ToBoolean(false)
+                                                                                                , Convert.ToBoolean(false)));
 
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                         if (l_bool == Convert.ToBoolean(false))
                         {
                             cls_statics.p_eigenschaften.p_stop =
-                                                    cls_stop.p_f_err(l_b_anzeigen: true
-                                                                     , l_b_speichern: true
-                                                                     , l_b_speichern_dump: false
-                                                                     , l_s_zusatz_nachricht: String.Format("{0}"
+                                                    cls_stop.p_f_err(true
+                                                                     , true
+                                                                     , false
+                                                                     , String.Format("{0}"
                                                                                                                     , l_position));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) break;
@@ -940,7 +940,7 @@ namespace ns_gartaria
             #region close
 
             l_byte_schleife = Convert.ToByte(0);
-            l_cls_dt_fb_primarykeys_org = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable: l_cls_dt_fb_primarykeys_org);
+            l_cls_dt_fb_primarykeys_org = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_dt_fb_primarykeys_org);
             l_cls_datensatz = null;
             l_cls_fb_primary_key = null;
             l_cls_fb_primary_key_spalte = null;
@@ -1001,10 +1001,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                           cls_stop.p_f_err(l_b_anzeigen: true
-                                                            , l_b_speichern: true
-                                                            , l_b_speichern_dump: false
-                                                            , l_s_zusatz_nachricht: String.Format("{0}"
+                                           cls_stop.p_f_err(true
+                                                            , true
+                                                            , false
+                                                            , String.Format("{0}"
                                                                                                            , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1013,10 +1013,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                           cls_stop.p_f_err(l_b_anzeigen: true
-                                                            , l_b_speichern: true
-                                                            , l_b_speichern_dump: false
-                                                            , l_s_zusatz_nachricht: String.Format("{0}"
+                                           cls_stop.p_f_err(true
+                                                            , true
+                                                            , false
+                                                            , String.Format("{0}"
                                                                                                            , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1034,16 +1034,16 @@ namespace ns_gartaria
                     if (!(l_fb_tabelle_basis.p_fb_datenbank.p_fb_connection.State == ConnectionState.Open))
                     {
                         l_bool = Convert.ToBoolean(false);
-                        l_bool = Convert.ToBoolean(cls_code_fb_verbindung.p_f_fb_connection_reopen(p_cls_fb_datenbank: l_fb_tabelle_basis.p_fb_datenbank));
+                        l_bool = Convert.ToBoolean(cls_code_fb_verbindung.p_f_fb_connection_reopen(l_fb_tabelle_basis.p_fb_datenbank));
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                         if (l_bool == Convert.ToBoolean(false))
                         {
                             cls_statics.p_eigenschaften.p_stop =
-                                                   cls_stop.p_f_err(l_b_anzeigen: true
-                                                                    , l_b_speichern: true
-                                                                    , l_b_speichern_dump: false
-                                                                    , l_s_zusatz_nachricht: String.Format("{0}"
+                                                   cls_stop.p_f_err(true
+                                                                    , true
+                                                                    , false
+                                                                    , String.Format("{0}"
                                                                                                                    , l_position));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1115,11 +1115,11 @@ namespace ns_gartaria
 
                     catch (Exception ex)
                     {
-                        cls_try.p_f_err(ex: ex
-                                        , l_b_anzeigen: Convert.ToBoolean(true)
-                                        , l_b_speichern: Convert.ToBoolean(true)
-                                        , l_b_speichern_dump: Convert.ToBoolean(false)
-                                        , l_s_zusatz_nachricht: Convert.ToString(l_int_versuch));
+                        cls_try.p_f_err(ex
+                                        , Convert.ToBoolean(true)
+                                        , Convert.ToBoolean(true)
+                                        , Convert.ToBoolean(false)
+                                        , Convert.ToString(l_int_versuch));
                     }
 
                     #endregion catch
@@ -1144,9 +1144,9 @@ namespace ns_gartaria
                     {
                         l_string = Convert.ToString(string.Empty);
                         l_string += pc_txt.fehler_beim_ausfuehren_sql_string;
-                        cls_msgbox.p_f_frm_msgbox_warnung_ok(l_s_warnung: l_string
-                                                             , l_b_control: Convert.ToBoolean(true)
-                                                             , l_control: null);
+                        cls_msgbox.p_f_frm_msgbox_warnung_ok(l_string
+                                                             , Convert.ToBoolean(true)
+                                                             , null);
                     }
 
 
@@ -1157,7 +1157,7 @@ namespace ns_gartaria
 
 
                     l_bool_query_executed = Convert.ToBoolean(false);
-                    l_bool_query_executed = Convert.ToBoolean(cls_fb_db_schreiben.p_f_transaction_commit(p_FbTransaction: l_cls_fb_transaction));
+                    l_bool_query_executed = Convert.ToBoolean(cls_fb_db_schreiben.p_f_transaction_commit(l_cls_fb_transaction));
 
                 }
                 l_b_schleife1 = Convert.ToByte(0);
@@ -1195,7 +1195,7 @@ namespace ns_gartaria
                     {
                         l_bool_query_executed = Convert.ToBoolean(false);
                         l_bool_query_executed =
-                                        Convert.ToBoolean(cls_fb_db_schreiben.p_f_transaction_rollback(p_FbTransaction: l_cls_fb_transaction));
+                                        Convert.ToBoolean(cls_fb_db_schreiben.p_f_transaction_rollback(l_cls_fb_transaction));
                     }
 
                 }
@@ -1217,8 +1217,8 @@ namespace ns_gartaria
             #endregion commit, rollback
 
 
-            l_cls_fb_transaction = (FbTransaction)cls_dispose.p_f_dispose_fb_transaction(l_cls_fb_transaction: l_cls_fb_transaction);
-            l_cls_fbc_dt_fbtables = (FbCommand)cls_dispose.p_f_dispose_fb_command(l_cls_fbc_dt_fbtables: l_cls_fbc_dt_fbtables);
+            l_cls_fb_transaction = (FbTransaction)cls_dispose.p_f_dispose_fb_transaction(l_cls_fb_transaction);
+            l_cls_fbc_dt_fbtables = (FbCommand)cls_dispose.p_f_dispose_fb_command(l_cls_fbc_dt_fbtables);
 
 
             #region close
@@ -1278,10 +1278,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1290,10 +1290,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1302,10 +1302,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_dt_fb_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1314,10 +1314,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_frm_dgv_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1326,10 +1326,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_frm_dgv_daten.p_dgv_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1375,9 +1375,9 @@ namespace ns_gartaria
 
 
                         l_object = null;
-                        l_object = cls_fb_db_lesen.p_f_fb_wert_auslesen(p_cls_fb_datenbank: l_fb_tabelle_basis.p_fb_datenbank
-                                                                      , l_cls_fb_command: null
-                                                                      , l_s_select_string: l_string_query);
+                        l_object = cls_fb_db_lesen.p_f_fb_wert_auslesen(l_fb_tabelle_basis.p_fb_datenbank
+                                                                      , null
+                                                                      , l_string_query);
 
                         l_bool = Convert.ToBoolean(false);
 
@@ -1399,7 +1399,7 @@ namespace ns_gartaria
                     l_cls_datatable = null;
 
 
-                    l_cls_datatable = (cls_datatable)cls_konvertierung.p_f_datatable_zu_cls_datatable(l_cls_datatable: l_fb_tabelle_basis.p_dt_fb_daten.Clone());
+                    l_cls_datatable = (cls_datatable)cls_konvertierung.p_f_datatable_zu_cls_datatable(l_fb_tabelle_basis.p_dt_fb_daten.Clone());
 
                     l_fb_tabelle_basis.p_frm_dgv_daten.p_dgv_nicht_aktualisieren = Convert.ToBoolean(true);
                     l_fb_tabelle_basis.p_frm_dgv_daten.p_binding_source_daten.DataSource = l_cls_datatable;
@@ -1473,21 +1473,21 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        cls_try.p_f_err(ex: ex
-                                        , l_b_anzeigen: Convert.ToBoolean(true)
-                                        , l_b_speichern: Convert.ToBoolean(true)
-                                        , l_b_speichern_dump: Convert.ToBoolean(false)
-                                        , l_s_zusatz_nachricht: Convert.ToString(l_int));
+                        cls_try.p_f_err(ex
+                                        , Convert.ToBoolean(true)
+                                        , Convert.ToBoolean(true)
+                                        , Convert.ToBoolean(false)
+                                        , Convert.ToString(l_int));
                     }
 
                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                     if (l_bool_messages == Convert.ToBoolean(false))
                     {
                         cls_statics.p_eigenschaften.p_stop =
-                                                cls_stop.p_f_err(l_b_anzeigen: true
-                                                                 , l_b_speichern: true
-                                                                 , l_b_speichern_dump: false
-                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                cls_stop.p_f_err(true
+                                                                 , true
+                                                                 , false
+                                                                 , String.Format("{0}"
                                                                                                                 , l_position));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1506,21 +1506,21 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        cls_try.p_f_err(ex: ex
-                                        , l_b_anzeigen: Convert.ToBoolean(true)
-                                        , l_b_speichern: Convert.ToBoolean(true)
-                                        , l_b_speichern_dump: Convert.ToBoolean(false)
-                                        , l_s_zusatz_nachricht: Convert.ToString(l_int));
+                        cls_try.p_f_err(ex
+                                        , Convert.ToBoolean(true)
+                                        , Convert.ToBoolean(true)
+                                        , Convert.ToBoolean(false)
+                                        , Convert.ToString(l_int));
                     }
 
                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                     if (l_bool_messages == Convert.ToBoolean(false))
                     {
                         cls_statics.p_eigenschaften.p_stop =
-                                                cls_stop.p_f_err(l_b_anzeigen: true
-                                                                 , l_b_speichern: true
-                                                                 , l_b_speichern_dump: false
-                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                cls_stop.p_f_err(true
+                                                                 , true
+                                                                 , false
+                                                                 , String.Format("{0}"
                                                                                                                 , l_position));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1540,12 +1540,12 @@ namespace ns_gartaria
 
             #region close
 
-            cls_code.p_v_funktion_setzen(l_e_programm_funktion: pc_enum.programm_funktion.none
-                                         , l_e_programm_subfunktion: pc_enum.sub_funktion.datenbank_schliessen
-                                         , l_object00_1: l_fb_tabelle_basis.p_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none
+                                         , pc_enum.sub_funktion.datenbank_schliessen
+                                         , l_fb_tabelle_basis.p_fb_datenbank);
 
 
-            l_cls_datatable = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable: l_cls_datatable);
+            l_cls_datatable = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable);
             l_cls_datensatz = null;
             l_cls_datatable = null;
             l_DataRow = null;
@@ -1613,10 +1613,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1625,10 +1625,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_frm_dgv_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1637,10 +1637,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_dt_fb_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1683,7 +1683,7 @@ namespace ns_gartaria
 
 
                         l_cls_datatable_neu = null;
-                        l_cls_datatable_neu = (cls_datatable)cls_konvertierung.p_f_datatable_zu_cls_datatable(l_cls_datatable: l_cls_dt_fb_daten_org.Clone());
+                        l_cls_datatable_neu = (cls_datatable)cls_konvertierung.p_f_datatable_zu_cls_datatable(l_cls_dt_fb_daten_org.Clone());
 
 
                         l_sortedDictionary_int = null;
@@ -1730,21 +1730,21 @@ namespace ns_gartaria
                         }
                         catch (Exception ex)
                         {
-                            cls_try.p_f_err(ex: ex
-                                            , l_b_anzeigen: Convert.ToBoolean(true)
-                                            , l_b_speichern: Convert.ToBoolean(true)
-                                            , l_b_speichern_dump: Convert.ToBoolean(false)
-                                            , l_s_zusatz_nachricht: Convert.ToString(l_int_versuch));
+                            cls_try.p_f_err(ex
+                                            , Convert.ToBoolean(true)
+                                            , Convert.ToBoolean(true)
+                                            , Convert.ToBoolean(false)
+                                            , Convert.ToString(l_int_versuch));
                         }
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                         if (l_bool_break == Convert.ToBoolean(false))
                         {
                             cls_statics.p_eigenschaften.p_stop =
-                                                    cls_stop.p_f_err(l_b_anzeigen: true
-                                                                     , l_b_speichern: true
-                                                                     , l_b_speichern_dump: false
-                                                                     , l_s_zusatz_nachricht: String.Format("{0}"
+                                                    cls_stop.p_f_err(true
+                                                                     , true
+                                                                     , false
+                                                                     , String.Format("{0}"
                                                                                                                     , l_position));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1820,21 +1820,21 @@ namespace ns_gartaria
                         }
                         catch (Exception ex)
                         {
-                            cls_try.p_f_err(ex: ex
-                                            , l_b_anzeigen: Convert.ToBoolean(true)
-                                            , l_b_speichern: Convert.ToBoolean(true)
-                                            , l_b_speichern_dump: Convert.ToBoolean(false)
-                                            , l_s_zusatz_nachricht: Convert.ToString(l_int_versuch));
+                            cls_try.p_f_err(ex
+                                            , Convert.ToBoolean(true)
+                                            , Convert.ToBoolean(true)
+                                            , Convert.ToBoolean(false)
+                                            , Convert.ToString(l_int_versuch));
                         }
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                         if (l_bool_break == Convert.ToBoolean(false))
                         {
                             cls_statics.p_eigenschaften.p_stop =
-                                                    cls_stop.p_f_err(l_b_anzeigen: true
-                                                                     , l_b_speichern: true
-                                                                     , l_b_speichern_dump: false
-                                                                     , l_s_zusatz_nachricht: String.Format("{0}"
+                                                    cls_stop.p_f_err(true
+                                                                     , true
+                                                                     , false
+                                                                     , String.Format("{0}"
                                                                                                                     , l_position));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1864,8 +1864,8 @@ namespace ns_gartaria
 
             l_byte_schleife = Convert.ToByte(0);
             l_cls_datensatz = null;
-            l_cls_dt_fb_daten_org = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable: l_cls_dt_fb_daten_org);
-            l_cls_datatable_neu = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable: l_cls_datatable_neu);
+            l_cls_dt_fb_daten_org = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_dt_fb_daten_org);
+            l_cls_datatable_neu = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable_neu);
             l_frm_dgv = null;
             l_cls_datensatz = null;
             l_cls_dt_fb_daten_org = null;
@@ -1930,10 +1930,10 @@ namespace ns_gartaria
                 if (l_frm_dgv == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1942,10 +1942,10 @@ namespace ns_gartaria
                 if (l_frm_dgv.p_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1954,10 +1954,10 @@ namespace ns_gartaria
                 if (l_frm_dgv.p_binding_source_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1977,16 +1977,16 @@ namespace ns_gartaria
 
 
                 l_cls_datatable_frm_daten = null;
-                l_cls_datatable_frm_daten = (cls_datatable)cls_konvertierung.p_f_object_als_datatable(l_object: l_frm_dgv.p_binding_source_daten.DataSource);
+                l_cls_datatable_frm_daten = (cls_datatable)cls_konvertierung.p_f_object_als_datatable(l_frm_dgv.p_binding_source_daten.DataSource);
 
                 l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                 if (l_cls_datatable_frm_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1999,10 +1999,10 @@ namespace ns_gartaria
                 if (l_cls_datatable_fb_spalten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2016,10 +2016,10 @@ namespace ns_gartaria
                 if (l_DataView.Count != l_cls_datatable_fb_spalten.Rows.Count)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2112,20 +2112,20 @@ namespace ns_gartaria
 
                                     l_bool = Convert.ToBoolean(false);
                                     l_bool
-                                        = Convert.ToBoolean(cls_fb_db_schreiben.p_f_sql_string_ausfuehren(p_cls_fb_datenbank: l_frm_dgv.p_fb_tabelle_basis.p_fb_datenbank
-                                                                                                            , l_s_sql_string: l_s_query
-                                                                                                            , l_b_messages: Convert.ToBoolean(false)
-                                                                                                            , l_b_muster_anwenden: Convert.ToBoolean(false)));
+                                        = Convert.ToBoolean(cls_fb_db_schreiben.p_f_sql_string_ausfuehren(l_frm_dgv.p_fb_tabelle_basis.p_fb_datenbank
+                                                                                                            , l_s_query
+                                                                                                            , Convert.ToBoolean(false)
+                                                                                                            , Convert.ToBoolean(false)));
 
 
                                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                                     if (l_bool == Convert.ToBoolean(false))
                                     {
                                         cls_statics.p_eigenschaften.p_stop =
-                                                                cls_stop.p_f_err(l_b_anzeigen: true
-                                                                                 , l_b_speichern: true
-                                                                                 , l_b_speichern_dump: false
-                                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                                cls_stop.p_f_err(true
+                                                                                 , true
+                                                                                 , false
+                                                                                 , String.Format("{0}"
                                                                                                                                 , l_position));
                                     }
                                     if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2164,13 +2164,13 @@ namespace ns_gartaria
 
             #region close
 
-            cls_code.p_v_funktion_setzen(l_e_programm_funktion: pc_enum.programm_funktion.none
-                                         , l_e_programm_subfunktion: pc_enum.sub_funktion.datenbank_schliessen
-                                         , l_object00_1: l_frm_dgv.p_fb_tabelle_basis.p_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none
+                                         , pc_enum.sub_funktion.datenbank_schliessen
+                                         , l_frm_dgv.p_fb_tabelle_basis.p_fb_datenbank);
 
 
-            l_cls_datatable_frm_daten = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable: l_cls_datatable_frm_daten);
-            l_cls_datatable_fb_spalten = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable: l_cls_datatable_fb_spalten);
+            l_cls_datatable_frm_daten = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable_frm_daten);
+            l_cls_datatable_fb_spalten = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable_fb_spalten);
 
             l_cls_datatable_frm_daten = null;
             l_cls_datatable_fb_spalten = null;
@@ -2231,10 +2231,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2243,10 +2243,10 @@ namespace ns_gartaria
                 if (l_datensatz == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2270,8 +2270,8 @@ namespace ns_gartaria
                     l_cls_liste_fb_primary_keys = null;
                     if (l_fb_tabelle_basis.p_fb_primary_keys.Count == 0)
                     {
-                        l_cls_liste_fb_primary_keys = cls_code_fb_primary_key.p_f_primary_key_auslesen_v4(p_fb_tabelle_basis: l_fb_tabelle_basis
-                                                                                                              , l_b_quellcode: Convert.ToBoolean(true));
+                        l_cls_liste_fb_primary_keys = cls_code_fb_primary_key.p_f_primary_key_auslesen_v4(l_fb_tabelle_basis
+                                                                                                              , Convert.ToBoolean(true));
                     }
                     else
                     {
@@ -2281,10 +2281,10 @@ namespace ns_gartaria
                     if (Convert.ToInt32(l_cls_liste_fb_primary_keys.Count) == 0)
                     {
                         cls_statics.p_eigenschaften.p_stop =
-                                                cls_stop.p_f_err(l_b_anzeigen: false
-                                                                 , l_b_speichern: false
-                                                                 , l_b_speichern_dump: false
-                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                cls_stop.p_f_err(false
+                                                                 , false
+                                                                 , false
+                                                                 , String.Format("{0}"
                                                                                                                 , l_position));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2371,19 +2371,19 @@ namespace ns_gartaria
 
 
                     l_cls_datatable =
-                         (cls_datatable)cls_fb_db_lesen.p_f_fb_data_reader_daten_nach_data_table(l_fb_datenbank: l_fb_tabelle_basis.p_fb_datenbank
-                                                                                               , l_fbc_dt_fbtables: null
-                                                                                               , l_s_select_string: l_string
-                                                                                               , l_cls_fb_tabelle_basis: l_fb_tabelle_basis);
+                         (cls_datatable)cls_fb_db_lesen.p_f_fb_data_reader_daten_nach_data_table(l_fb_tabelle_basis.p_fb_datenbank
+                                                                                               , null
+                                                                                               , l_string
+                                                                                               , l_fb_tabelle_basis);
 
                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                     if (l_cls_datatable == null)
                     {
                         cls_statics.p_eigenschaften.p_stop =
-                                                cls_stop.p_f_err(l_b_anzeigen: true
-                                                                 , l_b_speichern: true
-                                                                 , l_b_speichern_dump: false
-                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                cls_stop.p_f_err(true
+                                                                 , true
+                                                                 , false
+                                                                 , String.Format("{0}"
                                                                                                                 , l_position));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2395,10 +2395,10 @@ namespace ns_gartaria
                     if (l_int_count != Convert.ToInt32(1))
                     {
                         cls_statics.p_eigenschaften.p_stop =
-                                                cls_stop.p_f_err(l_b_anzeigen: true
-                                                                 , l_b_speichern: true
-                                                                 , l_b_speichern_dump: false
-                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                cls_stop.p_f_err(true
+                                                                 , true
+                                                                 , false
+                                                                 , String.Format("{0}"
                                                                                                                 , l_position));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2416,7 +2416,7 @@ namespace ns_gartaria
             }
 
 
-            l_cls_datatable = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable: l_cls_datatable);
+            l_cls_datatable = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable);
 
 
             #region close
@@ -2456,10 +2456,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_fb_spalten));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2488,17 +2488,17 @@ namespace ns_gartaria
                     l_cls_datatable = new cls_datatable();
 
 
-                    l_cls_datatable = (cls_datatable)cls_fb_db_lesen.p_f_fb_data_reader_schema_nach_data_table(p_cls_fb_datenbank: l_fb_tabelle_basis.p_fb_datenbank
-                                                                                                               , l_cls_fb_tabelle_basis: l_fb_tabelle_basis
-                                                                                                               , l_s_string_query: l_string_query);
+                    l_cls_datatable = (cls_datatable)cls_fb_db_lesen.p_f_fb_data_reader_schema_nach_data_table(l_fb_tabelle_basis.p_fb_datenbank
+                                                                                                               , l_fb_tabelle_basis
+                                                                                                               , l_string_query);
                     l_fb_spalten = Convert.ToInt32(l_fb_spalten + Convert.ToInt32(1));
                     if (l_cls_datatable == null)
                     {
                         cls_statics.p_eigenschaften.p_stop =
-                                                cls_stop.p_f_err(l_b_anzeigen: true
-                                                                 , l_b_speichern: true
-                                                                 , l_b_speichern_dump: false
-                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                cls_stop.p_f_err(true
+                                                                 , true
+                                                                 , false
+                                                                 , String.Format("{0}"
                                                                                                                 , l_fb_spalten));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2512,7 +2512,7 @@ namespace ns_gartaria
 
             #region close
 
-            l_cls_datatable = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable: l_cls_datatable);
+            l_cls_datatable = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable);
 
             l_cls_datatable = null;
 
@@ -2573,10 +2573,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2585,10 +2585,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2597,10 +2597,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_dt_fb_spalten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2609,10 +2609,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_dt_fb_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2621,10 +2621,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis.p_fb_primary_keys == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2633,10 +2633,10 @@ namespace ns_gartaria
                 if (l_datensatz == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2648,10 +2648,10 @@ namespace ns_gartaria
                 if (l_int_anz_spalten_liste == 0)
                 {
                     cls_statics.p_eigenschaften.p_stop =
-                                            cls_stop.p_f_err(l_b_anzeigen: true
-                                                             , l_b_speichern: true
-                                                             , l_b_speichern_dump: false
-                                                             , l_s_zusatz_nachricht: String.Format("{0}"
+                                            cls_stop.p_f_err(true
+                                                             , true
+                                                             , false
+                                                             , String.Format("{0}"
                                                                                                             , l_position));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2675,17 +2675,17 @@ namespace ns_gartaria
                     if (l_int == Convert.ToInt32(0))
                     {
                         l_bool = Convert.ToBoolean(false);
-                        l_bool = Convert.ToBoolean(cls_code_fb_primary_key.p_f_primary_key_auslesen_v3(p_fb_tabelle_basis: l_fb_tabelle_basis
-                                                                                                           , l_b_quellcode: Convert.ToBoolean(true)));
+                        l_bool = Convert.ToBoolean(cls_code_fb_primary_key.p_f_primary_key_auslesen_v3(l_fb_tabelle_basis
+                                                                                                           , Convert.ToBoolean(true)));
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                         if (l_bool == Convert.ToBoolean(false))
                         {
                             cls_statics.p_eigenschaften.p_stop =
-                                                    cls_stop.p_f_err(l_b_anzeigen: true
-                                                                     , l_b_speichern: true
-                                                                     , l_b_speichern_dump: false
-                                                                     , l_s_zusatz_nachricht: String.Format("{0}"
+                                                    cls_stop.p_f_err(true
+                                                                     , true
+                                                                     , false
+                                                                     , String.Format("{0}"
                                                                                                                     , l_position));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2700,26 +2700,26 @@ namespace ns_gartaria
                     if (l_int == Convert.ToInt32(0))
                     {
                         cls_statics.p_eigenschaften.p_stop =
-                                                cls_stop.p_f_err(l_b_anzeigen: false
-                                                                 , l_b_speichern: false
-                                                                 , l_b_speichern_dump: false
-                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                cls_stop.p_f_err(false
+                                                                 , false
+                                                                 , false
+                                                                 , String.Format("{0}"
                                                                                                                 , l_position));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
 
                     l_bool = Convert.ToBoolean(false);
-                    l_bool = Convert.ToBoolean(cls_code_fb.p_f_tabelle_relations_aktualisieren(p_fb_tabelle_basis: l_fb_tabelle_basis));
+                    l_bool = Convert.ToBoolean(cls_code_fb.p_f_tabelle_relations_aktualisieren(l_fb_tabelle_basis));
 
                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                     if (l_bool == Convert.ToBoolean(false))
                     {
                         cls_statics.p_eigenschaften.p_stop =
-                                                cls_stop.p_f_err(l_b_anzeigen: true
-                                                                 , l_b_speichern: true
-                                                                 , l_b_speichern_dump: false
-                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                cls_stop.p_f_err(true
+                                                                 , true
+                                                                 , false
+                                                                 , String.Format("{0}"
                                                                                                                 , l_position));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2728,18 +2728,18 @@ namespace ns_gartaria
                     if (l_fb_tabelle_basis.p_dt_fb_spalten.Columns.Count == Convert.ToInt32(0))
                     {
                         l_bool = Convert.ToBoolean(false);
-                        l_bool = Convert.ToBoolean(cls_code_fb_spalte.p_f_tabelle_fb_spalten_aktualisieren_v2(p_fb_tabelle_basis: l_fb_tabelle_basis
-                                                                                                                   , l_b_prepare: Convert.ToBoolean(false)
-                                                                                                                   , l_b_quellcode: Convert.ToBoolean(false)));
+                        l_bool = Convert.ToBoolean(cls_code_fb_spalte.p_f_tabelle_fb_spalten_aktualisieren_v2(l_fb_tabelle_basis
+                                                                                                                   , Convert.ToBoolean(false)
+                                                                                                                   , Convert.ToBoolean(false)));
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                         if (l_bool == Convert.ToBoolean(false))
                         {
                             cls_statics.p_eigenschaften.p_stop =
-                                                    cls_stop.p_f_err(l_b_anzeigen: true
-                                                                     , l_b_speichern: true
-                                                                     , l_b_speichern_dump: false
-                                                                     , l_s_zusatz_nachricht: String.Format("{0}"
+                                                    cls_stop.p_f_err(true
+                                                                     , true
+                                                                     , false
+                                                                     , String.Format("{0}"
                                                                                                                     , l_position));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2749,18 +2749,18 @@ namespace ns_gartaria
                         if (l_fb_tabelle_basis.p_dt_fb_spalten.Rows.Count == Convert.ToInt32(0))
                         {
                             l_bool = Convert.ToBoolean(false);
-                            l_bool = Convert.ToBoolean(cls_code_fb_spalte.p_f_tabelle_fb_spalten_aktualisieren_v2(p_fb_tabelle_basis: l_fb_tabelle_basis
-                                                                                                                       , l_b_prepare: Convert.ToBoolean(false)
-                                                                                                                       , l_b_quellcode: Convert.ToBoolean(false)));
+                            l_bool = Convert.ToBoolean(cls_code_fb_spalte.p_f_tabelle_fb_spalten_aktualisieren_v2(l_fb_tabelle_basis
+                                                                                                                       , Convert.ToBoolean(false)
+                                                                                                                       , Convert.ToBoolean(false)));
 
                             l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                             if (l_bool == Convert.ToBoolean(false))
                             {
                                 cls_statics.p_eigenschaften.p_stop =
-                                                        cls_stop.p_f_err(l_b_anzeigen: true
-                                                                         , l_b_speichern: true
-                                                                         , l_b_speichern_dump: false
-                                                                         , l_s_zusatz_nachricht: String.Format("{0}"
+                                                        cls_stop.p_f_err(true
+                                                                         , true
+                                                                         , false
+                                                                         , String.Format("{0}"
                                                                                                                         , l_position));
                             }
                             if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2815,10 +2815,10 @@ namespace ns_gartaria
                     if (l_list_gefillte_spaltenname.Count < Convert.ToInt32(1))
                     {
                         cls_statics.p_eigenschaften.p_stop =
-                                                cls_stop.p_f_err(l_b_anzeigen: true
-                                                                 , l_b_speichern: true
-                                                                 , l_b_speichern_dump: false
-                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                cls_stop.p_f_err(true
+                                                                 , true
+                                                                 , false
+                                                                 , String.Format("{0}"
                                                                                                                 , l_position));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2839,7 +2839,7 @@ namespace ns_gartaria
 
 
                     l_datatable_dt_row = null;
-                    l_datatable_dt_row = (cls_datatable)cls_konvertierung.p_f_datatable_zu_cls_datatable(l_cls_datatable: l_datensatz.p_dt_row.Table);
+                    l_datatable_dt_row = (cls_datatable)cls_konvertierung.p_f_datatable_zu_cls_datatable(l_datensatz.p_dt_row.Table);
 
 
                     l_for = Convert.ToInt32(0);
@@ -2885,21 +2885,21 @@ namespace ns_gartaria
                             }
                             catch (Exception ex)
                             {
-                                cls_try.p_f_err(ex: ex
-                                                , l_b_anzeigen: Convert.ToBoolean(true)
-                                                , l_b_speichern: Convert.ToBoolean(true)
-                                                , l_b_speichern_dump: Convert.ToBoolean(false)
-                                                , l_s_zusatz_nachricht: Convert.ToString(l_int_for));
+                                cls_try.p_f_err(ex
+                                                , Convert.ToBoolean(true)
+                                                , Convert.ToBoolean(true)
+                                                , Convert.ToBoolean(false)
+                                                , Convert.ToString(l_int_for));
                             }
 
                             l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                             if (l_DataRows == null)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
-                                                        cls_stop.p_f_err(l_b_anzeigen: true
-                                                                         , l_b_speichern: true
-                                                                         , l_b_speichern_dump: false
-                                                                         , l_s_zusatz_nachricht: String.Format("{0}"
+                                                        cls_stop.p_f_err(true
+                                                                         , true
+                                                                         , false
+                                                                         , String.Format("{0}"
                                                                                                                         , l_position));
                             }
                             if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2909,10 +2909,10 @@ namespace ns_gartaria
                             if (l_DataRows.Length != Convert.ToInt32(1))
                             {
                                 cls_statics.p_eigenschaften.p_stop =
-                                                        cls_stop.p_f_err(l_b_anzeigen: true
-                                                                         , l_b_speichern: true
-                                                                         , l_b_speichern_dump: false
-                                                                         , l_s_zusatz_nachricht: String.Format("{0}"
+                                                        cls_stop.p_f_err(true
+                                                                         , true
+                                                                         , false
+                                                                         , String.Format("{0}"
                                                                                                                         , l_position));
                             }
                             if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2941,10 +2941,10 @@ namespace ns_gartaria
                             if (l_bool == Convert.ToBoolean(false))
                             {
                                 cls_statics.p_eigenschaften.p_stop =
-                                                        cls_stop.p_f_err(l_b_anzeigen: true
-                                                                         , l_b_speichern: true
-                                                                         , l_b_speichern_dump: false
-                                                                         , l_s_zusatz_nachricht: String.Format("{0}"
+                                                        cls_stop.p_f_err(true
+                                                                         , true
+                                                                         , false
+                                                                         , String.Format("{0}"
                                                                                                                         , l_position));
                             }
                             if (cls_statics.p_eigenschaften.p_stop) break;
@@ -2954,10 +2954,10 @@ namespace ns_gartaria
                             if (l_FbDbType == FbDbType.Array)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
-                                                        cls_stop.p_f_err(l_b_anzeigen: true
-                                                                         , l_b_speichern: true
-                                                                         , l_b_speichern_dump: false
-                                                                         , l_s_zusatz_nachricht: String.Format("{0}"
+                                                        cls_stop.p_f_err(true
+                                                                         , true
+                                                                         , false
+                                                                         , String.Format("{0}"
                                                                                                                         , l_position));
                             }
                             if (cls_statics.p_eigenschaften.p_stop) break;
@@ -3030,19 +3030,19 @@ namespace ns_gartaria
 
                     l_bool = Convert.ToBoolean(false);
                     l_bool
-                        = Convert.ToBoolean(cls_fb_db_schreiben.p_f_fb_sql_string_ausfuehren_parameter_version(l_cls_fb_datenbank: l_fb_tabelle_basis.p_fb_datenbank
-                                                                                                                   , l_cls_fb_command_parameters: l_fb_command_parameters
-                                                                                                                   , l_s_sql_string: l_string_query));
+                        = Convert.ToBoolean(cls_fb_db_schreiben.p_f_fb_sql_string_ausfuehren_parameter_version(l_fb_tabelle_basis.p_fb_datenbank
+                                                                                                                   , l_fb_command_parameters
+                                                                                                                   , l_string_query));
 
 
                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                     if (l_bool == Convert.ToBoolean(false))
                     {
                         cls_statics.p_eigenschaften.p_stop =
-                                                cls_stop.p_f_err(l_b_anzeigen: true
-                                                                 , l_b_speichern: true
-                                                                 , l_b_speichern_dump: false
-                                                                 , l_s_zusatz_nachricht: String.Format("{0}"
+                                                cls_stop.p_f_err(true
+                                                                 , true
+                                                                 , false
+                                                                 , String.Format("{0}"
                                                                                                                 , l_position));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) break;
@@ -3060,7 +3060,7 @@ namespace ns_gartaria
 
             #region close
 
-            l_datatable_dt_row = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable: l_datatable_dt_row);
+            l_datatable_dt_row = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_datatable_dt_row);
 
             l_fb_command_parameters = null;
             l_fb_command_parameter = null;

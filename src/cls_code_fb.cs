@@ -268,7 +268,7 @@ namespace ns_gartaria
                     if (cls_fb_datenbank.p_fb_ods_version == null)
                     {
                         nu_ods_version = null;
-                        nu_ods_version = cls_code_fb_ods_version.p_f_ods_version_auslesen(cls_fb_datenbank);
+                        nu_ods_version = cls_code_fb_ods_version.p_f_ods_version_auslesen(cls_fb_datenbank, null);
 
                         if (nu_ods_version == null)
                         {
@@ -1984,7 +1984,7 @@ namespace ns_gartaria
                                     }
                                     else if (cls_type == typeof(decimal))
                                     {
-                                        st_value_ca = cls_texte.p_f_datatyp_decimal(st_value_ca);
+                                        st_value_ca = cls_texte.p_f_datatyp_decimal(st_value_ca, true);
                                     }
                                     else if (cls_type == typeof(float))
                                     {

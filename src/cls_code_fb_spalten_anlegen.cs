@@ -24,7 +24,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -34,7 +34,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -55,7 +55,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (b_result == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -93,7 +93,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -103,7 +103,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -113,7 +113,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_spalte_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -184,7 +184,7 @@ namespace ns_gartaria
                     s_sql = s_sql.Trim();
                     if (s_sql.EndsWith(";"))
                     {
-                        s_sql = cls_texte.p_f_letzte_zeichen_loeschen(s_sql, i_anzahl_zeichen: 1);
+                        s_sql = cls_texte.p_f_letzte_zeichen_loeschen(s_sql, 1);
                     }
                     s_sql = s_sql.Trim();
                     s_sql += " ";
@@ -195,7 +195,7 @@ namespace ns_gartaria
                 }
                 if (l_fb_spalte_basis.p_FbDbType == FirebirdSql.Data.FirebirdClient.FbDbType.Text)
                 {
-                    s_sql = cls_texte.p_f_letzte_zeichen_loeschen(s_sql, i_anzahl_zeichen: 1);
+                    s_sql = cls_texte.p_f_letzte_zeichen_loeschen(s_sql, 1);
                     s_sql += " ";
                     s_sql += "SUB_TYPE 1";
                     s_sql += " ";
@@ -330,12 +330,12 @@ namespace ns_gartaria
                     s_sql += ";";
                 }
                 b_result = false;
-                b_result = cls_fb_db_schreiben.p_f_sql_string_ausfuehren(l_fb_tabelle_basis.p_fb_datenbank, s_sql, b_mit_bestaetigung: false, b_anzeigen: false);
+                b_result = cls_fb_db_schreiben.p_f_sql_string_ausfuehren(l_fb_tabelle_basis.p_fb_datenbank, s_sql, false, false);
 
                 i_err = unchecked(i_err + 1);
                 if (b_result == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -369,7 +369,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -379,7 +379,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis.p_dt_fb_spalten == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -389,7 +389,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_row == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -408,7 +408,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (i_count < 20)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -420,7 +420,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (String.IsNullOrEmpty(s_provider))
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -434,7 +434,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (b_result == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -451,7 +451,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (fb_spalte == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -504,7 +504,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex)
                     {
-                        cls_try.p_f_err(ex, b_anzeigen: true, b_fehler_zaehlen: true, b_exit: false, String.Format("{0}", i_err_charset));
+                        cls_try.p_f_err(ex, true, true, false, String.Format("{0}", i_err_charset));
                     }
                 }
                 if (l_row.Table.Columns.Contains("DefaultValue") == true)
@@ -556,7 +556,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -566,7 +566,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis.p_dt_fb_spalten == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -576,7 +576,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (String.IsNullOrEmpty(l_col_name))
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -600,7 +600,7 @@ namespace ns_gartaria
                     i_err = unchecked(i_err + 1);
                     if (b_result == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                        cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                     }
                     if (cls_statics.p_eigenschaften.p_stop)
                     {
@@ -613,7 +613,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (i_count == 0)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -639,13 +639,13 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    cls_try.p_f_err(ex, b_anzeigen: true, b_fehler_zaehlen: true, b_exit: false, String.Format("{0}", i_err_try));
+                    cls_try.p_f_err(ex, true, true, false, String.Format("{0}", i_err_try));
                 }
 
                 i_err = unchecked(i_err + 1);
                 if (dr_rows == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -657,7 +657,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if ((i_count == 1) == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -672,13 +672,13 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    cls_try.p_f_err(ex, b_anzeigen: true, b_fehler_zaehlen: true, b_exit: false, String.Format("{0}", i_err_try));
+                    cls_try.p_f_err(ex, true, true, false, String.Format("{0}", i_err_try));
                 }
 
                 i_err = unchecked(i_err + 1);
                 if (String.IsNullOrEmpty(s_provider))
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -691,7 +691,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (b_result_try == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -708,7 +708,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (fb_spalte == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -732,13 +732,13 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
-                    cls_try.p_f_err(ex, b_anzeigen: true, b_fehler_zaehlen: true, b_exit: false, String.Format("{0}", i_err_try));
+                    cls_try.p_f_err(ex, true, true, false, String.Format("{0}", i_err_try));
                 }
 
                 i_err = unchecked(i_err + 1);
                 if (b_result_try == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(b_exit: true, b_fehler_zaehlen: true, b_anzeigen: false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {

@@ -191,8 +191,8 @@ namespace ns_gartaria
                     l_msg += "konnte nicht gefunden werden.";
 
                     cls_msgbox.p_f_frm_msgbox_warnung_ok(
-                        text: l_msg,
-                        s_true_moeglich: true
+                        l_msg,
+                        true
                         );
                 }
                 iPunkt = iPunkt + 1;

@@ -2556,7 +2556,7 @@ namespace ns_gartaria
                             l_cls_datarow_array_doppelt.Add(l_cls_datensatz_neu);
                         }
                         #endregion
-                        cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.none);
+                        cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.none, null);
                     }
                 }
                 l_int_i = 0;

@@ -163,7 +163,7 @@ namespace ns_gartaria
             {
 
                 fehlernr = fehlernr + 1;
-                if (l_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
             i = 1;
@@ -204,7 +204,7 @@ namespace ns_gartaria
                 #region anfangs prüfungen
 
                 fehlernr = fehlernr + 1;
-                if (p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -229,7 +229,7 @@ namespace ns_gartaria
                             }
                             catch (Exception ex1)
                             {
-                                cls_try.p_f_err(ex1, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", anz));
+                                cls_try.p_f_err(ex1, true, true, false, string.Format("{0}", anz));
                             }
                         }
 
@@ -242,10 +242,10 @@ namespace ns_gartaria
                 p_frm_import = new frm_import();
 
                 wert = false;
-                wert = p_frm_import.p_f_initialisieren(p_frm_csv_import: this);
+                wert = p_frm_import.p_f_initialisieren(this);
 
                 fehlernr = fehlernr + 1;
-                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 p_frm_import.p_frm_titel = "GartaRia - Import Optionen";
@@ -272,11 +272,11 @@ namespace ns_gartaria
             for (i = 1; i == 1; i++)
             {
                 fehlernr = fehlernr + 1;
-                if (p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (p_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
             i = 1;
@@ -293,7 +293,7 @@ namespace ns_gartaria
 
 
                 fehlernr = fehlernr + 1;
-                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 ergebnis = true;
@@ -325,15 +325,15 @@ namespace ns_gartaria
             for (i = 1; i == 1; i++)
             {
                 fehlernr = fehlernr + 1;
-                if (l_frm_tabelle_anlegen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_frm_tabelle_anlegen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (p_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
             }
@@ -345,7 +345,7 @@ namespace ns_gartaria
             for (ibs = 1; ibs == i; ibs++)
             {
                 fehlernr = fehlernr + 1;
-                if (l_frm_tabelle_anlegen.DialogResult != DialogResult.OK) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_frm_tabelle_anlegen.DialogResult != DialogResult.OK) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 DateTime d1 = DateTime.Now;
@@ -367,7 +367,7 @@ namespace ns_gartaria
                     wert_fb_csv_import_tabelle = p_fb_datenbank.p_fb_user_tabellen[p_fb_datenbank.p_fb_user_tabellen.Count - 1];
                 }
                 fehlernr = fehlernr + 1;
-                if (wert_fb_csv_import_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (wert_fb_csv_import_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -431,7 +431,7 @@ namespace ns_gartaria
                     wert = cls_code_fb_spalten_anlegen.p_f_fb_spalte_anlegen_ausfuehren_sql(wert_fb_csv_import_tabelle, wert_fb_csv_import_spalte);
 
                     fehlernr = fehlernr + 1;
-                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                     if (cls_statics.p_eigenschaften.p_stop) break;
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -440,18 +440,18 @@ namespace ns_gartaria
                 wert = cls_code_fb_spalte.p_f_tabelle_fb_spalten_aktualisieren_v2(wert_fb_csv_import_tabelle, true, false);
 
                 fehlernr = fehlernr + 1;
-                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (wert_fb_csv_import_tabelle.p_dt_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (wert_fb_csv_import_tabelle.p_dt_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 anz_spalten_user = 0;
                 anz_spalten_user = wert_fb_csv_import_tabelle.p_dt_fb_spalten.Rows.Count;
 
                 fehlernr = fehlernr + 1;
-                if (anz_spalten_user == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (anz_spalten_user == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -463,7 +463,7 @@ namespace ns_gartaria
                 wert = pr_f_datensatz_import(l_user_fb_tabelle: wert_fb_csv_import_tabelle);
 
                 fehlernr = fehlernr + 1;
-                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 d2 = DateTime.Now;
@@ -503,7 +503,7 @@ namespace ns_gartaria
             {
 
                 fehlernr = fehlernr + 1;
-                if (p_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
             i = 1;
@@ -533,8 +533,8 @@ namespace ns_gartaria
                 }
                 if (l_fb_spalten_size_summe == 0)
                 {
-                    cls_msgbox.p_f_frm_msgbox_warnung_ok(l_text: "Bei der Prüfung der 'ColumnSize' (Summe aller Zeichen einer zu importierenden Zeile)\r\nist vermutlich ein Fehler aufgetreten."
-                , f_log: true, l_frm_msgbox_eigene_titelzeile: null);
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok("Bei der Prüfung der 'ColumnSize' (Summe aller Zeichen einer zu importierenden Zeile)\r\nist vermutlich ein Fehler aufgetreten."
+                , true, null);
                 }
 
 
@@ -568,26 +568,26 @@ namespace ns_gartaria
             for (i = 1; i == 1; i++)
             {
                 fehlernr = fehlernr + 1;
-                if (p_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 anz = 0;
                 anz = p_fb_spalten.Count;
 
                 fehlernr = fehlernr + 1;
-                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
                 fehlernr = fehlernr + 1;
-                if (p_frm_import_dgv_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_frm_import_dgv_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 anz = 0;
                 anz = p_frm_import_dgv_tabelle.Columns.Count;
 
                 fehlernr = fehlernr + 1;
-                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
             }
@@ -607,7 +607,7 @@ namespace ns_gartaria
 
 
                 fehlernr = fehlernr + 1;
-                if (!(anz_spalten_fb == anz_spalten_dgv)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (!(anz_spalten_fb == anz_spalten_dgv)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 int j = 0;
@@ -617,7 +617,7 @@ namespace ns_gartaria
                     spalte = p_fb_spalten.p_f_item_index(i2);
 
                     fehlernr = fehlernr + 1;
-                    if (spalte == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                    if (spalte == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -677,8 +677,8 @@ namespace ns_gartaria
                     inhalt = string.Empty;
                     inhalt += "Es wurde bei min. einer Spalte die 'ColumnSize' geändert.\r\n(z.B. Anzahl der max. zulässigen Zeichen einer Spalte vom Typ 'Char')";
 
-                    cls_msgbox.p_f_frm_msgbox_warnung_ok(l_text: inhalt
-                , f_log: true, l_frm_msgbox_eigene_titelzeile: null);
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok(inhalt
+                , true, null);
                 }
 
                 if (j > 65536 | laenge > 32767)
@@ -688,12 +688,12 @@ namespace ns_gartaria
                     inhalt = string.Empty;
                     inhalt += "Die Summe der Daten eines Datensatzes ist zu gross.\r\nBitte Daten und\\oder Spalten ändern.";
 
-                    cls_msgbox.p_f_frm_msgbox_warnung_ok(l_text: inhalt
-                , f_log: true, l_frm_msgbox_eigene_titelzeile: null);
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok(inhalt
+                , true, null);
                 }
 
                 fehlernr = fehlernr + 1;
-                if (j > 65536 | laenge > 32767) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (j > 65536 | laenge > 32767) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 ergebnis = true;
@@ -727,25 +727,25 @@ namespace ns_gartaria
             for (i = 1; i == 1; i++)
             {
                 fehlernr = fehlernr + 1;
-                if (l_frm_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_frm_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
-                if (cls_statics.p_eigenschaften.p_stop) break;
-
-                cls_statics.p_eigenschaften.p_dummy = "hier nicht";
-                fehlernr = fehlernr + 1;
-                if (p_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: false, f_errorinfo: false, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 cls_statics.p_eigenschaften.p_dummy = "hier nicht";
                 fehlernr = fehlernr + 1;
-                if (p_frm_import_dgv_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: false, f_errorinfo: false, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, false, false, "" + this + " - " + fehlernr);
+                if (cls_statics.p_eigenschaften.p_stop) break;
+
+                cls_statics.p_eigenschaften.p_dummy = "hier nicht";
+                fehlernr = fehlernr + 1;
+                if (p_frm_import_dgv_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, false, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (p_frm_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_frm_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
             i = 1;
@@ -761,11 +761,11 @@ namespace ns_gartaria
                 cls_statics.p_eigenschaften.p_progress_bar = null;
                 cls_statics.p_eigenschaften.p_progress_bar = new cls_progress_bar();
                 wert = false;
-                wert = cls_statics.p_eigenschaften.p_progress_bar.p_f_initialisieren(p_frm_container: p_frm_import, p_control: null);
+                wert = cls_statics.p_eigenschaften.p_progress_bar.p_f_initialisieren(p_frm_import, null);
 
 
                 fehlernr = fehlernr + 1;
-                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", fehlernr));
+                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", fehlernr));
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 try
@@ -775,7 +775,7 @@ namespace ns_gartaria
                 }
                 catch (Exception ex1)
                 {
-                    cls_try.p_f_err(ex1, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", anz));
+                    cls_try.p_f_err(ex1, true, true, false, string.Format("{0}", anz));
                 }
 
 
@@ -803,7 +803,7 @@ namespace ns_gartaria
                 }
 
                 fehlernr = fehlernr + 1;
-                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -826,7 +826,7 @@ namespace ns_gartaria
 
 
                 fehlernr = fehlernr + 1;
-                if (p_frm_import_dgv_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_frm_import_dgv_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 int int_spalten_imp = 0;
@@ -849,11 +849,11 @@ namespace ns_gartaria
 
 
                     wert = false;
-                    wert = tabelle_basis.p_f_initialisieren_basis(l_fb_datenbank: p_fb_datenbank, l_tabelle_name: "csv_import", l_fbtabellentyp: cls_fb_tabellen_typ.TABLE.p_name);
+                    wert = tabelle_basis.p_f_initialisieren_basis(p_fb_datenbank, "csv_import", cls_fb_tabellen_typ.TABLE.p_name);
 
 
                     fehlernr = fehlernr + 1;
-                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -911,7 +911,7 @@ namespace ns_gartaria
                     }
 
                     fehlernr = fehlernr + 1;
-                    if (!(int_spalten_imp == p_frm_import_dgv_tabelle.Columns.Count)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                    if (!(int_spalten_imp == p_frm_import_dgv_tabelle.Columns.Count)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -952,7 +952,7 @@ namespace ns_gartaria
                     wert = cls_code_import.p_f_csv_import_feldgroessen_optimieren(this.p_frm_import);
 
                     fehlernr = fehlernr + 1;
-                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
                 }
@@ -1001,7 +1001,7 @@ namespace ns_gartaria
             {
 
                 fehlernr = fehlernr + 1;
-                if (l_user_fb_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_user_fb_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
             i = 1;
@@ -1024,13 +1024,13 @@ namespace ns_gartaria
                     wert = pr_f_datensaetze_schreiben_mit_separater_liste_und_schreiben(l_user_fb_tabelle);
 
                     fehlernr = fehlernr + 1;
-                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
 
                     if (cls_statics.p_eigenschaften.p_fehler_aufgetreten_log_datei)
                     {
-                        cls_msgbox.p_f_frm_msgbox_warnung_ok(l_text: "Es sind Fehler aufgetreten - bitte log Datei prüfen.", f_log: true, l_frm_msgbox_eigene_titelzeile: null);
+                        cls_msgbox.p_f_frm_msgbox_warnung_ok("Es sind Fehler aufgetreten - bitte log Datei prüfen.", true, null);
                         cls_statics.p_eigenschaften.p_fehler_aufgetreten_log_datei = false;
                     }
 
@@ -1046,7 +1046,7 @@ namespace ns_gartaria
                     wert = pr_f_datensaetze_schreiben(l_user_fb_tabelle);
 
                     fehlernr = fehlernr + 1;
-                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
                     d2 = DateTime.Now;
@@ -1077,11 +1077,11 @@ namespace ns_gartaria
             {
 
                 fehlernr = fehlernr + 1;
-                if (p_frm_import_dgv_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_frm_import_dgv_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (l_user_fb_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_user_fb_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
             i = 1;
@@ -1154,15 +1154,15 @@ namespace ns_gartaria
             {
 
                 fehlernr = fehlernr + 1;
-                if (p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (p_frm_import_dgv_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_frm_import_dgv_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (l_user_fb_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_user_fb_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
             i = 1;
@@ -1218,11 +1218,11 @@ namespace ns_gartaria
                 }
                 catch (Exception ex1)
                 {
-                    cls_try.p_f_err(ex1, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                    cls_try.p_f_err(ex1, true, true, false, string.Format("{0} - {1}", this, anz));
                 }
 
                 fehlernr = fehlernr + 1;
-                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -1250,13 +1250,13 @@ namespace ns_gartaria
 
                             if (p_fb_datenbank.p_fb_connection_string_builder.Dialect == 1)
                             {
-                                sql_punkt2 = cls_texte.p_f_sql_string_dialect_1(sql_string: sql_punkt2);
+                                sql_punkt2 = cls_texte.p_f_sql_string_dialect_1(sql_punkt2);
                             }
-                            if (cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) p_fb_datenbank.p_liste_sql_strings.p_v_add(l_text: sql_punkt2);
+                            if (cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) p_fb_datenbank.p_liste_sql_strings.p_v_add(sql_punkt2);
 
                             fbcommand.CommandText = sql_punkt2;
 
-                            cls_code_sql.p_v_sql_string_anzeigen(p_fb_datenbank: p_fb_datenbank, l_text: fbcommand.CommandText);
+                            cls_code_sql.p_v_sql_string_anzeigen(p_fb_datenbank, fbcommand.CommandText);
 
                             fbcommand.ExecuteNonQuery();
 
@@ -1267,11 +1267,11 @@ namespace ns_gartaria
                 }
                 catch (Exception ex1)
                 {
-                    cls_try.p_f_err(ex1, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                    cls_try.p_f_err(ex1, true, true, false, string.Format("{0} - {1}", this, anz));
                 }
 
                 fehlernr = fehlernr + 1;
-                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
 
 
 
@@ -1286,11 +1286,11 @@ namespace ns_gartaria
                     }
                     catch (Exception ex2)
                     {
-                        cls_try.p_f_err(ex2, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1} - {2}", this, anz, ex2.Message));
+                        cls_try.p_f_err(ex2, true, true, false, string.Format("{0} - {1} - {2}", this, anz, ex2.Message));
                     }
 
                     fehlernr = fehlernr + 1;
-                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 }
 
 
@@ -1311,8 +1311,8 @@ namespace ns_gartaria
 
                     sql_punkt1 = string.Empty;
                     sql_punkt1 += pc_txt.fehler_beim_ausfuehren_sql_string;
-                    cls_msgbox.p_f_frm_msgbox_warnung_ok(l_text: sql_punkt1
-                    , f_log: true, l_frm_msgbox_eigene_titelzeile: null);
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok(sql_punkt1
+                    , true, null);
 
                     try
                     {
@@ -1323,11 +1323,11 @@ namespace ns_gartaria
                     }
                     catch (Exception ex2)
                     {
-                        cls_try.p_f_err(ex2, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                        cls_try.p_f_err(ex2, true, true, false, string.Format("{0} - {1}", this, anz));
                     }
 
                     fehlernr = fehlernr + 1;
-                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
                     ergebnis = false;
@@ -1349,7 +1349,7 @@ namespace ns_gartaria
 
             if (cls_statics.p_eigenschaften.p_fehler_aufgetreten_log_datei)
             {
-                cls_msgbox.p_f_frm_msgbox_warnung_ok(l_text: "Es sind Fehler aufgetreten - bitte log Datei prüfen.", f_log: true, l_frm_msgbox_eigene_titelzeile: null);
+                cls_msgbox.p_f_frm_msgbox_warnung_ok("Es sind Fehler aufgetreten - bitte log Datei prüfen.", true, null);
                 cls_statics.p_eigenschaften.p_fehler_aufgetreten_log_datei = false;
             }
 
@@ -1358,14 +1358,14 @@ namespace ns_gartaria
                 if (fbtransaction.IsolationLevel != IsolationLevel.ReadCommitted)
                 {
                     fbtransaction.Rollback();
-                    cls_msgbox.p_f_frm_msgbox_warnung_ok(l_text: "FBTransaction wurde rückgängig gemacht (Rollback)."
-                                    , f_log: true, l_frm_msgbox_eigene_titelzeile: null);
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok("FBTransaction wurde rückgängig gemacht (Rollback)."
+                                    , true, null);
                 }
 
 
             }
-            fbcommand = cls_dispose.p_f_dispose_fb_command(fb_command: fbcommand);
-            fbtransaction = cls_dispose.p_f_dispose_fb_transaction(fb_transaction: fbtransaction);
+            fbcommand = cls_dispose.p_f_dispose_fb_command(fbcommand);
+            fbtransaction = cls_dispose.p_f_dispose_fb_transaction(fbtransaction);
 
 
 
@@ -1409,34 +1409,34 @@ namespace ns_gartaria
             {
 
                 fehlernr = fehlernr + 1;
-                if (l_fb_tabelle_basis == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_fb_tabelle_basis == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (l_fb_tabelle_basis.p_fb_primary_keys == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_fb_tabelle_basis.p_fb_primary_keys == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (l_fb_tabelle_basis.p_dt_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_fb_tabelle_basis.p_dt_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 anz = 0;
                 anz = l_fb_tabelle_basis.p_dt_fb_spalten.Rows.Count;
 
                 fehlernr = fehlernr + 1;
-                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
                 fehlernr = fehlernr + 1;
-                if (l_row == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_row == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 anz = 0;
                 anz = l_row.ItemArray.Length;
 
                 fehlernr = fehlernr + 1;
-                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
             }
@@ -1448,7 +1448,7 @@ namespace ns_gartaria
             for (ibg = 1; ibg == i; ibg++)
             {
                 tabelle_clone = null;
-                tabelle_clone = cls_konvertierung.p_f_datatable_zu_cls_datatable(dt: l_row.Table);
+                tabelle_clone = cls_konvertierung.p_f_datatable_zu_cls_datatable(l_row.Table);
 
                 DateTime d1 = DateTime.Now;
                 DateTime d2 = DateTime.Now;
@@ -1486,7 +1486,7 @@ namespace ns_gartaria
                     wert_fb_type = Enum.TryParse<FbDbType>(label["ProviderType"].ToString(), out fb_type);
 
                     fehlernr = fehlernr + 1;
-                    if (!wert_fb_type) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                    if (!wert_fb_type) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
                     wert_allow_dbnull = false;
@@ -1537,11 +1537,11 @@ namespace ns_gartaria
                         }
                         catch (Exception ex1)
                         {
-                            cls_try.p_f_err(ex1, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                            cls_try.p_f_err(ex1, true, true, false, string.Format("{0} - {1}", this, anz));
                         }
 
                         fehlernr = fehlernr + 1;
-                        if (tabelle_relations == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                        if (tabelle_relations == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                         if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -1561,11 +1561,11 @@ namespace ns_gartaria
                             }
                             catch (Exception ex2)
                             {
-                                cls_try.p_f_err(ex2, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                                cls_try.p_f_err(ex2, true, true, false, string.Format("{0} - {1}", this, anz));
                             }
 
                             fehlernr = fehlernr + 1;
-                            if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                            if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                             if (cls_statics.p_eigenschaften.p_stop) break;
 
                         }
@@ -1582,16 +1582,16 @@ namespace ns_gartaria
                                 text_repl_search = string.Empty;
                                 text_repl_search = string.Format("{0}", w_wert);
 
-                                w_wert = cls_texte.p_f_fb_spalte_default_wert_zur_anzeige_aufbereiten(lText: text_repl_search);
+                                w_wert = cls_texte.p_f_fb_spalte_default_wert_zur_anzeige_aufbereiten(text_repl_search);
                                 wert = true;
                             }
                             catch (Exception ex3)
                             {
-                                cls_try.p_f_err(ex3, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                                cls_try.p_f_err(ex3, true, true, false, string.Format("{0} - {1}", this, anz));
                             }
 
                             fehlernr = fehlernr + 1;
-                            if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                            if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                             if (cls_statics.p_eigenschaften.p_stop) break;
 
                             text_repl_search = string.Empty;
@@ -1624,11 +1624,11 @@ namespace ns_gartaria
                                 }
                                 catch (Exception ex4)
                                 {
-                                    cls_try.p_f_err(ex4, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                                    cls_try.p_f_err(ex4, true, true, false, string.Format("{0} - {1}", this, anz));
                                 }
 
                                 fehlernr = fehlernr + 1;
-                                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                                 text_repl_search = string.Empty;
@@ -1654,7 +1654,7 @@ namespace ns_gartaria
 
 
                                 fehlernr = fehlernr + 1;
-                                if (string.IsNullOrEmpty(text_repl_search)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: false, f_errorinfo: false, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                                if (string.IsNullOrEmpty(text_repl_search)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, false, false, "" + this + " - " + fehlernr);
                                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -1692,10 +1692,10 @@ namespace ns_gartaria
                             if (!string.IsNullOrEmpty(text_repl_search))
                             {
                                 sb = cls_code_sql.p_f_date_time_timestamp(
-                                sb: sb
-                                , l_fb_type: fb_type
-                                , l_value: text_repl_search
-                                , l_sql_string_methode: pc_enum.sql_string_methode.alle_zellen);
+                                sb
+                                , fb_type
+                                , text_repl_search
+                                , pc_enum.sql_string_methode.alle_zellen);
                             }
                             if (cls_statics.p_eigenschaften.p_stop) break;
 
@@ -1727,11 +1727,11 @@ namespace ns_gartaria
                             }
                             catch (Exception ex4)
                             {
-                                cls_try.p_f_err(ex4, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                                cls_try.p_f_err(ex4, true, true, false, string.Format("{0} - {1}", this, anz));
                             }
 
                             fehlernr = fehlernr + 1;
-                            if (label == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                            if (label == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                             if (cls_statics.p_eigenschaften.p_stop) break;
 
                             numeric_precision = 0;
@@ -1752,11 +1752,11 @@ namespace ns_gartaria
                             }
                             catch (Exception ex5)
                             {
-                                cls_try.p_f_err(ex5, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                                cls_try.p_f_err(ex5, true, true, false, string.Format("{0} - {1}", this, anz));
                             }
 
                             fehlernr = fehlernr + 1;
-                            if (!wert_db_null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                            if (!wert_db_null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                             if (cls_statics.p_eigenschaften.p_stop) break;
 
                             try
@@ -1774,11 +1774,11 @@ namespace ns_gartaria
                             }
                             catch (Exception ex5)
                             {
-                                cls_try.p_f_err(ex5, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                                cls_try.p_f_err(ex5, true, true, false, string.Format("{0} - {1}", this, anz));
                             }
 
                             fehlernr = fehlernr + 1;
-                            if (!wert_db_null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                            if (!wert_db_null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                             if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -1786,7 +1786,7 @@ namespace ns_gartaria
                         }
                         else if (cls_statics.p_eigenschaften.p_fb_datentypen_bool.Contains(fb_type))
                         {
-                            cls_msgbox.p_f_frm_msgbox_warnung_ok(l_text: "Der Datentyp 'Boolean' ist\r\nnoch nicht vollständig integriert.", f_log: true, l_frm_msgbox_eigene_titelzeile: null);
+                            cls_msgbox.p_f_frm_msgbox_warnung_ok("Der Datentyp 'Boolean' ist\r\nnoch nicht vollständig integriert.", true, null);
                         }
 
                         sb.Append("CAST('");
@@ -1809,11 +1809,11 @@ namespace ns_gartaria
                     }
                     catch (Exception ex6)
                     {
-                        cls_try.p_f_err(ex6, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                        cls_try.p_f_err(ex6, true, true, false, string.Format("{0} - {1}", this, anz));
                     }
 
                     fehlernr = fehlernr + 1;
-                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                    if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                     if (cls_statics.p_eigenschaften.p_stop) break;
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
@@ -1837,10 +1837,10 @@ namespace ns_gartaria
                 d1 = DateTime.Now;
 
                 wert = false;
-                wert = cls_fb_db_schreiben.p_f_sql_string_ausfuehren(l_fb_tabelle_basis.p_fb_datenbank, l_sql_string: text_search, l_string_in_liste_uebertragen: false, f_log: false);
+                wert = cls_fb_db_schreiben.p_f_sql_string_ausfuehren(l_fb_tabelle_basis.p_fb_datenbank, text_search, false, false);
 
                 fehlernr = fehlernr + 1;
-                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -1852,7 +1852,7 @@ namespace ns_gartaria
             }
             ibg = 0;
 
-            tabelle_clone = cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable: tabelle_clone);
+            tabelle_clone = cls_dispose.p_f_dispose_cls_datatable(tabelle_clone);
 
             tabelle_relations = null;
             tabelle_clone = null;
@@ -1900,15 +1900,15 @@ namespace ns_gartaria
             {
 
                 fehlernr = fehlernr + 1;
-                if (l_fb_tabelle_basis == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_fb_tabelle_basis == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (l_row == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_row == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (p_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_fb_spalten == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
             i = 1;
@@ -1970,7 +1970,7 @@ namespace ns_gartaria
                             cls_statics.p_eigenschaften.p_dummy = "hier nicht";
 
                             fehlernr = fehlernr + 1;
-                            if (string.IsNullOrEmpty(text_search)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: false, f_errorinfo: false, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                            if (string.IsNullOrEmpty(text_search)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, false, false, "" + this + " - " + fehlernr);
                             if (cls_statics.p_eigenschaften.p_stop) break;
                         }
 
@@ -2006,10 +2006,10 @@ namespace ns_gartaria
                             text_search = text_search.Replace(",", ".");
 
                             sb_values = cls_code_sql.p_f_date_time_timestamp(
-                            sb: sb_values
-                            , l_fb_type: fb_type
-                            , l_value: text_search
-                            , l_sql_string_methode: pc_enum.sql_string_methode.nur_zellen_mit_wert);
+                            sb_values
+                            , fb_type
+                            , text_search
+                            , pc_enum.sql_string_methode.nur_zellen_mit_wert);
                             if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -2022,26 +2022,26 @@ namespace ns_gartaria
                         {
                             if (cls_statics.p_eigenschaften.p_fb_datentypen_num_dec.Contains(fb_type))
                             {
-                                text_search = cls_texte.p_f_datatyp_decimal(decstring: text_search, l_convert_operator_str: true);
+                                text_search = cls_texte.p_f_datatyp_decimal(text_search, true);
                             }
                             else if (cls_statics.p_eigenschaften.p_fb_datentypen_float_double.Contains(fb_type))
                             {
                                 if (fb_type == FbDbType.Float)
                                 {
-                                    text_search = cls_texte.p_f_datatyp_float(realstring: text_search);
+                                    text_search = cls_texte.p_f_datatyp_float(text_search);
                                 }
                                 else if (fb_type == FbDbType.Double)
                                 {
-                                    text_search = cls_texte.p_f_datatyp_double(doublestring: text_search);
+                                    text_search = cls_texte.p_f_datatyp_double(text_search);
                                 }
                             }
                             else if (cls_statics.p_eigenschaften.p_fb_datentypen_integer.Contains(fb_type))
                             {
-                                text_search = cls_texte.p_f_text_korrigieren_short_int_long(lText: text_search);
+                                text_search = cls_texte.p_f_text_korrigieren_short_int_long(text_search);
                             }
                             else if (cls_statics.p_eigenschaften.p_fb_datentypen_bool.Contains(fb_type))
                             {
-                                text_search = cls_konvertierung.p_f_konvertiert_einen_wert_nach_boolean(lWert: text_search);
+                                text_search = cls_konvertierung.p_f_konvertiert_einen_wert_nach_boolean(text_search);
                             }
 
                             sb_values.Append("CAST('");
@@ -2059,11 +2059,11 @@ namespace ns_gartaria
                                 }
                                 catch (Exception ex4)
                                 {
-                                    cls_try.p_f_err(ex4, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                                    cls_try.p_f_err(ex4, true, true, false, string.Format("{0} - {1}", this, anz));
                                 }
 
                                 fehlernr = fehlernr + 1;
-                                if (row == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                                if (row == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                                 numeric_precision = 0;
@@ -2084,11 +2084,11 @@ namespace ns_gartaria
                                 }
                                 catch (Exception ex5)
                                 {
-                                    cls_try.p_f_err(ex5, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                                    cls_try.p_f_err(ex5, true, true, false, string.Format("{0} - {1}", this, anz));
                                 }
 
                                 fehlernr = fehlernr + 1;
-                                if (!wert_db_null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                                if (!wert_db_null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                                 try
@@ -2106,11 +2106,11 @@ namespace ns_gartaria
                                 }
                                 catch (Exception ex5)
                                 {
-                                    cls_try.p_f_err(ex5, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                                    cls_try.p_f_err(ex5, true, true, false, string.Format("{0} - {1}", this, anz));
                                 }
 
                                 fehlernr = fehlernr + 1;
-                                if (!wert_db_null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                                if (!wert_db_null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -2138,11 +2138,11 @@ namespace ns_gartaria
                 }
                 catch (Exception ex6)
                 {
-                    cls_try.p_f_err(ex6, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz));
+                    cls_try.p_f_err(ex6, true, true, false, string.Format("{0} - {1}", this, anz));
                 }
 
                 fehlernr = fehlernr + 1;
-                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -2175,7 +2175,7 @@ namespace ns_gartaria
             i5 = 0;
 
 
-            tabelle_clone = cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable: tabelle_clone);
+            tabelle_clone = cls_dispose.p_f_dispose_cls_datatable(tabelle_clone);
 
             tabelle_clone = null;
             row = null;
@@ -2253,14 +2253,14 @@ namespace ns_gartaria
             {
 
                 fehlernr = fehlernr + 1;
-                if (p_liste_eingelesene_zeilen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_liste_eingelesene_zeilen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 anz = 0;
                 anz = p_liste_eingelesene_zeilen.Count;
 
                 fehlernr = fehlernr + 1;
-                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
             i = 1;
@@ -2297,7 +2297,7 @@ namespace ns_gartaria
                 spalten_array = Regex.Split(erste_zeile, trennzeichen);
 
                 kopfzeilen_liste = null;
-                kopfzeilen_liste = cls_konvertierung.p_f_array_zu_liste(array1: spalten_array);
+                kopfzeilen_liste = cls_konvertierung.p_f_array_zu_liste(spalten_array);
 
                 anz_spalten = 0;
                 anz_spalten = spalten_array.Length;
@@ -2306,7 +2306,7 @@ namespace ns_gartaria
                 tabelle = pr_v_kopfzeile_erstellen(l_kopfzeile: kopfzeilen_liste);
 
                 fehlernr = fehlernr + 1;
-                if (tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 if (p_erste_zeile_enthaelt_spalte_namen)
@@ -2325,7 +2325,7 @@ namespace ns_gartaria
                 cls_statics.p_eigenschaften.p_dummy = "hier nicht";
 
                 fehlernr = fehlernr + 1;
-                if (tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: false, f_errorinfo: false, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, false, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 if (p_text_in_anfuehrungszeichen)
@@ -2892,7 +2892,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex1)
                     {
-                        cls_try.p_f_err(ex1, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz_versuche));
+                        cls_try.p_f_err(ex1, true, true, false, string.Format("{0} - {1}", this, anz_versuche));
                     }
 
                     if (!wert)
@@ -2988,11 +2988,11 @@ namespace ns_gartaria
             {
 
                 fehlernr = fehlernr + 1;
-                if (p_liste_eingelesene_zeilen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", fehlernr));
+                if (p_liste_eingelesene_zeilen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", fehlernr));
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (string.IsNullOrEmpty(p_datei)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", fehlernr));
+                if (string.IsNullOrEmpty(p_datei)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", fehlernr));
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
             i = 1;
@@ -3007,7 +3007,7 @@ namespace ns_gartaria
                 anz = p_liste_eingelesene_zeilen.Count;
 
                 fehlernr = fehlernr + 1;
-                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -3015,7 +3015,7 @@ namespace ns_gartaria
                 p_frm_import_tb_text = pr_f_gesamt_text_aus_text_liste_erstellen(p_textzeilen_liste: p_liste_eingelesene_zeilen);
 
                 fehlernr = fehlernr + 1;
-                if (string.IsNullOrEmpty(p_frm_import_tb_text)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", fehlernr));
+                if (string.IsNullOrEmpty(p_frm_import_tb_text)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", fehlernr));
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 pr_text_liste_bck = null;
@@ -3026,7 +3026,7 @@ namespace ns_gartaria
                 string_erste_zeile_import = p_liste_eingelesene_zeilen[0];
 
                 fehlernr = fehlernr + 1;
-                if (string.IsNullOrEmpty(string_erste_zeile_import)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", fehlernr));
+                if (string.IsNullOrEmpty(string_erste_zeile_import)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", fehlernr));
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 if (string.IsNullOrEmpty(p_trennzeichen))
@@ -3056,27 +3056,27 @@ namespace ns_gartaria
                 }
                 catch (Exception ex1)
                 {
-                    cls_try.p_f_err(ex1, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", anz_text_felder));
+                    cls_try.p_f_err(ex1, true, true, false, string.Format("{0}", anz_text_felder));
                 }
 
                 fehlernr = fehlernr + 1;
-                if (string_split_array == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (string_split_array == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 laenge_string_erste_zeile_import = 0;
                 laenge_string_erste_zeile_import = string_split_array.Length;
 
                 kopfzeilen_liste = null;
-                kopfzeilen_liste = cls_konvertierung.p_f_array_zu_liste(array1: string_split_array);
+                kopfzeilen_liste = cls_konvertierung.p_f_array_zu_liste(string_split_array);
 
 
 
                 fehlernr = fehlernr + 1;
-                if (kopfzeilen_liste == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (kopfzeilen_liste == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 fehlernr = fehlernr + 1;
-                if (!(kopfzeilen_liste.Count == laenge_string_erste_zeile_import)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (!(kopfzeilen_liste.Count == laenge_string_erste_zeile_import)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -3084,7 +3084,7 @@ namespace ns_gartaria
                 imp_datatable = pr_v_kopfzeile_erstellen(l_kopfzeile: kopfzeilen_liste);
 
                 fehlernr = fehlernr + 1;
-                if (imp_datatable == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (imp_datatable == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
 
@@ -3097,7 +3097,7 @@ namespace ns_gartaria
                     }
                     catch (Exception ex1)
                     {
-                        cls_try.p_f_err(ex1, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", anz_text_felder));
+                        cls_try.p_f_err(ex1, true, true, false, string.Format("{0}", anz_text_felder));
                     }
                 }
 
@@ -3209,11 +3209,11 @@ namespace ns_gartaria
                     }
                     catch (Exception ex1)
                     {
-                        cls_try.p_f_err(ex1, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", anz_text_felder));
+                        cls_try.p_f_err(ex1, true, true, false, string.Format("{0}", anz_text_felder));
                     }
 
                     fehlernr = fehlernr + 1;
-                    if (!wert_update_anleitung) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", fehlernr));
+                    if (!wert_update_anleitung) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", fehlernr));
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
                     index = 0;
@@ -3315,11 +3315,11 @@ namespace ns_gartaria
                     }
                     catch (Exception ex2)
                     {
-                        cls_try.p_f_err(ex2, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", anz_text_felder));
+                        cls_try.p_f_err(ex2, true, true, false, string.Format("{0}", anz_text_felder));
                     }
 
                     fehlernr = fehlernr + 1;
-                    if (!wert_update_anleitung) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", fehlernr));
+                    if (!wert_update_anleitung) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", fehlernr));
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
                     index = 0;
@@ -3447,11 +3447,11 @@ namespace ns_gartaria
                 }
                 catch (Exception ex8)
                 {
-                    cls_try.p_f_err(ex8, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", anz_text_felder));
+                    cls_try.p_f_err(ex8, true, true, false, string.Format("{0}", anz_text_felder));
                 }
 
                 fehlernr = fehlernr + 1;
-                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", fehlernr));
+                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", fehlernr));
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
             ibs = 0;
@@ -3522,14 +3522,14 @@ namespace ns_gartaria
             {
 
                 fehlernr = fehlernr + 1;
-                if (p_liste_eingelesene_zeilen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (p_liste_eingelesene_zeilen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 anz = 0;
                 anz = p_liste_eingelesene_zeilen.Count;
 
                 fehlernr = fehlernr + 1;
-                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (anz == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
             }
@@ -3561,7 +3561,7 @@ namespace ns_gartaria
                 p_frm_import_tb_text = sb.ToString();
 
                 fehlernr = fehlernr + 1;
-                if (string.IsNullOrEmpty(p_frm_import_tb_text)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (string.IsNullOrEmpty(p_frm_import_tb_text)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
             ibs = 0;
@@ -3579,7 +3579,7 @@ namespace ns_gartaria
                 wert = parser.p_f_initialisieren();
 
                 fehlernr = fehlernr + 1;
-                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 if (cls_statics.p_eigenschaften.p_en_aktuelle_programm_funktion == pc_enum.programm_funktion.tabelle_export_nach_csv_datei)
@@ -3605,7 +3605,7 @@ namespace ns_gartaria
                 wert = parser_string.p_f_initialisieren(parser.p_parser_configuration);
 
                 fehlernr = fehlernr + 1;
-                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (!wert) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
             ibs2 = 0;
@@ -3623,12 +3623,12 @@ namespace ns_gartaria
                 {
                     text = string.Empty;
                     text = "Bei der Analyse der eingelesenen Daten ist ein Fehler aufgetreten.";
-                    cls_msgbox.p_f_frm_msgbox_stop_ok(l_text: text
-                    , f_log: true, l_frm_msgbox_eigene_titelzeile: null);
+                    cls_msgbox.p_f_frm_msgbox_stop_ok(text
+                    , true, null);
                 }
 
                 fehlernr = fehlernr + 1;
-                if (daten_liste == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (daten_liste == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
             }
@@ -3647,7 +3647,7 @@ namespace ns_gartaria
                 import_tabelle = pr_v_kopfzeile_erstellen(l_kopfzeile: kopfzeile);
 
                 fehlernr = fehlernr + 1;
-                if (import_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (import_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 if (p_erste_zeile_enthaelt_spalte_namen)
@@ -3722,7 +3722,7 @@ namespace ns_gartaria
                         }
                         catch (Exception ex1)
                         {
-                            cls_try.p_f_err(ex1, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0} - {1}", this, anz_text_felder));
+                            cls_try.p_f_err(ex1, true, true, false, string.Format("{0} - {1}", this, anz_text_felder));
                         }
 
                         if (!wert)
@@ -3848,7 +3848,7 @@ namespace ns_gartaria
             {
 
                 fehlernr = fehlernr + 1;
-                if (l_kopfzeile == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: "" + this + " - " + fehlernr);
+                if (l_kopfzeile == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + this + " - " + fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
             }
@@ -3932,12 +3932,12 @@ namespace ns_gartaria
                             if (spalten_name.Contains("\""))
                             {
                                 wert_db_col_text = string.Empty;
-                                wert_db_col_text = cls_texte.p_f_erste_zeichen(l_text: spalten_name, l_zeichen_anzahl: 1);
+                                wert_db_col_text = cls_texte.p_f_erste_zeichen(spalten_name, 1);
                                 text1 = string.Empty;
-                                text1 = cls_texte.p_f_letzte_zeichen(l_text: spalten_name, l_zeichen_anzahl: 1);
+                                text1 = cls_texte.p_f_letzte_zeichen(spalten_name, 1);
                                 if (wert_db_col_text == "\"" & text1 == "\"")
                                 {
-                                    spalten_name = cls_texte.p_f_erste_zeichen_loeschen(l_text: spalten_name, l_zeichen_anzahl: 1);
+                                    spalten_name = cls_texte.p_f_erste_zeichen_loeschen(spalten_name, 1);
                                     spalten_name = cls_texte.p_f_letzte_zeichen_loeschen(spalten_name, 1);
                                 }
 
@@ -3945,7 +3945,7 @@ namespace ns_gartaria
                         }
 
 
-                        spalten_name = cls_code_fb_spalte.p_f_fb_spalte_name_korrigieren(lText: spalten_name);
+                        spalten_name = cls_code_fb_spalte.p_f_fb_spalte_name_korrigieren(spalten_name);
 
                         if (wert_db_col.Columns.Contains(spalten_name))
                         {
@@ -3961,7 +3961,7 @@ namespace ns_gartaria
                                 if (cls_statics.p_eigenschaften.p_stop) break;
                                 spalte_name_counter = spalten_name + spalte_name_counter;
 
-                                spalte_name_counter = cls_texte.p_f_fb_namenspruefung_laenge(l_text: spalte_name_counter, l_zeichenanzahl: p_fb_datenbank.p_fb_namen_max_laenge);
+                                spalte_name_counter = cls_texte.p_f_fb_namenspruefung_laenge(spalte_name_counter, p_fb_datenbank.p_fb_namen_max_laenge);
                                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                                 if (!(wert_db_col.Columns.Contains(spalte_name_counter)))
@@ -4033,11 +4033,11 @@ namespace ns_gartaria
             }
             catch (Exception ex1)
             {
-                cls_try.p_f_err(ex1, f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", anz_string_search));
+                cls_try.p_f_err(ex1, true, true, false, string.Format("{0}", anz_string_search));
             }
 
             fehlernr = fehlernr + 1;
-            if (!int_bool) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(f_clear: true, f_errorinfo: true, f_meldungsbox: false, l_text: string.Format("{0}", fehlernr));
+            if (!int_bool) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", fehlernr));
 
             return cls_statics.p_eigenschaften.p_stop ? null : sb_import_datei.ToString();
         }

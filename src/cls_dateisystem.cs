@@ -30,7 +30,7 @@ namespace ns_gartaria
                 i_try += 1;
                 if (string.IsNullOrEmpty(l_datei))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_try));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_try));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
@@ -100,7 +100,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_datei))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
@@ -130,13 +130,13 @@ namespace ns_gartaria
                 catch (Exception f_ex)
                 {
                     // _="Catch"
-                    cls_try.p_f_err(f_ex, true, l_meldung: true, l_variable_string: string.Format("{0}", i_try));
+                    cls_try.p_f_err(f_ex, true, true, false, string.Format("{0}", i_try));
                 }
                 ////
                 i_debugging += 1;
                 if (!b_ergebnis)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 ////
@@ -157,7 +157,7 @@ namespace ns_gartaria
                 catch (Exception f_ex)
                 {
                     // _="Catch"
-                    cls_try.p_f_err(f_ex, true, l_meldung: true, l_variable_string: string.Format("{0}", i_try));
+                    cls_try.p_f_err(f_ex, true, true, false, string.Format("{0}", i_try));
                 }
                 ////
                 if (b_return == false)
@@ -180,7 +180,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (!b_ergebnis)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 ////
@@ -196,13 +196,13 @@ namespace ns_gartaria
                 catch (Exception f_ex)
                 {
                     // _="Catch"
-                    cls_try.p_f_err(f_ex, true, l_meldung: true, l_variable_string: string.Format("{0}", i_try));
+                    cls_try.p_f_err(f_ex, true, true, false, string.Format("{0}", i_try));
                 }
                 ////
                 i_debugging += 1;
                 if (!b_ergebnis2)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 if (b_ergebnis == true)
@@ -223,7 +223,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (b_ergebnis)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 ////
@@ -254,7 +254,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_datei))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
@@ -290,14 +290,14 @@ namespace ns_gartaria
                 catch (Exception f_ex)
                 {
                     // _="Catch"
-                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, string.Format("{0}", i_try));
+                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, string.Format("{0}", i_try));
                 }
                 ////
                 cls_statics.p_eigenschaften.p_dummy = "hier nicht";
                 i_debugging += 1;
                 if (!b_ergebnis)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, l_meldung: true, false, string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { }
                 ////
@@ -340,7 +340,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_datei))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
@@ -384,13 +384,13 @@ namespace ns_gartaria
                 catch (Exception f_ex)
                 {
                     // _="Catch"
-                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, l_variable_string: string.Format("{0}", i_try));
+                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, string.Format("{0}", i_try));
                 }
                 ////
                 i_debugging += 1;
                 if (!b_ergebnis)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 break;
@@ -421,7 +421,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_ordner))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
@@ -479,7 +479,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_ordner))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
@@ -514,7 +514,7 @@ namespace ns_gartaria
                 catch (Exception f_ex)
                 {
                     // _="Catch"
-                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, string.Format("{0}", i_try));
+                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, string.Format("{0}", i_try));
                 }
                 ////
                 cls_statics.p_eigenschaften.p_dummy = "hier nicht";
@@ -578,7 +578,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_datei))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
@@ -635,7 +635,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_ordner_name))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
@@ -678,13 +678,13 @@ namespace ns_gartaria
                 catch (Exception f_ex)
                 {
                     // _="Catch"
-                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, string.Format("{0}", i_try));
+                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, string.Format("{0}", i_try));
                 }
                 ////
                 i_debugging += 1;
                 if (!b_ergebnis)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 ////
@@ -696,7 +696,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(s_return))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 ////
@@ -737,7 +737,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (!b_ergebnis)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 s_ordner_name = s_return;
@@ -771,13 +771,13 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_name_vorher))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_name_nachher))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
@@ -816,14 +816,14 @@ namespace ns_gartaria
                     catch (Exception f_ex)
                     {
                         // _="Catch"
-                        cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, string.Format("{0}", i_try));
+                        cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, string.Format("{0}", i_try));
                     }
                     ////
                     cls_statics.p_eigenschaften.p_dummy = "hier nicht";
                     i_debugging += 1;
                     if (!b_ergebnis)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, l_meldung: true, false, string.Format("{0}", i_debugging));
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, true, false, string.Format("{0}", i_debugging));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) { }
                     ////
@@ -849,14 +849,14 @@ namespace ns_gartaria
                 catch (Exception f_ex)
                 {
                     // _="Catch"
-                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, string.Format("{0}", i_try));
+                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, string.Format("{0}", i_try));
                 }
                 ////
                 cls_statics.p_eigenschaften.p_dummy = "hier nicht";
                 i_debugging += 1;
                 if (!b_ergebnis)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, l_meldung: true, false, string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { }
                 ////
@@ -894,13 +894,13 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_name))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 i_debugging += 1;
                 if (l_dateisystem_modus == pc_enum.dateisystem_modus.none)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
@@ -986,13 +986,13 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (l_operation == pc_enum.datei_ordner_operation.none)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_name_vorher))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
@@ -1065,7 +1065,7 @@ namespace ns_gartaria
                                     i_debugging += 1;
                                     if (!b_ergebnis)
                                     {
-                                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                                     }
                                     if (cls_statics.p_eigenschaften.p_stop) { break; }
                                 }
@@ -1084,7 +1084,7 @@ namespace ns_gartaria
                                     i_debugging += 1;
                                     if (!b_ergebnis)
                                     {
-                                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                                     }
                                     if (cls_statics.p_eigenschaften.p_stop) { break; }
                                 }
@@ -1102,7 +1102,7 @@ namespace ns_gartaria
                                     i_debugging += 1;
                                     if (!b_ergebnis)
                                     {
-                                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                                     }
                                     if (cls_statics.p_eigenschaften.p_stop) { break; }
                                 }
@@ -1115,7 +1115,7 @@ namespace ns_gartaria
                             i_debugging += 1;
                             if (!b_ergebnis)
                             {
-                                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                             }
                             if (cls_statics.p_eigenschaften.p_stop) { break; }
                             break;
@@ -1125,7 +1125,7 @@ namespace ns_gartaria
                             i_debugging += 1;
                             if (!b_ergebnis)
                             {
-                                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                             }
                             if (cls_statics.p_eigenschaften.p_stop) { break; }
                             break;
@@ -1135,7 +1135,7 @@ namespace ns_gartaria
                             i_debugging += 1;
                             if (!b_ergebnis)
                             {
-                                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                             }
                             if (cls_statics.p_eigenschaften.p_stop) { break; }
                             break;
@@ -1147,13 +1147,13 @@ namespace ns_gartaria
                 catch (Exception f_ex)
                 {
                     // _="Catch"
-                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, string.Format("{0}", i_try));
+                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, string.Format("{0}", i_try));
                 }
                 ////
                 i_debugging += 1;
                 if (!b_try)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 b_return = true;
@@ -1190,7 +1190,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_ordner))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
@@ -1227,13 +1227,13 @@ namespace ns_gartaria
                 catch (Exception f_ex)
                 {
                     // _="Catch"
-                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, string.Format("{0}", i_try));
+                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, string.Format("{0}", i_try));
                 }
                 ////
                 i_debugging += 1;
                 if (!b_try)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 b_return = true;
@@ -1279,13 +1279,13 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_quell_ordner))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 i_debugging += 1;
                 if (string.IsNullOrEmpty(l_ziel_ordner))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
@@ -1312,7 +1312,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (!b_ergebnis)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 ////
@@ -1338,7 +1338,7 @@ namespace ns_gartaria
                             i_debugging += 1;
                             if (b_ergebnis)
                             {
-                                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                             }
                             if (cls_statics.p_eigenschaften.p_stop) { break; }
                         }
@@ -1350,7 +1350,7 @@ namespace ns_gartaria
                         i_debugging += 1;
                         if (!b_ergebnis1)
                         {
-                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) { break; }
                         b_ergebnis2 = false;
@@ -1358,7 +1358,7 @@ namespace ns_gartaria
                         i_debugging += 1;
                         if (b_ergebnis2)
                         {
-                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) { break; }
                         b_ergebnis = false;
@@ -1377,13 +1377,13 @@ namespace ns_gartaria
                     catch (Exception f_ex)
                     {
                         // _="Catch"
-                        cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, string.Format("{0}", i_try));
+                        cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, string.Format("{0}", i_try));
                     }
                     ////
                     i_debugging += 1;
                     if (f_di_ordner == null)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) { break; }
                     b_ergebnis2 = false;
@@ -1391,7 +1391,7 @@ namespace ns_gartaria
                     i_debugging += 1;
                     if (!b_ergebnis2)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) { break; }
                 }
@@ -1401,7 +1401,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (as_ordner == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 ////
@@ -1438,13 +1438,13 @@ namespace ns_gartaria
                         catch (Exception f_ex)
                         {
                             // _="Catch"
-                            cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, string.Format("{0}", i_try));
+                            cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, string.Format("{0}", i_try));
                         }
                         ////
                         i_debugging += 1;
                         if (f_di_ordner == null)
                         {
-                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) { break; }
                     }
@@ -1461,7 +1461,7 @@ namespace ns_gartaria
                 i_debugging += 1;
                 if (as_datei == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 ////
@@ -1499,13 +1499,13 @@ namespace ns_gartaria
                         catch (Exception f_ex)
                         {
                             // _="Catch"
-                            cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, string.Format("{0}", i_try));
+                            cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, string.Format("{0}", i_try));
                         }
                         ////
                         i_debugging += 1;
                         if (!b_ergebnis3)
                         {
-                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_try: true, l_meldung: true, l_variable_string: string.Format("{0}", i_debugging));
+                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
                         }
                         if (cls_statics.p_eigenschaften.p_stop) { break; }
                     }
@@ -1543,7 +1543,7 @@ namespace ns_gartaria
             }
             catch (Exception f_ex)
             {
-                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return false;
             }
         }
@@ -1559,7 +1559,7 @@ namespace ns_gartaria
             }
             catch (Exception f_ex)
             {
-                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return false;
             }
         }
@@ -1576,7 +1576,7 @@ namespace ns_gartaria
             }
             catch (Exception f_ex)
             {
-                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return false;
             }
         }
@@ -1593,7 +1593,7 @@ namespace ns_gartaria
             }
             catch (Exception f_ex)
             {
-                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return false;
             }
         }
@@ -1613,7 +1613,7 @@ namespace ns_gartaria
                 }
                 catch (Exception f_ex)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
                     return false;
                 }
             }
@@ -1628,7 +1628,7 @@ namespace ns_gartaria
                 }
                 catch (Exception f_ex)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
                     return false;
                 }
             }
@@ -1647,7 +1647,7 @@ namespace ns_gartaria
             }
             catch (Exception f_ex)
             {
-                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return false;
             }
         }
@@ -1666,7 +1666,7 @@ namespace ns_gartaria
                 }
                 catch (Exception f_ex)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                    cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 }
                 return f_di_ordner;
             }
@@ -1676,7 +1676,7 @@ namespace ns_gartaria
             }
             catch (Exception f_ex)
             {
-                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
             return f_di_ordner;
         }
@@ -1779,13 +1779,13 @@ namespace ns_gartaria
             catch (Exception f_ex)
             {
                 // _="Catch"
-                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, string.Format("{0}", i_try));
+                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, string.Format("{0}", i_try));
             }
             ////
             i_debugging += 1;
             if (f_fi_datei == null)
             {
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, l_meldung: true, false, string.Format("{0}", i_debugging));
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
             }
             if (cls_statics.p_eigenschaften.p_stop) { return null; }
             ////
@@ -1810,13 +1810,13 @@ namespace ns_gartaria
             catch (Exception f_ex)
             {
                 // _="Catch"
-                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, l_meldung: true, false, string.Format("{0}", i_test));
+                cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(f_ex, false, true, false, string.Format("{0}", i_test));
             }
             ////
             i_debugging += 1;
             if (f_di_ordner == null)
             {
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, l_meldung: true, false, string.Format("{0}", i_debugging));
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_debugging));
             }
             return f_di_ordner;
         }

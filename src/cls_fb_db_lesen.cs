@@ -47,10 +47,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -62,10 +62,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank.p_fb_connection == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -77,10 +77,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (string.IsNullOrEmpty(l_sql_string))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -111,10 +111,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_ok == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                              b_cls_notify  : true,
-                                                                              b_pr_protected: false,
-                                                                              l_text        : $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -155,10 +155,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_data_adapter == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -202,10 +202,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_ok_adapter_anlegen == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -220,10 +220,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_anzahl_tabellen == 0)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -252,10 +252,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_datatable == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -315,10 +315,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -330,10 +330,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank.p_fb_connection == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -347,10 +347,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_transaction == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : false,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -362,10 +362,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (string.IsNullOrEmpty(l_sql_string))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -395,10 +395,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_ok == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                              b_cls_notify  : true,
-                                                                              b_pr_protected: false,
-                                                                              l_text        : $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -486,10 +486,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_ok_adapter_aufrufen == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -504,10 +504,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_anzahl == 0)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -536,10 +536,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_datatable == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -603,10 +603,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -618,10 +618,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank.p_fb_connection == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -633,10 +633,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (string.IsNullOrEmpty(l_sql_string))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -667,10 +667,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_ok == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                              b_cls_notify: true,
-                                                                              b_pr_protected: false,
-                                                                              l_text: $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -711,10 +711,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_data_adapter == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -751,10 +751,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_exception_save.Message.Contains("no permission") == true)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                              b_cls_notify: true,
-                                                                              b_pr_protected: false,
-                                                                              l_text: $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -766,10 +766,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_exception_save.Message.Contains("unavailable") == true)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                              b_cls_notify: true,
-                                                                              b_pr_protected: false,
-                                                                              l_text: $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -795,10 +795,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_datatable == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -864,10 +864,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_ok_adapter_anlegen == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -879,10 +879,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_datatable == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -897,10 +897,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_anzahl_tabellen == 0)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -960,10 +960,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -975,10 +975,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank.p_fb_connection == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -990,10 +990,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (string.IsNullOrEmpty(l_sql_string))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1024,10 +1024,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_ok == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                              b_cls_notify: true,
-                                                                              b_pr_protected: false,
-                                                                              l_text: $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1082,10 +1082,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_exception_save.Message.Contains("no permission") == true)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                              b_cls_notify: true,
-                                                                              b_pr_protected: false,
-                                                                              l_text: $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1098,10 +1098,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_data_reader == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1118,10 +1118,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_datatable == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1136,10 +1136,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_anzahl == 0)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop: true,
-                                                                          b_cls_notify: true,
-                                                                          b_pr_protected: false,
-                                                                          l_text: $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1231,10 +1231,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1248,10 +1248,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_transaction == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : false,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1263,10 +1263,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (string.IsNullOrEmpty(l_sql_string))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1290,10 +1290,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank.p_fb_connection == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1311,10 +1311,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_ok == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                              b_cls_notify  : true,
-                                                                              b_pr_protected: false,
-                                                                              l_text        : $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1373,10 +1373,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_ok_adapter_aufrufen == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1408,10 +1408,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_ok_adapter_aufrufen == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1443,10 +1443,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_data_reader == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1494,10 +1494,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                                 if (l_tabelle == null)
                                 {
-                                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                                          b_cls_notify  : true,
-                                                                                          b_pr_protected: false,
-                                                                                          l_text        : $"{l_step}");
+                                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                                          true,
+                                                                                          false,
+                                                                                          $"{l_step}");
                                 }
 
                                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1574,10 +1574,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                                         if (l_datatable.Columns.Contains(l_string3) == true)
                                         {
-                                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                                                  b_cls_notify  : true,
-                                                                                                  b_pr_protected: false,
-                                                                                                  l_text        : $"{l_step}");
+                                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                                                  true,
+                                                                                                  false,
+                                                                                                  $"{l_step}");
                                         }
 
                                         if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1621,10 +1621,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                             if (l_datatable.Columns.Contains(l_string3) == true)
                             {
-                                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                                      b_cls_notify  : true,
-                                                                                      b_pr_protected: false,
-                                                                                      l_text        : $"{l_step}");
+                                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                                      true,
+                                                                                      false,
+                                                                                      $"{l_step}");
                             }
 
                             if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1658,10 +1658,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_ok_adapter_aufrufen == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1714,10 +1714,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_ok_adapter_aufrufen == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1732,10 +1732,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_anzahl_werte == 0)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1819,10 +1819,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1834,10 +1834,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank.p_fb_connection == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1849,10 +1849,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (string.IsNullOrEmpty(l_sql_string))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1882,10 +1882,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_ok == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                              b_cls_notify  : true,
-                                                                              b_pr_protected: false,
-                                                                              l_text        : $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1931,10 +1931,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_ok_adapter_aufrufen == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1977,10 +1977,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_ok_adapter_aufrufen == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -2012,10 +2012,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_data_reader == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -2071,10 +2071,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_ok_adapter_aufrufen == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                              b_cls_notify  : true,
-                                                                              b_pr_protected: false,
-                                                                              l_text        : $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -2119,10 +2119,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_ok_adapter_aufrufen == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                              b_cls_notify  : true,
-                                                                              b_pr_protected: false,
-                                                                              l_text        : $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -2159,10 +2159,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_ok_adapter_aufrufen == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                              b_cls_notify  : true,
-                                                                              b_pr_protected: false,
-                                                                              l_text        : $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
                 }
 
@@ -2193,10 +2193,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_ok_adapter_aufrufen == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                              b_cls_notify  : true,
-                                                                              b_pr_protected: false,
-                                                                              l_text        : $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
                 }
 
@@ -2273,10 +2273,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -2288,10 +2288,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank.p_fb_connection == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -2305,10 +2305,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_transaction == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : false,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -2320,10 +2320,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (string.IsNullOrEmpty(l_sql_string))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -2353,10 +2353,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                     if (l_ok == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                              b_cls_notify  : true,
-                                                                              b_pr_protected: false,
-                                                                              l_text        : $"{l_step}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              $"{l_step}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -2408,10 +2408,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_ok_commit_execute == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -2445,10 +2445,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_object1 == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : false,
-                                                                          b_cls_notify  : false,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_step}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false,
+                                                                          false,
+                                                                          false,
+                                                                          $"{l_step}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -2541,10 +2541,10 @@ using FirebirdSql.Data.FirebirdClient;
 
             if (l_tabelle == null)
             {
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                      b_cls_notify  : true,
-                                                                      b_pr_protected: false,
-                                                                      l_text        : $"{l_stacktrace_i}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                      true,
+                                                                      false,
+                                                                      $"{l_stacktrace_i}");
             }
 
             if (cls_statics.p_eigenschaften.p_stop == true)
@@ -2888,10 +2888,10 @@ using FirebirdSql.Data.FirebirdClient;
                                         true)
                                     {
                                         cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(
-                                            b_stop        : true,
-                                            b_cls_notify  : true,
-                                            b_pr_protected: false,
-                                            l_text        : $"{l_stacktrace_i}");
+                                            true,
+                                            true,
+                                            false,
+                                            $"{l_stacktrace_i}");
                                     }
 
                                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -2926,10 +2926,10 @@ using FirebirdSql.Data.FirebirdClient;
                     if (l_tabelle1 == null)
                     {
                         cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(
-                            b_stop        : true,
-                            b_cls_notify  : true,
-                            b_pr_protected: false,
-                            l_text        : $"{l_stacktrace_i}");
+                            true,
+                            true,
+                            false,
+                            $"{l_stacktrace_i}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -3014,10 +3014,10 @@ using FirebirdSql.Data.FirebirdClient;
                                         if (l_tabelle.Columns.Contains(l_ausgegebener_string) == true)
                                         {
                                             cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(
-                                                b_stop        : true,
-                                                b_cls_notify  : true,
-                                                b_pr_protected: false,
-                                                l_text        : $"{l_stacktrace_i}");
+                                                true,
+                                                true,
+                                                false,
+                                                $"{l_stacktrace_i}");
                                         }
 
                                         if (cls_statics.p_eigenschaften.p_stop == true)
@@ -3145,10 +3145,10 @@ using FirebirdSql.Data.FirebirdClient;
                     {
 
                         cls_statics.p_eigenschaften.p_stop =
-                            cls_stop.p_f_err(b_stop        : true,
-                                             b_cls_notify  : true,
-                                             b_pr_protected: false,
-                                             l_text        : $"{l_step}");
+                            cls_stop.p_f_err(true,
+                                             true,
+                                             false,
+                                             $"{l_step}");
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -3244,10 +3244,10 @@ using FirebirdSql.Data.FirebirdClient;
                                         true)
                                     {
                                         cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(
-                                            b_stop        : true,
-                                            b_cls_notify  : true,
-                                            b_pr_protected: false,
-                                            l_text        : $"{l_step}");
+                                            true,
+                                            true,
+                                            false,
+                                            $"{l_step}");
                                     }
 
                                     if (cls_statics.p_eigenschaften.p_stop ==
@@ -3370,10 +3370,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_tabelle_fb == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_stacktrace_i}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_stacktrace_i}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -3400,10 +3400,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_tabelle_fb.Rows.Count != l_tabelle.Rows.Count)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_stacktrace_i}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_stacktrace_i}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -3677,10 +3677,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_stacktrace_i}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_stacktrace_i}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -3692,10 +3692,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_stacktrace_i}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_stacktrace_i}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -3707,10 +3707,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_fb_datareader == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_stacktrace_i}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_stacktrace_i}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -3742,10 +3742,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_datatable_schema == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_stacktrace_i}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_stacktrace_i}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -3762,10 +3762,10 @@ using FirebirdSql.Data.FirebirdClient;
 
                 if (l_datatable_fb == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_stop        : true,
-                                                                          b_cls_notify  : true,
-                                                                          b_pr_protected: false,
-                                                                          l_text        : $"{l_stacktrace_i}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          $"{l_stacktrace_i}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)

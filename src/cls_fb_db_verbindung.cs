@@ -37,19 +37,19 @@ namespace ns_gartaria
                 // shift.
                 int_error_count++;
                 if (l_fb_datenbank == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 int_error_count++;
                 // The null check on l_fb_datenbank ran first, so this access only happens when it
                 // passed and p_stop is still false.
                 if (l_fb_datenbank.p_fb_connection == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 int_error_count++;
                 if (l_fb_datenbank.p_fb_connection_string_builder == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
             // Once any precondition has set p_stop, l_tt becomes 0 and the main block below does
@@ -58,13 +58,13 @@ namespace ns_gartaria
 
             for (byte rpt = 1; rpt <= l_tt; rpt++)
             {
-                if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_user_id)
+                if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_connection_string_builder.UserID)
                 || (cls_statics.p_eigenschaften.p_en_aktuelle_programm_funktion == pc_enum.programm_funktion.datenbank_anmelden_als))
                 {
                     l_frm_datenbank_anmeldung = null;
                     l_frm_datenbank_anmeldung = new frm_datenbank_anmeldung();
                     bo_true = false;
-                    bo_true = l_frm_datenbank_anmeldung.p_f_initialisieren(l_fb_datenbank);
+                    bo_true = l_frm_datenbank_anmeldung.p_f_initialisieren(l_fb_datenbank, pc_enum.frm_datenbank_anmeldung_modus.anmelden_als);
                     l_frm_datenbank_anmeldung.p_frm_titel = "GartaRia - Anmeldung";
 
                     // p_abbruch is reset before each dialog. Otherwise a cancel left over from an
@@ -85,26 +85,26 @@ namespace ns_gartaria
                 }
 
                 if (l_fb_datenbank.p_fb_connection.State == ConnectionState.Open)
-                { cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung ist bereits geöffnet"); }
+                { cls_loggen.p_v_meldung_loggen("Datenbank Verbindung ist bereits geöffnet"); }
 
                 if (l_fb_datenbank.p_fb_connection.State == ConnectionState.Open)
                 {
                     bo_return = true;
                     break;
                 }
-                cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung öffnen ...");
-                cls_code_fb_datenbank.p_v_client_library_definieren(l_fb_datenbank);
+                cls_loggen.p_v_meldung_loggen("Datenbank Verbindung öffnen ...");
+                cls_code_fb_datenbank.p_f_client_library_definieren(l_fb_datenbank);
 
                 // In the lite version, a database with no ODS version stops here. bo_return stays
                 // false and p_stop is not set.
-                if (cls_statics.p_eigenschaften.p_lite_version && string.IsNullOrEmpty(l_fb_datenbank.p_fb_ods_version))
+                if (cls_statics.p_eigenschaften.p_lite_version && l_fb_datenbank.p_fb_ods_version == null)
                 { break; }
 
                 p_v_connection_string_builder_befuellen(l_fb_datenbank);
                 // The builder is filled first and the connection string refreshed after it. The
                 // connection then takes over that string, so the reversed order would use old
                 // values.
-                l_fb_datenbank.p_v_connection_string_aktualisieren();
+                l_fb_datenbank.p_f_connection_string_aktualisieren();
                 l_fb_datenbank.p_fb_connection.ConnectionString = pr_f_connection_string_ohne_character_set(l_fb_connection: l_fb_datenbank.p_fb_connection);
 
                 bo_true = false;
@@ -113,47 +113,47 @@ namespace ns_gartaria
                 bo_true = p_f_fb_db_connection_reopen(l_fb_datenbank);
                 int_error_count++;
                 if (!bo_true)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 if (l_fb_datenbank.p_fb_connection.State == ConnectionState.Open)
                 {
                     // Server version and packet size can only be read from an open connection, so
                     // they are stored only when the state is Open.
                     l_fb_datenbank.p_fb_server_version = l_fb_datenbank.p_fb_connection.ServerVersion;
-                    l_fb_datenbank.p_fb_packet_size = l_fb_datenbank.p_fb_connection.PacketSize;
+                    l_fb_datenbank.p_ini_datenbank_definition.p_fb_packet_size = l_fb_datenbank.p_fb_connection.PacketSize;
                 }
 
-                cls_loggen.p_v_meldung_loggen(p_txt: "Charset auslesen ...");
+                cls_loggen.p_v_meldung_loggen("Charset auslesen ...");
                 bo_true = false;
                 // The charset and the dialect are read from the open database. Each failure sets
                 // p_stop and leaves the block before bo_return is set.
                 bo_true = cls_code_fb_charset.p_f_charset_auslesen(l_fb_datenbank);
                 int_error_count++;
                 if (!bo_true)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
-                cls_loggen.p_v_meldung_loggen(p_txt: "Dialect auslesen ...");
+                cls_loggen.p_v_meldung_loggen("Dialect auslesen ...");
                 bo_true = false;
                 bo_true = cls_code_fb_dialekt.p_f_dialect_auslesen(l_fb_datenbank);
                 int_error_count++;
                 if (!bo_true)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 // The client library is defined again after charset and dialect have been read, so
                 // it reflects any values those reads changed.
-                cls_code_fb_datenbank.p_v_client_library_definieren(l_fb_datenbank);
+                cls_code_fb_datenbank.p_f_client_library_definieren(l_fb_datenbank);
 
                 // Both flags are cleared first and then set again from the live connection state
                 // below. This keeps them from showing a state left over from before.
                 l_fb_datenbank.p_db_ist_geoeffnet = false;
                 l_fb_datenbank.p_db_ist_aufgeraeumt = false;
-                l_fb_datenbank.p_v_connection_string_aktualisieren();
+                l_fb_datenbank.p_f_connection_string_aktualisieren();
                 if (l_fb_datenbank.p_fb_connection.State == ConnectionState.Open)
-                { cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung ist geöffnet"); }
+                { cls_loggen.p_v_meldung_loggen("Datenbank Verbindung ist geöffnet"); }
                 if (l_fb_datenbank.p_fb_connection.State != ConnectionState.Open)
-                { cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung ist noch nicht geöffnet"); }
+                { cls_loggen.p_v_meldung_loggen("Datenbank Verbindung ist noch nicht geöffnet"); }
 
                 if (l_fb_datenbank.p_fb_connection.State == ConnectionState.Open)
                 {
@@ -201,24 +201,24 @@ namespace ns_gartaria
             {
                 int_error_count++;
                 if (l_fb_datenbank == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 int_error_count++;
                 if (l_fb_datenbank.p_fb_connection == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 int_error_count++;
                 if (l_fb_datenbank.p_fb_connection_string_builder == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 cls_statics.p_eigenschaften.p_dummy = "hier nicht";
                 int_error_count++;
-                // This check differs from the others in that it passes in_nocat as false. An empty
+                // This check differs from the others in that it passes false as its first argument. An empty
                 // builder string stops the method before Open is tried.
-                if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_connection_string_builder.ConnectionString)) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: false, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_connection_string_builder.ConnectionString)) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
             if (cls_statics.p_eigenschaften.p_stop) { l_tt = 0; }
@@ -234,8 +234,8 @@ namespace ns_gartaria
                     break;
                 }
 
-                cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung öffnen ...");
-                cls_code_fb_datenbank.p_v_client_library_definieren(l_fb_datenbank);
+                cls_loggen.p_v_meldung_loggen("Datenbank Verbindung öffnen ...");
+                cls_code_fb_datenbank.p_f_client_library_definieren(l_fb_datenbank);
 
                 p_v_connection_string_builder_befuellen(l_fb_datenbank: l_fb_datenbank);
 
@@ -251,12 +251,12 @@ namespace ns_gartaria
                 }
                 catch (Exception l_Exception)
                 {
-                    cls_try.p_f_err(l_Exception, in_loggen: true, in_direkt: true, in_nocat: false, "" + int_error_index);
+                    cls_try.p_f_err(l_Exception, true, true, false, "" + int_error_index);
                 }
 
                 int_error_count++;
                 if (l_fb_datenbank.p_fb_connection.ConnectionString == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 // The state is recorded before Open. The second Open attempt below is made only
@@ -269,10 +269,10 @@ namespace ns_gartaria
                 l_fb_datenbank.p_db_ist_aufgeraeumt = false;
                 // A builder whose ClientLibrary differs from the stored library is brought in line
                 // first, so the Open below uses the library that was chosen.
-                if (l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary != l_fb_datenbank.p_fb_client_library)
+                if (l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary != l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary)
                 {
-                    l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary = l_fb_datenbank.p_fb_client_library;
-                    l_fb_datenbank.p_v_connection_string_aktualisieren();
+                    l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary = l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary;
+                    l_fb_datenbank.p_f_connection_string_aktualisieren();
                 }
                 l_fb_datenbank.p_fb_connection.ConnectionString = pr_f_connection_string_ohne_character_set(l_fb_connection: l_fb_datenbank.p_fb_connection);
 
@@ -287,7 +287,7 @@ namespace ns_gartaria
                 }
                 catch (Exception l_Exception)
                 {
-                    loc_exc = cls_exception.p_f_exception(p_exc: l_Exception, in_direkt: true, p_txt: "" + int_error_index);
+                    loc_exc = cls_exception.p_f_exception(l_Exception, true, "" + int_error_index);
                 }
 
                 // Only three messages stop the method at once: a plugin that fails to load, no
@@ -296,21 +296,21 @@ namespace ns_gartaria
                 if (loc_exc != null)  // fail
                 {
                     if (loc_exc.Message.Contains("Error loading plugin"))
-                    { cls_msgbox.p_f_frm_msgbox_information_ok(p_txt: pc_txt.fehler_error_loading_engine_13, in_loggen: true); }
+                    { cls_msgbox.p_f_frm_msgbox_information_ok(pc_txt.fehler_error_loading_engine_13, true); }
 
                     int_error_count++;
                     if (loc_exc.Message.Contains("Error loading plugin"))
-                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                     if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                     int_error_count++;
                     if (loc_exc.Message.Contains("no permission"))
-                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                     if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                     int_error_count++;
                     if (loc_exc.Message.Contains("password are not defined"))
-                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                     if (cls_statics.p_eigenschaften.p_stop) { break; }
                 }
 
@@ -320,7 +320,7 @@ namespace ns_gartaria
                     // If Open threw but the state is still Open, this counts as success.
                     if (l_fb_datenbank.p_fb_connection.State == ConnectionState.Open)
                     {
-                        cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung ist geöffnet");
+                        cls_loggen.p_v_meldung_loggen("Datenbank Verbindung ist geöffnet");
                         bo_true = true;
                     }
 
@@ -340,29 +340,29 @@ namespace ns_gartaria
                         }
                         catch (Exception l_Exception)
                         {
-                            loc_exc = cls_exception.p_f_exception(p_exc: l_Exception, in_direkt: true, p_txt: "" + int_error_index);
+                            loc_exc = cls_exception.p_f_exception(l_Exception, true, "" + int_error_index);
                         }
                     }
                 }
                 int_error_count++;
                 if (!bo_true)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 if (l_fb_datenbank.p_fb_connection.State != ConnectionState.Open)
                 { l_fb_datenbank.p_db_ist_geoeffnet = false; }
                 if (l_fb_datenbank.p_fb_connection.State != ConnectionState.Open)
-                { cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung ist noch nicht geöffnet"); }
+                { cls_loggen.p_v_meldung_loggen("Datenbank Verbindung ist noch nicht geöffnet"); }
 
                 int_error_count++;
                 // An Open call that returned without error still has to leave the state at Open.
                 // Otherwise the method stops.
                 if (l_fb_datenbank.p_fb_connection.State != ConnectionState.Open)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 if (l_fb_datenbank.p_fb_connection.State == ConnectionState.Open)
-                { cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung ist geöffnet"); }
+                { cls_loggen.p_v_meldung_loggen("Datenbank Verbindung ist geöffnet"); }
 
                 if (l_fb_datenbank.p_fb_connection.State == ConnectionState.Open)
                 {
@@ -380,7 +380,7 @@ namespace ns_gartaria
                 { l_fb_datenbank.p_fb_anwender_ist_berechtigt = false; }
                 int_error_count++;
                 if (!bo_role)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 bo_return = true;
@@ -414,12 +414,12 @@ namespace ns_gartaria
             {
                 int_error_count++;
                 if (l_fb_datenbank == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 int_error_count++;
                 if (l_fb_datenbank.p_fb_connection == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
             if (cls_statics.p_eigenschaften.p_stop) { l_tt = 0; }
@@ -440,7 +440,7 @@ namespace ns_gartaria
                         bo_true = p_f_fb_db_connection_reopen(l_fb_datenbank);
                         int_error_count++;
                         if (!bo_true)
-                        { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                        { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                         if (cls_statics.p_eigenschaften.p_stop) { break; }
                     }
                 }
@@ -452,21 +452,21 @@ namespace ns_gartaria
                 bo_true = p_f_fb_db_connection_attachments_bereinigen(l_fb_datenbank, l_fb_db_connection_open: true, l_fb_db_connection_close: false);
                 if (!bo_true || cls_statics.p_eigenschaften.p_stop)
                 {
-                    cls_loggen.p_v_meldung_loggen(p_txt: "Trotz p_stop nicht aussteigen da das Programm den nächsten Schritt ausführen soll");
+                    cls_loggen.p_v_meldung_loggen("Trotz p_stop nicht aussteigen da das Programm den nächsten Schritt ausführen soll");
                     if (cls_statics.p_eigenschaften.p_stop) { cls_statics.p_eigenschaften.p_stop = false; }
                 }
                 cls_statics.p_eigenschaften.p_dummy = "hier nicht";
 
                 int_error_count++;
                 if (!bo_true)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: false, in_loggen: false, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, false, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 bo_true = false;
                 bo_true = p_f_fb_db_connection_close(l_fb_datenbank);
                 int_error_count++;
                 if (!bo_true)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 bo_true = false;
@@ -475,7 +475,7 @@ namespace ns_gartaria
                 bo_true = p_f_fb_db_connection_aufraeumen(l_fb_datenbank, l_fb_db_connection_close: true);
                 int_error_count++;
                 if (!bo_true)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 bo_return = true;
@@ -506,12 +506,12 @@ namespace ns_gartaria
             {
                 int_error_count++;
                 if (l_fb_datenbank == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 int_error_count++;
                 if (l_fb_datenbank.p_fb_connection == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
             if (cls_statics.p_eigenschaften.p_stop) { l_tt = 0; }
@@ -529,18 +529,18 @@ namespace ns_gartaria
                         bo_true = p_f_fb_db_connection_reopen(l_fb_datenbank);
                         int_error_count++;
                         if (!bo_true)
-                        { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                        { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                         if (cls_statics.p_eigenschaften.p_stop) { break; }
                     }
                 }
 
-                cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung Attachments bereinigen ...");
+                cls_loggen.p_v_meldung_loggen("Datenbank Verbindung Attachments bereinigen ...");
 
                 l_string = "";
                 l_string = "SELECT CURRENT_CONNECTION FROM \"RDB$DATABASE\";";
 
                 l_DataTable = null;
-                l_DataTable = cls_fb_db_lesen.p_f_fb_db_daten_auslesen(l_fb_datenbank, p_sql_statement: l_string);
+                l_DataTable = cls_fb_db_lesen.p_f_fb_db_daten_auslesen(l_fb_datenbank, l_string);
                 // A missing result is not treated as an error, for example when the table does not
                 // exist. p_stop is reset and the method returns false without closing the
                 // connection.
@@ -558,7 +558,7 @@ namespace ns_gartaria
                 { cls_statics.p_v_noch_nicht_integriert(); }
                 int_error_count++;
                 if (l_int != 1)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 l_obj = null;
@@ -566,7 +566,7 @@ namespace ns_gartaria
 
                 int_error_count++;
                 if (l_obj == System.DBNull.Value)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 l_string = "";
@@ -576,10 +576,10 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 l_DataTable = null;
-                l_DataTable = cls_fb_db_lesen.p_f_fb_db_daten_auslesen(l_fb_datenbank, p_sql_statement: l_string);
+                l_DataTable = cls_fb_db_lesen.p_f_fb_db_daten_auslesen(l_fb_datenbank, l_string);
                 int_error_count++;
                 if (l_DataTable == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
             // The close step runs only when nothing above set p_stop. An error in the query
@@ -594,7 +594,7 @@ namespace ns_gartaria
                     bo_true = p_f_fb_db_connection_close(l_fb_datenbank);
                     int_error_count++;
                     if (!bo_true)
-                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                     if (cls_statics.p_eigenschaften.p_stop) { break; }
                 }
 
@@ -603,7 +603,7 @@ namespace ns_gartaria
 
             // The DataTable is disposed on every path. A null from a failed query is passed along
             // as it is.
-            l_DataTable = cls_dispose.p_f_dispose_datatable(p_DataTable: l_DataTable);
+            l_DataTable = cls_dispose.p_f_dispose_datatable(l_DataTable);
             l_DataTable = null;
             l_obj = null;
             return bo_return;
@@ -628,22 +628,22 @@ namespace ns_gartaria
             {
                 int_error_count++;
                 if (l_fb_datenbank == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 int_error_count++;
                 if (l_fb_datenbank.p_fb_connection == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
             if (cls_statics.p_eigenschaften.p_stop) { l_tt = 0; }
 
             for (byte rpt = 1; rpt <= l_tt; rpt++)
             {
-                cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung schliessen ...");
+                cls_loggen.p_v_meldung_loggen("Datenbank Verbindung schliessen ...");
                 if (l_fb_datenbank.p_fb_connection.State == ConnectionState.Closed)
                 {
-                    cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung ist bereits geschlossen");
+                    cls_loggen.p_v_meldung_loggen("Datenbank Verbindung ist bereits geschlossen");
                     bo_return = true;
                     break;
                 }
@@ -656,19 +656,19 @@ namespace ns_gartaria
                     bo_true = true;
                 }
                 catch (Exception l_Exception)
-                { cls_try.p_f_err(l_Exception, in_loggen: true, in_direkt: true, in_nocat: false, "" + int_error_index); }
+                { cls_try.p_f_err(l_Exception, true, true, false, "" + int_error_index); }
 
                 int_error_count++;
                 // A failed Close only sets p_stop here and does not break. The state is still
                 // logged and the flag set before the state check decides.
                 if (!bo_true)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
 
                 if (l_fb_datenbank.p_fb_connection.State == ConnectionState.Closed)
-                { cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung ist geschlossen"); }
+                { cls_loggen.p_v_meldung_loggen("Datenbank Verbindung ist geschlossen"); }
 
                 if (l_fb_datenbank.p_fb_connection.State != ConnectionState.Closed)
-                { cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung ist noch nicht geschlossen"); }
+                { cls_loggen.p_v_meldung_loggen("Datenbank Verbindung ist noch nicht geschlossen"); }
 
                 if (l_fb_datenbank.p_fb_connection.State == ConnectionState.Closed)
                 { l_fb_datenbank.p_db_ist_geoeffnet = false; }
@@ -677,7 +677,7 @@ namespace ns_gartaria
 
                 int_error_count++;
                 if (l_fb_datenbank.p_fb_connection.State != ConnectionState.Closed)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 try
@@ -691,11 +691,11 @@ namespace ns_gartaria
                     bo_true = true;
                 }
                 catch (Exception l_Exception)
-                { cls_try.p_f_err(l_Exception, in_loggen: true, in_direkt: true, in_nocat: false, "" + int_error_index); }
+                { cls_try.p_f_err(l_Exception, true, true, false, "" + int_error_index); }
 
                 int_error_count++;
                 if (!bo_true)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 bo_return = true;
@@ -724,26 +724,26 @@ namespace ns_gartaria
             {
                 int_error_count++;
                 if (l_fb_datenbank == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 int_error_count++;
                 if (l_fb_datenbank.p_fb_connection == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 int_error_count++;
                 if (l_fb_datenbank.p_fb_connection_string_builder == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
             if (cls_statics.p_eigenschaften.p_stop) { l_tt = 0; }
 
             for (byte rpt = 1; rpt <= l_tt; rpt++)
             {
-                cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung aufräumen ...");
+                cls_loggen.p_v_meldung_loggen("Datenbank Verbindung aufräumen ...");
                 if (l_fb_datenbank.p_fb_connection.State != ConnectionState.Closed)
-                { cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung ist noch nicht geschlossen"); }
+                { cls_loggen.p_v_meldung_loggen("Datenbank Verbindung ist noch nicht geschlossen"); }
                 if (l_fb_datenbank.p_fb_connection.State != ConnectionState.Closed)
                 {
                     if (!l_fb_db_connection_close)
@@ -755,7 +755,7 @@ namespace ns_gartaria
                         bo_true = p_f_fb_db_connection_close(l_fb_datenbank);
                         int_error_count++;
                         if (!bo_true)
-                        { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                        { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                         if (cls_statics.p_eigenschaften.p_stop) { break; }
                     }
                 }
@@ -770,15 +770,15 @@ namespace ns_gartaria
                     bo_catch = true;
                 }
                 catch (Exception l_Exception)
-                { cls_try.p_f_err(l_Exception, in_loggen: true, in_direkt: true, in_nocat: false, "" + int_error_index); }
+                { cls_try.p_f_err(l_Exception, true, true, false, "" + int_error_index); }
 
                 if (!bo_catch)
-                { cls_loggen.p_v_meldung_loggen(p_txt: "Trotz p_stop nicht aussteigen da das Programm den nächsten Schritt ausführen soll"); }
+                { cls_loggen.p_v_meldung_loggen("Trotz p_stop nicht aussteigen da das Programm den nächsten Schritt ausführen soll"); }
                 cls_statics.p_eigenschaften.p_dummy = "hier nicht";
 
                 int_error_count++;
                 if (!bo_catch)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: false, in_loggen: false, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, false, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 try
@@ -789,11 +789,11 @@ namespace ns_gartaria
                     bo_catch = true;
                 }
                 catch (Exception l_Exception)
-                { cls_try.p_f_err(l_Exception, in_loggen: true, in_direkt: true, in_nocat: false, "" + int_error_index); }
+                { cls_try.p_f_err(l_Exception, true, true, false, "" + int_error_index); }
 
                 int_error_count++;
                 if (!bo_catch)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 // p_db_ist_aufgeraeumt is set before the dispose, so a failing Dispose still
@@ -812,11 +812,11 @@ namespace ns_gartaria
                         bo_catch = true;
                     }
                     catch (Exception l_Exception)
-                    { cls_try.p_f_err(l_Exception, in_loggen: true, in_direkt: true, in_nocat: false, "" + int_error_index); }
+                    { cls_try.p_f_err(l_Exception, true, true, false, "" + int_error_index); }
 
                     int_error_count++;
                     if (!bo_catch)
-                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                     if (cls_statics.p_eigenschaften.p_stop) { break; }
                 }
 
@@ -825,7 +825,7 @@ namespace ns_gartaria
                 if (l_fb_datenbank.p_fb_connection.State != ConnectionState.Closed)
                 { l_fb_datenbank.p_db_ist_geoeffnet = true; }
 
-                cls_loggen.p_v_meldung_loggen(p_txt: "Datenbank Verbindung ist aufgeräumt");
+                cls_loggen.p_v_meldung_loggen("Datenbank Verbindung ist aufgeräumt");
                 bo_return = true;
             }
 
@@ -847,7 +847,7 @@ namespace ns_gartaria
             bo_return = false;
             int_error_count++;
             if (l_fb_datenbanken == null)
-            { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+            { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
             if (cls_statics.p_eigenschaften.p_stop) { return bo_return; }
 
             l_int = 0;
@@ -890,7 +890,7 @@ namespace ns_gartaria
             {
                 int_error_count++;
                 if (l_fb_datenbanken == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
             if (cls_statics.p_eigenschaften.p_stop) { l_tt = 0; }
@@ -922,7 +922,7 @@ namespace ns_gartaria
                     { int_int++; }
                     if (!bo_true || cls_statics.p_eigenschaften.p_stop)
                     {
-                        cls_loggen.p_v_meldung_loggen(p_txt: "Trotz p_stop nicht aussteigen da das Programm den nächsten Schritt ausführen soll");
+                        cls_loggen.p_v_meldung_loggen("Trotz p_stop nicht aussteigen da das Programm den nächsten Schritt ausführen soll");
                         // p_stop is reset so the loop goes on with the next database. The
                         // following error call has logging off, and it still breaks the loop when
                         // it sets p_stop again.
@@ -932,7 +932,7 @@ namespace ns_gartaria
 
                     int_error_count++;
                     if (!bo_true)
-                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: false, in_loggen: false, in_direkt: false, "" + int_error_count); }
+                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, false, false, "" + int_error_count); }
                     if (cls_statics.p_eigenschaften.p_stop) { break; }
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
@@ -945,7 +945,7 @@ namespace ns_gartaria
                     l_msg = "" + int_int;
                     // Benutzer kontrollieren im einzelnen – welche meldet oben p_f_fb_db_connection_komplett_schliessen_v2
                     l_msg += " Datenbank(en) konnten nicht sauber geöffnet bzw. geschlossen werden.";
-                    cls_msgbox.p_f_frm_msgbox_warnung_ok(p_txt: l_msg, in_loggen: true);
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok(l_msg, true);
                 }
                 // bo_return is true once the loop has run, even if some databases failed. The
                 // failures reach the user only through the warning.
@@ -970,87 +970,87 @@ namespace ns_gartaria
             if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_connection_string_builder.Database) || l_fb_datenbank.p_fb_connection_string_builder.Keys.Count < 3)
             {
                 // Datenbank-Datei
-                if (l_fb_datenbank.p_fb_connection_string_builder.Database != l_fb_datenbank.p_db_datei_komplett)
+                if (l_fb_datenbank.p_fb_connection_string_builder.Database != l_fb_datenbank.p_ini_datenbank_definition.p_db_datei_komplett)
                 {
-                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_db_datei_komplett))
+                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_ini_datenbank_definition.p_db_datei_komplett))
                     {
-                        l_fb_datenbank.p_fb_connection_string_builder.Database = l_fb_datenbank.p_db_datei_komplett;
+                        l_fb_datenbank.p_fb_connection_string_builder.Database = l_fb_datenbank.p_ini_datenbank_definition.p_db_datei_komplett;
                     }
                 }
-                if (l_fb_datenbank.p_fb_connection_string_builder.DataSource != l_fb_datenbank.p_fb_data_source)
+                if (l_fb_datenbank.p_fb_connection_string_builder.DataSource != l_fb_datenbank.p_ini_datenbank_definition.p_fb_host)
                 {
-                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_fb_data_source))
+                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_ini_datenbank_definition.p_fb_host))
                     {
-                        l_fb_datenbank.p_fb_connection_string_builder.DataSource = l_fb_datenbank.p_fb_data_source;
+                        l_fb_datenbank.p_fb_connection_string_builder.DataSource = l_fb_datenbank.p_ini_datenbank_definition.p_fb_host;
                     }
                 }
                 // Benutzerkennung
-                if (l_fb_datenbank.p_fb_connection_string_builder.UserID != l_fb_datenbank.p_fb_user_id)
+                if (l_fb_datenbank.p_fb_connection_string_builder.UserID != l_fb_datenbank.p_ini_datenbank_definition.p_fb_user_id)
                 {
-                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_fb_user_id))
+                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_ini_datenbank_definition.p_fb_user_id))
                     {
-                        l_fb_datenbank.p_fb_connection_string_builder.UserID = l_fb_datenbank.p_fb_user_id;
+                        l_fb_datenbank.p_fb_connection_string_builder.UserID = l_fb_datenbank.p_ini_datenbank_definition.p_fb_user_id;
                     }
                 }
-                if (l_fb_datenbank.p_fb_connection_string_builder.Password != l_fb_datenbank.p_fb_password)
+                if (l_fb_datenbank.p_fb_connection_string_builder.Password != l_fb_datenbank.p_ini_datenbank_definition.p_fb_password)
                 {
-                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_fb_password))
+                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_ini_datenbank_definition.p_fb_password))
                     {
-                        l_fb_datenbank.p_fb_connection_string_builder.Password = l_fb_datenbank.p_fb_password;
+                        l_fb_datenbank.p_fb_connection_string_builder.Password = l_fb_datenbank.p_ini_datenbank_definition.p_fb_password;
                     }
                 }
                 // Charset (CharacterSet) UTF8 Default = NONE
-                if (l_fb_datenbank.p_fb_connection_string_builder.Charset != l_fb_datenbank.p_fb_charset)
+                if (l_fb_datenbank.p_fb_connection_string_builder.Charset != l_fb_datenbank.p_ini_datenbank_definition.p_fb_charset)
                 {
-                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_fb_charset))
+                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_ini_datenbank_definition.p_fb_charset))
                     {
-                        l_fb_datenbank.p_fb_connection_string_builder.Charset = l_fb_datenbank.p_fb_charset;
+                        l_fb_datenbank.p_fb_connection_string_builder.Charset = l_fb_datenbank.p_ini_datenbank_definition.p_fb_charset;
                     }
                 }
                 // Dialect
-                if (l_fb_datenbank.p_fb_connection_string_builder.Dialect != l_fb_datenbank.p_fb_dialect)
+                if (l_fb_datenbank.p_fb_connection_string_builder.Dialect != l_fb_datenbank.p_ini_datenbank_definition.p_fb_dialect)
                 {
-                    if (l_fb_datenbank.p_fb_dialect != 0)
-                    { l_fb_datenbank.p_fb_connection_string_builder.Dialect = l_fb_datenbank.p_fb_dialect; }
+                    if (l_fb_datenbank.p_ini_datenbank_definition.p_fb_dialect != 0)
+                    { l_fb_datenbank.p_fb_connection_string_builder.Dialect = l_fb_datenbank.p_ini_datenbank_definition.p_fb_dialect; }
                 }
                 // z.B. Port = 3050 Default
-                if (l_fb_datenbank.p_fb_connection_string_builder.Port != l_fb_datenbank.p_fb_port_number)
+                if (l_fb_datenbank.p_fb_connection_string_builder.Port != l_fb_datenbank.p_ini_datenbank_definition.p_fb_port)
                 {
                     // A stored port of 0 falls back to 3050 and so never stays 0 once it differs.
-                    if (l_fb_datenbank.p_fb_port_number != 0)
-                    { l_fb_datenbank.p_fb_connection_string_builder.Port = l_fb_datenbank.p_fb_port_number; }
+                    if (l_fb_datenbank.p_ini_datenbank_definition.p_fb_port != 0)
+                    { l_fb_datenbank.p_fb_connection_string_builder.Port = l_fb_datenbank.p_ini_datenbank_definition.p_fb_port; }
                     else
                     { l_fb_datenbank.p_fb_connection_string_builder.Port = 3050; }
                 }
 
                 // 'Role' optional, used to connect as non-administrator user (from Fb 2.1)
-                if (l_fb_datenbank.p_fb_connection_string_builder.Role != l_fb_datenbank.p_fb_role)
+                if (l_fb_datenbank.p_fb_connection_string_builder.Role != l_fb_datenbank.p_ini_datenbank_definition.p_fb_role)
                 {
-                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_fb_role))
+                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_ini_datenbank_definition.p_fb_role))
                     {
-                        l_fb_datenbank.p_fb_connection_string_builder.Role = l_fb_datenbank.p_fb_role;
+                        l_fb_datenbank.p_fb_connection_string_builder.Role = l_fb_datenbank.p_ini_datenbank_definition.p_fb_role;
                     }
                 }
                 // Local, Server | (was = Remote)
-                if (l_fb_datenbank.p_fb_connection_string_builder.ServerType != l_fb_datenbank.p_fb_db_server_typ)
+                if (l_fb_datenbank.p_fb_connection_string_builder.ServerType != l_fb_datenbank.p_ini_datenbank_definition.p_fb_server_typ)
                 {
                     // The server type is the only value copied with no emptiness check.
-                    l_fb_datenbank.p_fb_connection_string_builder.ServerType = l_fb_datenbank.p_fb_db_server_typ;
+                    l_fb_datenbank.p_fb_connection_string_builder.ServerType = l_fb_datenbank.p_ini_datenbank_definition.p_fb_server_typ;
                 }
 
                 // 'PacketSize' optional, used to set size of network packages 8192 (klein) ... 32768 (groß)
-                if (l_fb_datenbank.p_fb_connection_string_builder.PacketSize != l_fb_datenbank.p_fb_packet_size)
+                if (l_fb_datenbank.p_fb_connection_string_builder.PacketSize != l_fb_datenbank.p_ini_datenbank_definition.p_fb_packet_size)
                 {
-                    if (l_fb_datenbank.p_fb_packet_size != 0)
-                    { l_fb_datenbank.p_fb_connection_string_builder.PacketSize = l_fb_datenbank.p_fb_packet_size; }
+                    if (l_fb_datenbank.p_ini_datenbank_definition.p_fb_packet_size != 0)
+                    { l_fb_datenbank.p_fb_connection_string_builder.PacketSize = l_fb_datenbank.p_ini_datenbank_definition.p_fb_packet_size; }
                 }
 
                 // 'ClientLibrary' optional, Client-Bibliothek
-                if (l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary != l_fb_datenbank.p_fb_client_library)
+                if (l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary != l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary)
                 {
-                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library))
+                    if (!string.IsNullOrEmpty(l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary))
                     {
-                        l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary = l_fb_datenbank.p_fb_client_library;
+                        l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary = l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary;
                     }
                 }
             }
@@ -1078,7 +1078,7 @@ namespace ns_gartaria
             {
                 int_error_count++;
                 if (l_fb_datenbank == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
             if (cls_statics.p_eigenschaften.p_stop) { l_tt = 0; }
@@ -1094,19 +1094,19 @@ namespace ns_gartaria
                     bo_true = p_f_fb_db_connection_reopen(l_fb_datenbank);
                     int_error_count++;
                     if (!bo_true)
-                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                    { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                     if (cls_statics.p_eigenschaften.p_stop) { break; }
                 }
 
                 l_sql = null;
                 // Single quotes in the role name are doubled so that the name stays inside the SQL
                 // string literal. Example: O'X becomes O''X.
-                l_sql = string.Format("SELECT * FROM \"RDB$ROLES\" WHERE \"RDB$ROLE_NAME\" = '{0}' OR \"RDB$ROLE_NAME\" = 'RDB${0}';", (l_fb_datenbank.p_fb_role ?? "").Replace("'", "''"));
+                l_sql = string.Format("SELECT * FROM \"RDB$ROLES\" WHERE \"RDB$ROLE_NAME\" = '{0}' OR \"RDB$ROLE_NAME\" = 'RDB${0}';", (l_fb_datenbank.p_fb_connection_string_builder.Role ?? "").Replace("'", "''"));
                 l_DataTable = null;
-                l_DataTable = cls_fb_db_lesen.p_f_fb_db_daten_auslesen(l_fb_datenbank, p_sql_statement: l_sql);
+                l_DataTable = cls_fb_db_lesen.p_f_fb_db_daten_auslesen(l_fb_datenbank, l_sql);
                 int_error_count++;
                 if (l_DataTable == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 l_int = 0;
@@ -1121,11 +1121,11 @@ namespace ns_gartaria
                 l_msg += "Die angegebene Rolle ist nicht bekannt:";
                 l_msg += Environment.NewLine;
                 l_msg += Environment.NewLine;
-                l_msg += l_fb_datenbank.p_fb_role;
-                cls_msgbox.p_f_frm_msgbox_warnung_ok(p_txt: l_msg, in_loggen: true);
+                l_msg += l_fb_datenbank.p_fb_connection_string_builder.Role;
+                cls_msgbox.p_f_frm_msgbox_warnung_ok(l_msg, true);
             }
 
-            l_DataTable = cls_dispose.p_f_dispose_datatable(p_DataTable: l_DataTable);
+            l_DataTable = cls_dispose.p_f_dispose_datatable(l_DataTable);
             l_DataTable = null;
             return bo_return;
         }
@@ -1147,7 +1147,7 @@ namespace ns_gartaria
             {
                 int_error_count++;
                 if (l_fb_connection == null)
-                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(in_nocat: true, in_loggen: true, in_direkt: false, "" + int_error_count); }
+                { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
             if (cls_statics.p_eigenschaften.p_stop) { l_tt = 0; }

@@ -44,10 +44,10 @@ namespace ns_gartaria
                 l_ii = l_ii + 1;
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_messagebox: true,
-                                                                          b_try: true,
-                                                                          b_todo: false,
-                                                                          l_message: this + " - " + l_ii.ToString());
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          this + " - " + l_ii.ToString());
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -59,10 +59,10 @@ namespace ns_gartaria
                 l_ii = l_ii + 1;
                 if (string.IsNullOrEmpty(l_name) == true)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_messagebox: true,
-                                                                          b_try: true,
-                                                                          b_todo: false,
-                                                                          l_message: this + " - " + l_ii.ToString());
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          this + " - " + l_ii.ToString());
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)

@@ -137,9 +137,10 @@ namespace ns_gartaria
                 kopie = null;
                 kopie = new cls_fb_spalten_kopie();
                 kopie.p_instanz = "original";
-                // The wrapper references this list itself, so serialization walks every column it
-                // holds, and each must be serializable or Serialize throws.
-                kopie.p_fb_spalten_kopie = this;
+                // The wrapper holds this list's columns, so serialization walks every column, and
+                // each must be serializable or Serialize throws.
+                kopie.p_fb_spalten_kopie = new cls_liste_fb_spalten();
+                kopie.p_fb_spalten_kopie.AddRange(this);
                 fb_spalten_kopie = null;
                 mStream = null;
                 mStream = new System.IO.MemoryStream();
@@ -188,7 +189,8 @@ namespace ns_gartaria
                     // Marks the copy's wrapper apart from the "original" wrapper that was
                     // serialized.
                     fb_spalten_kopie.p_instanz = "kopie";
-                    fb_spalten = fb_spalten_kopie.p_fb_spalten_kopie;
+                    fb_spalten = new cls_fb_spalten();
+                    fb_spalten.AddRange(fb_spalten_kopie.p_fb_spalten_kopie);
                 }
                 break;
             }

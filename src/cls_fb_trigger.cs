@@ -54,10 +54,10 @@ namespace ns_gartaria
                 l_err = l_err + 1;
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_messagebox: true,
-                                                                          b_try: true,
-                                                                          b_todo: false,
-                                                                          l_message: this + " - " + l_err.ToString());
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          this + " - " + l_err.ToString());
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -73,10 +73,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis == null)
                 {
                     //
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_messagebox: false,
-                                                                          b_try: false,
-                                                                          b_todo: false,
-                                                                          l_message: this + " - " + l_err.ToString());
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false,
+                                                                          false,
+                                                                          false,
+                                                                          this + " - " + l_err.ToString());
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -87,10 +87,10 @@ namespace ns_gartaria
                 l_err = l_err + 1;
                 if (string.IsNullOrEmpty(l_name) == true)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_messagebox: true,
-                                                                          b_try: true,
-                                                                          b_todo: false,
-                                                                          l_message: this + " - " + l_err.ToString());
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          this + " - " + l_err.ToString());
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -159,10 +159,10 @@ namespace ns_gartaria
                     if (l_dt_naechste == null)
                     {
                         //
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_messagebox: false,
-                                                                              b_try: false,
-                                                                              b_todo: false,
-                                                                              l_message: this + " - " + l_err.ToString());
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false,
+                                                                              false,
+                                                                              false,
+                                                                              this + " - " + l_err.ToString());
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -222,10 +222,10 @@ namespace ns_gartaria
                     if (l_dt_naechste == null)
                     {
                         //
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_messagebox: false,
-                                                                              b_try: false,
-                                                                              b_todo: false,
-                                                                              l_message: this + " - " + l_err.ToString());
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false,
+                                                                              false,
+                                                                              false,
+                                                                              this + " - " + l_err.ToString());
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -292,11 +292,11 @@ namespace ns_gartaria
             }
             catch (Exception l_err)
             {
-                cls_try.p_f_err(exc: l_err,
-                                b_try: true,
-                                b_todo: true,
-                                b_messagebox: false,
-                                l_message: string.Format("{0}", l_ii.ToString()));
+                cls_try.p_f_err(l_err,
+                                true,
+                                true,
+                                false,
+                                string.Format("{0}", l_ii.ToString()));
             }
             pr_text = l_serial_info.GetString("pr_text");
         }
@@ -359,10 +359,10 @@ namespace ns_gartaria
                 if (l_var == false)
                 {
                     //
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_messagebox: true,
-                                                                          b_try: true,
-                                                                          b_todo: false,
-                                                                          l_message: this + " - " + l_ii.ToString());
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                          true,
+                                                                          false,
+                                                                          this + " - " + l_ii.ToString());
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -456,20 +456,20 @@ namespace ns_gartaria
                     }
                     catch (Exception l_err)
                     {
-                        cls_try.p_f_err(exc: l_err,
-                                        b_try: true,
-                                        b_todo: true,
-                                        b_messagebox: false,
-                                        l_message: this + " - " + l_uu1.ToString());
+                        cls_try.p_f_err(l_err,
+                                        true,
+                                        true,
+                                        false,
+                                        this + " - " + l_uu1.ToString());
                     }
                     l_uu2 = l_uu2 + 1;
                     if (l_var == false)
                     {
                         //
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_messagebox: true,
-                                                                              b_try: true,
-                                                                              b_todo: false,
-                                                                              l_message: this + " - " + l_uu2.ToString());
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                              true,
+                                                                              false,
+                                                                              this + " - " + l_uu2.ToString());
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true)
@@ -488,20 +488,20 @@ namespace ns_gartaria
                         }
                         catch (Exception l_err)
                         {
-                            cls_try.p_f_err(exc: l_err,
-                                            b_try: true,
-                                            b_todo: true,
-                                            b_messagebox: false,
-                                            l_message: this + " - " + l_uu1.ToString());
+                            cls_try.p_f_err(l_err,
+                                            true,
+                                            true,
+                                            false,
+                                            this + " - " + l_uu1.ToString());
                         }
                         l_uu2 = l_uu2 + 1;
                         if (l_kopie == null)
                         {
                             //
-                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_messagebox: true,
-                                                                                  b_try: true,
-                                                                                  b_todo: false,
-                                                                                  l_message: this + " - " + l_uu2.ToString());
+                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true,
+                                                                                  true,
+                                                                                  false,
+                                                                                  this + " - " + l_uu2.ToString());
                         }
 
                         if (cls_statics.p_eigenschaften.p_stop == true)

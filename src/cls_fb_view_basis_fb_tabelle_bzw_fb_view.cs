@@ -62,14 +62,14 @@ namespace ns_gartaria
 
                     l_fb_view_spalte = p_liste_spalten[l_p];
 
-                    l_fb_view_spalte = cls_dispose.p_f_dispose_fb_view_spalte(objekt_fb_view_spalte: l_fb_view_spalte);
+                    l_fb_view_spalte = cls_dispose.p_f_dispose_fb_view_spalte(l_fb_view_spalte);
 
                     l_fb_view_spalte = null;
                 }
 
                 l_p = 0;
 
-                cls_dispose.p_f_dispose_fb_view_spalte(objekt_fb_view_spalte: p_fb_primary_key_spalte);
+                cls_dispose.p_f_dispose_fb_view_spalte(p_fb_primary_key_spalte);
             }
 
             p_fb_primary_key_spalte = null;

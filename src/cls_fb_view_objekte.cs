@@ -91,16 +91,16 @@ namespace ns_gartaria
                     l_objekt_geaenderter_datensatz = p_liste_dr_mit_row_state_modified[l_p];
 
                     l_objekt_geaenderter_datensatz = cls_dispose.p_f_dispose_geaenderter_datensatz(
-                        objekt_geaenderter_datensatz: l_objekt_geaenderter_datensatz);
+                        l_objekt_geaenderter_datensatz);
 
                     l_objekt_geaenderter_datensatz = null;
                 }
 
                 l_p = 0;
 
-                p_dt_nur_die_aenderungen = cls_dispose.p_f_dispose_cls_datatable(objekt_cls_datatable: p_dt_nur_die_aenderungen);
-                p_dt_view_basis_tabellen_bzw_views = cls_dispose.p_f_dispose_cls_datatable(objekt_cls_datatable: p_dt_view_basis_tabellen_bzw_views);
-                p_dt_view_basis_tabellen_bzw_views_und_deren_spalten = cls_dispose.p_f_dispose_cls_datatable(objekt_cls_datatable: p_dt_view_basis_tabellen_bzw_views_und_deren_spalten);
+                p_dt_nur_die_aenderungen = cls_dispose.p_f_dispose_cls_datatable(p_dt_nur_die_aenderungen);
+                p_dt_view_basis_tabellen_bzw_views = cls_dispose.p_f_dispose_cls_datatable(p_dt_view_basis_tabellen_bzw_views);
+                p_dt_view_basis_tabellen_bzw_views_und_deren_spalten = cls_dispose.p_f_dispose_cls_datatable(p_dt_view_basis_tabellen_bzw_views_und_deren_spalten);
             }
 
             p_dt_nur_die_aenderungen = null;

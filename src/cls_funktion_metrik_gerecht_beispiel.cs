@@ -814,7 +814,7 @@ namespace ns_gartaria
                 // changes.
                 p_csv_import.p_frm_import_tb_text = l_stringbuilder_text.ToString();
 
-                p_csv_import.p_frm_import_dgv_tabelle = l_tabelle;
+                p_csv_import.p_frm_import_dgv_tabelle = cls_konvertierung.p_f_datatable_zu_cls_datatable(l_tabelle);
 
                 // When any row failed, p_anz_importiert holds the number of failures as a negative
                 // number, not the number imported. For 3 failed rows it holds -3, whatever the

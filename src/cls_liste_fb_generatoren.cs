@@ -94,11 +94,11 @@ namespace ns_gartaria
             catch (Exception exc)
             {
                 //
-                cls_try.p_f_err(exc: exc,
-                                b_try: true,
-                                b_todo: true,
-                                b_messagebox: false,
-                                l_message: string.Format("{0}", l_ii.ToString()));
+                cls_try.p_f_err(exc,
+                                true,
+                                true,
+                                false,
+                                string.Format("{0}", l_ii.ToString()));
             }
         }
     }

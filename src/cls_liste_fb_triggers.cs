@@ -45,10 +45,10 @@ namespace ns_gartaria
                 l_ii = l_ii + 1;
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_messagebox: false,
-                                                                          b_try: false,
-                                                                          b_todo: false,
-                                                                          l_message: this + " - " + l_ii.ToString());
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false,
+                                                                          false,
+                                                                          false,
+                                                                          this + " - " + l_ii.ToString());
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -64,10 +64,10 @@ namespace ns_gartaria
                 if (l_fb_tabelle_basis == null)
                 {
                     //
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(b_messagebox: false,
-                                                                          b_try: false,
-                                                                          b_todo: false,
-                                                                          l_message: this + " - " + l_ii.ToString());
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false,
+                                                                          false,
+                                                                          false,
+                                                                          this + " - " + l_ii.ToString());
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -177,11 +177,11 @@ namespace ns_gartaria
             catch (Exception exc)
             {
                 //
-                cls_try.p_f_err(exc: exc,
-                                b_try: true,
-                                b_todo: true,
-                                b_messagebox: false,
-                                l_message: string.Format("{0}", l_ii.ToString()));
+                cls_try.p_f_err(exc,
+                                true,
+                                true,
+                                false,
+                                string.Format("{0}", l_ii.ToString()));
             }
         }
     }

@@ -846,5 +846,201 @@ namespace ns_gartaria
 
             return l_erg;
         }//###
+
+        /// <summary>
+        /// Stellt die automatische Spaltenbreite der DataGridView ein (Menü Spaltenbreite).
+        /// </summary>
+        /// <param name="l_dgv"></param>
+        /// <param name="l_modus"></param>
+        /// <returns></returns>
+        internal static bool p_f_dgv_spaltenbreite(System.Windows.Forms.DataGridView l_dgv, System.Windows.Forms.DataGridViewAutoSizeColumnMode l_modus)
+        {
+            cls_startwerte.p_v_default();
+
+            bool l_erg = false;
+            int l_err_line = 0;
+            byte l_a = 0;
+            for (l_a = 1; l_a == 1; l_a++)
+            {
+                l_err_line++;
+                if (l_dgv == null)
+                {
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + l_err_line);
+                }
+                if (cls_statics.p_eigenschaften.p_stop == true)
+                {
+                    break;
+                }
+
+                try
+                {
+                    l_err_line++;
+                    //DataGridViewAutoSizeColumnMode und DataGridViewAutoSizeColumnsMode haben dieselben Werte.
+                    l_dgv.AutoSizeColumnsMode = (System.Windows.Forms.DataGridViewAutoSizeColumnsMode)l_modus;
+                    l_erg = true;
+                }
+                catch (Exception ex)
+                {
+                    cls_try.p_f_err(ex, true, true, false, "" + l_err_line);
+                }
+            }
+            l_a = 0;
+
+            return l_erg;
+        }//###
+
+        /// <summary>
+        /// Stellt die automatische Zeilenhöhe der DataGridView ein (Menü Zeilenhöhe).
+        /// </summary>
+        /// <param name="l_dgv"></param>
+        /// <param name="l_modus"></param>
+        /// <returns></returns>
+        internal static bool p_f_dgv_zeilenhoehe(System.Windows.Forms.DataGridView l_dgv, System.Windows.Forms.DataGridViewAutoSizeRowsMode l_modus)
+        {
+            cls_startwerte.p_v_default();
+
+            bool l_erg = false;
+            int l_err_line = 0;
+            byte l_a = 0;
+            for (l_a = 1; l_a == 1; l_a++)
+            {
+                l_err_line++;
+                if (l_dgv == null)
+                {
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + l_err_line);
+                }
+                if (cls_statics.p_eigenschaften.p_stop == true)
+                {
+                    break;
+                }
+
+                try
+                {
+                    l_err_line++;
+                    l_dgv.AutoSizeRowsMode = l_modus;
+                    l_erg = true;
+                }
+                catch (Exception ex)
+                {
+                    cls_try.p_f_err(ex, true, true, false, "" + l_err_line);
+                }
+            }
+            l_a = 0;
+
+            return l_erg;
+        }//###
+
+        /// <summary>
+        /// Hebt die automatische Spaltenbreite auf; die aktuellen Spaltenbreiten bleiben erhalten.
+        /// </summary>
+        /// <param name="l_dgv"></param>
+        /// <returns></returns>
+        internal static bool p_v_dgv_spaltenbreite_auto_aufheben(System.Windows.Forms.DataGridView l_dgv)
+        {
+            cls_startwerte.p_v_default();
+
+            int[] l_breiten = null;
+            bool l_erg = false;
+            int l_err_line = 0;
+            int l_z = 0;
+            byte l_a = 0;
+            for (l_a = 1; l_a == 1; l_a++)
+            {
+                l_err_line++;
+                if (l_dgv == null)
+                {
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + l_err_line);
+                }
+                if (cls_statics.p_eigenschaften.p_stop == true)
+                {
+                    break;
+                }
+
+                try
+                {
+                    l_err_line++;
+                    //Aktuelle Breiten merken, da die DataGridView beim Wechsel auf None die alten Breiten wiederherstellt.
+                    l_breiten = new int[l_dgv.Columns.Count];
+                    for (l_z = 0; l_z < l_breiten.Length; l_z++)
+                    {
+                        l_breiten[l_z] = l_dgv.Columns[l_z].Width;
+                    }
+
+                    l_dgv.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.None;
+
+                    for (l_z = 0; l_z < l_breiten.Length; l_z++)
+                    {
+                        if (l_dgv.Columns[l_z].InheritedAutoSizeMode != System.Windows.Forms.DataGridViewAutoSizeColumnMode.None) continue;
+                        if (l_dgv.Columns[l_z].Width != l_breiten[l_z]) l_dgv.Columns[l_z].Width = l_breiten[l_z];
+                    }
+                    l_erg = true;
+                }
+                catch (Exception ex)
+                {
+                    cls_try.p_f_err(ex, true, true, false, "" + l_err_line);
+                }
+            }
+            l_a = 0;
+
+            l_breiten = null;
+
+            return l_erg;
+        }//###
+
+        /// <summary>
+        /// Hebt die automatische Zeilenhöhe auf; die aktuellen Zeilenhöhen bleiben erhalten.
+        /// </summary>
+        /// <param name="l_dgv"></param>
+        /// <returns></returns>
+        internal static bool p_v_dgv_zeilenhoehe_auto_aufheben(System.Windows.Forms.DataGridView l_dgv)
+        {
+            cls_startwerte.p_v_default();
+
+            int[] l_hoehen = null;
+            bool l_erg = false;
+            int l_err_line = 0;
+            int l_z = 0;
+            byte l_a = 0;
+            for (l_a = 1; l_a == 1; l_a++)
+            {
+                l_err_line++;
+                if (l_dgv == null)
+                {
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + l_err_line);
+                }
+                if (cls_statics.p_eigenschaften.p_stop == true)
+                {
+                    break;
+                }
+
+                try
+                {
+                    l_err_line++;
+                    //Aktuelle Höhen merken, da die DataGridView beim Wechsel auf None die alten Höhen wiederherstellt.
+                    l_hoehen = new int[l_dgv.Rows.Count];
+                    for (l_z = 0; l_z < l_hoehen.Length; l_z++)
+                    {
+                        l_hoehen[l_z] = l_dgv.Rows[l_z].Height;
+                    }
+
+                    l_dgv.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.None;
+
+                    for (l_z = 0; l_z < l_hoehen.Length; l_z++)
+                    {
+                        if (l_dgv.Rows[l_z].Height != l_hoehen[l_z]) l_dgv.Rows[l_z].Height = l_hoehen[l_z];
+                    }
+                    l_erg = true;
+                }
+                catch (Exception ex)
+                {
+                    cls_try.p_f_err(ex, true, true, false, "" + l_err_line);
+                }
+            }
+            l_a = 0;
+
+            l_hoehen = null;
+
+            return l_erg;
+        }//###
     }
 }

@@ -30,7 +30,7 @@ namespace ns_gartaria
 
             if (gf_fb_db_connection_open)
             {
-                cls_msgbox.p_f_frm_msgbox_warnung_ok(p_text_info: l_meldung_text,p_icon: true);
+                cls_msgbox.p_f_frm_msgbox_warnung_ok(l_meldung_text, true);
             }
 
             if (gf_fb_db_connection_open)
@@ -62,7 +62,7 @@ namespace ns_gartaria
             l_do_ende = 1;
             for (s = 1; s == l_do_ende; s++)
             {
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.datenbank_anlegen);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_anlegen, pc_enum.sub_funktion.none, null);
 
                 f_gf = false;
 
@@ -72,7 +72,7 @@ namespace ns_gartaria
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -82,7 +82,7 @@ namespace ns_gartaria
                 l_gesendet = true;
             }
             s = 0;
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, null);
 
             return l_gesendet;
         }
@@ -106,7 +106,7 @@ namespace ns_gartaria
             l_do_ende = 1;
             for (s = 1; s == l_do_ende; s++)
             {
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.datenbank_registrieren);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_registrieren, pc_enum.sub_funktion.none, null);
 
                 f_gf = false;
 
@@ -116,7 +116,7 @@ namespace ns_gartaria
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -126,7 +126,7 @@ namespace ns_gartaria
                 l_gesendet = true;
             }
             s = 0;
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, null);
 
             return l_gesendet;
         }
@@ -150,7 +150,7 @@ namespace ns_gartaria
             l_do_ende = 1;
             for (s = 1; s == l_do_ende; s++)
             {
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.datenbank_verbindung_definieren);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_verbindung_definieren, pc_enum.sub_funktion.none, null);
 
                 f_gf = false;
 
@@ -160,7 +160,7 @@ namespace ns_gartaria
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -170,7 +170,7 @@ namespace ns_gartaria
                 l_gesendet = true;
             }
             s = 0;
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, null);
 
             return l_gesendet;
         }
@@ -194,7 +194,7 @@ namespace ns_gartaria
             l_do_ende = 1;
             for (s = 1; s == l_do_ende; s++)
             {
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.datenbank_verbindung_aendern);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_verbindung_aendern, pc_enum.sub_funktion.none, null);
 
                 f_gf = false;
 
@@ -204,7 +204,7 @@ namespace ns_gartaria
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -214,7 +214,7 @@ namespace ns_gartaria
                 l_gesendet = true;
             }
             s = 0;
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, null);
 
             return l_gesendet;
         }
@@ -242,7 +242,7 @@ namespace ns_gartaria
 
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -257,7 +257,7 @@ namespace ns_gartaria
             }
             for (s = 1; s == l_do_ende; s++)
             {
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.datenbank_aktualisieren);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_aktualisieren, pc_enum.sub_funktion.none, null);
 
                 f_gf = false;
 
@@ -266,19 +266,19 @@ namespace ns_gartaria
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
                     break;
                 }
 
-                cls_msgbox.p_f_frm_msgbox_information_ok(p_text_info: "Die Datenbank wurde aktualisiert.", p_icon: true);
+                cls_msgbox.p_f_frm_msgbox_information_ok("Die Datenbank wurde aktualisiert.", true);
 
                 l_gesendet = true;
             }
             s = 0;
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank: l_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank);
 
             return l_gesendet;
         }
@@ -306,7 +306,7 @@ namespace ns_gartaria
 
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -321,7 +321,7 @@ namespace ns_gartaria
             }
             for (s = 1; s == l_do_ende; s++)
             {
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.datenbank_verbinden_und_anzeigen);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_verbinden_und_anzeigen, pc_enum.sub_funktion.none, null);
 
                 f_gf = false;
 
@@ -331,7 +331,7 @@ namespace ns_gartaria
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -340,7 +340,7 @@ namespace ns_gartaria
 
                 if (l_fb_datenbank.p_fb_user_tabellen.Count > 0)
                 {
-                    cls_code_fb_tabelle.p_f_fb_tabellen_informationen_auslesen(p_fb_tabelle_basis: l_fb_datenbank.p_fb_user_tabellen[0]);
+                    cls_code_fb_tabelle.p_f_fb_tabellen_informationen_auslesen(l_fb_datenbank.p_fb_user_tabellen[0]);
                 }               
 
                 l_gesendet = true;
@@ -373,7 +373,7 @@ namespace ns_gartaria
 
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -388,7 +388,7 @@ namespace ns_gartaria
             }
             for (s = 1; s == l_do_ende; s++)
             {
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.datenbank_anmelden_als);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_anmelden_als, pc_enum.sub_funktion.none, null);
 
                 f_gf = false;
 
@@ -397,7 +397,7 @@ namespace ns_gartaria
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -408,7 +408,7 @@ namespace ns_gartaria
                 l_gesendet = true;
             }
             s = 0;
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank: l_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank);
 
             return l_gesendet;
         }
@@ -437,7 +437,7 @@ namespace ns_gartaria
 
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -445,7 +445,7 @@ namespace ns_gartaria
                     break;
                 }
 
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.datenbank_trennen_komplett, l_fb_datenbank: l_fb_datenbank);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_trennen_komplett, pc_enum.sub_funktion.none, l_fb_datenbank);
 
                 f_gf = false;
 
@@ -454,7 +454,7 @@ namespace ns_gartaria
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -464,7 +464,7 @@ namespace ns_gartaria
                 l_gesendet = true;
             }
             s = 0;
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank: l_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank);
 
             return l_gesendet;
         }
@@ -492,7 +492,7 @@ namespace ns_gartaria
 
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -500,7 +500,7 @@ namespace ns_gartaria
                     break;
                 }
 
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.datenbank_registrierung_entfernen, l_fb_datenbank: l_fb_datenbank);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_registrierung_entfernen, pc_enum.sub_funktion.none, l_fb_datenbank);
 
                 f_gf = false;
 
@@ -509,7 +509,7 @@ namespace ns_gartaria
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -519,7 +519,7 @@ namespace ns_gartaria
                 l_gesendet = true;
             }
             s = 0;
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank: l_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank);
 
             return l_gesendet;
         }
@@ -554,7 +554,7 @@ namespace ns_gartaria
                 l_z++;
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -571,7 +571,7 @@ namespace ns_gartaria
 
             for (i = 1; i == l_do_ende; i++)
             {
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.datenbank_backup_erstellen, l_fb_datenbank: l_fb_datenbank);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_backup_erstellen, pc_enum.sub_funktion.none, l_fb_datenbank);
 
                 //backup erstellen
                 f_gf = false;
@@ -582,13 +582,13 @@ namespace ns_gartaria
                     l_msg = string.Empty;
                     l_msg = "Es wurde kein Backup erstellt.";
 
-                    cls_msgbox.p_f_frm_msgbox_warnung_ok(p_text_info: l_msg, p_icon: true);
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok(l_msg, true);
                 }
                 
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -599,7 +599,7 @@ namespace ns_gartaria
             }
             i = 0;
 
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank: l_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank);
 
             return l_gesendet;
         }
@@ -631,7 +631,7 @@ namespace ns_gartaria
                 l_z++;
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -640,7 +640,7 @@ namespace ns_gartaria
                 l_z++;
                 if (String.IsNullOrEmpty(l_tabelle_name) == true)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -648,7 +648,7 @@ namespace ns_gartaria
                 }
 
 
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.schnellansicht, l_fb_datenbank: l_fb_datenbank);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.schnellansicht, pc_enum.sub_funktion.none, l_fb_datenbank);
 
                 //ansicht
                 f_gf = false;
@@ -657,7 +657,7 @@ namespace ns_gartaria
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -668,7 +668,7 @@ namespace ns_gartaria
             }
             s = 0;
 
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank: l_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank);
 
             return l_gesendet;
         }
@@ -699,7 +699,7 @@ namespace ns_gartaria
                 l_z++;
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -716,18 +716,18 @@ namespace ns_gartaria
             for (s = 1; s == l_do_ende; s++)
             {
                 //tabelle
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.tabelle_anlegen, l_fb_datenbank: l_fb_datenbank);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.tabelle_anlegen, pc_enum.sub_funktion.none, l_fb_datenbank);
 
                 //tabelle anlegen
                 f_gf = false;
-                f_gf = cls_code_fb_tabelle_anlegen.p_f_fb_tabelle_anlegen(l_fb_datenbank: l_fb_datenbank, l_csv_import: null, l_aufgabe: pc_enum.programm_funktion.tabelle_anlegen);
+                f_gf = cls_code_fb_tabelle_anlegen.p_f_fb_tabelle_anlegen(l_fb_datenbank, null, pc_enum.programm_funktion.tabelle_anlegen);
 
                 if (cls_statics.p_eigenschaften.p_abbruch == false)
                 {
                     l_z++;
                     if (f_gf == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                     }
                     if (cls_statics.p_eigenschaften.p_stop == true)
                     {
@@ -739,7 +739,7 @@ namespace ns_gartaria
             }
             s = 0;
 
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank: l_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank);
 
             return l_gesendet;
         }        
@@ -771,7 +771,7 @@ namespace ns_gartaria
                 l_z++;
                 if (l_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -788,7 +788,7 @@ namespace ns_gartaria
 
             for (i = 1; i == l_do_ende; i++)
             {
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.tabelle_aus_csv_datei, l_fb_datenbank: l_fb_datenbank);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.tabelle_aus_csv_datei, pc_enum.sub_funktion.none, l_fb_datenbank);
 
                 if (l_fb_datenbank.p_csv_import == null)
                 {
@@ -796,12 +796,12 @@ namespace ns_gartaria
 
 
                     f_gf = false;
-                    f_gf = l_fb_datenbank.p_csv_import.p_f_initialisieren(p_fb_datenbank: l_fb_datenbank);
+                    f_gf = l_fb_datenbank.p_csv_import.p_f_initialisieren(l_fb_datenbank);
 
                     l_z++;
                     if (f_gf == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                     }
                     if (cls_statics.p_eigenschaften.p_stop == true)
                     {
@@ -812,7 +812,7 @@ namespace ns_gartaria
                 l_z++;
                 if (l_fb_datenbank.p_csv_import == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -827,12 +827,12 @@ namespace ns_gartaria
 
                 //tabelle aus csv datei anlegen
                 f_gf = false;
-                f_gf = l_fb_datenbank.p_csv_import.p_f_csv_import_neue_tabelle(p_aufgabe: pc_enum.programm_funktion.tabelle_aus_csv_datei);
+                f_gf = l_fb_datenbank.p_csv_import.p_f_csv_import_neue_tabelle(pc_enum.programm_funktion.tabelle_aus_csv_datei);
 
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -844,7 +844,7 @@ namespace ns_gartaria
             }
             i = 0;
 
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank: l_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank);
 
             return l_gesendet;
         }
@@ -876,7 +876,7 @@ namespace ns_gartaria
                 l_z++;
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -893,7 +893,7 @@ namespace ns_gartaria
 
             for (i = 1; i == l_do_ende; i++)
             {
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.tabelle_export_nach_csv_datei, l_fb_datenbank: l_fb_tabelle_basis.p_fb_datenbank);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.tabelle_export_nach_csv_datei, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
 
                 //tabellendaten exportieren nach csv
                 f_gf = false;
@@ -902,7 +902,7 @@ namespace ns_gartaria
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -913,7 +913,7 @@ namespace ns_gartaria
             }
             i = 0;
 
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank: l_fb_tabelle_basis?.p_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_tabelle_basis?.p_fb_datenbank);
 
             return l_gesendet;
         }
@@ -948,7 +948,7 @@ namespace ns_gartaria
                 l_z++;
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -974,7 +974,7 @@ namespace ns_gartaria
                 }
 
                 l_dr = DialogResult.None;
-                l_dr = cls_msgbox.p_f_frm_msgbox_question_ok_cancel(p_text_info: l_meldung_text, p_icon: true);
+                l_dr = cls_msgbox.p_f_frm_msgbox_question_ok_cancel(l_meldung_text, true);
 
                 if (l_dr != DialogResult.OK)
                 {
@@ -987,15 +987,15 @@ namespace ns_gartaria
 
 
                 //tabelle löschen
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.tabelle_loeschen, l_fb_datenbank: l_fb_tabelle_basis.p_fb_datenbank);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.tabelle_loeschen, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
                 //tabelle löschen
                 f_gf = false;
-                f_gf = cls_code_fb.p_f_fb_tabelle_view_loeschen(p_fb_tabelle_basis: l_fb_tabelle_basis, p_aufgabe: pc_enum.programm_funktion.tabelle_loeschen);                
+                f_gf = cls_code_fb.p_f_fb_tabelle_view_loeschen(l_fb_tabelle_basis, pc_enum.programm_funktion.tabelle_loeschen);                
 
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -1006,7 +1006,7 @@ namespace ns_gartaria
             }
             i = 0;
 
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank: l_fb_tabelle_basis?.p_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_tabelle_basis?.p_fb_datenbank);
 
 
             return l_gesendet;
@@ -1040,7 +1040,7 @@ namespace ns_gartaria
                 l_z++;
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1060,7 +1060,7 @@ namespace ns_gartaria
             #region code
             for (s = 1; s == l_do_ende; s++)
             {
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.tabelle_daten_anzeigen, l_fb_datenbank: l_fb_tabelle_basis.p_fb_datenbank);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.tabelle_daten_anzeigen, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
 
                 f_gf = false;
                 f_gf = cls_code_fb_tabelle.p_f_fb_tabelle_daten_anzeigen_v2(l_fb_tabelle_basis: l_fb_tabelle_basis, l_form: l_form);
@@ -1068,7 +1068,7 @@ namespace ns_gartaria
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -1082,7 +1082,7 @@ namespace ns_gartaria
 
             #endregion
 
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank: l_fb_tabelle_basis?.p_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_tabelle_basis?.p_fb_datenbank);
 
 
             return l_gesendet;
@@ -1117,7 +1117,7 @@ namespace ns_gartaria
                 l_z++;
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
@@ -1136,7 +1136,7 @@ namespace ns_gartaria
 
             for (s = 1; s == l_do_ende; s++)
             {
-                cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.tabelle_spalten_anzeigen, l_fb_datenbank: l_fb_tabelle_basis.p_fb_datenbank);
+                cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.tabelle_spalten_anzeigen, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
 
                 f_gf = false;
                 f_gf = cls_code_fb_spalte.p_f_tabelle_fb_spalten_anzeigen_v2(l_fb_tabelle_basis: l_fb_tabelle_basis);                
@@ -1144,7 +1144,7 @@ namespace ns_gartaria
                 l_z++;
                 if (f_gf == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(p_zeige_debug: true, p_icon: true, p_exit: false, p_meldung_zusatz: $"{l_z}");
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -1155,7 +1155,7 @@ namespace ns_gartaria
             }
             s = 0;
 
-            cls_code.p_v_funktion_setzen(p_programm_funktion: pc_enum.programm_funktion.none, p_sub_funktion: pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank: l_fb_tabelle_basis?.p_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_tabelle_basis?.p_fb_datenbank);
 
 
             return l_gesendet;

@@ -2229,7 +2229,7 @@ namespace ns_gartaria
 
                 #region Primärschlüssel ändern (frm_datenbanken_fenster/menue) (Datenbank-Ansicht TABELLE-Ansicht)
                 x = false;
-                x = cls_menue_code.p_f_fb_primary_key_aendern(l_fb_tabelle_basis);
+                x = cls_code_fb_primary_key.p_f_primary_key_aendern(l_fb_tabelle_basis);
 
                 z_err = checked(z_err + 1);
                 if (!x)
@@ -2275,7 +2275,7 @@ namespace ns_gartaria
 
                 #region Tabelle aktualisieren (frm_datenbanken_fenster/menue) (Datenbank-Ansicht Überblick) (Datenbank-Ansicht TABELLE-Ansicht)
                 x = false;
-                x = cls_menue_code.p_f_fb_tabelle_aktualisieren(l_fb_tabelle_basis);
+                x = cls_code.p_f_fb_tabelle_aktualisieren(l_fb_tabelle_basis);
 
                 z_err = checked(z_err + 1);
                 if (!x)

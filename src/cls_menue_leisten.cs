@@ -35,7 +35,7 @@ internal class cls_menue_leisten
             v_schritt = checked(v_schritt + 1);
 
             if (l_object_fuer_tag == null)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
@@ -65,7 +65,7 @@ internal class cls_menue_leisten
                 if (l_cms_typ == pc_enum.cms_typ.datenbank)
                 {
                     v_tsmi = null;
-                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbank", l_verfolgung: "");
+                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbank", "");
 
                     v_tsmi.DropDownOpening += new System.EventHandler(p_v_tsmi_datenbank_opening);
 
@@ -75,28 +75,28 @@ internal class cls_menue_leisten
                     ((System.Windows.Forms.ToolStrip)v_result).Items.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbank aktualisieren", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbank aktualisieren", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_aktualisieren_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbank intern bereinigen", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbank intern bereinigen", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_intern_bereinigen_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbank Verbindung Info", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbank Verbindung Info", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_verbindung_info_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi = null;
-                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Anwender", l_verfolgung: "");
+                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Anwender", "");
 
                     v_tsmi.DropDownOpening += new System.EventHandler(p_v_tsmi_anwender_opening);
 
@@ -105,7 +105,7 @@ internal class cls_menue_leisten
                     ((System.Windows.Forms.ToolStrip)v_result).Items.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Anwender anlegen ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Anwender anlegen ...", "");
 
                     if (cls_statics.p_eigenschaften.p_lite_version)
                         v_tsmi_unter.Text = "Anwender anlegen ..." + " (Pro)";
@@ -117,7 +117,7 @@ internal class cls_menue_leisten
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Anwender löschen ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Anwender löschen ...", "");
 
                     if (cls_statics.p_eigenschaften.p_lite_version)
                         v_tsmi_unter.Text = "Anwender löschen ..." + " (Pro)";
@@ -129,7 +129,7 @@ internal class cls_menue_leisten
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi = null;
-                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Extras", l_verfolgung: "");
+                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Extras", "");
 
                     v_tsmi.DropDownOpening += new System.EventHandler(p_v_tsmi_datenbank_extras_opening);
 
@@ -139,21 +139,21 @@ internal class cls_menue_leisten
                     ((System.Windows.Forms.ToolStrip)v_result).Items.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "SQL log schreiben", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "SQL log schreiben", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_sql_log_schreiben_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "SQL log öffnen ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "SQL log öffnen ...", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_sql_log_oeffnen_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi = null;
-                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Fenster", l_verfolgung: "");
+                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Fenster", "");
 
                     v_tsmi.DropDownOpening += new System.EventHandler(p_v_tsmi_fenster_opening);
 
@@ -163,7 +163,7 @@ internal class cls_menue_leisten
                     ((System.Windows.Forms.ToolStrip)v_result).Items.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Direkteingabe ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Direkteingabe ...", "");
 
                     if (cls_statics.p_eigenschaften.p_lite_version)
                         v_tsmi_unter.Text = "Direkteingabe ..." + " (Pro)";
@@ -173,7 +173,7 @@ internal class cls_menue_leisten
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Schnellansicht ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Schnellansicht ...", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_schnellansicht_click);
 
@@ -182,21 +182,21 @@ internal class cls_menue_leisten
                 else if (l_cms_typ == pc_enum.cms_typ.datenbanken)
                 {
                     v_tsmi = null;
-                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datei", l_verfolgung: "");
+                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datei", "");
 
                     v_tsmi.DropDownOpening += new System.EventHandler(p_v_tsmi_datei_opening);
 
                     ((System.Windows.Forms.ToolStrip)v_result).Items.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Beenden", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Beenden", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_beenden_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi = null;
-                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbanken", l_verfolgung: "");
+                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbanken", "");
 
                     v_tsmi.DropDownOpening += new System.EventHandler(p_v_tsmi_datenbanken_opening);
 
@@ -206,14 +206,14 @@ internal class cls_menue_leisten
                     ((System.Windows.Forms.ToolStrip)v_result).Items.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Verbindung Info", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Verbindung Info", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_tn_verbindung_info_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbank erstellen ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbank erstellen ...", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_anlegen_click);
 
@@ -222,28 +222,28 @@ internal class cls_menue_leisten
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbank Verbindung definieren ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbank Verbindung definieren ...", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_verbindung_definieren_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Lokale Datenbank Datei registrieren (Embedded) ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Lokale Datenbank Datei registrieren (Embedded) ...", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_registrieren_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbank Verbindung ändern ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbank Verbindung ändern ...", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_verbindung_aendern_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbank Verbindung/Registrierung entfernen", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbank Verbindung/Registrierung entfernen", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_registrierung_entfernen_click);
 
@@ -252,21 +252,21 @@ internal class cls_menue_leisten
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)new System.Windows.Forms.ToolStripSeparator());
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Verbinden", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Verbinden", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_verbinden_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Anmelden als ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Anmelden als ...", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_anmelden_als_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Trennen", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Trennen", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_trennen_click);
 
@@ -275,7 +275,7 @@ internal class cls_menue_leisten
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)new System.Windows.Forms.ToolStripSeparator());
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbank bereinigen", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbank bereinigen", "");
 
                     if (cls_statics.p_eigenschaften.p_lite_version)
                         v_tsmi_unter.Text = "Datenbank bereinigen" + " (Pro)";
@@ -285,7 +285,7 @@ internal class cls_menue_leisten
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbank reparieren", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbank reparieren", "");
 
                     if (cls_statics.p_eigenschaften.p_lite_version)
                         v_tsmi_unter.Text = "Datenbank reparieren" + " (Pro)";
@@ -295,7 +295,7 @@ internal class cls_menue_leisten
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbank konvertieren ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbank konvertieren ...", "");
 
                     if (cls_statics.p_eigenschaften.p_lite_version)
                         v_tsmi_unter.Text = "Datenbank konvertieren ..." + " (Pro)";
@@ -305,26 +305,26 @@ internal class cls_menue_leisten
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbank ODS Version ermitteln", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbank ODS Version ermitteln", "");
 
                     if (cls_statics.p_eigenschaften.p_lite_version)
                         v_tsmi_unter.Text = "Datenbank ODS Version ermitteln" + " (Pro)";
 
-                    v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_konvertieren_click);
+                    v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_ods_version_ermitteln_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)new System.Windows.Forms.ToolStripSeparator());
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Datenbank Backup erstellen", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Datenbank Backup erstellen", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_fb_db_backup_erstellen_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi = null;
-                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Anwender", l_verfolgung: "");
+                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Anwender", "");
 
                     v_tsmi.DropDownOpening += new System.EventHandler(p_v_tsmi_anwender_opening);
 
@@ -333,7 +333,7 @@ internal class cls_menue_leisten
                     ((System.Windows.Forms.ToolStrip)v_result).Items.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Anwender anlegen ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Anwender anlegen ...", "");
 
                     if (cls_statics.p_eigenschaften.p_lite_version)
                         v_tsmi_unter.Text = "Anwender anlegen ..." + " (Pro)";
@@ -345,7 +345,7 @@ internal class cls_menue_leisten
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Anwender löschen ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Anwender löschen ...", "");
 
                     if (cls_statics.p_eigenschaften.p_lite_version)
                         v_tsmi_unter.Text = "Anwender löschen ..." + " (Pro)";
@@ -357,63 +357,63 @@ internal class cls_menue_leisten
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi = null;
-                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Extras", l_verfolgung: "");
+                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Extras", "");
 
                     v_tsmi.DropDownOpening += new System.EventHandler(p_v_tsmi_datenbanken_extras_opening);
 
                     ((System.Windows.Forms.ToolStrip)v_result).Items.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "log Datei öffnen ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "log Datei öffnen ...", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_log_oeffnen_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Fehler log Datei öffnen ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Fehler log Datei öffnen ...", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_err_log_oeffnen_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Gespeicherte Fenstergrößen löschen", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Gespeicherte Fenstergrößen löschen", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_gespeicherte_fensterdaten_bereinigen_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Eingabeaufforderung (Admin) öffnen ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Eingabeaufforderung (Admin) öffnen ...", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_eingabeaufforderung_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Optionen ...", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Optionen ...", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_optionen_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi = null;
-                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Hilfe", l_verfolgung: "");
+                    v_tsmi = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Hilfe", "");
 
                     v_tsmi.DropDownOpening += new System.EventHandler(p_v_tsmi_hilfe_opening);
 
                     ((System.Windows.Forms.ToolStrip)v_result).Items.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Programm Info", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Programm Info", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_programm_info_click);
 
                     v_tsmi.DropDownItems.Add(value: (System.Windows.Forms.ToolStripItem)v_tsmi_unter);
 
                     v_tsmi_unter = null;
-                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag: l_object_fuer_tag, l_text: "Auf Update prüfen", l_verfolgung: "");
+                    v_tsmi_unter = cls_menues.p_f_tsmi_erstellen(l_object_fuer_tag, "Auf Update prüfen", "");
 
                     v_tsmi_unter.Click += new System.EventHandler(cls_menue_events.p_v_update_click);
 
@@ -424,13 +424,13 @@ internal class cls_menue_leisten
             }
             catch (System.Exception er)
             {
-                cls_try.p_f_err(try1: er, lite: true, ani: true, err: false, stelle: $"{v_y_menue}");
+                cls_try.p_f_err(er, true, true, false, $"{v_y_menue}");
             }
 
             v_schritt = checked(v_schritt + 1);
 
             if (!v_ok)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
@@ -517,12 +517,12 @@ internal class cls_menue_leisten
         for (v_andernfalls = v_wiederhole; v_andernfalls == v_wiederhole; v_andernfalls = (byte)(v_andernfalls + 1))
         {
             v_tsmi = null;
-            v_tsmi = cls_konvertierung.p_f_sender_als_tsmi(sender: sender);
+            v_tsmi = cls_konvertierung.p_f_sender_als_tsmi(sender);
 
             v_schritt = checked(v_schritt + 1);
 
             if (v_tsmi == null)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
@@ -552,12 +552,12 @@ internal class cls_menue_leisten
         for (v_andernfalls = v_wiederhole; v_andernfalls == v_wiederhole; v_andernfalls = (byte)(v_andernfalls + 1))
         {
             v_tsmi = null;
-            v_tsmi = cls_konvertierung.p_f_sender_als_tsmi(sender: sender);
+            v_tsmi = cls_konvertierung.p_f_sender_als_tsmi(sender);
 
             v_schritt = checked(v_schritt + 1);
 
             if (v_tsmi == null)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
@@ -595,23 +595,23 @@ internal class cls_menue_leisten
         for (v_andernfalls = v_wiederhole; v_andernfalls == v_wiederhole; v_andernfalls = (byte)(v_andernfalls + 1))
         {
             v_tsmi_datenbank = null;
-            v_tsmi_datenbank = cls_konvertierung.p_f_sender_als_tsmi(sender: sender);
+            v_tsmi_datenbank = cls_konvertierung.p_f_sender_als_tsmi(sender);
 
             v_schritt = checked(v_schritt + 1);
 
             if (v_tsmi_datenbank == null)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
 
             v_fbaz = null;
-            v_fbaz = cls_konvertierung.p_f_sender_tsmi_tag_als_fb_datenbank(sender: sender);
+            v_fbaz = cls_konvertierung.p_f_sender_tsmi_tag_als_fb_datenbank(sender);
 
             v_schritt = checked(v_schritt + 1);
 
             if (v_fbaz == null)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
@@ -686,12 +686,12 @@ internal class cls_menue_leisten
         for (v_andernfalls = v_wiederhole; v_andernfalls == v_wiederhole; v_andernfalls = (byte)(v_andernfalls + 1))
         {
             v_tsmi_datei = null;
-            v_tsmi_datei = cls_konvertierung.p_f_sender_als_tsmi(sender: sender);
+            v_tsmi_datei = cls_konvertierung.p_f_sender_als_tsmi(sender);
 
             v_schritt = checked(v_schritt + 1);
 
             if (v_tsmi_datei == null)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
@@ -729,23 +729,23 @@ internal class cls_menue_leisten
         for (v_wiederhole = v_andernfalls; v_wiederhole == v_andernfalls; v_wiederhole = (byte)(v_wiederhole + 1))
         {
             v_tsmi_db = null;
-            v_tsmi_db = cls_konvertierung.p_f_sender_als_tsmi(sender: sender);
+            v_tsmi_db = cls_konvertierung.p_f_sender_als_tsmi(sender);
 
             v_schritt = checked(v_schritt + 1);
 
             if (v_tsmi_db == null)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
 
             v_frmdb = null;
-            v_frmdb = cls_konvertierung.p_f_cms_tsmi_frm_datenbanken(sender: sender);
+            v_frmdb = cls_konvertierung.p_f_cms_tsmi_frm_datenbanken(sender);
 
             v_schritt = checked(v_schritt + 1);
 
             if (v_frmdb == null)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
@@ -756,18 +756,18 @@ internal class cls_menue_leisten
             v_schritt = checked(v_schritt + 1);
 
             if (v_tn == null)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
 
             v_fb = null;
-            v_fb = cls_konvertierung.p_f_object_als_fb_datenbank(l_object: v_tn.Tag);
+            v_fb = cls_konvertierung.p_f_object_als_fb_datenbank(v_tn.Tag);
 
             v_schritt = checked(v_schritt + 1);
 
             if (v_fb == null)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
@@ -782,7 +782,7 @@ internal class cls_menue_leisten
 
         v_wiederhole = 0;
 
-        cls_menues.p_f_datenbanken_menue_items_einstellen(l_fb_datenbank: v_fb, l_tsmi: v_tsmi_db);
+        cls_menues.p_f_datenbanken_menue_items_einstellen(v_fb, v_tsmi_db);
 
         v_frmdb = null;
         v_fb = null;
@@ -806,17 +806,17 @@ internal class cls_menue_leisten
         for (v_andernfalls = v_wiederhole; v_andernfalls == v_wiederhole; v_andernfalls = (byte)(v_andernfalls + 1))
         {
             v_tsmi = null;
-            v_tsmi = cls_konvertierung.p_f_sender_als_tsmi(sender: sender);
+            v_tsmi = cls_konvertierung.p_f_sender_als_tsmi(sender);
 
             v_schritt = checked(v_schritt + 1);
 
             if (v_tsmi == null)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
 
-            cls_menues.p_v_alle_menue_items_enabled_setzen(l_tsmi: v_tsmi, l_enabled: true);
+            cls_menues.p_v_alle_menue_items_enabled_setzen(v_tsmi, true);
         }
 
         v_andernfalls = 0;
@@ -839,17 +839,17 @@ internal class cls_menue_leisten
         for (v_andernfalls = v_wiederhole; v_andernfalls == v_wiederhole; v_andernfalls = (byte)(v_andernfalls + 1))
         {
             v_tsmi = null;
-            v_tsmi = cls_konvertierung.p_f_sender_als_tsmi(sender: sender);
+            v_tsmi = cls_konvertierung.p_f_sender_als_tsmi(sender);
 
             v_schritt = checked(v_schritt + 1);
 
             if (v_tsmi == null)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
 
-            cls_menues.p_v_alle_menue_items_enabled_setzen(l_tsmi: v_tsmi, l_enabled: true);
+            cls_menues.p_v_alle_menue_items_enabled_setzen(v_tsmi, true);
         }
 
         v_andernfalls = 0;
@@ -872,17 +872,17 @@ internal class cls_menue_leisten
         for (v_andernfalls = v_wiederhole; v_andernfalls == v_wiederhole; v_andernfalls = (byte)(v_andernfalls + 1))
         {
             v_tsmi = null;
-            v_tsmi = cls_konvertierung.p_f_sender_als_tsmi(sender: sender);
+            v_tsmi = cls_konvertierung.p_f_sender_als_tsmi(sender);
 
             v_schritt = checked(v_schritt + 1);
 
             if (v_tsmi == null)
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(lite: true, ani: true, err: false, stelle: $"{v_schritt}");
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{v_schritt}");
 
             if (cls_statics.p_eigenschaften.p_stop)
                 break;
 
-            cls_menues.p_v_alle_menue_items_enabled_setzen(l_tsmi: v_tsmi, l_enabled: true);
+            cls_menues.p_v_alle_menue_items_enabled_setzen(v_tsmi, true);
         }
 
         v_andernfalls = 0;

@@ -70,6 +70,87 @@ namespace ns_gartaria
             }
         }
     }
+    #region ********************************************************** cls_statics
+    /// <summary>
+    /// Gemeinsame Werte des Programms: die Eigenschaften (Singleton von cls_eigenschaften),
+    /// Farben, Schriften, Encodings und zwei Meldungen.
+    /// </summary>
+    internal static class cls_statics
+    {
+        // dasselbe Objekt wie cls_eigenschaften.p_eigenschaften; cls_ablauf setzt es beim Start neu
+        internal static cls_eigenschaften p_eigenschaften
+        {
+            get { return cls_eigenschaften.p_eigenschaften; }
+            set { cls_eigenschaften.p_eigenschaften = value; }
+        }
+
+        internal const string p_const_fehler_string = "Es ist ein Fehler aufgetreten.";
+
+        internal static System.Data.DataRowState p_DataRowState { get; set; } = System.Data.DataRowState.Modified;
+
+        // *** Farben ***
+        internal static readonly System.Drawing.Color p_color_blau = System.Drawing.Color.Blue;
+        internal static readonly System.Drawing.Color p_color_rot = System.Drawing.Color.Red;
+        internal static readonly System.Drawing.Color p_text_farbe_blau = System.Drawing.Color.Blue;
+        // Color.Empty: der Knoten bzw. das Menü-Item erhält wieder die Farbe seines Containers
+        internal static readonly System.Drawing.Color p_color_fb_db_tn_backcolor_default = System.Drawing.Color.Empty;
+        internal static readonly System.Drawing.Color p_color_tn_selektiert = System.Drawing.Color.LightSkyBlue;
+        internal static readonly System.Drawing.Color p_color_fb_db_geoeffnet_farbe = System.Drawing.Color.LightGreen;
+        internal static readonly System.Drawing.Color p_color_tsmi_aktiviert = System.Drawing.Color.LightSkyBlue;
+        internal static readonly System.Drawing.Color p_color_not_dbnull = System.Drawing.Color.LightPink;
+        internal static readonly System.Drawing.Color p_color_blob_binary_leer = System.Drawing.Color.WhiteSmoke;
+        internal static readonly System.Drawing.Color p_color_blob_binary_befuellt = System.Drawing.Color.LightGray;
+        internal static readonly System.Drawing.Color p_color_dgv_spalte_verschieben = System.Drawing.Color.LightYellow;
+        internal static readonly System.Drawing.Color p_color_dgv_spalte_markiert = System.Drawing.Color.LightSkyBlue;
+        internal static readonly System.Drawing.Color p_color_dgv_background_filter_leer = System.Drawing.Color.White;
+        internal static readonly System.Drawing.Color p_color_dgv_background_filter_aktiv = System.Drawing.Color.LightYellow;
+
+        // *** Schriften *** (erst beim ersten Zugriff erzeugt)
+        private static System.Drawing.Font pr_font_consolas_9;
+        private static System.Drawing.Font pr_font_consolas_10;
+        private static System.Drawing.Font pr_font_ms_sans_serif_9;
+        private static System.Drawing.Font pr_font_ms_sans_serif_9_75;
+        private static System.Drawing.Font pr_font_ms_ref_sans_serif_9;
+        private static System.Drawing.Font pr_font_arial_8;
+        private static System.Drawing.Font pr_font_arial_9;
+        private static System.Drawing.Font pr_font_arial_9_fett;
+        private static System.Drawing.Font pr_font_calibri_10;
+
+        internal static System.Drawing.Font p_font_consolas_9 => pr_font_consolas_9 ?? (pr_font_consolas_9 = new System.Drawing.Font("Consolas", 9F));
+        internal static System.Drawing.Font p_font_consolas_10 => pr_font_consolas_10 ?? (pr_font_consolas_10 = new System.Drawing.Font("Consolas", 10F));
+        internal static System.Drawing.Font p_font_ms_sans_serif_9 => pr_font_ms_sans_serif_9 ?? (pr_font_ms_sans_serif_9 = new System.Drawing.Font("Microsoft Sans Serif", 9F));
+        internal static System.Drawing.Font p_font_ms_sans_serif_9_75 => pr_font_ms_sans_serif_9_75 ?? (pr_font_ms_sans_serif_9_75 = new System.Drawing.Font("Microsoft Sans Serif", 9.75F));
+        internal static System.Drawing.Font p_font_ms_ref_sans_serif_9 => pr_font_ms_ref_sans_serif_9 ?? (pr_font_ms_ref_sans_serif_9 = new System.Drawing.Font("MS Reference Sans Serif", 9F));
+        internal static System.Drawing.Font p_font_arial_8 => pr_font_arial_8 ?? (pr_font_arial_8 = new System.Drawing.Font("Arial", 8F));
+        internal static System.Drawing.Font p_font_arial_9 => pr_font_arial_9 ?? (pr_font_arial_9 = new System.Drawing.Font("Arial", 9F));
+        internal static System.Drawing.Font p_font_arial_9_fett => pr_font_arial_9_fett ?? (pr_font_arial_9_fett = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold));
+        internal static System.Drawing.Font p_font_calibri_10 => pr_font_calibri_10 ?? (pr_font_calibri_10 = new System.Drawing.Font("Calibri", 10F));
+
+        // *** Encodings ***
+        internal static readonly System.Text.Encoding p_encoding_default = System.Text.Encoding.Default;
+        // UTF-8 ohne BOM
+        internal static readonly System.Text.Encoding p_encoding_utf8 = new System.Text.UTF8Encoding(false);
+        internal static readonly System.Text.Encoding p_encoding_iso_8859_1 = System.Text.Encoding.GetEncoding(28591);
+        private static System.Text.Encoding pr_encoding_850;
+        // DOS Codepage 850 (Westeuropa)
+        internal static System.Text.Encoding p_encoding_850 => pr_encoding_850 ?? (pr_encoding_850 = System.Text.Encoding.GetEncoding(850));
+
+        // *** Meldungen ***
+        /// <summary>Meldet eine noch nicht integrierte Situation und setzt p_stop.</summary>
+        internal static void p_v_noch_nicht_integriert()
+        {
+            cls_msgbox.p_f_frm_msgbox_warnung_ok(pc_txt.fehler_noch_nicht_integriert, true);
+            p_eigenschaften.p_stop = true;
+        }
+
+        /// <summary>Meldet einen unerwarteten Programmfehler mit der Stelle l_nr.</summary>
+        internal static void p_v_unerwarteter_programmfehler_v2(int l_nr)
+        {
+            cls_msgbox.p_f_frm_msgbox_warnung_ok(pc_txt.fehler_unerwartet + l_nr, true);
+        }
+    }
+    #endregion ********************************************************** cls_statics
+
     #region ********************************************************** cls_eigenschaften
     internal class cls_eigenschaften
     {

@@ -41,7 +41,7 @@ using System.Windows.Forms;
                 this.pr_thread.IsBackground = true;
                 this.pr_thread.Start();
             }
-            catch (Exception Exception) { cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(Exception, l_ist_service: false, l_ist_zeile: true, l_ist_stop: false, l_zusatz_information: string.Format("{0}", FehlerNr)); }
+            catch (Exception Exception) { cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(Exception, false, true, false, string.Format("{0}", FehlerNr)); }
         }
 
         private void pr_v_task_start_action()
@@ -96,7 +96,7 @@ using System.Windows.Forms;
                 {
                     try { FehlerNr = checked(FehlerNr + 1);
                         frm_datenbank_anlegen_neu.Dispose(); }
-                    catch (Exception Exception) { cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(Exception, l_ist_service: false, l_ist_zeile: true, l_ist_stop: false, l_zusatz_information: string.Format("{0}", FehlerNr)); }
+                    catch (Exception Exception) { cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(Exception, false, true, false, string.Format("{0}", FehlerNr)); }
                     frm_datenbank_anlegen_neu = null;
                     frm_datenbank_anlegen_neu = new frm_datenbank_anlegen_neu();
                 }
@@ -116,14 +116,14 @@ using System.Windows.Forms;
 
                 ZeilenNr = checked(ZeilenNr + 1); if (!pr_fb_datenbank.p_db_ist_aufgeraeumt)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 b_check = false;
                 b_check = cls_code_fb_datenbank.p_f_client_library_definieren(pr_fb_datenbank);
                 ZeilenNr = checked(ZeilenNr + 1); if (!b_check)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 if (string.IsNullOrEmpty(pr_fb_datenbank.p_fb_client_library_ordner))
@@ -142,14 +142,14 @@ using System.Windows.Forms;
                 fb_db_datei = cls_code_fb_datenbank.p_f_fb_db_datei_auslesen(pr_fb_datenbank);
                 ZeilenNr = checked(ZeilenNr + 1); if (string.IsNullOrEmpty(fb_db_datei))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 file_info = null;
                 file_info = cls_dateisystem.p_f_datei_info(l_datei: fb_db_datei);
                 ZeilenNr = checked(ZeilenNr + 1); if (file_info == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 pr_fb_datenbank.p_db_datei_info = file_info;
@@ -158,13 +158,13 @@ using System.Windows.Forms;
                 fb_datenbank_neu = new cls_fb_datenbank();
                 ZeilenNr = checked(ZeilenNr + 1); if (fb_datenbank_neu == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 b_check = false;
-                b_check = fb_datenbank_neu.p_f_initialisieren();
+                b_check = fb_datenbank_neu.p_f_initialisieren(null);
                 ZeilenNr = checked(ZeilenNr + 1); if (!b_check)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 fb_datenbank_neu.p_fb_page_size = pr_fb_datenbank.p_fb_page_size;
                 fb_datenbank_neu.p_fb_ods_version = pr_fb_datenbank.p_fb_ods_version;
@@ -192,10 +192,10 @@ using System.Windows.Forms;
 
                 fb_datenbank_neu.p_fb_connection_string_builder.Database = string.Empty;
                 b_check = false;
-                b_check = frm_datenbank_anlegen_neu.p_f_initialisieren(l_fb_datenbank: fb_datenbank_neu, pc_enum.datenbank_anlegen.konvertieren);
+                b_check = frm_datenbank_anlegen_neu.p_f_initialisieren(fb_datenbank_neu, pc_enum.datenbank_anlegen.konvertieren);
                 ZeilenNr = checked(ZeilenNr + 1); if (!b_check)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 cls_statics.p_eigenschaften.p_abbruch = false;
                 frm_datenbank_anlegen_neu.p_frm_titel = "GartaRia - Neue Datenbank";
@@ -205,7 +205,7 @@ using System.Windows.Forms;
                     DialogResult = System.Windows.Forms.DialogResult.None;
                     DialogResult = frm_datenbank_anlegen_neu.ShowDialog();
                 }
-                catch (Exception Exception) { cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(Exception, l_ist_service: false, l_ist_zeile: true, l_ist_stop: false, l_zusatz_information: string.Format("{0}", FehlerNr)); }
+                catch (Exception Exception) { cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(Exception, false, true, false, string.Format("{0}", FehlerNr)); }
                 if (DialogResult != System.Windows.Forms.DialogResult.OK)
                 {
                     cls_statics.p_eigenschaften.p_abbruch = true;
@@ -213,10 +213,10 @@ using System.Windows.Forms;
                     break;
                 }
                 b_check = false;
-                b_check = cls_frm_code.p_v_frm_datenbank_anlegen_neu_uebertragen_auf_fb_datenbank(frm_datenbank_anlegen_neu: frm_datenbank_anlegen_neu, l_fb_datenbank: fb_datenbank_neu);
+                b_check = cls_frm_code.p_v_frm_datenbank_anlegen_neu_uebertragen_auf_fb_datenbank(frm_datenbank_anlegen_neu, fb_datenbank_neu);
                 ZeilenNr = checked(ZeilenNr + 1); if (!b_check)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 if (string.IsNullOrEmpty(fb_datenbank_neu.p_fb_connection_string_builder.Database))
                 {
@@ -224,13 +224,13 @@ using System.Windows.Forms;
                 }
                 ZeilenNr = checked(ZeilenNr + 1); if (string.IsNullOrEmpty(fb_datenbank_neu.p_fb_connection_string_builder.Database))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 b = false;
-                b = cls_dateisystem.p_f_datei_existiert_bereits(l_datei: fb_datenbank_neu.p_fb_connection_string_builder.Database, l_ist_info: true);
+                b = cls_dateisystem.p_f_datei_existiert_bereits(fb_datenbank_neu.p_fb_connection_string_builder.Database, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (b)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 if (string.IsNullOrEmpty(fb_datenbank_neu.p_fb_connection_string_builder.ClientLibrary))
                 {
@@ -238,24 +238,24 @@ using System.Windows.Forms;
                 }
                 ZeilenNr = checked(ZeilenNr + 1); if (string.IsNullOrEmpty(fb_datenbank_neu.p_fb_connection_string_builder.ClientLibrary))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 str_fb_datenbank_name = string.Empty;
                 str_fb_datenbank_name += "Es angegebene 'Client Library' konnte nicht gefunden werden.";
                 b = false;
-                b = cls_dateisystem.p_f_datei_existenz_pruefung(e_datei: fb_datenbank_neu.p_fb_connection_string_builder.ClientLibrary, l_meldung: str_fb_datenbank_name); // MSGBOX
+                b = cls_dateisystem.p_f_datei_existenz_pruefung(fb_datenbank_neu.p_fb_connection_string_builder.ClientLibrary, str_fb_datenbank_name); // MSGBOX
                 ZeilenNr = checked(ZeilenNr + 1); if (!b)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 cls_statics.p_eigenschaften.p_progress_bar = null;
                 cls_statics.p_eigenschaften.p_progress_bar = new cls_progress_bar();
                 b_check = false;
-                b_check = cls_statics.p_eigenschaften.p_progress_bar.p_f_initialisieren();
+                b_check = cls_statics.p_eigenschaften.p_progress_bar.p_f_initialisieren(cls_statics.p_eigenschaften.p_frm_datenbanken, null);
                 ZeilenNr = checked(ZeilenNr + 1);
                 if (!b_check)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 try
@@ -263,7 +263,7 @@ using System.Windows.Forms;
                     FehlerNr = checked(FehlerNr + 1);
                     cls_statics.p_eigenschaften.p_progress_bar.p_start();
                 }
-                catch (Exception Exception) { cls_try.p_f_err(Exception, l_ist_service: true, l_ist_zeile: true, l_ist_stop: false, l_zusatz_information: string.Format("{0}", FehlerNr)); }
+                catch (Exception Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
                 datum_zeit = string.Empty;
                 datum_zeit = cls_texte.p_f_datum_zeit();
 
@@ -272,7 +272,7 @@ using System.Windows.Forms;
                 ZeilenNr = checked(ZeilenNr + 1);
                 if (string.IsNullOrEmpty(fb_db_datei))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 pr_fb_datenbank.p_db_datei_info = null;
@@ -280,18 +280,18 @@ using System.Windows.Forms;
                 ZeilenNr = checked(ZeilenNr + 1);
                 if (pr_fb_datenbank.p_db_datei_info == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 str_kommandozeile_backup = string.Empty;
-                str_kommandozeile_backup = cls_allgemeine.p_f_dateiname_aus_pfad_v3(l_datei: pr_fb_datenbank.p_db_datei_info.FullName);
+                str_kommandozeile_backup = cls_allgemeine.p_f_dateiname_aus_pfad_v3(pr_fb_datenbank.p_db_datei_info.FullName);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 fb_db_datei = string.Empty;
                 fb_db_datei = cls_code_fb_datenbank.p_f_fb_db_datei_auslesen(fb_datenbank_neu);
                 ZeilenNr = checked(ZeilenNr + 1);
                 if (string.IsNullOrEmpty(fb_db_datei))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 fb_datenbank_neu.p_db_datei_info = null;
@@ -299,11 +299,11 @@ using System.Windows.Forms;
                 ZeilenNr = checked(ZeilenNr + 1);
                 if (fb_datenbank_neu.p_db_datei_info == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 str_kommandozeile_restore = string.Empty;
-                str_kommandozeile_restore = cls_allgemeine.p_f_dateiname_aus_pfad_v3(l_datei: fb_datenbank_neu.p_db_datei_info.FullName);
+                str_kommandozeile_restore = cls_allgemeine.p_f_dateiname_aus_pfad_v3(fb_datenbank_neu.p_db_datei_info.FullName);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 str_fb_datenbank_name = string.Empty;
                 str_fb_datenbank_name += pr_fb_datenbank.p_fb_client_library_ordner;
@@ -315,10 +315,10 @@ using System.Windows.Forms;
                 str_fb_datenbank_name = str_fb_datenbank_name + "Diese Datei konnte nicht gefunden werden:" + Environment.NewLine;
                 str_fb_datenbank_name += str_clientlibrary;
                 b = false;
-                b = cls_dateisystem.p_f_datei_existenz_pruefung(e_datei: str_clientlibrary, l_meldung: str_fb_datenbank_name); // MSGBOX
+                b = cls_dateisystem.p_f_datei_existenz_pruefung(str_clientlibrary, str_fb_datenbank_name); // MSGBOX
                 ZeilenNr = checked(ZeilenNr + 1); if (!b)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 str_fb_datenbank_name = string.Empty;
                 str_fb_datenbank_name += fb_datenbank_neu.p_fb_client_library_ordner;
@@ -330,21 +330,21 @@ using System.Windows.Forms;
                 str_fb_datenbank_name = str_fb_datenbank_name + "Diese Datei konnte nicht gefunden werden:" + Environment.NewLine;
                 str_fb_datenbank_name += str_fb_datenbank_neu_name;
                 b = false;
-                b = cls_dateisystem.p_f_datei_existenz_pruefung(e_datei: str_fb_datenbank_neu_name, l_meldung: str_fb_datenbank_name); // MSGBOX
+                b = cls_dateisystem.p_f_datei_existenz_pruefung(str_fb_datenbank_neu_name, str_fb_datenbank_name); // MSGBOX
                 ZeilenNr = checked(ZeilenNr + 1); if (!b)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 str_fb_datenbank_name = string.Empty;
-                str_fb_datenbank_name += cls_texte.p_f_substring_li(l_text: pr_fb_datenbank.p_db_datei_info.FullName, l_start_pos: 0, l_ende_pos_ab_ende: -4);
+                str_fb_datenbank_name += cls_texte.p_f_substring_li(pr_fb_datenbank.p_db_datei_info.FullName, 0, -4);
                 str_fb_datenbank_name += ".FBK"; // Dateiname Backup
                 fbk_datei = string.Empty;
                 fbk_datei = str_fb_datenbank_name;
                 b = false;
-                b = cls_dateisystem.p_f_datei_existiert_bereits(l_datei: fbk_datei, l_ist_info: true);
+                b = cls_dateisystem.p_f_datei_existiert_bereits(fbk_datei, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (b)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 str_fb_datenbank_name = string.Empty; // Logdatei gbak - Backup
                 str_fb_datenbank_name += file_info.DirectoryName;
@@ -356,10 +356,10 @@ using System.Windows.Forms;
                 ausgabe_cmd = string.Empty;
                 ausgabe_cmd = str_fb_datenbank_name;
                 b = false;
-                b = cls_dateisystem.p_f_datei_existiert_bereits(l_datei: ausgabe_cmd, l_ist_info: true);
+                b = cls_dateisystem.p_f_datei_existiert_bereits(ausgabe_cmd, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (b)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 str_fb_datenbank_name = string.Empty; // Logdatei gbak - Restore
                 str_fb_datenbank_name += file_info.DirectoryName;
@@ -371,10 +371,10 @@ using System.Windows.Forms;
                 ausgabe_restore = string.Empty;
                 ausgabe_restore = str_fb_datenbank_name;
                 b = false;
-                b = cls_dateisystem.p_f_datei_existiert_bereits(l_datei: ausgabe_restore, l_ist_info: true);
+                b = cls_dateisystem.p_f_datei_existiert_bereits(ausgabe_restore, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (b)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 str_fb_datenbank_name = string.Empty; // Logdatei cmd - Backup
                 str_fb_datenbank_name += file_info.DirectoryName;
@@ -386,10 +386,10 @@ using System.Windows.Forms;
                 log_backup_cmd = string.Empty;
                 log_backup_cmd = str_fb_datenbank_name;
                 b = false;
-                b = cls_dateisystem.p_f_datei_existiert_bereits(l_datei: log_backup_cmd, l_ist_info: true);
+                b = cls_dateisystem.p_f_datei_existiert_bereits(log_backup_cmd, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (b)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 str_fb_datenbank_name = string.Empty; // Logdatei cmd - Restore
                 str_fb_datenbank_name += file_info.DirectoryName;
@@ -401,22 +401,22 @@ using System.Windows.Forms;
                 text = string.Empty;
                 text = str_fb_datenbank_name;
                 b = false;
-                b = cls_dateisystem.p_f_datei_existiert_bereits(l_datei: text, l_ist_info: true);
+                b = cls_dateisystem.p_f_datei_existiert_bereits(text, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (b)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 b_rnr = false;
-                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(l_datei: str_clientlibrary, l_modus: pc_enum.dateisystem_modus.datei, l_ist_info: true);
+                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(str_clientlibrary, pc_enum.dateisystem_modus.datei, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (!b_rnr)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 b_rnr = false;
-                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(l_datei: str_fb_datenbank_neu_name, l_modus: pc_enum.dateisystem_modus.datei, l_ist_info: true);
+                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(str_fb_datenbank_neu_name, pc_enum.dateisystem_modus.datei, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (!b_rnr)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 db_backup_datei = null;
                 db_backup_datei = cls_datei.p_f_datei_backup_anlegen_v3(
@@ -425,13 +425,13 @@ using System.Windows.Forms;
                     , l_ist_info: true);
                 ZeilenNr = checked(ZeilenNr + 1); if (string.IsNullOrEmpty(db_backup_datei))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 b_check = false;
-                b_check = cls_dateisystem.p_f_datei_ordner_operation(l_datei_ordner_operation: pc_enum.datei_ordner_operation.datei_loeschen, l_pfad: fbk_datei, l_verzeichnis: null, l_ist_info: false);
+                b_check = cls_dateisystem.p_f_datei_ordner_operation(pc_enum.datei_ordner_operation.datei_loeschen, fbk_datei, null, false);
                 ZeilenNr = checked(ZeilenNr + 1); if (!b_check)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 //  Backup der Datenbank
                 str_fb_datenbank_name = string.Empty;
@@ -460,10 +460,10 @@ using System.Windows.Forms;
                     process.Start();
                     ist_set_datenbank_info = true;
                 }
-                catch (Exception Exception) { cls_try.p_f_err(Exception, l_ist_service: true, l_ist_zeile: true, l_ist_stop: false, l_zusatz_information: string.Format("{0}", FehlerNr)); }
+                catch (Exception Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
                 ZeilenNr = checked(ZeilenNr + 1); if (!ist_set_datenbank_info)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 backup_cmd = string.Empty;
                 backup_cmd = process.StandardOutput.ReadToEnd();
@@ -490,14 +490,14 @@ using System.Windows.Forms;
                     process.Dispose();
                     ist_set_datenbank_info = true;
                 }
-                catch (ObjectDisposedException Exception) { cls_try.p_f_err(Exception, l_ist_service: true, l_ist_zeile: true, l_ist_stop: false, l_zusatz_information: string.Format("{0}", FehlerNr)); }
-                catch (Exception Exception) { cls_try.p_f_err(Exception, l_ist_service: true, l_ist_zeile: true, l_ist_stop: false, l_zusatz_information: string.Format("{0}", FehlerNr)); }
+                catch (ObjectDisposedException Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
+                catch (Exception Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
                 ZeilenNr = checked(ZeilenNr + 1); if (!ist_set_datenbank_info)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 b = false;
-                b = cls_dateisystem.p_f_datei_ordner_existiert(l_datei: fbk_datei, l_modus: pc_enum.dateisystem_modus.datei, l_ist_info: true);
+                b = cls_dateisystem.p_f_datei_ordner_existiert(fbk_datei, pc_enum.dateisystem_modus.datei, true);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 if (!b) { break; }
                 //  Erstellen der Datenbank
@@ -528,10 +528,10 @@ using System.Windows.Forms;
                     process.Start();
                     ist_set_datenbank_info = true;
                 }
-                catch (Exception Exception) { cls_try.p_f_err(Exception, l_ist_service: true, l_ist_zeile: true, l_ist_stop: false, l_zusatz_information: string.Format("{0}", FehlerNr)); }
+                catch (Exception Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
                 ZeilenNr = checked(ZeilenNr + 1); if (!ist_set_datenbank_info)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 restore_cmd = string.Empty;
                 restore_cmd = process.StandardOutput.ReadToEnd();
@@ -558,29 +558,29 @@ using System.Windows.Forms;
                     process.Dispose();
                     ist_set_datenbank_info = true;
                 }
-                catch (ObjectDisposedException Exception) { cls_try.p_f_err(Exception, l_ist_service: true, l_ist_zeile: true, l_ist_stop: false, l_zusatz_information: string.Format("{0}", FehlerNr)); }
-                catch (Exception Exception) { cls_try.p_f_err(Exception, l_ist_service: true, l_ist_zeile: true, l_ist_stop: false, l_zusatz_information: string.Format("{0}", FehlerNr)); }
+                catch (ObjectDisposedException Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
+                catch (Exception Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
                 ZeilenNr = checked(ZeilenNr + 1); if (!ist_set_datenbank_info)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 b_rnr = false;
-                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(l_datei: fbk_datei, l_modus: pc_enum.dateisystem_modus.datei, l_ist_info: true);
+                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(fbk_datei, pc_enum.dateisystem_modus.datei, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (!b_rnr)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 b_rnr = false;
-                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(l_datei: fb_datenbank_neu.p_db_datei_info.FullName, l_modus: pc_enum.dateisystem_modus.datei, l_ist_info: true);
+                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(fb_datenbank_neu.p_db_datei_info.FullName, pc_enum.dateisystem_modus.datei, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (!b_rnr)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 b_rnr = false;
-                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(l_datei: pr_fb_datenbank.p_db_datei_info.FullName, l_modus: pc_enum.dateisystem_modus.datei, l_ist_info: true);
+                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(pr_fb_datenbank.p_db_datei_info.FullName, pc_enum.dateisystem_modus.datei, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (!b_rnr)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(l_ist_stop: true, l_ist_service: true, l_ist_zeile: false, l_zusatz_information: string.Format("{0}", ZeilenNr));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 if (cls_statics.p_eigenschaften.p_progress_bar != null)
                 {
@@ -612,7 +612,7 @@ using System.Windows.Forms;
                         frm_datenbank_anlegen_neu.Close();
                         frm_datenbank_anlegen_neu.Dispose();
                     }
-                    catch (Exception Exception) { cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(Exception, l_ist_service: false, l_ist_zeile: true, l_ist_stop: false, l_zusatz_information: string.Format("{0}", FehlerNr)); }
+                    catch (Exception Exception) { cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(Exception, false, true, false, string.Format("{0}", FehlerNr)); }
                 }
             }
             if (fb_datenbank_neu != null) { fb_datenbank_neu = cls_dispose.p_f_dispose_fb_datenbank(fb_datenbank_neu); }

@@ -98,8 +98,8 @@ namespace ns_gartaria
         internal string p_frm_titel { get; set; } = null;
         private string pr_meldung_blau = null;
         private string pr_meldung_rot = null;
-        internal pc_enum.blob_editor_objekt_typ ObjectKind { get; set; } = pc_enum.blob_editor_objekt_typ.none;
-        internal frm_dgv ParentGridForm { get; set; } = null;
+        internal pc_enum.blob_editor_objekt_typ p_objekt_typ { get; set; } = pc_enum.blob_editor_objekt_typ.none;
+        internal frm_dgv p_frm_dgv { get; set; } = null;
         internal cls_fb_tabelle_basis p_fb_tabelle_basis { get; set; } = null;
         internal DataGridViewCell p_dgv_zelle { get; set; } = null;
         internal object p_fb_primary_key_wert { get; set; } = null;
@@ -296,8 +296,8 @@ namespace ns_gartaria
                 {
                     l_versuch = l_versuch + 1;
                     l_erfolg = false;
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.none;
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.tbox_default;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.tbox_default;
                     tbox.Text = Encoding.Default.GetString(p_binary_buffer);
                     l_erfolg = true;
                 }
@@ -454,34 +454,23 @@ namespace ns_gartaria
             {
 
 
-                if (ObjectKind == pc_enum.blob_editor_objekt_typ.tbox_default)
+                if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_default)
                 {
                     l_buffer = null; l_buffer = Encoding.Default.GetBytes(tbox.Text);
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.tbox_ascii)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_ascii)
                 {
                     l_buffer = null; l_buffer = Encoding.ASCII.GetBytes(rtbox.Text);
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.tbox_utf)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_utf)
                 {
                     l_buffer = null; l_buffer = Encoding.UTF8.GetBytes(rtbox.Text);
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.tbox_convert)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_convert)
                 {
-                    l_buffer = null; ParentGridForm.p_meldung = string.Empty; ParentGridForm.p_meldung = ("rot" + "noch nicht definiert.");
+                    l_buffer = null; p_frm_dgv.p_meldung = string.Empty; p_frm_dgv.p_meldung = ("rot" + "noch nicht definiert.");
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.hex_ms)
-                {
-                    if (p_binary_buffer != null)
-                    {
-                        l_buffer = null; l_buffer = p_binary_buffer;
-                    }
-                    else
-                    {
-                        l_buffer = null; ParentGridForm.p_meldung = string.Empty; ParentGridForm.p_meldung = ("rot" + "noch nicht definiert.");
-                    }
-                }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.hex_mb)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.hex_ms)
                 {
                     if (p_binary_buffer != null)
                     {
@@ -489,14 +478,25 @@ namespace ns_gartaria
                     }
                     else
                     {
-                        l_buffer = null; ParentGridForm.p_meldung = string.Empty; ParentGridForm.p_meldung = ("rot" + "noch nicht definiert.");
+                        l_buffer = null; p_frm_dgv.p_meldung = string.Empty; p_frm_dgv.p_meldung = ("rot" + "noch nicht definiert.");
                     }
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.rtbox_rtf)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.hex_mb)
+                {
+                    if (p_binary_buffer != null)
+                    {
+                        l_buffer = null; l_buffer = p_binary_buffer;
+                    }
+                    else
+                    {
+                        l_buffer = null; p_frm_dgv.p_meldung = string.Empty; p_frm_dgv.p_meldung = ("rot" + "noch nicht definiert.");
+                    }
+                }
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.rtbox_rtf)
                 {
                     l_buffer = null; l_buffer = Encoding.UTF8.GetBytes(rtbox.Rtf);
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.rtbox_text)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.rtbox_text)
                 {
                     if (rtbox.Rtf != null)
                     {
@@ -520,7 +520,7 @@ namespace ns_gartaria
                         l_buffer = null; l_buffer = Encoding.UTF8.GetBytes(rtbox.Text);
                     }
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.html)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.html)
                 {
                     if (p_binary_buffer != null)
                     {
@@ -531,7 +531,7 @@ namespace ns_gartaria
                         l_buffer = null; l_buffer = Encoding.UTF8.GetBytes(wb_html.DocumentText);
                     }
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.image)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.image)
                 {
                     if (p_binary_buffer != null)
                     {
@@ -547,10 +547,10 @@ namespace ns_gartaria
                     }
                     else
                     {
-                        l_buffer = null; ParentGridForm.p_meldung = string.Empty; ParentGridForm.p_meldung = ("rot" + "noch nicht definiert.");
+                        l_buffer = null; p_frm_dgv.p_meldung = string.Empty; p_frm_dgv.p_meldung = ("rot" + "noch nicht definiert.");
                     }
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.none)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.none)
                 {
                     l_buffer = null; l_buffer = Encoding.Default.GetBytes(rtbox.Text);
                 }
@@ -565,7 +565,7 @@ namespace ns_gartaria
 
                 if (l_buffer == null)
                 {
-                    ParentGridForm.p_meldung = string.Empty; ParentGridForm.p_meldung = ("rot" + "noch nicht definiert.");
+                    p_frm_dgv.p_meldung = string.Empty; p_frm_dgv.p_meldung = ("rot" + "noch nicht definiert.");
                     break;
                 }
 
@@ -574,11 +574,11 @@ namespace ns_gartaria
                 l_erfolg = false;
                 l_erfolg = cls_blob_editor.p_f_blob_inhalt_schreiben(this, false);
 
-                if (ParentGridForm != null)
+                if (p_frm_dgv != null)
                 {
                     if (l_erfolg)
                     {
-                        ParentGridForm.p_meldung = string.Empty; ParentGridForm.p_meldung = "Datensatz erfolgreich geschrieben.";
+                        p_frm_dgv.p_meldung = string.Empty; p_frm_dgv.p_meldung = "Datensatz erfolgreich geschrieben.";
                         l_erfolg = false;
                         l_erfolg = cls_code.p_f_fb_tabelle_aktualisieren(p_fb_tabelle_basis);
                     }
@@ -612,17 +612,17 @@ namespace ns_gartaria
             l_erfolg = false;
             l_erfolg = cls_blob_editor.p_f_blob_inhalt_schreiben(this, true);
 
-            if (ParentGridForm != null)
+            if (p_frm_dgv != null)
             {
                 if (l_erfolg)
                 {
-                    ParentGridForm.p_meldung = string.Empty; ParentGridForm.p_meldung = "Datensatz erfolgreich geschrieben.";
+                    p_frm_dgv.p_meldung = string.Empty; p_frm_dgv.p_meldung = "Datensatz erfolgreich geschrieben.";
                     l_erfolg = false;
                     l_erfolg = cls_code.p_f_fb_tabelle_aktualisieren(p_fb_tabelle_basis);
                 }
                 if (!l_erfolg)
                 {
-                    ParentGridForm.p_meldung = string.Empty; ParentGridForm.p_meldung = ("rot" + "Datensatz schreiben fehlgeschlagen.");
+                    p_frm_dgv.p_meldung = string.Empty; p_frm_dgv.p_meldung = ("rot" + "Datensatz schreiben fehlgeschlagen.");
                 }
             }
 
@@ -694,9 +694,9 @@ namespace ns_gartaria
                 {
                     l_dummy_err = l_dummy_err + 1;
                     l_erfolg = false;
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
                     tbox.Text = Encoding.Default.GetString(p_binary_buffer);
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.tbox_default;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.tbox_default;
                     l_erfolg = true;
 
                 }
@@ -789,24 +789,24 @@ namespace ns_gartaria
 
                 l_dateiname_ziel = string.Empty; l_dateiname_ziel = l_sfd.FileName;
 
-                if (ObjectKind == pc_enum.blob_editor_objekt_typ.tbox_default)
+                if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_default)
                 {
                     l_buffer = null; l_buffer = Encoding.Default.GetBytes(rtbox.Text);
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.tbox_ascii)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_ascii)
                 {
                     l_buffer = null; l_buffer = Encoding.ASCII.GetBytes(rtbox.Text);
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.tbox_utf)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_utf)
                 {
                     l_buffer = null; l_buffer = Encoding.UTF8.GetBytes(rtbox.Text);
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.tbox_convert)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_convert)
                 {
-                    l_buffer = null; ParentGridForm.p_meldung = string.Empty; ParentGridForm.p_meldung = ("rot" + "noch nicht definiert.");
+                    l_buffer = null; p_frm_dgv.p_meldung = string.Empty; p_frm_dgv.p_meldung = ("rot" + "noch nicht definiert.");
                     return;
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.hex_ms)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.hex_ms)
                 {
                     if (p_binary_buffer != null)
                     {
@@ -814,11 +814,11 @@ namespace ns_gartaria
                     }
                     else
                     {
-                        l_buffer = null; ParentGridForm.p_meldung = string.Empty; ParentGridForm.p_meldung = ("rot" + "noch nicht definiert.");
+                        l_buffer = null; p_frm_dgv.p_meldung = string.Empty; p_frm_dgv.p_meldung = ("rot" + "noch nicht definiert.");
                         return;
                     }
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.hex_mb)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.hex_mb)
                 {
                     if (p_binary_buffer != null)
                     {
@@ -826,19 +826,19 @@ namespace ns_gartaria
                     }
                     else
                     {
-                        l_buffer = null; ParentGridForm.p_meldung = string.Empty; ParentGridForm.p_meldung = ("rot" + "noch nicht definiert.");
+                        l_buffer = null; p_frm_dgv.p_meldung = string.Empty; p_frm_dgv.p_meldung = ("rot" + "noch nicht definiert.");
                         return;
                     }
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.rtbox_rtf)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.rtbox_rtf)
                 {
                     l_buffer = null; l_buffer = Encoding.UTF8.GetBytes(rtbox.Rtf);
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.rtbox_text)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.rtbox_text)
                 {
                     l_buffer = null; l_buffer = Encoding.UTF8.GetBytes(rtbox.Text);
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.html)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.html)
                 {
                     if (p_binary_buffer != null)
                     {
@@ -849,7 +849,7 @@ namespace ns_gartaria
                         l_buffer = null; l_buffer = Encoding.UTF8.GetBytes(wb_html.DocumentText);
                     }
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.image)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.image)
                 {
                     if (p_binary_buffer != null)
                     {
@@ -857,17 +857,17 @@ namespace ns_gartaria
                     }
                     else
                     {
-                        l_buffer = null; ParentGridForm.p_meldung = string.Empty; ParentGridForm.p_meldung = ("rot" + "noch nicht definiert.");
+                        l_buffer = null; p_frm_dgv.p_meldung = string.Empty; p_frm_dgv.p_meldung = ("rot" + "noch nicht definiert.");
                         return;
                     }
                 }
-                else if (ObjectKind == pc_enum.blob_editor_objekt_typ.none)
+                else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.none)
                 {
                     l_buffer = null; l_buffer = Encoding.Default.GetBytes(rtbox.Text);
                 }
                 else if (l_buffer == null)
                 {
-                    ParentGridForm.p_meldung = string.Empty; ParentGridForm.p_meldung = ("rot" + "noch nicht definiert.");
+                    p_frm_dgv.p_meldung = string.Empty; p_frm_dgv.p_meldung = ("rot" + "noch nicht definiert.");
                     return;
                 }
 
@@ -1003,7 +1003,7 @@ namespace ns_gartaria
 
                 rtbox.Text = Encoding.Default.GetString(p_binary_buffer);
 
-                ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+                p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
 
                 if (l_text == tp_text.Name)
                 {
@@ -1030,8 +1030,8 @@ namespace ns_gartaria
                     if (cls_statics.p_eigenschaften.p_stop)
                     { break; }
 
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.tbox_default;
-                    ParentGridForm.p_meldung = string.Empty;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.tbox_default;
+                    p_frm_dgv.p_meldung = string.Empty;
 
                 }
                 else if (l_text == tp_hex_ms.Name)
@@ -1062,8 +1062,8 @@ namespace ns_gartaria
                     { break; }
 
 
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.hex_ms;
-                    ParentGridForm.p_meldung = string.Empty;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.hex_ms;
+                    p_frm_dgv.p_meldung = string.Empty;
 
                 }
                 else if (l_text == tp_hex_mb.Name)
@@ -1242,8 +1242,8 @@ namespace ns_gartaria
                     dgv_hex_mb.ResumeLayout();
                     pr_v_dgv_spalten_formatieren();
 
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.hex_mb;
-                    ParentGridForm.p_meldung = string.Empty;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.hex_mb;
+                    p_frm_dgv.p_meldung = string.Empty;
 
                 }
                 else if (l_text == tp_ritch.Name)
@@ -1326,7 +1326,7 @@ namespace ns_gartaria
                             ms.Position = 0;
                             rtbox.LoadFile(ms, RichTextBoxStreamType.RichText);
                         }
-                        ObjectKind = pc_enum.blob_editor_objekt_typ.rtbox_rtf;
+                        p_objekt_typ = pc_enum.blob_editor_objekt_typ.rtbox_rtf;
 
                         l_erfolg = true;
 
@@ -1354,7 +1354,7 @@ namespace ns_gartaria
                             l_erfolg = false;
 
                             rtbox.Text = Clipboard.GetText(TextDataFormat.Rtf);
-                            ObjectKind = pc_enum.blob_editor_objekt_typ.rtbox_text;
+                            p_objekt_typ = pc_enum.blob_editor_objekt_typ.rtbox_text;
 
                             l_erfolg = true;
 
@@ -1387,7 +1387,7 @@ namespace ns_gartaria
                     {
                         break;
                     }
-                    ParentGridForm.p_meldung = string.Empty;
+                    p_frm_dgv.p_meldung = string.Empty;
                     
                 }
                 else if (l_text == tp_html.Name)
@@ -1469,7 +1469,7 @@ namespace ns_gartaria
                         Application.DoEvents();
                         wb_html.Document.Write(l_text4);
                         Application.DoEvents();
-                        ObjectKind = pc_enum.blob_editor_objekt_typ.html;
+                        p_objekt_typ = pc_enum.blob_editor_objekt_typ.html;
 
                         l_erfolg = true;
 
@@ -1499,7 +1499,7 @@ namespace ns_gartaria
                             p_meldung_rot = string.Empty;
                         }
                     }
-                    ParentGridForm.p_meldung = string.Empty;
+                    p_frm_dgv.p_meldung = string.Empty;
                 }
                 else if (l_text == tp_image.Name)
                 {
@@ -1551,8 +1551,8 @@ namespace ns_gartaria
                         pb_image.Image = l_image;
                     }
 
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.image;
-                    ParentGridForm.p_meldung = string.Empty;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.image;
+                    p_frm_dgv.p_meldung = string.Empty;
                 }
 
             }
@@ -1643,13 +1643,13 @@ namespace ns_gartaria
                 l_schutzzaehler = l_schutzzaehler + 1;
                 l_erfolg = false;
 
-                ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+                p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
                 using (var ms = new MemoryStream(p_binary_buffer))
                 {
                     ms.Position = 0;
                     rtbox.LoadFile(ms, RichTextBoxStreamType.RichText);
                 }
-                ObjectKind = pc_enum.blob_editor_objekt_typ.rtbox_rtf;
+                p_objekt_typ = pc_enum.blob_editor_objekt_typ.rtbox_rtf;
 
                 l_erfolg = true;
 
@@ -1666,9 +1666,9 @@ namespace ns_gartaria
                     l_schutzzaehler = l_schutzzaehler + 1;
 
                     l_erfolg = false;
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
                     rtbox.Text = Clipboard.GetText(TextDataFormat.Rtf);
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.rtbox_text;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.rtbox_text;
 
                     l_erfolg = true;
 
@@ -1688,7 +1688,7 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop)
             { return; }
 
-            ParentGridForm.p_meldung = string.Empty;
+            p_frm_dgv.p_meldung = string.Empty;
             l_data = null;
         }
 
@@ -1789,7 +1789,7 @@ namespace ns_gartaria
                 l_schutzzaehler = l_schutzzaehler + 1;
                 l_erfolg = false;
 
-                ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+                p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
                 tbox.Text = l_text1;
                 l_erfolg = true;
             }
@@ -1808,7 +1808,7 @@ namespace ns_gartaria
 
 
 
-            ParentGridForm.p_meldung = string.Empty;
+            p_frm_dgv.p_meldung = string.Empty;
             sb = null;
         }
 
@@ -1820,7 +1820,7 @@ namespace ns_gartaria
             Int32 l_dummy_err = 0;
             Int32 l_err_lfd_nr = 0;
 
-            ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+            p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
 
             try
             {
@@ -1844,9 +1844,9 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop)
             { return; }
 
-            ObjectKind = pc_enum.blob_editor_objekt_typ.tbox_default;
+            p_objekt_typ = pc_enum.blob_editor_objekt_typ.tbox_default;
 
-            ParentGridForm.p_meldung = string.Empty;
+            p_frm_dgv.p_meldung = string.Empty;
         }
 
         private void pr_v_btn_ascii_click(object sender, EventArgs e)
@@ -1856,7 +1856,7 @@ namespace ns_gartaria
             Int32 l_dummy_err = 0;
             Int32 l_err_lfd_nr = 0;
 
-            ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+            p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
 
             try
             {
@@ -1880,9 +1880,9 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop)
             { return; }
 
-            ObjectKind = pc_enum.blob_editor_objekt_typ.tbox_ascii;
+            p_objekt_typ = pc_enum.blob_editor_objekt_typ.tbox_ascii;
 
-            ParentGridForm.p_meldung = string.Empty;
+            p_frm_dgv.p_meldung = string.Empty;
         }
 
         private void pr_v_btn_utf_click(object sender, EventArgs e)
@@ -1898,9 +1898,9 @@ namespace ns_gartaria
                 l_dummy_err = l_dummy_err + 1;
                 l_erfolg = false;
 
-                ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+                p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
                 tbox.Text = Encoding.UTF8.GetString(p_binary_buffer);
-                ObjectKind = pc_enum.blob_editor_objekt_typ.tbox_utf;
+                p_objekt_typ = pc_enum.blob_editor_objekt_typ.tbox_utf;
                 l_erfolg = true;
             }
             catch (Exception ex)
@@ -1916,9 +1916,9 @@ namespace ns_gartaria
                     l_dummy_err = l_dummy_err + 1;
                     l_erfolg = false;
 
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
                     tbox.Text = BitConverter.ToString(p_binary_buffer);
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.tbox_utf;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.tbox_utf;
 
                     l_erfolg = true;
                 }
@@ -1935,9 +1935,9 @@ namespace ns_gartaria
                     l_dummy_err = l_dummy_err + 1;
                     l_erfolg = false;
 
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
                     tbox.Text = Encoding.Unicode.GetString(p_binary_buffer);
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.tbox_utf;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.tbox_utf;
 
                     l_erfolg = true;
                 }
@@ -1957,7 +1957,7 @@ namespace ns_gartaria
             { return; }
 
 
-            ParentGridForm.p_meldung = string.Empty;
+            p_frm_dgv.p_meldung = string.Empty;
         }
 
         private void pr_v_rb_anzeige_modus_click(object sender, EventArgs e)
@@ -2001,11 +2001,11 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop)
                 { break; }
 
-                ParentGridForm.p_meldung = string.Empty;
+                p_frm_dgv.p_meldung = string.Empty;
 
                 if (l_rb.Name == rb_txt_default.Name)
                 {
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
                     try
                     {
                         l_cs_dummy_err = l_cs_dummy_err + 1;
@@ -2028,11 +2028,11 @@ namespace ns_gartaria
                     if (cls_statics.p_eigenschaften.p_stop)
                     { break; }
 
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.tbox_default;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.tbox_default;
                 }
                 else if (l_rb.Name == rb_txt_ascii.Name)
                 {
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
                     try
                     {
                         l_cs_dummy_err = l_cs_dummy_err + 1;
@@ -2055,11 +2055,11 @@ namespace ns_gartaria
                     if (cls_statics.p_eigenschaften.p_stop)
                     { break; }
 
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.tbox_ascii;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.tbox_ascii;
                 }
                 else if (l_rb.Name == rb_txt_utf.Name)
                 {
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
                     try
                     {
                         l_cs_dummy_err = l_cs_dummy_err + 1;
@@ -2082,11 +2082,11 @@ namespace ns_gartaria
                     if (cls_statics.p_eigenschaften.p_stop)
                     { break; }
 
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.tbox_utf;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.tbox_utf;
                 }
                 else if (l_rb.Name == rb_txt_convert.Name)
                 {
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.none;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.none;
                     try
                     {
                         l_cs_dummy_err = l_cs_dummy_err + 1;
@@ -2109,7 +2109,7 @@ namespace ns_gartaria
                     if (cls_statics.p_eigenschaften.p_stop)
                     { break; }
 
-                    ObjectKind = pc_enum.blob_editor_objekt_typ.tbox_convert;
+                    p_objekt_typ = pc_enum.blob_editor_objekt_typ.tbox_convert;
                     break;
 
                 }

@@ -29,7 +29,7 @@ namespace ns_gartaria
         /// Exposes the designer's tree control so code outside the form can fill and read the
         /// object tree.
         /// </summary>
-        internal ns_bits_controls.uc_treeview ObjectTreeView
+        internal ns_bits_controls.uc_treeview p_trv_db_objekte
         {
             get
             {

@@ -211,8 +211,8 @@ namespace ns_gartaria
             else
             {
                 cls_msgbox.p_f_frm_msgbox_warnung_ok(
-                text: "Die ODS Version konnte nicht ermittelt werden.",
-                s_true_moeglich: true
+                "Die ODS Version konnte nicht ermittelt werden.",
+                true
                 );
             }
             if (l_fb_server_typ == FbServerType.Default)
@@ -255,6 +255,191 @@ namespace ns_gartaria
             return;
         }
 
+        /// <summary>
+        /// Copies the values of the dialog into the database object: the connection string builder
+        /// (file or alias, server type, host, port, user, password, role, dialect, charset, packet
+        /// size, pooling, lifetime, client library), page size, ODS version and the ini definition
+        /// that is written back at the end. "@name" is an alias, as in the ini file. For the
+        /// server type Default the host goes into DataSource and the file stays a plain path.
+        /// </summary>
+        internal static bool p_f_auf_fb_datenbank_uebertragen(
+            frm_datenbank_anlegen_neu l_frm_datenbank_anlegen_neu,
+            cls_fb_datenbank l_fb_datenbank
+            )
+        {
+            cls_startwerte.p_v_default();
 
+            FbConnectionStringBuilder l_csb = null;
+            cls_ini_fb_datenbank_definition l_ini = null;
+            FbServerType l_fb_server_typ = FbServerType.Embedded;
+            string l_datei = null;
+            string l_datenbank = null;
+            string l_host = null;
+            int l_zahl = 0;
+            bool l_return = false;
+            int l_stop = 0;
+            int l_try = 0;
+
+            for (byte l_i = 1; l_i == 1; l_i++)
+            {
+                l_stop++;
+                if (l_frm_datenbank_anlegen_neu == null || l_fb_datenbank == null || l_fb_datenbank.p_fb_connection_string_builder == null)
+                {
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_stop}");
+                }
+                if (cls_statics.p_eigenschaften.p_stop)
+                {
+                    break;
+                }
+
+                l_datei = l_frm_datenbank_anlegen_neu.p_tb_fb_datei.Text.Trim();
+
+                l_stop++;
+                if (string.IsNullOrEmpty(l_datei))
+                {
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_stop}");
+                }
+                if (cls_statics.p_eigenschaften.p_stop)
+                {
+                    break;
+                }
+
+                l_csb = l_fb_datenbank.p_fb_connection_string_builder;
+
+                if (l_frm_datenbank_anlegen_neu.p_fb_server_typ != null)
+                {
+                    l_fb_server_typ = (FbServerType)l_frm_datenbank_anlegen_neu.p_fb_server_typ;
+                }
+
+                l_host = l_frm_datenbank_anlegen_neu.p_tb_fb_data_source.Text.Trim();
+                if (string.IsNullOrEmpty(l_host))
+                {
+                    l_host = "localhost";
+                }
+
+                l_fb_datenbank.p_ist_datenbank_alias = cls_code_fb_datenbank.p_f_ist_datenbank_alias(l_datei);
+                l_fb_datenbank.p_ist_datei = false;
+                if (!l_fb_datenbank.p_ist_datenbank_alias)
+                {
+                    l_fb_datenbank.p_ist_datei = cls_dateisystem.p_f_ist_dateipfad(l_datei);
+                }
+
+                l_datenbank = l_datei;
+                l_fb_datenbank.p_fb_alias = string.Empty;
+                if (l_fb_datenbank.p_ist_datenbank_alias)
+                {
+                    l_datenbank = cls_texte.p_f_fb_datenbank_alias_namen_korrigieren(l_datei);
+                    l_fb_datenbank.p_fb_alias = l_datenbank;
+                }
+
+                try
+                {
+                    l_try++;
+
+                    l_csb.ServerType = l_fb_server_typ;
+                    l_csb.Database = l_datenbank;
+                    l_csb.DataSource = l_host;
+
+                    if (int.TryParse(l_frm_datenbank_anlegen_neu.p_tb_fb_port.Text, out l_zahl)) { l_csb.Port = l_zahl; }
+
+                    l_csb.UserID = l_frm_datenbank_anlegen_neu.p_tb_fb_user_id.Text;
+                    l_csb.Password = l_frm_datenbank_anlegen_neu.p_tb_fb_passwort.Text;
+                    l_csb.Role = l_frm_datenbank_anlegen_neu.p_tb_fb_rolle.Text;
+                    l_csb.Charset = l_frm_datenbank_anlegen_neu.p_tb_fb_charset.Text;
+
+                    if (int.TryParse(l_frm_datenbank_anlegen_neu.p_tb_fb_dialect.Text, out l_zahl)) { l_csb.Dialect = l_zahl; }
+                    if (int.TryParse(l_frm_datenbank_anlegen_neu.p_tb_fb_packet_size.Text, out l_zahl)) { l_csb.PacketSize = l_zahl; }
+
+                    l_csb.Pooling = l_frm_datenbank_anlegen_neu.p_cb_fb_pooling.Checked;
+
+                    if (int.TryParse(l_frm_datenbank_anlegen_neu.p_tb_fb_min_pool_size.Text, out l_zahl)) { l_csb.MinPoolSize = l_zahl; }
+                    if (int.TryParse(l_frm_datenbank_anlegen_neu.p_tb_fb_max_pool_size.Text, out l_zahl)) { l_csb.MaxPoolSize = l_zahl; }
+                    if (int.TryParse(l_frm_datenbank_anlegen_neu.p_tb_fb_lifetime.Text, out l_zahl)) { l_csb.ConnectionLifeTime = l_zahl; }
+
+                    if (l_fb_server_typ == FbServerType.Embedded)
+                    {
+                        l_csb.ClientLibrary = l_frm_datenbank_anlegen_neu.p_tb_fb_client_library.Text.Trim();
+                    }
+                    else
+                    {
+                        l_csb.ClientLibrary = string.Empty;
+                    }
+
+                    l_fb_datenbank.p_fb_client_library_ordner = string.Empty;
+                    if (!string.IsNullOrEmpty(l_csb.ClientLibrary))
+                    {
+                        l_fb_datenbank.p_fb_client_library_ordner = new System.IO.FileInfo(l_csb.ClientLibrary).Directory.FullName;
+                    }
+
+                    l_return = true;
+                }
+                catch (Exception ex)
+                {
+                    l_return = false;
+                    cls_try.p_f_err(ex, true, true, false, $"{l_try}");
+                }
+
+                l_stop++;
+                if (!l_return)
+                {
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_stop}");
+                }
+                if (cls_statics.p_eigenschaften.p_stop)
+                {
+                    break;
+                }
+
+                if (l_fb_server_typ == FbServerType.Default)
+                {
+                    l_fb_datenbank.p_fb_connection_typ = "D";
+                }
+                else
+                {
+                    l_fb_datenbank.p_fb_connection_typ = "E";
+                }
+
+                l_fb_datenbank.p_fb_host = l_host;
+                l_fb_datenbank.p_fb_user_id_bck = l_csb.UserID;
+                l_fb_datenbank.p_fb_password_bck = l_csb.Password;
+
+                l_fb_datenbank.p_fb_page_size = 0;
+                if (int.TryParse(l_frm_datenbank_anlegen_neu.p_tb_fb_page_size.Text, out l_zahl)) { l_fb_datenbank.p_fb_page_size = l_zahl; }
+
+                l_fb_datenbank.p_fb_ods_version = l_frm_datenbank_anlegen_neu.p_fb_ods_version;
+                l_fb_datenbank.p_fb_namen_max_laenge = cls_code_fb_ods_version.p_f_max_anz_zeichen_aus_fb_ods_version(l_fb_datenbank.p_fb_ods_version);
+
+                // the definition as it would be read from the ini file
+                l_ini = l_fb_datenbank.p_ini_datenbank_definition;
+                if (l_ini == null)
+                {
+                    l_ini = new cls_ini_fb_datenbank_definition();
+                    l_fb_datenbank.p_ini_datenbank_definition = l_ini;
+                }
+
+                l_ini.p_fb_server_typ = l_fb_server_typ;
+                l_ini.p_fb_connection_typ = l_fb_datenbank.p_fb_connection_typ;
+                l_ini.p_fb_host = l_host;
+                l_ini.p_db_datei_komplett = l_datei;
+                l_ini.p_fb_database = l_datenbank;
+                l_ini.p_fb_alias = l_fb_datenbank.p_fb_alias;
+                l_ini.p_fb_user_id = l_csb.UserID;
+                l_ini.p_fb_password = l_csb.Password;
+                l_ini.p_fb_role = l_csb.Role;
+                l_ini.p_fb_charset = l_csb.Charset;
+                l_ini.p_fb_dialect = l_csb.Dialect;
+                l_ini.p_fb_port = l_csb.Port;
+                l_ini.p_fb_packet_size = l_csb.PacketSize;
+                l_ini.p_fb_min_pool_size = l_csb.MinPoolSize;
+                l_ini.p_fb_max_pool_size = l_csb.MaxPoolSize;
+                l_ini.p_fb_lifetime = l_csb.ConnectionLifeTime;
+                l_ini.p_fb_pooling = l_csb.Pooling;
+                l_ini.p_fb_page_size = l_fb_datenbank.p_fb_page_size;
+                l_ini.p_fb_ods_version = l_fb_datenbank.p_fb_ods_version;
+
+                l_return = true;
+            }
+
+            return l_return;
+        }
     }
 }

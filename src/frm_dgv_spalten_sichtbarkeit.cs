@@ -27,7 +27,7 @@ namespace ns_gartaria {
         cls_fb_datenbank pr_fb_datenbank { get; set; } = null;
         cls_fb_tabelle_basis pr_fb_tabelle_basis { get; set; } = null;
         frm_dgv pr_frm_dgv { get; set; } = null;
-        GridControl pr_dgv_daten { get; set; } = null;
+        uc_dgv pr_dgv_daten { get; set; } = null;
 
         /// <summary>
         /// Registration in the global window list happens here, before any initialisation, and is

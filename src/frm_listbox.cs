@@ -200,8 +200,8 @@ namespace ns_gartaria
             }
             catch (Exception err)
             {
-                cls_try.p_f_err(wo_err: err, anzeige: true, rethrow: true, exit: false
-                                , zusatz_err_infos: $"{l_error}"
+                cls_try.p_f_err(err, true, true, false
+                                , $"{l_error}"
                                 );
             }
             // Undoes the Add made in the constructor.

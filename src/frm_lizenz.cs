@@ -344,7 +344,7 @@ namespace ns_gartaria
                 l_ret2 = false;
                 // The backup is made before the original is deleted, so a failure in a later step
                 // still leaves a copy in the folder.
-                l_ret2 = cls_dateisystem.p_f_datei_kopieren(l_aktuelle_lizenz_datei, l_datei_ziel, false);
+                l_ret2 = cls_dateisystem.p_f_datei_kopieren(l_aktuelle_lizenz_datei, l_datei_ziel, false, string.Empty);
                 if (!l_ret2)
                 {
                     // pr_v_fehler runs before l_nr is raised, so the user sees the generic message
@@ -385,7 +385,7 @@ namespace ns_gartaria
                 // -- Ursprüngliche Lizenz Datei löschen
                 l_ret2 = false;
                 // The original is deleted only after the backup has been confirmed to exist.
-                l_ret2 = cls_dateisystem.p_f_datei_loeschen(l_aktuelle_lizenz_datei);
+                l_ret2 = cls_dateisystem.p_f_datei_loeschen(l_aktuelle_lizenz_datei, false);
                 if (!l_ret2)
                 {
                     pr_v_fehler();
@@ -469,7 +469,7 @@ namespace ns_gartaria
                 l_ret2 = false;
                 // The backup is removed only after the new file has been confirmed; if the handler
                 // returned earlier, the _bck.liz file stays in the folder.
-                l_ret2 = cls_dateisystem.p_f_datei_loeschen(l_datei_ziel);
+                l_ret2 = cls_dateisystem.p_f_datei_loeschen(l_datei_ziel, false);
                 if (!l_ret2)
                 {
                     pr_v_fehler();

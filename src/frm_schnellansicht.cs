@@ -32,7 +32,7 @@ namespace ns_gartaria
         /// </summary>
         internal System.Windows.Forms.DataGridViewAutoSizeColumnMode p_dgv_auto_size_column_mode;
         internal System.Windows.Forms.DataGridViewAutoSizeRowsMode p_dgv_auto_size_rows_mode;
-        internal SplitContainer SplitterView { get { return spc_dgv; } }
+        internal SplitContainer p_spc_dgv { get { return spc_dgv; } }
 
         private string pr_frm_titel = null;
         /// <summary>

@@ -643,6 +643,38 @@ namespace ns_gartaria
             ISO_8859_1,
         }
 
+        // ProviderType der Spalten im Schema (= (int)FbDbType, siehe cls_fb_FbDbProvider)
+        internal enum fb_datentyp_provider
+        {
+            [Description("Blob")]
+            blob = (int)FirebirdSql.Data.FirebirdClient.FbDbType.Binary,
+
+
+            //-----------------------------------
+
+            [Description("Date")]
+            date = (int)FirebirdSql.Data.FirebirdClient.FbDbType.Date,
+
+
+            //-----------------------------------
+
+            [Description("Time")]
+            time = (int)FirebirdSql.Data.FirebirdClient.FbDbType.Time,
+
+
+            //-----------------------------------
+
+            [Description("TimeStamp")]
+            times_stamp = (int)FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp,
+
+
+            //-----------------------------------
+
+            // Guid (CHAR(16) OCTETS) hat keine eigene Datentyp-Gruppe im Programm
+            [Description("Unknown")]
+            unknownn = (int)FirebirdSql.Data.FirebirdClient.FbDbType.Guid,
+        }
+
         internal enum fb_transaction_mode
         {
             [Description("None")]

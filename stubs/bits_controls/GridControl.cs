@@ -1,0 +1,131 @@
+// Stand-in for the maker's control library (ns_bits_controls), written from the program's calls.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ns_bits_controls
+{
+    /// <summary>
+    /// Data grid of the forms: a DataGridView with a drawing freeze, the vertical scroll bar made
+    /// visible to the forms, flags for moved and hidden columns, and the cell font and colour.
+    /// </summary>
+    public class GridControl : DataGridView
+    {
+        private bool pr_dgv_daten_einfrieren = false;
+        private Bitmap pr_bild_eingefroren = null;
+
+        /// <summary>
+        /// The grid's vertical scroll bar; the forms read Visible and Width to fit a second grid
+        /// beside it.
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public ScrollBar p_vscoll
+        {
+            get { return this.VerticalScrollBar; }
+        }
+
+        /// <summary>
+        /// True freezes the grid's drawing: the picture at the moment of freezing stays on screen
+        /// while the data behind it is rebuilt. False draws the grid anew.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool p_dgv_daten_einfrieren
+        {
+            get { return this.pr_dgv_daten_einfrieren; }
+            set
+            {
+                if (this.pr_dgv_daten_einfrieren == value) return;
+
+                if (value == true)
+                {
+                    // The picture is taken before the flag is set, so it shows the grid itself.
+                    if (this.IsHandleCreated == true && this.Visible == true && this.Width > 0 && this.Height > 0)
+                    {
+                        this.pr_bild_eingefroren = new Bitmap(this.Width, this.Height);
+                        this.DrawToBitmap(this.pr_bild_eingefroren, new Rectangle(0, 0, this.Width, this.Height));
+                    }
+                    this.pr_dgv_daten_einfrieren = true;
+                }
+                else
+                {
+                    this.pr_dgv_daten_einfrieren = false;
+                    this.pr_v_bild_freigeben();
+                    this.Invalidate();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether the user has moved columns away from their original order. The forms set it when a
+        /// column's display index changes and clear it after putting the order back; the grid also
+        /// sets it itself when a display index change leaves the columns out of their original order.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool p_spalten_reihenfolge_geaendert { get; set; } = false;
+
+        /// <summary>
+        /// Whether columns of the grid are hidden; set by the column visibility dialog after it has
+        /// counted the unchecked columns.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool p_spalten_ausgeblendet { get; set; } = false;
+
+        /// <summary> Text colour of the cells (the default cell style's fore colour). </summary>
+        public Color p_schrift_farbe
+        {
+            get { return this.DefaultCellStyle.ForeColor; }
+            set { this.DefaultCellStyle.ForeColor = value; }
+        }
+
+        /// <summary> Font of the cells (the default cell style's font). </summary>
+        public Font p_strift
+        {
+            get { return this.DefaultCellStyle.Font ?? this.Font; }
+            set { this.DefaultCellStyle.Font = value; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (this.pr_dgv_daten_einfrieren == true)
+            {
+                if (this.pr_bild_eingefroren != null) e.Graphics.DrawImage(this.pr_bild_eingefroren, 0, 0);
+                else e.Graphics.Clear(this.BackgroundColor);
+                return;
+            }
+            base.OnPaint(e);
+        }
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            if (this.pr_dgv_daten_einfrieren == true) return;
+            base.OnPaintBackground(e);
+        }
+
+        protected override void OnColumnDisplayIndexChanged(DataGridViewColumnEventArgs e)
+        {
+            foreach (DataGridViewColumn l_spalte in this.Columns)
+            {
+                if (l_spalte.DisplayIndex != l_spalte.Index)
+                {
+                    this.p_spalten_reihenfolge_geaendert = true;
+                    break;
+                }
+            }
+            base.OnColumnDisplayIndexChanged(e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing == true) this.pr_v_bild_freigeben();
+            base.Dispose(disposing);
+        }
+
+        private void pr_v_bild_freigeben()
+        {
+            if (this.pr_bild_eingefroren == null) return;
+            this.pr_bild_eingefroren.Dispose();
+            this.pr_bild_eingefroren = null;
+        }
+    }
+}
