@@ -216,7 +216,7 @@ namespace ns_gartaria
                             }
                             else if (_wert == "-p")
                             {
-                                cls_msgbox.p_v_frm_msgbox_programm_info(true);
+                                cls_msgbox.p_v_frm_msgbox_programm_info(false);
                                 _parameter_helpanzeige = true;
                             }
                             else if (_wert.StartsWith("-i"))

@@ -793,7 +793,7 @@ namespace ns_gartaria
          l_count = l_datarow_array.Length;
 
          if (l_count != 1)
-            return l_return_int_array;
+            return null; // nichts gespeichert: die Fenster behalten ihre Vorgabe
 
          l_return_int_array[0] = cls_konvertierung.p_f_object_als_int32_convert(
             l_datarow_array[0]["WERT1"]);
@@ -1430,13 +1430,13 @@ namespace ns_gartaria
                      l_FileVersionInfo = null;
                      l_FileVersionInfo = FileVersionInfo.GetVersionInfo(l_pfad);
 
-                     if (l_FileVersionInfo.FileVersion != "10.3.1.2")
+                     if (l_FileVersionInfo.FileVersion != "10.3.4.0")
                      {
                         l_pfad = string.Empty;
 
                         l_pfad = l_pfad + "Die Version dieser Datei ist falsch:" + Environment.NewLine;
                         l_pfad = l_pfad + l_text + Environment.NewLine;
-                        l_pfad = l_pfad + "Erforderliche Version: " + "10.3.1.2" + Environment.NewLine;
+                        l_pfad = l_pfad + "Erforderliche Version: " + "10.3.4.0" + Environment.NewLine;
                         l_pfad = l_pfad + "Vorhandene Version: " + l_FileVersionInfo.FileVersion + Environment.NewLine;
 
                         l_text_fehler = l_text_fehler + l_pfad + Environment.NewLine;

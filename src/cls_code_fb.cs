@@ -366,7 +366,7 @@ namespace ns_gartaria
 
                     cls_fb_datenbank.p_frm_schnellansicht_position = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Schnellansicht", "Position");
                     cls_fb_datenbank.p_frm_schnellansicht_groesse = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Schnellansicht", "Groesse");
-                    cls_fb_datenbank.p_frm_schnellansicht_schieber_pos = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Schnellansicht", "Splitter");
+                    cls_fb_datenbank.p_frm_schnellansicht_schieber_pos = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Schnellansicht", "Splitter") ?? new int[2];
 
                     cls_fb_datenbank.p_frm_spalte_position = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Spalte", "Position");
                     cls_fb_datenbank.p_frm_spalte_groesse = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Spalte", "Groesse");

@@ -238,7 +238,7 @@ namespace ns_gartaria
         {
             string lstr_info = default;
             lstr_info = string.Empty;
-            lstr_info = $"{Process.GetCurrentProcess().ProcessName} - {Application.ProductVersion} - {Process.GetCurrentProcess().MainModule.FileVersionInfo.LegalTrademarks}";
+            lstr_info = $"{Process.GetCurrentProcess().ProcessName} - {Application.ProductVersion} - {System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).LegalTrademarks}";
             if (cls_statics.p_eigenschaften.p_lite_version)
             {
                 lstr_info += $" - {" Lite"}";
@@ -249,7 +249,7 @@ namespace ns_gartaria
 
         private static string pr_f_firebird_version()
         {
-            return Process.GetCurrentProcess().MainModule.FileVersionInfo.Comments;
+            return System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).Comments;
         }
 
         internal static bool p_f_programm_infos_erstellen()
@@ -565,7 +565,7 @@ namespace ns_gartaria
         internal static string p_f_programm_version()
         {
             cls_startwerte.p_v_default();
-            return $"{Application.ProductVersion} - {Process.GetCurrentProcess().MainModule.FileVersionInfo.LegalTrademarks}";
+            return $"{Application.ProductVersion} - {System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).LegalTrademarks}";
         }
 
         private static string pr_f_system_temp_ordner()
@@ -587,6 +587,10 @@ namespace ns_gartaria
             {
                 lstr_ordner = string.Empty;
                 lstr_ordner = Environment.GetEnvironmentVariable("TEMP", EnvironmentVariableTarget.Machine);
+                if (string.IsNullOrEmpty(lstr_ordner))
+                {
+                    lstr_ordner = Path.GetTempPath(); // Mono ausserhalb von Windows kennt keine Maschinen Variablen
+                }
                 if (string.IsNullOrEmpty(lstr_ordner))
                 {
                     cls_meldungen.p_v_warn_meldung_anzeigen("System 'Temp' Verzeichnis nicht gefunden.", string.Empty);
@@ -640,7 +644,7 @@ namespace ns_gartaria
         private static string pr_f_programm_datum()
         {
             cls_startwerte.p_v_default();
-            return Process.GetCurrentProcess().MainModule.FileVersionInfo.LegalTrademarks;
+            return System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).LegalTrademarks;
         }
 
         private static string pr_f_programm_ordner()
@@ -652,12 +656,12 @@ namespace ns_gartaria
         private static string pr_f_programm_titel()
         {
             cls_startwerte.p_v_default();
-            return $"{Process.GetCurrentProcess().ProcessName} - {Application.ProductVersion} - {Process.GetCurrentProcess().MainModule.FileVersionInfo.LegalTrademarks}";
+            return $"{Process.GetCurrentProcess().ProcessName} - {Application.ProductVersion} - {System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).LegalTrademarks}";
         }
         private static string pr_f_programm_umgebung()
         {
             cls_startwerte.p_v_default();
-            return Process.GetCurrentProcess().MainModule.FileVersionInfo.ProductName;
+            return System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).ProductName;
         }
     }
 }

@@ -133,7 +133,7 @@ namespace ns_gartaria
         //libs
 
         internal const string fb_client_lib = "FirebirdSql.Data.FirebirdClient.dll";
-        internal const string fb_client_lib_version = "10.3.1.2";
+        internal const string fb_client_lib_version = "10.3.4.0";
 
         internal const string compiler_services_unsafe_lib = "System.Runtime.CompilerServices.Unsafe.dll";
         internal const string compiler_services_unsafe_lib_version = "6.100.225.20307";
@@ -1644,23 +1644,23 @@ namespace ns_gartaria
                 temp = temp + Environment.NewLine + " Beispiel Software ";
                 temp = temp + Environment.NewLine + " Musterstadt, Germany";
                 temp = temp + Environment.NewLine + " © COPYRIGHT 2016 - 2026";
-                temp = temp + Environment.NewLine + " " + System.Diagnostics.Process.GetCurrentProcess().MainModule.FileVersionInfo.LegalCopyright;
+                temp = temp + Environment.NewLine + " " + System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).LegalCopyright;
                 temp += Environment.NewLine;
                 temp = temp + Environment.NewLine + " Author : \tErika Muster";
                 temp = temp + Environment.NewLine + " E-Mail : \tinfo@vendor.example";
                 temp = temp + Environment.NewLine + " Homepage : \twww.vendor.example";
                 temp += Environment.NewLine;
-                temp = temp + Environment.NewLine + " Programm : \t" + System.Diagnostics.Process.GetCurrentProcess().MainModule.FileVersionInfo.FileDescription;
-                temp = temp + Environment.NewLine + " Version : \t" + System.Diagnostics.Process.GetCurrentProcess().MainModule.FileVersionInfo.FileVersion;
+                temp = temp + Environment.NewLine + " Programm : \t" + System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).FileDescription;
+                temp = temp + Environment.NewLine + " Version : \t" + System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).FileVersion;
 
                 if (cls_statics.p_eigenschaften.p_lite_version)
                 {
                     temp = temp + " - " + lite;
                 }
 
-                temp = temp + Environment.NewLine + " Datum : \t" + System.Diagnostics.Process.GetCurrentProcess().MainModule.FileVersionInfo.LegalTrademarks;
-                temp = temp + Environment.NewLine + " Fb Version :  \t" + System.Diagnostics.Process.GetCurrentProcess().MainModule.FileVersionInfo.Comments;
-                temp = temp + Environment.NewLine + " Umgebung : \t" + System.Diagnostics.Process.GetCurrentProcess().MainModule.FileVersionInfo.ProductName;
+                temp = temp + Environment.NewLine + " Datum : \t" + System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).LegalTrademarks;
+                temp = temp + Environment.NewLine + " Fb Version :  \t" + System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).Comments;
+                temp = temp + Environment.NewLine + " Umgebung : \t" + System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).ProductName;
                 temp += Environment.NewLine;
                 temp = temp + Environment.NewLine + " Lizenz ";
                 temp = temp + Environment.NewLine + " Typ:      \t " + cls_statics.p_eigenschaften.p_en_lizenztyp;
@@ -1684,16 +1684,16 @@ namespace ns_gartaria
 
                 temp.Rows.Add(" Beispiel", " Software ");
                 temp.Rows.Add(" Musterstadt, ", " Germany");
-                temp.Rows.Add(" COPYRIGHT ©", System.Diagnostics.Process.GetCurrentProcess().MainModule.FileVersionInfo.LegalCopyright.Replace("Copyright © ", string.Empty));
+                temp.Rows.Add(" COPYRIGHT ©", System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).LegalCopyright.Replace("Copyright © ", string.Empty));
                 temp.Rows.Add("", "");
                 temp.Rows.Add(" Author : ", "Erika Muster");
                 temp.Rows.Add(" E-Mail : ", "info@vendor.example");
                 temp.Rows.Add(" Homepage : ", sollelin_its);
                 temp.Rows.Add("", "");
-                temp.Rows.Add(" Programm : ", System.Diagnostics.Process.GetCurrentProcess().MainModule.FileVersionInfo.FileDescription);
+                temp.Rows.Add(" Programm : ", System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).FileDescription);
 
                 version = string.Empty;
-                version += System.Diagnostics.Process.GetCurrentProcess().MainModule.FileVersionInfo.FileVersion;
+                version += System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).FileVersion;
 
                 if (cls_statics.p_eigenschaften.p_lite_version)
                 {
@@ -1701,9 +1701,9 @@ namespace ns_gartaria
                 }
 
                 temp.Rows.Add(" Version : ", version);
-                temp.Rows.Add(" Datum : ", System.Diagnostics.Process.GetCurrentProcess().MainModule.FileVersionInfo.LegalTrademarks);
-                temp.Rows.Add(" Fb Version : ", System.Diagnostics.Process.GetCurrentProcess().MainModule.FileVersionInfo.Comments);
-                temp.Rows.Add(" Umgebung : ", System.Diagnostics.Process.GetCurrentProcess().MainModule.FileVersionInfo.ProductName);
+                temp.Rows.Add(" Datum : ", System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).LegalTrademarks);
+                temp.Rows.Add(" Fb Version : ", System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).Comments);
+                temp.Rows.Add(" Umgebung : ", System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).ProductName);
                 temp.Rows.Add("", "");
                 temp.Rows.Add(" Lizenz ");
 
@@ -2031,7 +2031,7 @@ namespace ns_gartaria
                 temp += " ";
                 temp += Application.ProductVersion;
                 temp += " - ";
-                temp += System.Diagnostics.Process.GetCurrentProcess().MainModule.FileVersionInfo.LegalTrademarks;
+                temp += System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(cls_info).Assembly.Location).LegalTrademarks;
                 temp += Environment.NewLine;
                 temp += System.AppDomain.CurrentDomain.SetupInformation.TargetFrameworkName;
                 temp += Environment.NewLine;
