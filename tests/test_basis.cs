@@ -141,18 +141,22 @@ namespace ns_gartaria.tests
                     cls_statics.p_eigenschaften = null;
                     bool l_gestartet = false;
                     var l_timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    var l_timer_treiber = new System.Windows.Forms.Timer { Interval = 100 };
                     var l_msgbox_seit = new Dictionary<Form, DateTime>();
-                    l_timer.Tick += (s, e) =>
+                    l_timer_treiber.Tick += (s, e) =>
                     {
                         foreach (Func<bool> l_treiber in pr_liste_treiber.ToList())
                         {
                             if (l_treiber()) pr_liste_treiber.Remove(l_treiber);
                         }
                         pr_v_meldungen_beantworten(l_msgbox_seit);
-
+                    };
+                    l_timer.Tick += (s, e) =>
+                    {
                         frm_datenbanken l_frm = cls_statics.p_eigenschaften?.p_frm_datenbanken;
                         if (l_gestartet || l_test == null || l_frm == null || !l_frm.Visible) return;
                         l_gestartet = true;
+                        l_timer.Stop();
                         try
                         {
                             l_test(l_frm);
@@ -161,11 +165,17 @@ namespace ns_gartaria.tests
                         {
                             l_fehler = ex;
                         }
+                        foreach (cls_fb_datenbank l_db in cls_statics.p_eigenschaften.p_fb_datenbanken)
+                        {
+                            if (l_db.p_frm_datenbank != null && !l_db.p_frm_datenbank.IsDisposed) l_db.p_frm_datenbank.Close();
+                        }
                         if (!l_frm.IsDisposed && l_frm.Visible) l_frm.Close();
                     };
+                    l_timer_treiber.Start();
                     l_timer.Start();
                     cls_ablauf.p_f_app_start(l_argumente);
                     l_timer.Stop();
+                    l_timer_treiber.Stop();
                     if (!l_gestartet && l_test != null && l_fehler == null) l_fehler = new Exception("Das Hauptfenster wurde nicht angezeigt. Meldungen: " + string.Join(" | ", p_liste_meldungen));
                 }
                 catch (Exception ex)
