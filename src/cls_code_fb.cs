@@ -165,7 +165,7 @@ namespace ns_gartaria
                             i_id_datenbank += 1;
                             cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_id_datenbank));
                         }
-                        else if (en_dlg_result == DialogResult.Yes)
+                        else if (en_dlg_result == DialogResult.OK)
                         {
                             continue;
                         }
