@@ -641,8 +641,9 @@ namespace ns_gartaria
                 // dann wieder die ermittelte Spaltenbreite einstellen
                 l_gdv_col.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
                 // With AutoSizeMode None, the measured width stays fixed, and the user can still
-                // resize the column.
-                l_gdv_col.Width = l_width;
+                // resize the column. A header narrower than the minimum gives the minimum (Mono
+                // throws where .NET raises the width to MinimumWidth).
+                l_gdv_col.Width = Math.Max(l_width, l_gdv_col.MinimumWidth);
             } // for
 
             // Gesamten Bereich ausfüllen

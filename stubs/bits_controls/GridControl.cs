@@ -115,6 +115,21 @@ namespace ns_bits_controls
             base.OnColumnDisplayIndexChanged(e);
         }
 
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            // Mono raises CellMouseUp only over cells; .NET also over the row and column headers
+            // (index -1), where the forms open their header menus. Mono's OnCellMouseUp looks up a
+            // cell, so the handlers of the event are called directly.
+            if (System.Type.GetType("Mono.Runtime") == null) return;
+            HitTestInfo l_hit = this.HitTest(e.X, e.Y);
+            if (l_hit.Type == DataGridViewHitTestType.RowHeader || l_hit.Type == DataGridViewHitTestType.ColumnHeader || l_hit.Type == DataGridViewHitTestType.TopLeftHeader)
+            {
+                object l_schluessel = typeof(DataGridView).GetField("CellMouseUpEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.GetValue(null);
+                (l_schluessel == null ? null : this.Events[l_schluessel] as DataGridViewCellMouseEventHandler)?.Invoke(this, new DataGridViewCellMouseEventArgs(l_hit.ColumnIndex, l_hit.RowIndex, e.X, e.Y, e));
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing == true) this.pr_v_bild_freigeben();
