@@ -3015,6 +3015,7 @@ namespace ns_gartaria
             int z_err = 0;
             #region Variablen
             frm_dgv l_frm_dgv = null;
+            DataGridView l_dgv = null;
             ToolStripMenuItem l_tsmi = null;
             string l_txt = null;
             bool x = false;
@@ -3046,9 +3047,10 @@ namespace ns_gartaria
                 #region Cast Sender zu Param
                 l_frm_dgv = null;
                 l_frm_dgv = cls_konvertierung.p_f_cms_tsmi_frm_dgv(sender);
+                l_dgv = l_frm_dgv == null ? cls_konvertierung.p_f_cms_tsmi_dgv(sender) : l_frm_dgv.p_dgv_daten;
 
                 z_err = checked(z_err + 1);
-                if (l_frm_dgv == null)
+                if (l_dgv == null)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err
                         (true, true, false, string.Format("{0}", z_err));
@@ -3061,7 +3063,7 @@ namespace ns_gartaria
 
                 #region DGV Spaltenbreite AUTO aufheben (frm_dgv_fenster/menue)
                 x = false;
-                x = cls_menue_code.p_v_dgv_spaltenbreite_auto_aufheben(l_frm_dgv.p_dgv_daten);
+                x = cls_menue_code.p_v_dgv_spaltenbreite_auto_aufheben(l_dgv);
 
                 z_err = checked(z_err + 1);
                 if (!x)
@@ -3084,6 +3086,7 @@ namespace ns_gartaria
             int z_err = 0;
             #region Variablen
             frm_dgv l_frm_dgv = null;
+            DataGridView l_dgv = null;
             ToolStripMenuItem l_tsmi = null;
             string l_txt = null;
             bool x = false;
@@ -3115,9 +3118,10 @@ namespace ns_gartaria
                 #region Cast Sender zu Param
                 l_frm_dgv = null;
                 l_frm_dgv = cls_konvertierung.p_f_cms_tsmi_frm_dgv(sender);
+                l_dgv = l_frm_dgv == null ? cls_konvertierung.p_f_cms_tsmi_dgv(sender) : l_frm_dgv.p_dgv_daten;
 
                 z_err = checked(z_err + 1);
-                if (l_frm_dgv == null)
+                if (l_dgv == null)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err
                         (true, true, false, string.Format("{0}", z_err));
@@ -3134,32 +3138,32 @@ namespace ns_gartaria
                 if (l_txt == "Zeilenhöhe ...")
                 {
                     x = cls_menue_code.p_f_dgv_zeilenhoehe
-                        (l_frm_dgv.p_dgv_daten, DataGridViewAutoSizeRowsMode.None);
+                        (l_dgv, DataGridViewAutoSizeRowsMode.None);
                 }
                 else if (l_txt == "Alle")
                 {
                     x = cls_menue_code.p_f_dgv_zeilenhoehe
-                        (l_frm_dgv.p_dgv_daten, DataGridViewAutoSizeRowsMode.AllCells);
+                        (l_dgv, DataGridViewAutoSizeRowsMode.AllCells);
                 }
                 else if (l_txt == "Zeilenkopf")
                 {
                     x = cls_menue_code.p_f_dgv_zeilenhoehe
-                        (l_frm_dgv.p_dgv_daten, DataGridViewAutoSizeRowsMode.AllHeaders);
+                        (l_dgv, DataGridViewAutoSizeRowsMode.AllHeaders);
                 }
                 else if (l_txt == "Alle Sichtbaren")
                 {
                     x = cls_menue_code.p_f_dgv_zeilenhoehe
-                        (l_frm_dgv.p_dgv_daten, DataGridViewAutoSizeRowsMode.DisplayedCells);
+                        (l_dgv, DataGridViewAutoSizeRowsMode.DisplayedCells);
                 }
                 else if (l_txt == "Alle ohne Zeilenkopf")
                 {
                     x = cls_menue_code.p_f_dgv_zeilenhoehe
-                        (l_frm_dgv.p_dgv_daten, DataGridViewAutoSizeRowsMode.AllCellsExceptHeaders);
+                        (l_dgv, DataGridViewAutoSizeRowsMode.AllCellsExceptHeaders);
                 }
                 else if (l_txt == "Alle Sichtbaren ohne Zeilenkopf")
                 {
                     x = cls_menue_code.p_f_dgv_zeilenhoehe
-                        (l_frm_dgv.p_dgv_daten, DataGridViewAutoSizeRowsMode.DisplayedCellsExceptHeaders);
+                        (l_dgv, DataGridViewAutoSizeRowsMode.DisplayedCellsExceptHeaders);
                 }
 
                 z_err = checked(z_err + 1);
@@ -3183,6 +3187,7 @@ namespace ns_gartaria
             int z_err = 0;
             #region Variablen
             frm_dgv l_frm_dgv = null;
+            DataGridView l_dgv = null;
             ToolStripMenuItem l_tsmi = null;
             string l_txt = null;
             bool x = false;
@@ -3214,9 +3219,10 @@ namespace ns_gartaria
                 #region Cast Sender zu Param
                 l_frm_dgv = null;
                 l_frm_dgv = cls_konvertierung.p_f_cms_tsmi_frm_dgv(sender);
+                l_dgv = l_frm_dgv == null ? cls_konvertierung.p_f_cms_tsmi_dgv(sender) : l_frm_dgv.p_dgv_daten;
 
                 z_err = checked(z_err + 1);
-                if (l_frm_dgv == null)
+                if (l_dgv == null)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err
                         (true, true, false, string.Format("{0}", z_err));
@@ -3229,7 +3235,7 @@ namespace ns_gartaria
 
                 #region DGV Zeilenhöhe AUTO aufheben (frm_dgv_fenster/menue)
                 x = false;
-                x = cls_menue_code.p_v_dgv_zeilenhoehe_auto_aufheben(l_frm_dgv.p_dgv_daten);
+                x = cls_menue_code.p_v_dgv_zeilenhoehe_auto_aufheben(l_dgv);
 
                 z_err = checked(z_err + 1);
                 if (!x)

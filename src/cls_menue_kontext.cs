@@ -1918,7 +1918,7 @@ namespace ns_gartaria
 
                 l_err = l_err + 1;
 
-                if (l_frm_dgv == null)
+                if (l_frm_dgv == null && cls_konvertierung.p_f_cms_tsmi_dgv(sender) == null)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_err));
                 }
@@ -1926,7 +1926,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 l_selected_rows = 0;
-                if (l_frm_dgv.p_dgv_daten != null)
+                if (l_frm_dgv?.p_dgv_daten != null)
                 {
                     l_selected_rows = l_frm_dgv.p_dgv_daten.SelectedRows.Count;
                 }
