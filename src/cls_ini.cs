@@ -85,7 +85,9 @@ namespace ns_gartaria
                 l_dic_ini_parameter = cls_listen.p_f_dic_ini_parameter_erstellen_eigene();
                 cls_statics.p_eigenschaften.p_dic_ini_parameter = l_dic_ini_parameter;
 
-                if (cls_statics.p_eigenschaften.p_ini_ini_backup_anlegen && cls_dateisystem.p_f_datei_existiert(l_ini_datei))
+                // nach "Gespeicherte Fenstergrößen löschen": Backup der alten ini, die Fensterwerte werden nicht mehr geschrieben
+                if ((cls_statics.p_eigenschaften.p_ini_ini_backup_anlegen || cls_statics.p_eigenschaften.p_gespeicherte_fenstergroessen_bereinigt)
+                    && cls_dateisystem.p_f_datei_existiert(l_ini_datei))
                 {
                     l_ok = cls_datei.p_f_datei_backup_anlegen_v2(l_ini_datei, false, true);
                     l_err++;
@@ -97,7 +99,7 @@ namespace ns_gartaria
                 }
 
                 l_return = pr_f_ini_datei_schreiben(l_ini_datei, l_dic_ini_parameter, l_fb_datenbanken,
-                                                    cls_statics.p_eigenschaften.p_dt_darstellung);
+                                                    cls_statics.p_eigenschaften.p_gespeicherte_fenstergroessen_bereinigt ? null : cls_statics.p_eigenschaften.p_dt_darstellung);
             } while (false);
 
             return l_return;
@@ -277,6 +279,9 @@ namespace ns_gartaria
                     break;
                 case pc_txt.ini_backup_ordner:
                     cls_statics.p_eigenschaften.p_ini_backup_ordner = Convert.ToString(l_dic[l_key]);
+                    break;
+                case "UpdateAdresse":
+                    cls_statics.p_eigenschaften.p_ini_update_adresse = Convert.ToString(l_dic[l_key]);
                     break;
             }
         }
