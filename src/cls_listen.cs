@@ -845,6 +845,7 @@ namespace ns_gartaria
             l_dic_ini_parameter.Add( "PrimaryKeyMeldungBeiAllenTabellen", cls_statics.p_eigenschaften.p_ini_primary_key_meldung_bei_allen_tabellen );
 
             l_dic_ini_parameter.Add( "BackupOrdner", cls_statics.p_eigenschaften.p_ini_backup_ordner );
+            l_dic_ini_parameter.Add( "UpdateAdresse", cls_statics.p_eigenschaften.p_ini_update_adresse );
 
             return l_dic_ini_parameter;
         }

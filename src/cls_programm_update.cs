@@ -103,7 +103,7 @@ namespace ns_gartaria {
                 l_ping_options = new PingOptions();
 
                 l_adresse = string.Empty;
-                l_adresse = "www.vendor-site.example";
+                l_adresse = new Uri(cls_statics.p_eigenschaften.p_ini_update_adresse).Host;
                 l_buffer = new byte[32];
                 l_vergleichs_zaehler = 1000;
 
@@ -152,7 +152,7 @@ namespace ns_gartaria {
                     l_try_zaehler++;
                     l_ret_bool = false;
                     l_text_download = string.Empty;
-                    l_text_download = l_web_client.DownloadString("https://www.vendor-site.example/downloads/gartaria.txt");
+                    l_text_download = l_web_client.DownloadString(cls_statics.p_eigenschaften.p_ini_update_adresse);
                     l_ret_bool = true;
                 } catch (Exception ex) {
                     cls_try.p_f_err(ex, true, true, false, string.Format(@"{0}", l_try_zaehler));
@@ -179,7 +179,7 @@ namespace ns_gartaria {
                     l_ret_bool = false;
 
                     l_web_request = null;
-                    l_web_request = System.Net.WebRequest.Create("https://www.vendor-site.example/downloads/gartaria.txt");
+                    l_web_request = System.Net.WebRequest.Create(cls_statics.p_eigenschaften.p_ini_update_adresse);
 
                     // dies erwartet bei Firmennetz einen Proxy und richtiges passwort, welch die windowssicherheit gerade am laufen hat
                     l_web_request.Credentials = System.Net.CredentialCache.DefaultCredentials;

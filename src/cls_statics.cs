@@ -288,6 +288,8 @@ namespace ns_gartaria
         // *** ini ***
         internal bool p_ini_sql_historie_schreiben { get; set; } = false;
         internal bool p_ini_ini_backup_anlegen { get; set; } = false;
+        // Versionsdatei der Update Prüfung (Hilfe > Auf Update prüfen)
+        internal string p_ini_update_adresse { get; set; } = "https://www.vendor-site.example/downloads/gartaria.txt";
         internal bool p_ini_primary_key_meldung_bei_allen_tabellen { get; set; } = false;
 
         // *** Lizenz ***
