@@ -717,7 +717,8 @@ namespace ns_gartaria
                     Thread.Sleep(200);
                 }
             }
-            foreach (Form l_item in cls_statics.p_eigenschaften.p_liste_aller_fenster)
+            // über eine Kopie: Close nimmt das Fenster aus der Liste (FormClosed)
+            foreach (Form l_item in new List<Form>(cls_statics.p_eigenschaften.p_liste_aller_fenster))
             {
                 if (l_item.IsDisposed)
                 {
