@@ -414,7 +414,7 @@ namespace ns_gartaria
                         l_zeilen.Add(pc_txt.col_ini_rolle_up + "=" + l_builder.Role);
                         l_zeilen.Add(pc_txt.col_ini_charset_up + "=" + l_builder.Charset);
                         l_zeilen.Add(pc_txt.col_ini_dialect + "=" + pr_f_text(l_builder.Dialect));
-                        l_zeilen.Add(pc_txt.col_ini_ods_up + "=" + pr_f_text(l_fb_datenbank.p_fb_ods_version));
+                        l_zeilen.Add(pc_txt.col_ini_ods_up + "=" + pr_f_text(l_fb_datenbank.p_fb_ods_version ?? l_fb_datenbank.p_ini_datenbank_definition?.p_fb_ods_version));
                         l_zeilen.Add(pc_txt.col_ini_port + "=" + pr_f_text(l_builder.Port));
                         l_zeilen.Add(pc_txt.col_ini_packet_size + "=" + pr_f_text(l_builder.PacketSize));
                         l_zeilen.Add(pc_txt.col_ini_page_size + "=" + pr_f_text(l_fb_datenbank.p_fb_page_size));
