@@ -2024,7 +2024,7 @@ using FirebirdSql.Data.FirebirdClient;
                 }
 
                 l_byte_array = null;
-                l_byte_array = new byte[512];
+                l_byte_array = new byte[0];
 
                 while (l_fb_data_reader.Read() == true)
                 {

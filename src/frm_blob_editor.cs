@@ -257,7 +257,7 @@ namespace ns_gartaria
                 dgv_hex_mb.RowHeadersVisible = false;
                 dgv_hex_mb.BackgroundColor = Color.White;
 
-                p_byte_viewer = null; p_byte_viewer = new ByteViewer();
+                p_byte_viewer = null; p_byte_viewer = new cls_byte_viewer();
                 tlp_tp_hex_ms.Controls.Add(p_byte_viewer, 0, 1);
                 p_byte_viewer.Dock = DockStyle.Fill;
                 p_byte_viewer.SetBytes(new Byte[] { });
@@ -381,6 +381,8 @@ namespace ns_gartaria
                 tabc.TabPages.Remove(tabc.TabPages["tp_image"]);
 
                 tabc.SelectedIndexChanged += pr_v_tc_tab_index_changed;
+
+                tabc.TabPages.AddRange(new TabPage[] { pr_tab_rtf, pr_tab_html, pr_tab_image });
 
 
                 rtbox.MouseUp += pr_v_rtbox_mouse_click;
@@ -1239,6 +1241,8 @@ namespace ns_gartaria
 
                     p_binding_source_dgv.DataSource = pr_table;
                     p_binding_source_dgv.ResumeBinding();
+                    // Host adaptation (Mono): its grid makes columns only when its own DataSource is set.
+                    dgv_hex_mb.DataSource = null; dgv_hex_mb.DataSource = p_binding_source_dgv;
                     dgv_hex_mb.ResumeLayout();
                     pr_v_dgv_spalten_formatieren();
 
@@ -1254,7 +1258,8 @@ namespace ns_gartaria
                         l_dummy_try = l_dummy_try + 1;
                         l_erfolg = false;
 
-                        System.Windows.Forms.Clipboard.SetData(DataFormats.Rtf, p_binary_buffer);
+                        // Host adaptation (Mono): its clipboard takes RTF only as text; bytes make ContainsText throw.
+                        System.Windows.Forms.Clipboard.SetData(DataFormats.Rtf, Encoding.Default.GetString(p_binary_buffer));
                         l_erfolg = true;
 
                     }
