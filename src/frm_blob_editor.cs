@@ -257,6 +257,9 @@ namespace ns_gartaria
                 dgv_hex_mb.RowHeadersVisible = false;
                 dgv_hex_mb.BackgroundColor = Color.White;
 
+                // Host adaptation (Mono): an auto-sized group box docked in an auto-sized row grows without end and pushes the views out of sight.
+                groupBox1.AutoSize = false; groupBox2.AutoSize = false;
+
                 p_byte_viewer = null; p_byte_viewer = new cls_byte_viewer();
                 tlp_tp_hex_ms.Controls.Add(p_byte_viewer, 0, 1);
                 p_byte_viewer.Dock = DockStyle.Fill;

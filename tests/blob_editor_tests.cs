@@ -114,6 +114,15 @@ namespace ns_gartaria.tests
                 frm_dgv l_dgv = dgv_spalten_tests.p_f_dgv_oeffnen("T_BLOB", "Daten anzeigen ...");
                 frm_blob_editor l_editor = pr_f_editor_ueber_menue(l_dgv, 0);
                 pr_v_tab(l_editor, "tp_text");
+
+                // The "Convert" view (the bytes as hex pairs) cannot be written back: nothing is written.
+                test_basis.p_f_control<RadioButton>(l_editor, "rb_txt_convert").PerformClick();
+                Assert.Equal("48-61-6C-6C-6F-20-57-65-6C-74", l_editor.p_tbox.Text);
+                test_basis.p_f_control<Button>(l_editor, "btn_speichern").PerformClick();
+                Assert.Equal("noch nicht definiert.", test_basis.p_f_control<Label>(l_dgv, "lbl_meldung").Text);
+                Assert.Equal("Hallo Welt", Encoding.UTF8.GetString((byte[])test_basis.p_f_wert(l_db, "SELECT DATEN FROM T_BLOB WHERE ID = 1")));
+
+                test_basis.p_f_control<RadioButton>(l_editor, "rb_txt_default").PerformClick();
                 l_editor.p_tbox.Text = "Neuer Text";
                 test_basis.p_f_control<Button>(l_editor, "btn_speichern").PerformClick();
                 Assert.Equal("Neuer Text", Encoding.UTF8.GetString((byte[])test_basis.p_f_wert(l_db, "SELECT DATEN FROM T_BLOB WHERE ID = 1")));
