@@ -287,7 +287,7 @@ namespace ns_gartaria.tests
             ContextMenuStrip l_cms = null;
             foreach (WeakReference l_ref in l_liste.Cast<WeakReference>().ToList())
             {
-                if (l_ref.Target is ContextMenuStrip l_strip && l_strip.Visible) l_cms = l_strip;
+                if (l_ref.Target is ContextMenuStrip l_strip && l_strip.Visible && !l_strip.IsDisposed && l_strip.SourceControl?.IsDisposed != true) l_cms = l_strip;
             }
             return l_cms;
         }
