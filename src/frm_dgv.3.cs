@@ -279,7 +279,6 @@ namespace ns_gartaria
                     if (l_menge > 0)
                     {
                         this.p_liste_neue_dt_rows.Clear();
-                        this.p_liste_geloeschte_dt_rows.Clear();
                         this.p_liste_geaenderte_dt_rows.Clear();
 
                         l_fb_tabelle = null;
