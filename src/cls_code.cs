@@ -2289,6 +2289,8 @@ namespace ns_gartaria
             // ------
             dgv_column = null;
             dgv_column = l_cls_dgv.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+            // Mono's GetLastColumn always gives null: the last visible column in display order
+            if (dgv_column == null) { dgv_column = l_cls_dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).LastOrDefault(); }
             if (dgv_column != null) { ret = dgv_column.Name; }
 
             return ret;

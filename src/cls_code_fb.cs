@@ -1865,6 +1865,8 @@ namespace ns_gartaria
                     {
                         dg_column2 = null;
                         dg_column2 = cls_dgv.Columns.GetNextColumn(dg_column, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                        // Mono's GetNextColumn always gives null: the next visible column in display order
+                        if (dg_column2 == null) { foreach (DataGridViewColumn l_col in cls_dgv.Columns) { if (l_col.Visible && l_col.DisplayIndex > dg_column.DisplayIndex && (dg_column2 == null || l_col.DisplayIndex < dg_column2.DisplayIndex)) { dg_column2 = l_col; } } }
 
                         st_msg = string.Empty;
                         st_msg = dg_column2.Name;
