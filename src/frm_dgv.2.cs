@@ -324,8 +324,12 @@ namespace ns_gartaria {
 			if (p_binding_source_daten != null) { p_binding_source_daten.Filter = String.Empty; }
 
 			if (pr_dt_filter != null) {
+				// Mono: a row deleted while its cell is edited (EditOnEnter) leaves the grid blind to the row added next,
+				// and the row added anew gets no current cell (p_v_filtern reads it)
+				dgv_filter.EndEdit();
 				pr_dt_filter.Rows[0].Delete();
 				pr_dt_filter.Rows.Add();
+				if (dgv_filter.CurrentCell == null) { foreach (DataGridViewCell l_zelle in dgv_filter.Rows[0].Cells) { if (l_zelle.Visible) { dgv_filter.CurrentCell = l_zelle; break; } } }
 			}
 
 			pr_dgv_filter_edit_control = null;
@@ -692,7 +696,8 @@ namespace ns_gartaria {
 				l_filter_value_alt = string.Empty;
 				l_filter_value_alt = Convert.ToString(dgv_filter.Rows[0].Cells[dgv_filter.CurrentCell.ColumnIndex].Value);
 
-				if (dgv_filter.IsCurrentCellDirty == false) { l_filter_value_neu = l_filter_value_alt; }
+				// Mono never marks the current cell dirty: there the editing control tells whether text was typed
+				if (dgv_filter.IsCurrentCellDirty == false && l_edit_control.EditingControlValueChanged == false) { l_filter_value_neu = l_filter_value_alt; }
 
 				if (!String.IsNullOrEmpty(l_filter_value_neu)) {
 					l_dgv_column = null;
