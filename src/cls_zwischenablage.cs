@@ -824,6 +824,9 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true) { break; }
 
+                // Mono's WebBrowser shows no document: there the rows of the HTML table are read from the text
+                if (Type.GetType("Mono.Runtime") != null) { l_werte_list_editiert = pr_f_html_tabelle_zeilen(l_data_text); goto p_lbl_tabelle; }
+
                 try
                 {
                     l_z2 = unchecked(l_z2 + 1);
@@ -993,6 +996,7 @@ namespace ns_gartaria
 
                 //--
 
+            p_lbl_tabelle:;
                 l_dt = null;
                 l_dt = new cls_datatable();
 
@@ -1084,6 +1088,27 @@ namespace ns_gartaria
 
             return l_datatable;
 
+        }
+
+        /// <summary>
+        /// The cells of the rows of an HTML table, as the WebBrowser path reads them: a row is a TR (or a THEAD
+        /// without one, as the grid copies its header), its cells TD and TH, a BR a line break, tags dropped and
+        /// entities decoded. For Mono, whose WebBrowser shows no document.
+        /// </summary>
+        private static List<List<string>> pr_f_html_tabelle_zeilen(string l_html)
+        {
+            List<List<string>> l_zeilen = new List<List<string>>();
+            foreach (Match l_tr in Regex.Matches(l_html, @"<(TR|THEAD)\b[^>]*>(.*?)</\1>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+            {
+                List<string> l_zellen = new List<string>();
+                foreach (Match l_td in Regex.Matches(l_tr.Groups[2].Value, @"<T[DH][^>]*>(.*?)</T[DH]>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+                {
+                    string l_text = Regex.Replace(l_td.Groups[1].Value, @"<BR\s*/?>", "\r\n", RegexOptions.IgnoreCase);
+                    l_zellen.Add(System.Net.WebUtility.HtmlDecode(Regex.Replace(l_text, "<[^>]*>", string.Empty)));
+                }
+                l_zeilen.Add(l_zellen);
+            }
+            return l_zeilen;
         }
 
         //--
@@ -1203,6 +1228,9 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true) { break; }
 
+                // Mono's WebBrowser shows no document: there the rows of the HTML table are read from the text
+                if (Type.GetType("Mono.Runtime") != null) { l_werte_list_editiert = pr_f_html_tabelle_zeilen(l_data_text); goto p_lbl_tabelle; }
+
                 try
                 {
                     l_z2 = unchecked(l_z2 + 1);
@@ -1372,6 +1400,7 @@ namespace ns_gartaria
 
                 //--
 
+            p_lbl_tabelle:;
                 l_dt = null;
                 l_dt = new cls_datatable();
 
