@@ -102,6 +102,19 @@ namespace ns_bits_controls
             base.OnPaintBackground(e);
         }
 
+        /// <summary>
+        /// Mono's grid raises no RowHeaderMouseClick: for a click on a row header it is raised here, as the
+        /// .NET grid does (the row header's context menu hangs on it).
+        /// </summary>
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            if (System.Type.GetType("Mono.Runtime") == null) return;
+            HitTestInfo l_treffer = this.HitTest(e.X, e.Y);
+            if (l_treffer.Type != DataGridViewHitTestType.RowHeader) return;
+            this.OnRowHeaderMouseClick(new DataGridViewCellMouseEventArgs(-1, l_treffer.RowIndex, e.X, e.Y, e));
+        }
+
         protected override void OnColumnDisplayIndexChanged(DataGridViewColumnEventArgs e)
         {
             foreach (DataGridViewColumn l_spalte in this.Columns)
