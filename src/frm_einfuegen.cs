@@ -207,6 +207,8 @@ namespace ns_gartaria
                 pr_anzahl_grb_optionen_cb = 0;
                 pr_anzahl_grb_optionen_cb = grb_optionen.Controls[0].Controls.Count;
                 //------------------------------
+                // Mono sizes the group boxes far too tall around a docked table (the options fall out of sight)
+                if (Type.GetType("Mono.Runtime") != null) { tableLayoutPanel4.Dock = DockStyle.None; tableLayoutPanel5.Dock = DockStyle.None; }
                 dgv.AllowUserToAddRows = false;
                 dgv.AllowUserToDeleteRows = false;
                 dgv.AllowUserToOrderColumns = false;

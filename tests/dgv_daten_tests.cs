@@ -305,8 +305,14 @@ namespace ns_gartaria.tests
                 frm_einfuegen l_einfuegen = Application.OpenForms.OfType<frm_einfuegen>().Single(f => f.Visible);
                 DataGridView l_vorschau = test_basis.p_f_control<DataGridView>(l_einfuegen, "dgv");
                 Assert.Equal(2, l_vorschau.Rows.Count);
-                pr_v_anklicken(test_basis.p_f_control<CheckBox>(l_einfuegen, "cb_erste_zeile_entfernen"));
-                pr_v_anklicken(test_basis.p_f_control<CheckBox>(l_einfuegen, "cb_erste_spalte_entfernen"));
+                // the options lie in the visible part of the window (the user clicks them there)
+                Control l_oben = test_basis.p_f_control<SplitContainer>(l_einfuegen, "splitContainer1").Panel1;
+                foreach (string l_option in new[] { "cb_erste_zeile_entfernen", "cb_erste_spalte_entfernen" })
+                {
+                    CheckBox l_cb = test_basis.p_f_control<CheckBox>(l_einfuegen, l_option);
+                    Assert.True(l_oben.ClientRectangle.Contains(l_oben.RectangleToClient(l_cb.RectangleToScreen(l_cb.ClientRectangle))), l_option);
+                    pr_v_anklicken(l_cb);
+                }
                 Assert.Equal(1, l_vorschau.Rows.Count);
                 Assert.Equal(new object[] { "a & b", "10" }, l_vorschau.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
                 test_basis.p_f_control<Button>(l_einfuegen, "btn_ok").PerformClick();
