@@ -211,7 +211,7 @@ namespace ns_gartaria
                 l_table_name = l_fb_tabelle_basis.p_name;
 
                 l_abfrage = string.Empty;
-                l_abfrage = string.Format("SELECT RDB$CONSTRAINT_NAME FROM RDB$RELATION_CONSTRAINTS WHERE RDB$RELATION_NAME = '{0}' AND RDB$CONSTRAINT_TYPE = 'PRIMARY KEY';", p_f_sql_text_maskieren(l_table_name));
+                l_abfrage = string.Format("SELECT RDB$CONSTRAINT_NAME, RDB$INDEX_NAME FROM RDB$RELATION_CONSTRAINTS WHERE RDB$RELATION_NAME = '{0}' AND RDB$CONSTRAINT_TYPE = 'PRIMARY KEY';", p_f_sql_text_maskieren(l_table_name));
 
                 l_dt_rdb_relation_constraints = null;
                 l_dt_rdb_relation_constraints = cls_fb_db_lesen.p_f_fb_data_reader_daten_nach_data_table(l_fb_datenbank, null, l_abfrage);
@@ -246,7 +246,8 @@ namespace ns_gartaria
                     l_relation_name = l_fb_primary_key.p_fb_rdb_constraint_name;
 
                     l_abfrage = string.Empty;
-                    l_abfrage = string.Format("SELECT RDB$FIELD_NAME FROM RDB$INDEX_SEGMENTS WHERE RDB$INDEX_NAME = '{0}';", p_f_sql_text_maskieren(l_fb_primary_key.p_fb_rdb_constraint_name));
+                    // The key's columns are listed under its index, whose name differs from the constraint's when the key was declared without a name.
+                    l_abfrage = string.Format("SELECT RDB$FIELD_NAME FROM RDB$INDEX_SEGMENTS WHERE RDB$INDEX_NAME = '{0}';", p_f_sql_text_maskieren(Convert.ToString(l_datarow["RDB$INDEX_NAME"]).Trim()));
 
                     l_dt_index_segments = null;
                     l_dt_index_segments = cls_fb_db_lesen.p_f_fb_data_reader_daten_nach_data_table(l_fb_datenbank, null, l_abfrage);
