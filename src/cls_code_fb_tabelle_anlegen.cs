@@ -689,6 +689,14 @@ namespace ns_gartaria
                         break;
                     }
 
+                    // The grid windows of a system table are stored on closing like those of a table; read back here.
+                    cls_fb_system_tabelle_temp.p_frm_dgv_daten_position = cls_allgemeine.p_f_darstellungsparameter_auslesen(l_fb_datenbank.p_fb_connection_string_builder.Database, l_tabelle_name, "DgvDatenPosition");
+                    cls_fb_system_tabelle_temp.p_frm_dgv_daten_groesse = cls_allgemeine.p_f_darstellungsparameter_auslesen(l_fb_datenbank.p_fb_connection_string_builder.Database, l_tabelle_name, "DgvDatenGroesse");
+                    cls_fb_system_tabelle_temp.p_frm_dgv_daten_erste_zelle = cls_allgemeine.p_f_darstellungsparameter_auslesen(l_fb_datenbank.p_fb_connection_string_builder.Database, l_tabelle_name, "DgvDatenErsteZelle");
+                    cls_fb_system_tabelle_temp.p_frm_dgv_spalten_position = cls_allgemeine.p_f_darstellungsparameter_auslesen(l_fb_datenbank.p_fb_connection_string_builder.Database, l_tabelle_name, "DgvSpaltenPosition");
+                    cls_fb_system_tabelle_temp.p_frm_dgv_spalten_groesse = cls_allgemeine.p_f_darstellungsparameter_auslesen(l_fb_datenbank.p_fb_connection_string_builder.Database, l_tabelle_name, "DgvSpaltenGroesse");
+                    cls_fb_system_tabelle_temp.p_frm_dgv_spalten_erste_zelle = cls_allgemeine.p_f_darstellungsparameter_auslesen(l_fb_datenbank.p_fb_connection_string_builder.Database, l_tabelle_name, "DgvSpaltenErsteZelle");
+
                     l_fb_datenbank.p_fb_system_tabellen.Add(cls_fb_system_tabelle_temp);
 
                     l_return_cls_fb_tabelle_basis = cls_fb_system_tabelle_temp;
