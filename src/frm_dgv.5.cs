@@ -70,8 +70,10 @@ namespace ns_gartaria
 
                         if (v_isKey || v_isAutoIncrement)
                         {
-                            dgv_daten["AllowDBNull", e.RowIndex].Value = false;
-                            dgv_daten["DefaultValue", e.RowIndex].Value = DBNull.Value;
+                            // Mono raises CellValueChanged also for an unchanged value (.NET does not), which would
+                            // call this handler without end; so the cells are set only when they change.
+                            if (!Equals(dgv_daten["AllowDBNull", e.RowIndex].Value, false)) dgv_daten["AllowDBNull", e.RowIndex].Value = false;
+                            if (!(dgv_daten["DefaultValue", e.RowIndex].Value is DBNull)) dgv_daten["DefaultValue", e.RowIndex].Value = DBNull.Value;
                         }
 
                         pr_v_datarowview_in_liste_geaenderte(v_drv);
