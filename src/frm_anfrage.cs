@@ -46,7 +46,8 @@ namespace ns_gartaria
         /// </summary>
         internal string p_eingabe
         {
-            get { return prp_eingabe; }
+            // The box's text: only the program functions with an input filter write what is typed back here.
+            get { return this.tb_eingabe != null ? this.tb_eingabe.Text : prp_eingabe; }
             set
             {
                 if (this.tb_eingabe == null) { return; }
