@@ -1,0 +1,212 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ns_gartaria.tests
+{
+    /// <summary>Jobs of a user table's node (and the "Tabellen" folder) in the database window's object tree.</summary>
+    public class tabelle_tests
+    {
+        /// <summary>
+        /// Creates the database NAME with the statements, opens it in the program behind the Lite gate (as the
+        /// double-click on its node does) and runs the test with its path and its database window.
+        /// </summary>
+        internal static void p_v_mit_datenbank(string l_name, string[] l_sql, Action<string, frm_datenbank> l_test)
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen(l_name, l_sql);
+            test_basis.p_v_im_programm(test_basis.p_f_ini_schreiben(l_name, l_db), l_frm =>
+            {
+                cls_fb_datenbank l_fb = cls_statics.p_eigenschaften.p_fb_datenbanken[0];
+                Assert.True(cls_menue_code.p_f_fb_db_connection_open_first(l_fb));
+                try
+                {
+                    l_test(l_db, l_fb.p_frm_datenbank);
+                }
+                finally
+                {
+                    Console.WriteLine(l_name + " Fehlerliste: " + string.Join(" || ", cls_statics.p_eigenschaften.p_liste_error_meldungen.Where(m => !string.IsNullOrWhiteSpace(m) && !m.Contains("stop_setzen - False"))) + " Meldungen: " + string.Join(" | ", test_basis.p_liste_meldungen));
+                }
+            });
+        }
+
+        private sealed class pr_ui_kontext : SynchronizationContext
+        {
+            private readonly Control pr_control;
+            internal pr_ui_kontext(Control l_control) { pr_control = l_control; }
+            public override void Post(SendOrPostCallback d, object state) { pr_control.BeginInvoke(d, state); }
+            public override void Send(SendOrPostCallback d, object state) { pr_control.Invoke(d, state); }
+        }
+
+        /// <summary>The node of the tree with this name (searched through all levels).</summary>
+        internal static TreeNode p_f_knoten(frm_datenbank l_frm, string l_name)
+        {
+            return l_frm.p_trv_db_objekte.Nodes.Find(l_name, true).First();
+        }
+
+        /// <summary>
+        /// Right-click on the node as the database window does it: selects the node, builds its context menu
+        /// and opens it (its Opening enables the items); returns the item with this name.
+        /// </summary>
+        internal static ToolStripItem p_f_menue(frm_datenbank l_frm, TreeNode l_tn, pc_enum.cms_typ l_typ, string l_eintrag)
+        {
+            l_frm.p_trv_db_objekte.SelectedNode = l_tn;
+            ContextMenuStrip l_cms = cls_menue_kontext.p_f_cms_generieren(l_frm, l_typ);
+            l_cms.Show(l_frm, Point.Empty);
+            // Mono's WindowsFormsSynchronizationContext posts to the thread of the process's first program run (each
+            // control installs it anew); so the continuations of the program's async dialogs go to this run's UI thread.
+            SynchronizationContext.SetSynchronizationContext(new pr_ui_kontext(l_frm));
+            ToolStripItem l_item = l_cms.Items[l_eintrag];
+            Assert.True(l_item.Enabled, l_eintrag);
+            return l_item;
+        }
+
+        [Fact]
+        public void tabelle_neu_legt_tabelle_mit_schluessel_und_autoincrement_an_und_zeigt_sie()
+        {
+            p_v_mit_datenbank("tab_neu", new string[0], (l_db, l_frm) =>
+            {
+                TreeNode l_ordner = l_frm.p_trv_db_objekte.Nodes.Cast<TreeNode>().First(n => n.Tag is cls_fb_user_tabellen);
+                test_basis.p_v_bei_form<frm_tabelle_anlegen>(f =>
+                {
+                    Assert.False(test_basis.p_f_control<Button>(f, "btn_ok").Enabled);
+                    test_basis.p_f_control<TextBox>(f, "tb_fb_tabelle_name").Text = "KUNDE";
+                    test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
+                });
+                p_f_menue(l_frm, l_ordner, pc_enum.cms_typ.user_tabellen, "Tabelle neu ...").PerformClick();
+                Assert.True(test_basis.p_f_warten_bis(() => !Application.OpenForms.OfType<frm_tabelle_anlegen>().Any()));
+
+                Assert.Contains(l_ordner.Nodes.Cast<TreeNode>(), n => n.Text == "KUNDE");
+                Assert.Equal("ID", test_basis.p_f_wert(l_db, "SELECT TRIM(S.RDB$FIELD_NAME) FROM RDB$RELATION_CONSTRAINTS C JOIN RDB$INDEX_SEGMENTS S ON S.RDB$INDEX_NAME = C.RDB$INDEX_NAME WHERE C.RDB$RELATION_NAME = 'KUNDE' AND C.RDB$CONSTRAINT_TYPE = 'PRIMARY KEY'"));
+                test_basis.p_v_ausfuehren(l_db, "INSERT INTO KUNDE DEFAULT VALUES");
+                Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT ID FROM KUNDE")));
+            });
+        }
+    
+        private static readonly string[] pr_t1 = { "CREATE TABLE T1 (ID INTEGER NOT NULL PRIMARY KEY, NAME VARCHAR(20))", "INSERT INTO T1 VALUES (1, 'eins')", "INSERT INTO T1 VALUES (2, 'zwei')" };
+
+        [Fact]
+        public void name_kopieren_daten_und_spalten_anzeigen_und_aktualisieren()
+        {
+            p_v_mit_datenbank("tab_anzeigen", pr_t1, (l_db, l_frm) =>
+            {
+                TreeNode l_tn = p_f_knoten(l_frm, "T1");
+                cls_fb_tabelle_basis l_t1 = (cls_fb_tabelle_basis)l_tn.Tag;
+                p_f_menue(l_frm, l_tn, pc_enum.cms_typ.user_tabelle, "Tabellen Name kopieren (in die Zwischenablage)").PerformClick();
+                Assert.Equal("T1", Clipboard.GetText());
+
+                p_f_menue(l_frm, l_tn, pc_enum.cms_typ.user_tabelle, "Daten anzeigen ...").PerformClick();
+                Assert.True(test_basis.p_f_warten_bis(() => l_t1.p_frm_dgv_daten != null && l_t1.p_frm_dgv_daten.Visible));
+                Assert.Equal(new object[] { 1, 2 }, l_t1.p_frm_dgv_daten.p_dgv_daten.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["ID"].Value));
+                p_f_menue(l_frm, l_tn, pc_enum.cms_typ.user_tabelle, "Spalten anzeigen ...").PerformClick();
+                Assert.True(test_basis.p_f_warten_bis(() => l_t1.p_frm_dgv_spalten != null && l_t1.p_frm_dgv_spalten.Visible));
+                Assert.Equal(2, l_t1.p_frm_dgv_spalten.p_dgv_daten.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+
+                test_basis.p_v_ausfuehren(l_db, "INSERT INTO T1 VALUES (3, 'drei')");
+                test_basis.p_v_ausfuehren(l_db, "ALTER TABLE T1 ADD NEU INTEGER");
+                p_f_menue(l_frm, l_tn, pc_enum.cms_typ.user_tabelle, "Aktualisieren").PerformClick();
+                Assert.Equal(3, l_t1.p_frm_dgv_daten.p_dgv_daten.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal(3, l_t1.p_frm_dgv_spalten.p_dgv_daten.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            });
+        }
+
+        [Fact]
+        public void system_tabelle_zeigt_genau_ihre_zeilen_und_spalten()
+        {
+            p_v_mit_datenbank("tab_system", pr_t1, (l_db, l_frm) =>
+            {
+                TreeNode l_tn = p_f_knoten(l_frm, "RDB$RELATIONS");
+                cls_fb_tabelle_basis l_sys = (cls_fb_tabelle_basis)l_tn.Tag;
+                p_f_menue(l_frm, l_tn, pc_enum.cms_typ.system_tabelle, "Daten anzeigen ...").PerformClick();
+                Assert.True(test_basis.p_f_warten_bis(() => l_sys.p_frm_dgv_daten != null && l_sys.p_frm_dgv_daten.Visible));
+                Assert.Equal(Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM RDB$RELATIONS")), l_sys.p_frm_dgv_daten.p_dgv_daten.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                p_f_menue(l_frm, l_tn, pc_enum.cms_typ.system_tabelle, "Spalten anzeigen ...").PerformClick();
+                Assert.True(test_basis.p_f_warten_bis(() => l_sys.p_frm_dgv_spalten != null && l_sys.p_frm_dgv_spalten.Visible));
+                Assert.Equal(Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM RDB$RELATION_FIELDS WHERE RDB$RELATION_NAME = 'RDB$RELATIONS'")), l_sys.p_frm_dgv_spalten.p_dgv_daten.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            });
+        }
+
+        /// <summary>A table with an autoincrement key as Firebird tools make it: generator and BEFORE INSERT trigger.</summary>
+        private static string[] pr_f_autoinc(string l_tabelle)
+        {
+            return new[] { "CREATE TABLE " + l_tabelle + " (ID INTEGER NOT NULL PRIMARY KEY, NAME VARCHAR(20) DEFAULT 'neu')", "CREATE GENERATOR G_" + l_tabelle,
+                "CREATE TRIGGER TR_" + l_tabelle + " FOR " + l_tabelle + " BEFORE INSERT AS BEGIN IF (NEW.ID IS NULL) THEN NEW.ID = GEN_ID(G_" + l_tabelle + ", 1); END" };
+        }
+
+        [Fact]
+        public void datensaetze_anlegen_fuegt_die_erfragte_anzahl_ein()
+        {
+            p_v_mit_datenbank("tab_datensaetze", pr_f_autoinc("T4"), (l_db, l_frm) =>
+            {
+                test_basis.p_v_bei_form<frm_datensatz_anlegen>(f =>
+                {
+                    test_basis.p_f_control<TextBox>(f, "tb_eingabe").Text = "3";
+                    test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
+                });
+                p_f_menue(l_frm, p_f_knoten(l_frm, "T4"), pc_enum.cms_typ.user_tabelle, "Datensätze anlegen ...").PerformClick();
+                bool l_ok = test_basis.p_f_warten_bis(() => Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM T4")) == 3);
+                Assert.True(l_ok);
+                Assert.Equal(3, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT MAX(ID) FROM T4")));
+            });
+        }
+
+        [Fact]
+        public void tabelle_loeschen_nach_der_frage_mit_trigger_und_generator_abhaengige_bleibt()
+        {
+            string[] l_sql = pr_f_autoinc("T2").Concat(new[] { "CREATE TABLE T3 (ID INTEGER)", "CREATE VIEW V3 AS SELECT ID FROM T3" }).ToArray();
+            p_v_mit_datenbank("tab_loeschen", l_sql, (l_db, l_frm) =>
+            {
+                TreeNode l_t2 = p_f_knoten(l_frm, "T2");
+                test_basis.p_msgbox_antwort = DialogResult.Cancel;
+                p_f_menue(l_frm, l_t2, pc_enum.cms_typ.user_tabelle, "Tabelle löschen").PerformClick();
+                Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM RDB$RELATIONS WHERE RDB$RELATION_NAME = 'T2'")));
+
+                test_basis.p_msgbox_antwort = DialogResult.OK;
+                p_f_menue(l_frm, l_t2, pc_enum.cms_typ.user_tabelle, "Tabelle löschen").PerformClick();
+                Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM RDB$RELATIONS WHERE RDB$RELATION_NAME = 'T2'")));
+                Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM RDB$TRIGGERS WHERE RDB$TRIGGER_NAME = 'TR_T2'")));
+                Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM RDB$GENERATORS WHERE RDB$GENERATOR_NAME = 'G_T2'")));
+                Assert.Empty(l_frm.p_trv_db_objekte.Nodes.Find("T2", true));
+
+                p_f_menue(l_frm, p_f_knoten(l_frm, "T3"), pc_enum.cms_typ.user_tabelle, "Tabelle löschen").PerformClick();
+                Assert.Contains(test_basis.p_liste_meldungen, m => m.StartsWith("Es bestehen noch Abhängigkeiten."));
+                Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM RDB$RELATIONS WHERE RDB$RELATION_NAME = 'T3'")));
+            });
+        }
+
+        [Fact]
+        public void primary_key_aendern_setzt_schluessel_not_null_und_autoincrement_wie_gewaehlt()
+        {
+            p_v_mit_datenbank("tab_pk", new[] { "CREATE TABLE T5 (ID INTEGER NOT NULL PRIMARY KEY, NR INTEGER, NAME VARCHAR(20))", "INSERT INTO T5 VALUES (1, 7, 'a')" }, (l_db, l_frm) =>
+            {
+                // NOT NULL is set up to ODS 11.2 by writing RDB$RELATION_FIELDS, which only Firebird 2.5 allows; this
+                // server is 3.0, so the database object gets the file's own ODS and the job its ALTER COLUMN branch.
+                l_frm.p_fb_datenbank.p_fb_ods_version = 12.0m;
+                test_basis.p_v_bei_form<frm_anfrage>(f =>
+                {
+                    Assert.Contains("ID", test_basis.p_f_control<Label>(f, "lbl_meldung").Text);
+                    test_basis.p_f_control<TextBox>(f, "tb_eingabe").Text = "5";
+                    test_basis.p_f_control<Button>(f, "btn_ja_ok").PerformClick();
+                });
+                p_f_menue(l_frm, p_f_knoten(l_frm, "T5"), pc_enum.cms_typ.user_tabelle, "Primary Key ändern ...").PerformClick();
+                frm_dgv l_pk = Application.OpenForms.OfType<frm_dgv>().Single(f => f.p_dgv_modus == pc_enum.dgv_modus.primary_key);
+                DataGridViewRow l_id = l_pk.p_dgv_daten.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ColumnName"].Value == "ID");
+                DataGridViewRow l_nr = l_pk.p_dgv_daten.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ColumnName"].Value == "NR");
+                Assert.Equal(true, l_id.Cells["IsKey"].Value);
+                l_id.Cells["IsKey"].Value = false;
+                l_nr.Cells["IsKey"].Value = true;
+                l_nr.Cells["IsAutoIncrement"].Value = true;
+                l_nr.Cells["Generator Wert"].Value = 10L;
+                test_basis.p_f_control<Button>(l_pk, "btn_ok").PerformClick();
+
+                Assert.Equal("NR", test_basis.p_f_wert(l_db, "SELECT TRIM(S.RDB$FIELD_NAME) FROM RDB$RELATION_CONSTRAINTS C JOIN RDB$INDEX_SEGMENTS S ON S.RDB$INDEX_NAME = C.RDB$INDEX_NAME WHERE C.RDB$RELATION_NAME = 'T5' AND C.RDB$CONSTRAINT_TYPE = 'PRIMARY KEY'"));
+                Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT RDB$NULL_FLAG FROM RDB$RELATION_FIELDS WHERE RDB$RELATION_NAME = 'T5' AND RDB$FIELD_NAME = 'NR'")));
+                test_basis.p_v_ausfuehren(l_db, "INSERT INTO T5 (NAME) VALUES ('b')");
+                Assert.Equal(new object[] { 5, 11 }, test_basis.p_f_abfrage(l_db, "SELECT ID, NR FROM T5 WHERE NAME = 'b'").Rows[0].ItemArray);
+            });
+        }
+    }
+}
