@@ -22,14 +22,8 @@ namespace ns_gartaria.tests
             {
                 cls_fb_datenbank l_fb = cls_statics.p_eigenschaften.p_fb_datenbanken[0];
                 Assert.True(cls_menue_code.p_f_fb_db_connection_open_first(l_fb));
-                try
-                {
-                    l_test(l_db, l_fb.p_frm_datenbank);
-                }
-                finally
-                {
-                    Console.WriteLine(l_name + " Fehlerliste: " + string.Join(" || ", cls_statics.p_eigenschaften.p_liste_error_meldungen.Where(m => !string.IsNullOrWhiteSpace(m) && !m.Contains("stop_setzen - False"))) + " Meldungen: " + string.Join(" | ", test_basis.p_liste_meldungen));
-                }
+                Assert.Empty(test_basis.p_liste_meldungen);
+                l_test(l_db, l_fb.p_frm_datenbank);
             });
         }
 
@@ -39,6 +33,24 @@ namespace ns_gartaria.tests
             internal pr_ui_kontext(Control l_control) { pr_control = l_control; }
             public override void Post(SendOrPostCallback d, object state) { pr_control.BeginInvoke(d, state); }
             public override void Send(SendOrPostCallback d, object state) { pr_control.Invoke(d, state); }
+        }
+
+        /// <summary>
+        /// NOT NULL is switched up to ODS 11.2 by writing RDB$RELATION_FIELDS, which only Firebird 2.5 allows; this
+        /// server is 3.0, so for such jobs the database object gets the file's own ODS (its ALTER COLUMN branch).
+        /// </summary>
+        internal static void p_v_ods_der_datei(frm_datenbank l_frm)
+        {
+            l_frm.p_fb_datenbank.p_fb_ods_version = 12.0m;
+        }
+
+        /// <summary>
+        /// Clicks the button after the driver's timer tick: Mono fires no timer tick while one runs, so message
+        /// boxes the click opens could not be answered otherwise.
+        /// </summary>
+        internal static void p_v_klicken(Button l_btn)
+        {
+            l_btn.BeginInvoke(new Action(l_btn.PerformClick));
         }
 
         /// <summary>The node of the tree with this name (searched through all levels).</summary>
@@ -97,6 +109,9 @@ namespace ns_gartaria.tests
                 cls_fb_tabelle_basis l_t1 = (cls_fb_tabelle_basis)l_tn.Tag;
                 p_f_menue(l_frm, l_tn, pc_enum.cms_typ.user_tabelle, "Tabellen Name kopieren (in die Zwischenablage)").PerformClick();
                 Assert.Equal("T1", Clipboard.GetText());
+                p_f_menue(l_frm, l_tn, pc_enum.cms_typ.user_tabelle, "Tabelle umbenennen (mit Firebird nicht möglich)").PerformClick();
+                Assert.Equal(2, Application.OpenForms.Count);
+                Assert.Equal("T1", l_tn.Text);
 
                 p_f_menue(l_frm, l_tn, pc_enum.cms_typ.user_tabelle, "Daten anzeigen ...").PerformClick();
                 Assert.True(test_basis.p_f_warten_bis(() => l_t1.p_frm_dgv_daten != null && l_t1.p_frm_dgv_daten.Visible));
@@ -182,9 +197,7 @@ namespace ns_gartaria.tests
         {
             p_v_mit_datenbank("tab_pk", new[] { "CREATE TABLE T5 (ID INTEGER NOT NULL PRIMARY KEY, NR INTEGER, NAME VARCHAR(20))", "INSERT INTO T5 VALUES (1, 7, 'a')" }, (l_db, l_frm) =>
             {
-                // NOT NULL is set up to ODS 11.2 by writing RDB$RELATION_FIELDS, which only Firebird 2.5 allows; this
-                // server is 3.0, so the database object gets the file's own ODS and the job its ALTER COLUMN branch.
-                l_frm.p_fb_datenbank.p_fb_ods_version = 12.0m;
+                p_v_ods_der_datei(l_frm);
                 test_basis.p_v_bei_form<frm_anfrage>(f =>
                 {
                     Assert.Contains("ID", test_basis.p_f_control<Label>(f, "lbl_meldung").Text);
