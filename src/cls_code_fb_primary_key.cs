@@ -3068,7 +3068,9 @@ namespace ns_gartaria
                                 break;
                             }
 
-                            if (datensatz_03.p_fb_primary_key_neu_erstellen == false)
+                            // Re-created only once the key was dropped in this run; an unchanged key still exists
+                            // (adding it again failed, e.g. when only autoincrement was switched on).
+                            if (datensatz_03.p_fb_primary_key_neu_erstellen == false && fremdschluessel_liste_03.Count > 0)
                             {
                                 datensatz_03.p_fb_primary_key_neu_erstellen = false;
                                 datensatz_03.p_fb_primary_key_neu_erstellen = pr_f_primary_key_neu_erstellen_analysieren(l_frm_dgv, datensatz_03.p_fb_spalte_name);
