@@ -221,5 +221,23 @@ namespace ns_gartaria.tests
                 Assert.Equal(new object[] { 5, 11 }, test_basis.p_f_abfrage(l_db, "SELECT ID, NR FROM T5 WHERE NAME = 'b'").Rows[0].ItemArray);
             });
         }
+    
+        [Fact]
+        public void primary_key_aendern_schaltet_autoincrement_am_bestehenden_schluessel_ein()
+        {
+            p_v_mit_datenbank("tab_pk_autoinc", new[] { "CREATE TABLE T6 (ID INTEGER NOT NULL PRIMARY KEY, NAME VARCHAR(20))", "INSERT INTO T6 VALUES (1, 'a')" }, (l_db, l_frm) =>
+            {
+                p_f_menue(l_frm, p_f_knoten(l_frm, "T6"), pc_enum.cms_typ.user_tabelle, "Primary Key ändern ...").PerformClick();
+                frm_dgv l_pk = Application.OpenForms.OfType<frm_dgv>().Single(f => f.p_dgv_modus == pc_enum.dgv_modus.primary_key);
+                DataGridViewRow l_id = l_pk.p_dgv_daten.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ColumnName"].Value == "ID");
+                l_id.Cells["IsAutoIncrement"].Value = true;
+                l_id.Cells["Generator Wert"].Value = 20L;
+                test_basis.p_f_control<Button>(l_pk, "btn_ok").PerformClick();
+
+                Assert.Equal("ID", test_basis.p_f_wert(l_db, "SELECT TRIM(S.RDB$FIELD_NAME) FROM RDB$RELATION_CONSTRAINTS C JOIN RDB$INDEX_SEGMENTS S ON S.RDB$INDEX_NAME = C.RDB$INDEX_NAME WHERE C.RDB$RELATION_NAME = 'T6' AND C.RDB$CONSTRAINT_TYPE = 'PRIMARY KEY'"));
+                test_basis.p_v_ausfuehren(l_db, "INSERT INTO T6 (NAME) VALUES ('b')");
+                Assert.Equal(21, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT ID FROM T6 WHERE NAME = 'b'")));
+            });
+        }
     }
 }
