@@ -736,6 +736,12 @@ namespace ns_gartaria
         /// </summary>
         private void pr_v_trv_db_objekte_after_select(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
+            // Mono raises AfterSelect without a node as well (on the mouse button's release while nothing is
+            // selected); it would forget the remembered column, so it is passed over as .NET never raises it.
+            if (e.Node == null)
+            {
+                return;
+            }
             p_tn_fb_spalte_letzte_selektiert = null;
             if (p_fb_spalten_multiselektion == true)
             {

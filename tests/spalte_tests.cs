@@ -150,7 +150,11 @@ namespace ns_gartaria.tests
                 tabelle_tests.p_f_menue(l_frm, l_tn.Nodes["NAME"], pc_enum.cms_typ.spalte, "Multiselektion").PerformClick();
                 Assert.True(l_frm.p_fb_spalten_multiselektion);
                 pr_v_klick(l_frm, l_tn.Nodes["MENGE"]);
-                tabelle_tests.p_f_menue(l_frm, l_tn.Nodes["MENGE"], pc_enum.cms_typ.spalte, "Spalte löschen").PerformClick();
+                ToolStripItem l_loeschen = tabelle_tests.p_f_menue(l_frm, l_tn.Nodes["MENGE"], pc_enum.cms_typ.spalte, "Spalte löschen");
+                // Mono's tree raises AfterSelect without a node when the right mouse button is released.
+                typeof(frm_datenbank).GetMethod("pr_v_trv_db_objekte_after_select", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(l_frm, new object[] { l_frm.p_trv_db_objekte, new TreeViewEventArgs(null, TreeViewAction.ByMouse) });
+                l_loeschen.PerformClick();
                 Assert.Contains("Sind Sie sicher, dass Sie die selektierten Spalten löschen wollen?", test_basis.p_liste_meldungen);
                 Assert.Null(pr_f_spalte(l_db, "T1", "NAME"));
                 Assert.Null(pr_f_spalte(l_db, "T1", "MENGE"));
