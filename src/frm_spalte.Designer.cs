@@ -929,7 +929,7 @@ namespace ns_gartaria
             this.btn_fb_daten_typ.AutoSize = true;
             this.btn_fb_daten_typ.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.btn_fb_daten_typ.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btn_fb_daten_typ.Text = "▼"; // the arrow image of the missing frm_spalte.resx
+            this.btn_fb_daten_typ.Image = ((System.Drawing.Image)(resources.GetObject("btn_fb_daten_typ.Image")));
             this.btn_fb_daten_typ.Location = new System.Drawing.Point(173, 2);
             this.btn_fb_daten_typ.Margin = new System.Windows.Forms.Padding(0, 2, 3, 2);
             this.btn_fb_daten_typ.Name = "btn_fb_daten_typ";
@@ -1116,7 +1116,7 @@ namespace ns_gartaria
             this.btn_fb_blob_charset.AutoSize = true;
             this.btn_fb_blob_charset.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.btn_fb_blob_charset.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btn_fb_blob_charset.Text = "▼"; // the arrow image of the missing frm_spalte.resx
+            this.btn_fb_blob_charset.Image = ((System.Drawing.Image)(resources.GetObject("btn_fb_blob_charset.Image")));
             this.btn_fb_blob_charset.Location = new System.Drawing.Point(218, 2);
             this.btn_fb_blob_charset.Margin = new System.Windows.Forms.Padding(0, 2, 3, 2);
             this.btn_fb_blob_charset.Name = "btn_fb_blob_charset";
