@@ -75,6 +75,9 @@ namespace ns_gartaria
                     break;
                 }
 
+                // a database of the server list has no file info until a job reads it from its connection
+                l_fb_datenbank.p_db_datei_info = cls_dateisystem.p_f_datei_info(cls_code_fb_datenbank.p_f_fb_db_datei_auslesen(l_fb_datenbank));
+
                 v_loc_fb_datenbank_bezeichnung = string.Empty;
                 v_loc_fb_datenbank_bezeichnung = l_fb_datenbank.p_db_datei_info.Name;
 
@@ -483,7 +486,9 @@ namespace ns_gartaria
                     v_loc_try_count++;
 
                     v_loc_process_start = false;
-                    System.Diagnostics.Process.Start(l_fb_datenbank.p_sql_log_datei);
+                    // Mono gives a file that is no program to no viewer: there the system's viewer gets it
+                    if (System.Environment.OSVersion.Platform == System.PlatformID.Unix) { System.Diagnostics.Process.Start("xdg-open", "\"" + l_fb_datenbank.p_sql_log_datei + "\""); }
+                    else { System.Diagnostics.Process.Start(l_fb_datenbank.p_sql_log_datei); }
                     v_loc_process_start = true;
                 }
                 catch (System.Exception l_ex)

@@ -1,0 +1,193 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+using Xunit;
+
+namespace ns_gartaria.tests
+{
+    /// <summary>
+    /// Maintenance jobs of a database: backup, clean up, repair, convert, ODS version (database node and main
+    /// menu), refresh, internal clean up, SQL log (database window) and users (gsec).
+    /// </summary>
+    public class datenbank_wartung_tests
+    {
+        private const string pr_tabelle = "CREATE TABLE KUNDEN (ID INTEGER NOT NULL PRIMARY KEY, NAME VARCHAR(50))";
+        private const string pr_daten = "INSERT INTO KUNDEN VALUES (1, 'Erster')";
+
+        /// <summary>The registered database of the main window's tree, selected as a click on its node does.</summary>
+        private static cls_fb_datenbank pr_f_db_waehlen(frm_datenbanken l_frm, string l_datei)
+        {
+            TreeNode l_tn = l_frm.p_trv_datenbanken.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.EndsWith(l_datei));
+            l_frm.p_trv_datenbanken.SelectedNode = l_tn;
+            return (cls_fb_datenbank)l_tn.Tag;
+        }
+
+        /// <summary>Opens the menu of the bar as a click on it does (its opening sets the items' state) and clicks the item.</summary>
+        private static void pr_v_menue_klicken(MenuStrip l_ml, string l_menue, string l_eintrag)
+        {
+            var l_tsmi = (ToolStripMenuItem)l_ml.Items.Cast<ToolStripItem>().First(i => i.Text == l_menue);
+            l_tsmi.ShowDropDown();
+            ToolStripMenuItem l_item = test_basis.p_f_menue_eintrag(l_tsmi.DropDownItems, l_eintrag);
+            Assert.True(l_item.Enabled, l_eintrag);
+            l_item.PerformClick();
+            l_tsmi.HideDropDown();
+        }
+
+        [Fact]
+        public void backup_erstellen_schreibt_fbk_in_datierten_ordner_des_backup_ordners()
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_backup", pr_tabelle, pr_daten);
+            string l_ini = test_basis.p_f_ini_schreiben("wartung_backup", l_db);
+            string l_backup = Path.Combine(test_basis.p_ordner, "backup");
+            DateTime l_start = DateTime.Now.AddSeconds(-1);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                pr_f_db_waehlen(l_frm, l_db);
+                pr_v_menue_klicken(l_frm.p_ml_fb_datenbanken, "Datenbanken", "Datenbank Backup erstellen");
+            });
+
+            string l_fbk = Directory.GetDirectories(l_backup).Where(d => Directory.GetCreationTime(d) >= l_start)
+                .Select(d => Path.Combine(d, "wartung_backup.FBK")).Single(File.Exists);
+            Assert.Contains(test_basis.p_liste_meldungen, m => m.Contains("Das Datenbank Backup wurde erfolgreich erstellt") && m.Contains(l_fbk));
+
+            // the backup holds the table and its row: restored through the server it gives them back
+            string l_zurueck = Path.Combine(test_basis.p_ordner, "wartung_backup_zurueck.fdb");
+            if (File.Exists(l_zurueck)) FbConnection.DropDatabase(test_basis.p_f_connection_string(l_zurueck));
+            var l_restore = new FirebirdSql.Data.Services.FbRestore(test_basis.p_f_connection_string(l_zurueck));
+            l_restore.Verbose = true;
+            l_restore.BackupFiles.Add(new FirebirdSql.Data.Services.FbBackupFile(l_fbk));
+            l_restore.Execute();
+            Assert.Equal("Erster", test_basis.p_f_wert(l_zurueck, "SELECT NAME FROM KUNDEN WHERE ID = 1"));
+        }
+
+        /// <summary>Opens the registered database as the program does after the Lite check and returns it with its window.</summary>
+        private static cls_fb_datenbank pr_f_db_oeffnen(frm_datenbanken l_frm, string l_datei)
+        {
+            cls_fb_datenbank l_fb_db = pr_f_db_waehlen(l_frm, l_datei);
+            Assert.True(cls_menue_code.p_f_fb_db_connection_open_first(l_fb_db));
+            Assert.True(test_basis.p_f_warten_bis(() => l_fb_db.p_frm_datenbank != null && l_fb_db.p_frm_datenbank.Visible));
+            return l_fb_db;
+        }
+
+        private static string[] pr_f_knoten(TreeNodeCollection l_nodes)
+        {
+            return l_nodes.Cast<TreeNode>().SelectMany(n => new[] { n.Text }.Concat(pr_f_knoten(n.Nodes))).ToArray();
+        }
+
+        [Fact]
+        public void datenbank_aktualisieren_liest_den_baum_neu_ein()
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_aktualisieren", pr_tabelle);
+            string l_ini = test_basis.p_f_ini_schreiben("wartung_aktualisieren", l_db);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_fb_db = pr_f_db_oeffnen(l_frm, l_db);
+                Assert.DoesNotContain("LIEFERANTEN", pr_f_knoten(l_fb_db.p_frm_datenbank.p_trv_db_objekte.Nodes));
+
+                test_basis.p_v_ausfuehren(l_db, "CREATE TABLE LIEFERANTEN (ID INTEGER)");
+                pr_v_menue_klicken(l_fb_db.p_ml_fb_datenbank, "Datenbank", "Datenbank aktualisieren");
+
+                Assert.Contains("LIEFERANTEN", pr_f_knoten(l_fb_db.p_frm_datenbank.p_trv_db_objekte.Nodes));
+                Assert.Contains("KUNDEN", pr_f_knoten(l_fb_db.p_frm_datenbank.p_trv_db_objekte.Nodes));
+            });
+            Assert.Contains("Die Datenbank wurde aktualisiert.", test_basis.p_liste_meldungen);
+        }
+
+        [Fact]
+        public void datenbank_intern_bereinigen_beendet_offene_transaktionen_und_leert_die_listen()
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_intern", pr_tabelle);
+            string l_ini = test_basis.p_f_ini_schreiben("wartung_intern", l_db);
+            object l_transaktion_id = null;
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_fb_db = pr_f_db_oeffnen(l_frm, l_db);
+                // a transaction with its command left open, kept in the lists as the data grid's writing does
+                FbTransaction l_transaktion = l_fb_db.p_fb_connection.BeginTransaction();
+                var l_befehl = new FbCommand("SELECT CURRENT_TRANSACTION FROM RDB$DATABASE", l_fb_db.p_fb_connection, l_transaktion);
+                l_transaktion_id = l_befehl.ExecuteScalar();
+                l_fb_db.l_liste_fb_transactions.Add(l_transaktion);
+                l_fb_db.l_liste_fb_commands.Add(l_befehl);
+
+                pr_v_menue_klicken(l_fb_db.p_ml_fb_datenbank, "Datenbank", "Datenbank intern bereinigen");
+
+                Assert.Empty(l_fb_db.l_liste_fb_transactions);
+                Assert.Empty(l_fb_db.l_liste_fb_commands);
+                Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM MON$TRANSACTIONS WHERE MON$TRANSACTION_ID = " + l_transaktion_id)));
+            });
+            Assert.Contains("Die Datenbank wurde intern bereinigt.", test_basis.p_liste_meldungen);
+        }
+
+        /// <summary>The test ini with the SQL history switched on (option SQLHistorieSchreiben).</summary>
+        private static string pr_f_ini_mit_sql_historie(string l_name, string l_db)
+        {
+            string l_ini = test_basis.p_f_ini_schreiben(l_name, l_db);
+            File.WriteAllText(l_ini, File.ReadAllText(l_ini).Replace("SQLHistorieSchreiben=False", "SQLHistorieSchreiben=True"));
+            return l_ini;
+        }
+
+        [Fact]
+        public void sql_log_schreiben_haengt_die_sql_historie_an_die_log_datei()
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_sql_log", pr_tabelle);
+            string l_ini = pr_f_ini_mit_sql_historie("wartung_sql_log", l_db);
+            string l_log = null;
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_fb_db = pr_f_db_oeffnen(l_frm, l_db);
+                Assert.NotEmpty(l_fb_db.p_liste_sql_strings);
+                string l_erstes = l_fb_db.p_liste_sql_strings[0];
+
+                pr_v_menue_klicken(l_fb_db.p_ml_fb_datenbank, "Extras", "SQL log schreiben");
+
+                l_log = l_fb_db.p_sql_log_datei;
+                Assert.Empty(l_fb_db.p_liste_sql_strings);
+                Assert.Contains(l_erstes, File.ReadAllText(l_log));
+            });
+            Assert.Contains("Die Datei wurde erfolgreich geschrieben.", test_basis.p_liste_meldungen);
+            Assert.Contains("wartung_sql_log_sql_log_", Path.GetFileName(l_log));
+        }
+
+        [Fact]
+        public void sql_log_oeffnen_schreibt_die_historie_und_gibt_die_datei_dem_betrachter_des_systems()
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_sql_log_oeffnen", pr_tabelle);
+            string l_ini = pr_f_ini_mit_sql_historie("wartung_sql_log_oeffnen", l_db);
+            // the system's viewer (xdg-open) as a stand-in on the PATH that notes the file it was given
+            string l_bin = Path.Combine(test_basis.p_ordner, "betrachter");
+            string l_geoeffnet = Path.Combine(l_bin, "geoeffnet.txt");
+            Directory.CreateDirectory(l_bin);
+            File.Delete(l_geoeffnet);
+            File.WriteAllText(Path.Combine(l_bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + l_geoeffnet + "'\n");
+            System.Diagnostics.Process.Start("chmod", "755 " + Path.Combine(l_bin, "xdg-open")).WaitForExit();
+            string l_path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", l_bin + ":" + l_path);
+            string l_log = null;
+            try
+            {
+                test_basis.p_v_im_programm(l_ini, l_frm =>
+                {
+                    cls_fb_datenbank l_fb_db = pr_f_db_oeffnen(l_frm, l_db);
+                    string l_erstes = l_fb_db.p_liste_sql_strings[0];
+
+                    pr_v_menue_klicken(l_fb_db.p_ml_fb_datenbank, "Extras", "SQL log öffnen ...");
+
+                    l_log = l_fb_db.p_sql_log_datei;
+                    Assert.Contains(l_erstes, File.ReadAllText(l_log));
+                    Assert.True(test_basis.p_f_warten_bis(() => File.Exists(l_geoeffnet), 10));
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", l_path);
+            }
+            Assert.Equal(l_log, File.ReadAllText(l_geoeffnet).Trim());
+        }
+    }
+}
