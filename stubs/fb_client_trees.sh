@@ -23,3 +23,13 @@ while read -r f; do
   esac
   if [ -n "$target" ]; then ln -sfn "$target" "$out/$f"; else [ -e "$out/$f" ] || : > "$out/$f"; fi
 done
+install -m 755 "$here/cmd.exe" "$out/cmd.exe"
+# Run by root, Debian's gbak and gfix open a local database file in their own process, and a database that
+# gbak restores then belongs to root, which the server (user firebird) can't open. So gbak.exe and gfix.exe
+# go through the local server, as they do for any other user: their firebird.conf leaves out the engine.
+mkdir -p "$out/fb_ueber_server" && echo "Providers = Remote, Loopback" > "$out/fb_ueber_server/firebird.conf"
+for f in "$out"/fb*x64/gbak.exe "$out"/fb*x64/gfix.exe; do
+  [ -L "$f" ] || continue
+  tool=$(readlink -f "$f") && rm -f "$f" &&
+    printf '#!/bin/sh\nFIREBIRD="$(dirname "$0")/../fb_ueber_server" exec %s "$@"\n' "$tool" > "$f" && chmod 755 "$f"
+done

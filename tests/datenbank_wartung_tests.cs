@@ -189,5 +189,36 @@ namespace ns_gartaria.tests
             }
             Assert.Equal(l_log, File.ReadAllText(l_geoeffnet).Trim());
         }
+
+        /// <summary>
+        /// Runs the handler of a "(Pro)" item of the main window's menu bar as its click does: Lite disables the item,
+        /// so the test calls the job's code behind the gate with the item as sender (the selected node gives the database).
+        /// </summary>
+        private static void pr_v_pro_eintrag_ausfuehren(frm_datenbanken l_frm, string l_eintrag, EventHandler l_handler)
+        {
+            ToolStripMenuItem l_item = test_basis.p_f_menue_eintrag(l_frm.p_ml_fb_datenbanken.Items, l_eintrag);
+            Assert.False(l_item.Enabled, l_eintrag);
+            l_handler(l_item, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void datenbank_bereinigen_baut_die_datenbank_durch_backup_und_restore_neu_auf()
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_bereinigen", pr_tabelle, pr_daten);
+            string l_ini = test_basis.p_f_ini_schreiben("wartung_bereinigen", l_db);
+            DateTime l_angelegt = (DateTime)test_basis.p_f_wert(l_db, "SELECT MON$CREATION_DATE FROM MON$DATABASE");
+            System.Threading.Thread.Sleep(1100);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                pr_f_db_waehlen(l_frm, l_db);
+                pr_v_pro_eintrag_ausfuehren(l_frm, "Datenbank bereinigen (Pro)", cls_menue_events.p_v_fb_db_bereinigen_click);
+            });
+
+            Assert.Contains("Die Datenbank wurde erfolgreich bereinigt.", test_basis.p_liste_meldungen);
+            // a new database from the restore, with the data of the old one
+            Assert.True((DateTime)test_basis.p_f_wert(l_db, "SELECT MON$CREATION_DATE FROM MON$DATABASE") > l_angelegt);
+            Assert.Equal("Erster", test_basis.p_f_wert(l_db, "SELECT NAME FROM KUNDEN WHERE ID = 1"));
+        }
     }
 }
