@@ -8,6 +8,9 @@ namespace ns_gartaria
 {
     class cls_code_fb_ods_version
     {
+        /// <summary>The version text is read with a decimal comma (as on a German Windows), whatever the host's culture.</summary>
+        private static readonly System.Globalization.CultureInfo pr_kultur_dezimalkomma = System.Globalization.CultureInfo.GetCultureInfo("de-DE");
+
         internal static decimal? p_f_ods_version_auslesen(cls_fb_datenbank l_fb_datenbank, string l_fb_datenbank_datei)
         {
             cls_startwerte.p_v_default();
@@ -312,7 +315,8 @@ namespace ns_gartaria
                 }
 
                 ls_zeilen = null;
-                ls_zeilen = Regex.Split(ls_version_text, "\r\n");
+                // gstat ends its lines with "\r\n" on Windows, with "\n" on Linux
+                ls_zeilen = Regex.Split(ls_version_text, "\r?\n");
 
                 ls_version_text_bereinigt = string.Empty;
                 li_max_nr = 0;
@@ -355,7 +359,7 @@ namespace ns_gartaria
                         ld_d_wert = 0;
                         ls_version_text_bereinigt = ls_version_text_bereinigt.Replace(".", ",");
 
-                        if (decimal.TryParse(ls_version_text_bereinigt, out ld_d_wert))
+                        if (decimal.TryParse(ls_version_text_bereinigt, System.Globalization.NumberStyles.Number, pr_kultur_dezimalkomma, out ld_d_wert))
                         {
                             if (ld_d_wert >= 12)
                             {
@@ -369,7 +373,7 @@ namespace ns_gartaria
                 if (!string.IsNullOrEmpty(ls_version_text_bereinigt))
                 {
                     ls_version_text_bereinigt = ls_version_text_bereinigt.Replace(".", ",");
-                    ld_ergebnis = Convert.ToDecimal(ls_version_text_bereinigt);
+                    ld_ergebnis = Convert.ToDecimal(ls_version_text_bereinigt, pr_kultur_dezimalkomma);
                 }
 
                 break;

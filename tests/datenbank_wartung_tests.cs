@@ -220,5 +220,92 @@ namespace ns_gartaria.tests
             Assert.True((DateTime)test_basis.p_f_wert(l_db, "SELECT MON$CREATION_DATE FROM MON$DATABASE") > l_angelegt);
             Assert.Equal("Erster", test_basis.p_f_wert(l_db, "SELECT NAME FROM KUNDEN WHERE ID = 1"));
         }
+
+        [Fact]
+        public void datenbank_reparieren_schreibt_die_fehler_der_validierung_in_das_protokoll()
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_reparieren", pr_tabelle, pr_daten);
+            string l_ini = test_basis.p_f_ini_schreiben("wartung_reparieren", l_db);
+            // damage: the pointer page of KUNDEN gets another page type
+            long l_seite = Convert.ToInt64(test_basis.p_f_wert(l_db, "SELECT P.RDB$PAGE_NUMBER FROM RDB$PAGES P JOIN RDB$RELATIONS R ON R.RDB$RELATION_ID = P.RDB$RELATION_ID WHERE R.RDB$RELATION_NAME = 'KUNDEN' AND P.RDB$PAGE_TYPE = 4"));
+            FbConnection.ClearAllPools();
+            using (var l_datei = new FileStream(l_db, FileMode.Open, FileAccess.Write))
+            {
+                l_datei.Seek(l_seite * 8192, SeekOrigin.Begin);
+                l_datei.WriteByte(7);
+            }
+            foreach (string l_alt in Directory.GetFiles(test_basis.p_ordner, "wartung_reparieren_reparatur_*.txt")) File.Delete(l_alt);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                pr_f_db_waehlen(l_frm, l_db);
+                pr_v_pro_eintrag_ausfuehren(l_frm, "Datenbank reparieren (Pro)", cls_menue_events.p_v_fb_db_reparieren_click);
+            });
+
+            Assert.Contains("Die Datenbank wurde erfolgreich repariert.", test_basis.p_liste_meldungen);
+            string l_protokoll = File.ReadAllText(Directory.GetFiles(test_basis.p_ordner, "wartung_reparieren_reparatur_*.txt").Single());
+            Assert.Contains("Summary of validation errors", l_protokoll);
+            Assert.Contains("Number of database page errors\t: 1", l_protokoll);
+        }
+
+        [Fact]
+        public void datenbank_konvertieren_legt_die_datenbank_in_der_gewaehlten_ods_neu_an()
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_konvertieren", pr_tabelle, pr_daten);
+            string l_ini = test_basis.p_f_ini_schreiben("wartung_konvertieren", l_db);
+            string l_ziel = Path.Combine(test_basis.p_ordner, "wartung_konvertiert.fdb");
+            FbConnection.ClearAllPools();
+            if (File.Exists(l_ziel)) FbConnection.DropDatabase(test_basis.p_f_connection_string(l_ziel));
+            foreach (string l_alt in Directory.GetFiles(test_basis.p_ordner, "wartung_konvertieren.FBK")) File.Delete(l_alt);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                pr_f_db_waehlen(l_frm, l_db);
+                // the Pro state behind the gate: the dialog offers the Firebird versions above 2.5
+                cls_statics.p_eigenschaften.p_lite_version = false;
+                test_basis.p_v_bei_form<frm_datenbank_anlegen_neu>(f =>
+                {
+                    f.p_tb_fb_server_typ.Text = "Embedded";
+                    f.p_tb_fb_ods_version.Text = "Firebird 3.0 - ODS 12.0";
+                    f.p_tb_fb_datei.Text = l_ziel;
+                    test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
+                });
+                pr_v_pro_eintrag_ausfuehren(l_frm, "Datenbank konvertieren ... (Pro)", cls_menue_events.p_v_fb_db_konvertieren_click);
+                Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Contains("Die Datenbank wurde erfolgreich konvertiert."), 60),
+                            string.Join(" | ", test_basis.p_liste_meldungen));
+            });
+
+            Assert.Equal(12, Convert.ToInt32(test_basis.p_f_wert(l_ziel, "SELECT MON$ODS_MAJOR FROM MON$DATABASE")));
+            Assert.Equal("Erster", test_basis.p_f_wert(l_ziel, "SELECT NAME FROM KUNDEN WHERE ID = 1"));
+        }
+
+        [Fact]
+        public void ods_version_ermitteln_liest_die_ods_der_datei_und_stellt_die_client_library_ein_lite_verweist_auf_pro()
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_ods", pr_tabelle);
+            // a local database file, registered embedded (a server connection is refused as not local)
+            string l_ini = test_basis.p_f_ini_schreiben("wartung_ods", l_db);
+            File.WriteAllText(l_ini, File.ReadAllText(l_ini).Replace("TYP=D", "TYP=E"));
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_fb_db = pr_f_db_waehlen(l_frm, l_db);
+
+                // Lite: a database of Firebird 3.0 (ODS 12) is refused, no ODS version is taken
+                pr_v_pro_eintrag_ausfuehren(l_frm, "Datenbank ODS Version ermitteln (Pro)", cls_menue_events.p_v_fb_db_ods_version_ermitteln_click);
+                Assert.Null(l_fb_db.p_fb_ods_version);
+                Assert.Contains(test_basis.p_liste_meldungen, m => m.StartsWith("Zum Öffnen von Firebird Datenbanken vom Typ ODS 12"));
+
+                // the Pro state behind the gate
+                cls_statics.p_eigenschaften.p_lite_version = false;
+                cls_statics.p_eigenschaften.p_stop = false;
+                pr_f_db_waehlen(l_frm, l_db);
+                pr_v_pro_eintrag_ausfuehren(l_frm, "Datenbank ODS Version ermitteln (Pro)", cls_menue_events.p_v_fb_db_ods_version_ermitteln_click);
+                Assert.Equal(12.0m, l_fb_db.p_fb_ods_version);
+                Assert.Equal("fb30x64", Path.GetFileName(l_fb_db.p_fb_client_library_ordner));
+                Assert.Equal("fbclient.dll", Path.GetFileName(l_fb_db.p_fb_connection_string_builder.ClientLibrary.Replace('\\', '/')));
+            });
+            Assert.Contains(test_basis.p_liste_meldungen, m => m.StartsWith("Die ODS Version und die zugehörige Treiber Bibliothek (*.dll)"));
+        }
     }
 }
