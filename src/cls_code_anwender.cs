@@ -149,7 +149,7 @@ namespace ns_gartaria
                     v_gsec_exe = v_gsec;
                     v_gsec = String.Empty;
                     v_gsec = v_gsec + @" -user " + @"""" + "SYSDBA" + @"""";
-                    v_gsec = v_gsec + @" -password " + @"""" + "<sysdba_passwort>" + @"""";
+                    v_gsec = v_gsec + @" -password " + @"""" + "masterkey" + @"""";
                     v_gsec = v_gsec + @" -display";
                     if (l_fb_datenbank != null)
                     {
@@ -199,7 +199,7 @@ namespace ns_gartaria
                     v_exit_code = v_process_exe.ExitCode;
 
                     v_liste_gsec = null;
-                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r\n");
+                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r?\n");
 
                     v_anwender_vorhanden = false;
                     foreach (String v_inh in v_liste_gsec)
@@ -241,7 +241,7 @@ namespace ns_gartaria
                     v_gsec_exe = v_gsec;
                     v_gsec = String.Empty;
                     v_gsec = v_gsec + @" -user " + @"""" + "SYSDBA" + @"""";
-                    v_gsec = v_gsec + @" -password " + @"""" + "<sysdba_passwort>" + @"""";
+                    v_gsec = v_gsec + @" -password " + @"""" + "masterkey" + @"""";
                     v_gsec = v_gsec + @" -add " + p_f_argument(l_name);
                     v_gsec = v_gsec + @" -pw " + p_f_argument(l_passwort);
                     if (l_fb_datenbank != null)
@@ -301,7 +301,7 @@ namespace ns_gartaria
                     v_gsec_exe = v_gsec;
                     v_gsec = String.Empty;
                     v_gsec = v_gsec + @" -user " + @"""" + "SYSDBA" + @"""";
-                    v_gsec = v_gsec + @" -password " + @"""" + "<sysdba_passwort>" + @"""";
+                    v_gsec = v_gsec + @" -password " + @"""" + "masterkey" + @"""";
                     v_gsec = v_gsec + @" -display";
                     if (l_fb_datenbank != null)
                     {
@@ -351,7 +351,7 @@ namespace ns_gartaria
                     v_exit_code = v_process_exe.ExitCode;
 
                     v_liste_gsec = null;
-                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r\n");
+                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r?\n");
 
                     v_anwender_vorhanden = false;
                     foreach (String v_inh in v_liste_gsec)
@@ -523,7 +523,7 @@ namespace ns_gartaria
                     v_gsec_exe = v_gsec;
                     v_gsec = String.Empty;
                     v_gsec = v_gsec + @" -user " + @"""" + "SYSDBA" + @"""";
-                    v_gsec = v_gsec + @" -password " + @"""" + "<sysdba_passwort>" + @"""";
+                    v_gsec = v_gsec + @" -password " + @"""" + "masterkey" + @"""";
                     v_gsec = v_gsec + @" -display";
                     if (l_fb_datenbank != null)
                     {
@@ -573,7 +573,7 @@ namespace ns_gartaria
                     v_exit_code = v_process_exe.ExitCode;
 
                     v_liste_gsec = null;
-                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r\n");
+                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r?\n");
 
                     v_anwender_vorhanden = false;
                     foreach (String v_inh in v_liste_gsec)
@@ -615,7 +615,7 @@ namespace ns_gartaria
                     v_gsec_exe = v_gsec;
                     v_gsec = String.Empty;
                     v_gsec = v_gsec + @" -user " + @"""" + "SYSDBA" + @"""";
-                    v_gsec = v_gsec + @" -password " + @"""" + "<sysdba_passwort>" + @"""";
+                    v_gsec = v_gsec + @" -password " + @"""" + "masterkey" + @"""";
                     v_gsec = v_gsec + @" -delete " + p_f_argument(l_name);
                     if (l_fb_datenbank != null)
                     {
@@ -674,7 +674,7 @@ namespace ns_gartaria
                     v_gsec_exe = v_gsec;
                     v_gsec = String.Empty;
                     v_gsec = v_gsec + @" -user " + @"""" + "SYSDBA" + @"""";
-                    v_gsec = v_gsec + @" -password " + @"""" + "<sysdba_passwort>" + @"""";
+                    v_gsec = v_gsec + @" -password " + @"""" + "masterkey" + @"""";
                     v_gsec = v_gsec + @" -display";
                     if (l_fb_datenbank != null)
                     {
@@ -724,7 +724,7 @@ namespace ns_gartaria
                     v_exit_code = v_process_exe.ExitCode;
 
                     v_liste_gsec = null;
-                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r\n");
+                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r?\n");
 
                     v_anwender_vorhanden = false;
                     foreach (String v_inh in v_liste_gsec)

@@ -307,5 +307,48 @@ namespace ns_gartaria.tests
             });
             Assert.Contains(test_basis.p_liste_meldungen, m => m.StartsWith("Die ODS Version und die zugehörige Treiber Bibliothek (*.dll)"));
         }
+
+        [Fact]
+        public void anwender_anlegen_und_loeschen_mit_gsec()
+        {
+            const string l_name = "DB_B_TESTANWENDER";
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_anwender");
+            string l_ini = test_basis.p_f_ini_schreiben("wartung_anwender", l_db);
+            string l_anzahl = "SELECT COUNT(*) FROM SEC$USERS WHERE SEC$USER_NAME = '" + l_name + "'";
+            if (Convert.ToInt32(test_basis.p_f_wert(l_db, l_anzahl)) > 0) test_basis.p_v_ausfuehren(l_db, "DROP USER " + l_name);
+            try
+            {
+                test_basis.p_v_im_programm(l_ini, l_frm =>
+                {
+                    test_basis.p_v_bei_form<frm_datenbank_anmeldung>(f =>
+                    {
+                        f.p_uc_cob_liste_version.p_textbox.Text = "Firebird 3.0 - ODS 12.0";
+                        f.p_tb_name.Text = l_name;
+                        f.p_tb_passwort.Text = "geheim1";
+                        test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
+                    });
+                    pr_v_pro_eintrag_ausfuehren(l_frm, "Anwender anlegen ... (Pro)", cls_menue_events.p_v_anwender_anlegen_click);
+                    Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Any(m => m.Contains("wurde erfolgreich angelegt")), 60),
+                                string.Join(" | ", test_basis.p_liste_meldungen));
+                    Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, l_anzahl)));
+
+                    test_basis.p_v_bei_form<frm_datenbank_anmeldung>(f =>
+                    {
+                        f.p_uc_cob_liste_version.p_textbox.Text = "Firebird 3.0 - ODS 12.0";
+                        f.p_tb_name.Text = l_name;
+                        test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
+                    });
+                    pr_v_pro_eintrag_ausfuehren(l_frm, "Anwender löschen ... (Pro)", cls_menue_events.p_v_anwender_loeschen_click);
+                    Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Any(m => m.Contains("wurde erfolgreich gelöscht")), 60),
+                                string.Join(" | ", test_basis.p_liste_meldungen));
+                    Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, l_anzahl)));
+                });
+            }
+            finally
+            {
+                if (Convert.ToInt32(test_basis.p_f_wert(l_db, l_anzahl)) > 0) test_basis.p_v_ausfuehren(l_db, "DROP USER " + l_name);
+            }
+            Assert.Contains(test_basis.p_liste_meldungen, m => m.Contains("Der Anwender: " + Environment.NewLine + l_name + Environment.NewLine + "wurde erfolgreich angelegt."));
+        }
     }
 }
