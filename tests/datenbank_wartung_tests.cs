@@ -308,6 +308,19 @@ namespace ns_gartaria.tests
             Assert.Contains(test_basis.p_liste_meldungen, m => m.StartsWith("Die ODS Version und die zugehörige Treiber Bibliothek (*.dll)"));
         }
 
+        /// <summary>
+        /// Posts to the thread of the given window. Mono's WindowsFormsSynchronizationContext posts to the thread of the
+        /// first program start of the test process, which has ended by the next start: there an await of the program
+        /// would never come back. Set with AutoInstall off, so that a new control doesn't put Mono's back.
+        /// </summary>
+        private sealed class pr_fenster_kontext : System.Threading.SynchronizationContext
+        {
+            private readonly Control pr_fenster;
+            internal pr_fenster_kontext(Control l_fenster) { pr_fenster = l_fenster; }
+            public override void Post(System.Threading.SendOrPostCallback l_d, object l_state) { pr_fenster.BeginInvoke(l_d, l_state); }
+            public override void Send(System.Threading.SendOrPostCallback l_d, object l_state) { pr_fenster.Invoke(l_d, l_state); }
+        }
+
         [Fact]
         public void anwender_anlegen_und_loeschen_mit_gsec()
         {
@@ -320,6 +333,8 @@ namespace ns_gartaria.tests
             {
                 test_basis.p_v_im_programm(l_ini, l_frm =>
                 {
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new pr_fenster_kontext(l_frm));
                     test_basis.p_v_bei_form<frm_datenbank_anmeldung>(f =>
                     {
                         f.p_uc_cob_liste_version.p_textbox.Text = "Firebird 3.0 - ODS 12.0";
@@ -346,6 +361,7 @@ namespace ns_gartaria.tests
             }
             finally
             {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 if (Convert.ToInt32(test_basis.p_f_wert(l_db, l_anzahl)) > 0) test_basis.p_v_ausfuehren(l_db, "DROP USER " + l_name);
             }
             Assert.Contains(test_basis.p_liste_meldungen, m => m.Contains("Der Anwender: " + Environment.NewLine + l_name + Environment.NewLine + "wurde erfolgreich angelegt."));
