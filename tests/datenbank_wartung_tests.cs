@@ -187,7 +187,7 @@ namespace ns_gartaria.tests
             {
                 Environment.SetEnvironmentVariable("PATH", l_path);
             }
-            Assert.Equal(l_log, File.ReadAllText(l_geoeffnet).Trim());
+            Assert.Equal(l_log.Replace('\\', '/'), File.ReadAllText(l_geoeffnet).Trim());
         }
 
         /// <summary>
