@@ -176,6 +176,12 @@ namespace ns_gartaria.tests
                     cls_ablauf.p_f_app_start(l_argumente);
                     l_timer.Stop();
                     l_timer_treiber.Stop();
+                    // Mono keeps every tool strip in ToolStripManager: context menus still shown by this run are closed
+                    var l_strips = (System.Collections.IEnumerable)typeof(ToolStripManager).GetField("toolstrips", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)?.GetValue(null);
+                    foreach (WeakReference l_ref in l_strips?.Cast<WeakReference>().ToList() ?? new List<WeakReference>())
+                    {
+                        if (l_ref.Target is ContextMenuStrip l_cms && l_cms.Visible) l_cms.Close();
+                    }
                     if (!l_gestartet && l_test != null && l_fehler == null) l_fehler = new Exception("Das Hauptfenster wurde nicht angezeigt. Meldungen: " + string.Join(" | ", p_liste_meldungen));
                 }
                 catch (Exception ex)
