@@ -3553,7 +3553,7 @@ namespace ns_gartaria
                     if (string.IsNullOrEmpty(zeile)) continue;
 
                     sb.Append(zeile);
-                    sb.Append(Environment.NewLine);
+                    sb.Append("\r\n"); // the parser ends a line at CR LF (Environment.NewLine on Windows)
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
@@ -4023,7 +4023,7 @@ namespace ns_gartaria
                     text = p_textzeilen_liste[laufvariable];
 
                     sb_import_datei.Append(text);
-                    sb_import_datei.Append(Environment.NewLine);
+                    sb_import_datei.Append("\r\n"); // CR LF as on Windows: the last two characters are taken off below
                 }
                 laufvariable = 0;
 

@@ -564,6 +564,7 @@ namespace ns_gartaria
                 // rebuilds only swap its DataSource.
                 this.p_binding_source = null;
                 this.p_binding_source = new BindingSource();
+                this.p_binding_source.DataSourceChanged += this.pr_v_binding_source_data_source_changed;
 
                 v_style = null;
                 v_style = new DataGridViewCellStyle();
@@ -1293,10 +1294,11 @@ namespace ns_gartaria
                 v_has_focus = this.rtb_import_text.Focused;
 
                 v_inhalt = string.Empty;
-                // The rich box reports line breaks as a bare \n. Converting them to \r\n lets the
-                // Environment.NewLine split in p_v_auswertung_aktualisieren find the lines:
+                // The rich box reports line breaks as a bare \n (Mono's keeps \r\n, so that is
+                // first brought to \n). Converting them to \r\n lets the split in
+                // p_v_auswertung_aktualisieren find the lines:
                 // "a;b\nc;d" becomes "a;b\r\nc;d", which splits into two lines.
-                v_inhalt = this.rtb_import_text.Text.Replace("\n", "\r\n");
+                v_inhalt = this.rtb_import_text.Text.Replace("\r\n", "\n").Replace("\n", "\r\n");
 
                 if (this.p_fb_datenbank.p_csv_import.p_frm_import_tb_text != v_inhalt)
                 {
@@ -1394,6 +1396,16 @@ namespace ns_gartaria
             }
 
             v_cms = null;
+        }
+
+        /// <summary>
+        /// Mono's grid builds its columns only when its own DataSource is set, not when the binding
+        /// source gets new data: the binding source is handed to the grid again.
+        /// </summary>
+        private void pr_v_binding_source_data_source_changed(System.Object sender, System.EventArgs e)
+        {
+            this.dgv_daten.DataSource = null;
+            this.dgv_daten.DataSource = this.p_binding_source;
         }
 
         private void pr_v_cls_dgv_daten_data_error(System.Object sender, DataGridViewDataErrorEventArgs e)
@@ -1796,10 +1808,10 @@ namespace ns_gartaria
                 // einlesen
 
                 v_zeile1 = null;
-                // Splits on Environment.NewLine used as a regex pattern, which is the literal \r\n
-                // on Windows. For example, "a;b\r\nc;d\r\n" yields "a;b", "c;d" and a trailing
+                // Splits on \r\n (Environment.NewLine on Windows; the text holds \r\n on every
+                // host). For example, "a;b\r\nc;d\r\n" yields "a;b", "c;d" and a trailing
                 // empty string, which is passed on with the rest.
-                v_zeile1 = System.Text.RegularExpressions.Regex.Split(this.p_fb_datenbank.p_csv_import.p_frm_import_tb_text, Environment.NewLine);
+                v_zeile1 = System.Text.RegularExpressions.Regex.Split(this.p_fb_datenbank.p_csv_import.p_frm_import_tb_text, "\r\n");
 
                 v_liste = null;
                 v_liste = new List<string>();
