@@ -916,6 +916,9 @@ namespace ns_gartaria
         cls_try.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
       }
 
+      // The statement that runs is the replaced text (TextChanged is muted here).
+      p_sql_string = tb_sql_code.Text;
+
       if (intFindIndex >= 0)
       {
         tb_sql_code.SelectionStart = (intFindIndex + l_ersetzen_durch.Length);
@@ -949,6 +952,7 @@ namespace ns_gartaria
         tb_sql_code.Text = tb_sql_code.Text.Replace(l_suchen_nach, l_ersetzen_durch); // ersetzen
         tb_sql_code.Text = tb_sql_code.Text.Replace(l_suchen_nach, l_ersetzen_durch); // falls mehrmals auf alle ersetzen geklickt wird
 
+        p_sql_string = tb_sql_code.Text;
         tb_sql_code.SelectionStart = intSelectStart;
       }
       catch (Exception ex)

@@ -1,0 +1,229 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ns_gartaria.tests
+{
+    /// <summary>
+    /// The (Pro) job "Direkteingabe ..." (frm_direkteingabe) and the view builder of "Abfrage neu ...", started
+    /// behind the Lite gate through the cls_menue_code functions their menu handlers call.
+    /// </summary>
+    public class direkteingabe_tests
+    {
+        private static frm_direkteingabe pr_f_direktfenster(cls_fb_datenbank l_db)
+        {
+            cls_menue_code.p_v_direktfenster(l_db);
+            frm_direkteingabe l_de = l_db.p_frm_direktfenster;
+            Assert.True(l_de != null && l_de.Visible);
+            return l_de;
+        }
+
+        private static void pr_v_ausfuehren(frm_direkteingabe l_de, string l_sql)
+        {
+            l_de.p_tb_sql_code.Text = l_sql;
+            test_basis.p_f_control<Button>(l_de, "btn_ok").PerformClick();
+        }
+
+        private static string pr_f_meldung(frm_direkteingabe l_de)
+        {
+            return test_basis.p_f_control<TextBox>(l_de, "tb_meldung").Text;
+        }
+
+        /// <summary>
+        /// A DDL statement runs and the object tree knows the new table; with "SQL log schreiben" the statement goes
+        /// into the SQL history; with "Datenausgabe" a SELECT opens its rows in frm_dgv.
+        /// </summary>
+        [Fact]
+        public void direkteingabe_fuehrt_ddl_aus_und_zeigt_eine_abfrage_im_grid()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("direkt",
+                "CREATE TABLE KUNDE (ID INTEGER NOT NULL, NAME VARCHAR(20))",
+                "INSERT INTO KUNDE VALUES (1, 'Meier')",
+                "INSERT INTO KUNDE VALUES (2, 'Schulze')");
+            string l_ini = test_basis.p_f_ini_schreiben("direkt", l_db_datei);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_db = csv_tests.p_f_db_oeffnen();
+                frm_direkteingabe l_de = pr_f_direktfenster(l_db);
+                test_basis.p_f_control<CheckBox>(l_de, "cb_sql_log_schreiben").Checked = true;
+
+                pr_v_ausfuehren(l_de, "CREATE TABLE T1 (A INTEGER)");
+                Assert.Equal("Die Ausführung war erfolgreich.", pr_f_meldung(l_de));
+                Assert.NotNull(l_db.p_fb_user_tabellen.p_f_item("T1"));
+                Assert.Contains(l_db.p_liste_sql_strings, s => s.Contains("CREATE TABLE T1 (A INTEGER)"));
+
+                test_basis.p_f_control<CheckBox>(l_de, "cb_einzeln").Checked = false;
+                test_basis.p_f_control<CheckBox>(l_de, "cb_datenausgabe").Checked = true;
+                pr_v_ausfuehren(l_de, "SELECT NAME FROM KUNDE ORDER BY ID");
+                Assert.Equal("Die Ausführung war erfolgreich.", pr_f_meldung(l_de));
+                frm_dgv l_dgv = Application.OpenForms.OfType<frm_dgv>().Single();
+                Assert.Equal(new[] { "Meier", "Schulze" }, l_dgv.p_dt_daten.Rows.Cast<DataRow>().Select(r => (string)r["NAME"]));
+                l_dgv.Close();
+            });
+
+            Assert.Equal(1L, test_basis.p_f_wert(l_db_datei, "SELECT COUNT(*) FROM RDB$RELATIONS WHERE RDB$RELATION_NAME = 'T1'"));
+        }
+
+        /// <summary>
+        /// Test mode runs and rolls back, the next click (Festschreiben) commits; "Einzeln" runs statement after
+        /// statement; a faulty statement is shown (red message, message box with the server's text), not thrown,
+        /// and nothing of it stays.
+        /// </summary>
+        [Fact]
+        public void testmodus_einzeln_und_sql_fehler()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("direkt_modus", "CREATE TABLE T1 (A INTEGER)");
+            string l_ini = test_basis.p_f_ini_schreiben("direkt_modus", l_db_datei);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_db = csv_tests.p_f_db_oeffnen();
+                frm_direkteingabe l_de = pr_f_direktfenster(l_db);
+                Button l_ok = test_basis.p_f_control<Button>(l_de, "btn_ok");
+
+                test_basis.p_f_control<CheckBox>(l_de, "cb_test_modus").Checked = true;
+                pr_v_ausfuehren(l_de, "INSERT INTO T1 VALUES (5)");
+                Assert.Equal("Festschreiben", l_ok.Text);
+                Assert.Equal(0L, test_basis.p_f_wert(l_db_datei, "SELECT COUNT(*) FROM T1"));
+                l_ok.PerformClick();
+                Assert.Equal("Ausführen", l_ok.Text);
+                Assert.Equal(5L, test_basis.p_f_wert(l_db_datei, "SELECT SUM(A) FROM T1"));
+
+                test_basis.p_f_control<CheckBox>(l_de, "cb_test_modus").Checked = false;
+                pr_v_ausfuehren(l_de, "INSERT INTO T1 VALUES (6);" + Environment.NewLine + "INSERT INTO T1 VALUES (7);");
+                Assert.Equal("Die Ausführung war erfolgreich.", pr_f_meldung(l_de));
+                Assert.Equal(18L, test_basis.p_f_wert(l_db_datei, "SELECT SUM(A) FROM T1"));
+
+                pr_v_ausfuehren(l_de, "INSERT INTO T1 VALUES (100);" + Environment.NewLine + "INSERT INTO GIBT_ES_NICHT VALUES (1);");
+                Assert.Equal("Die Ausführung war nicht erfolgreich und wurde rückgänig gemacht.", pr_f_meldung(l_de));
+                Assert.Equal(Color.Red, test_basis.p_f_control<TextBox>(l_de, "tb_meldung").ForeColor);
+                Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Any(m => m.Contains("GIBT_ES_NICHT")), 10));
+            });
+
+            Assert.Equal(18L, test_basis.p_f_wert(l_db_datei, "SELECT SUM(A) FROM T1"));
+        }
+
+        /// <summary>
+        /// The menu of the SQL box (copy, cut, undo, paste, clear) and "Suchen und ersetzen ..." (next, replace, replace
+        /// all); the statement that runs afterwards is the replaced text.
+        /// </summary>
+        [Fact]
+        public void sql_box_menue_und_suchen_und_ersetzen()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("direkt_menue", "CREATE TABLE T1 (A INTEGER, B INTEGER)");
+            string l_ini = test_basis.p_f_ini_schreiben("direkt_menue", l_db_datei);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_db = csv_tests.p_f_db_oeffnen();
+                frm_direkteingabe l_de = pr_f_direktfenster(l_db);
+                TextBox l_tb = l_de.p_tb_sql_code;
+                ContextMenuStrip l_cms = l_tb.ContextMenuStrip;
+                Action<string> l_klick = l_name =>
+                {
+                    l_cms.Show(l_tb, new Point(5, 5));
+                    ((ToolStripMenuItem)l_cms.Items[l_name]).PerformClick();
+                    l_cms.Close();
+                };
+
+                l_tb.Text = "INSERT INTO T1 VALUES (1, 1)";
+                l_tb.Select(0, 7);
+                l_klick("kopieren");
+                Assert.Equal("INSERT ", Clipboard.GetText());
+                l_tb.Select(12, 3);
+                l_klick("ausschneiden");
+                Assert.Equal("INSERT INTO VALUES (1, 1)", l_tb.Text);
+                Assert.Equal("T1 ", Clipboard.GetText());
+                l_klick("zurueck");
+                Assert.Equal("INSERT INTO T1 VALUES (1, 1)", l_tb.Text);
+                l_tb.Select(l_tb.Text.Length, 0);
+                l_klick("einfuegen");
+                Assert.Equal("INSERT INTO T1 VALUES (1, 1)T1 ", l_tb.Text);
+                l_klick("loeschen_alles");
+                Assert.Equal("", l_tb.Text);
+
+                l_tb.Text = "INSERT INTO T1 VALUES (1, 1)";
+                l_tb.Select(0, 0);
+                l_klick("suchen_und_ersetzen");
+                Assert.True(test_basis.p_f_warten_bis(() => Application.OpenForms.OfType<frm_suchen_und_ersetzen>().Any(f => f.Visible), 10));
+                frm_suchen_und_ersetzen l_su = Application.OpenForms.OfType<frm_suchen_und_ersetzen>().Single();
+                // the dialog runs on a thread of its own: its controls are driven there, while this thread keeps
+                // serving the direct-entry window (and leaves the SQL box alone while the dialog is open)
+                Action<Action> l_im_dialog = l_aktion => l_su.BeginInvoke(l_aktion);
+                l_im_dialog(() =>
+                {
+                    test_basis.p_f_control<TextBox>(l_su, "tb_suchen_nach").Text = "1";
+                    test_basis.p_f_control<TextBox>(l_su, "tb_ersetzen_durch").Text = "2";
+                });
+                l_im_dialog(() => test_basis.p_f_control<Button>(l_su, "btn_naechstes_suchen").PerformClick());
+                Assert.True(test_basis.p_f_warten_bis(() => l_tb.SelectionStart == 13, 10), "Weitersuchen: " + l_tb.SelectionStart);
+                l_im_dialog(() => test_basis.p_f_control<Button>(l_su, "btn_naechstes_ersetzen").PerformClick());
+                Assert.True(test_basis.p_f_warten_bis(() => l_tb.Text == "INSERT INTO T2 VALUES (1, 1)", 10), "Ersetzen: " + l_tb.Text);
+                l_im_dialog(() => test_basis.p_f_control<Button>(l_su, "btn_alle_ersetzen").PerformClick());
+                Assert.True(test_basis.p_f_warten_bis(() => l_tb.Text == "INSERT INTO T2 VALUES (2, 2)", 10), "Alle ersetzen: " + l_tb.Text);
+                l_im_dialog(() => test_basis.p_f_control<TextBox>(l_su, "tb_suchen_nach").Text = "T2");
+                l_im_dialog(() => test_basis.p_f_control<TextBox>(l_su, "tb_ersetzen_durch").Text = "T1");
+                l_im_dialog(() => test_basis.p_f_control<Button>(l_su, "btn_alle_ersetzen").PerformClick());
+                Assert.True(test_basis.p_f_warten_bis(() => l_tb.Text == "INSERT INTO T1 VALUES (2, 2)", 10), "Alle ersetzen: " + l_tb.Text);
+                l_im_dialog(() => test_basis.p_f_control<Button>(l_su, "btn_beenden").PerformClick());
+                Assert.True(test_basis.p_f_warten_bis(() => !Application.OpenForms.OfType<frm_suchen_und_ersetzen>().Any(), 10));
+
+                test_basis.p_f_control<Button>(l_de, "btn_ok").PerformClick();
+                Assert.Equal("Die Ausführung war erfolgreich.", pr_f_meldung(l_de));
+            });
+
+            Assert.Equal("2|2", string.Join("|", test_basis.p_f_abfrage(l_db_datei, "SELECT A, B FROM T1").Rows[0].ItemArray));
+        }
+
+        /// <summary>A click on the tick box of a grid row, as the mouse gives it.</summary>
+        private static void pr_v_haken_klicken(DataGridView l_dgv, int l_zeile)
+        {
+            Rectangle l_zelle = l_dgv.GetCellDisplayRectangle(0, l_zeile, false);
+            MouseEventArgs l_maus = new MouseEventArgs(MouseButtons.Left, 1, l_zelle.X + l_zelle.Width / 2, l_zelle.Y + l_zelle.Height / 2, 0);
+            BindingFlags l_flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(DataGridView).GetMethod("OnMouseDown", l_flags).Invoke(l_dgv, new object[] { l_maus });
+            typeof(DataGridView).GetMethod("OnMouseUp", l_flags).Invoke(l_dgv, new object[] { l_maus });
+            typeof(DataGridView).GetMethod("OnMouseClick", l_flags).Invoke(l_dgv, new object[] { l_maus });
+        }
+
+        /// <summary>
+        /// View builder of "Abfrage neu ...": a table chosen and ticked and one of its columns ticked, a name typed:
+        /// the CREATE VIEW text stands in the SQL box of the direct entry and runs.
+        /// </summary>
+        [Fact]
+        public void view_builder_schreibt_create_view_in_die_sql_box()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("direkt_view",
+                "CREATE TABLE KUNDE (ID INTEGER NOT NULL, NAME VARCHAR(20), ORT VARCHAR(20))",
+                "INSERT INTO KUNDE VALUES (1, 'Meier', 'Berlin')");
+            string l_ini = test_basis.p_f_ini_schreiben("direkt_view", l_db_datei);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_db = csv_tests.p_f_db_oeffnen();
+                Assert.True(cls_menue_code.p_f_fb_view_anlegen(l_db));
+                frm_direkteingabe l_de = l_db.p_frm_direktfenster;
+                frm_view_optionen l_vo = Application.OpenForms.OfType<frm_view_optionen>().Single();
+                DataGridView l_tabellen = test_basis.p_f_control<DataGridView>(l_vo, "dgv_tabellen");
+                DataGridView l_spalten = test_basis.p_f_control<DataGridView>(l_vo, "dgv_spalten");
+
+                l_tabellen.CurrentCell = l_tabellen[1, 0];
+                Assert.Equal(new[] { "*", "ID", "NAME", "ORT" }, l_spalten.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                pr_v_haken_klicken(l_tabellen, 0);
+                pr_v_haken_klicken(l_spalten, 2);
+                test_basis.p_f_control<TextBox>(l_vo, "tb_abfrage_name").Text = "V_KUNDE";
+                Assert.Equal("CREATE VIEW \"V_KUNDE\" AS SELECT \"KUNDE\".\"NAME\" FROM \"KUNDE\";", l_de.p_tb_sql_code.Text);
+
+                test_basis.p_f_control<Button>(l_de, "btn_ok").PerformClick();
+                Assert.Equal("Die Ausführung war erfolgreich.", pr_f_meldung(l_de));
+            });
+
+            Assert.Equal("Meier", test_basis.p_f_wert(l_db_datei, "SELECT NAME FROM V_KUNDE"));
+        }
+    }
+}
