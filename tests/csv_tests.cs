@@ -196,6 +196,7 @@ namespace ns_gartaria.tests
                 frm_import l_export = Application.OpenForms.OfType<frm_import>().Single();
                 Assert.Equal("Exportieren", l_export.p_btn_ok.Text);
                 Assert.Equal(3, l_export.p_dgv_daten.Rows.Count);
+                Assert.Equal(new[] { "ID", "NAME", "MENGE" }, l_export.p_dgv_daten.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
 
                 // what the save dialog of "..." hands to the path box
                 l_export.p_tb_datei.Text = l_csv;
