@@ -312,7 +312,7 @@ namespace ns_gartaria
                 }
 
                 ls_zeilen = null;
-                ls_zeilen = Regex.Split(ls_version_text, "\r\n");
+                ls_zeilen = Regex.Split(ls_version_text, "\r?\n");
 
                 ls_version_text_bereinigt = string.Empty;
                 li_max_nr = 0;
@@ -355,7 +355,7 @@ namespace ns_gartaria
                         ld_d_wert = 0;
                         ls_version_text_bereinigt = ls_version_text_bereinigt.Replace(".", ",");
 
-                        if (decimal.TryParse(ls_version_text_bereinigt, out ld_d_wert))
+                        if (decimal.TryParse(ls_version_text_bereinigt, System.Globalization.NumberStyles.Number, new System.Globalization.CultureInfo("de-DE"), out ld_d_wert))
                         {
                             if (ld_d_wert >= 12)
                             {
@@ -369,7 +369,7 @@ namespace ns_gartaria
                 if (!string.IsNullOrEmpty(ls_version_text_bereinigt))
                 {
                     ls_version_text_bereinigt = ls_version_text_bereinigt.Replace(".", ",");
-                    ld_ergebnis = Convert.ToDecimal(ls_version_text_bereinigt);
+                    ld_ergebnis = Convert.ToDecimal(ls_version_text_bereinigt, new System.Globalization.CultureInfo("de-DE"));
                 }
 
                 break;
