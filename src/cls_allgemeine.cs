@@ -431,7 +431,7 @@ namespace ns_gartaria
 
             if (l_dateitypen == pc_enum.dateitypen.fdb)
             {
-               l_openfiledialog.Filter = "Firebird Datenbank (*.FDB)|*.FDB";
+               l_openfiledialog.Filter = "Firebird Datenbank (*.FDB)|*.FDB;*.fdb"; // *.fdb: file names are case-sensitive on Linux
             }
 
             if (l_dateitypen == pc_enum.dateitypen.csv)

@@ -1657,6 +1657,9 @@ namespace ns_gartaria
                     }
                 }
 
+                // Mono/Linux loads a native client library only by a path with '/'
+                l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary = l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+
                 l_boo_result = true;
             }
             w = 0;

@@ -577,8 +577,8 @@ namespace ns_gartaria
             }
             else if (l_fb_conn_anlegen.ServerType == FbServerType.Embedded)
             {
-                // fbembed.dll
-                l_fb_conn_anlegen.ClientLibrary = l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary;
+                // fbembed.dll (Mono/Linux loads a native library only by a path with '/')
+                l_fb_conn_anlegen.ClientLibrary = l_fb_datenbank.p_fb_connection_string_builder.ClientLibrary?.Replace('\\', System.IO.Path.DirectorySeparatorChar);
             }
             else
             {
