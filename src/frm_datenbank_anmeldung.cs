@@ -606,13 +606,15 @@ public partial class frm_datenbank_anmeldung : Form
                 this.p_fb_datenbank.p_fb_connection_string_builder.UserID = this.tb_name.Text;
                 this.p_fb_datenbank.p_fb_connection_string_builder.Password = this.tb_passwort.Text;
             }
-            // With saving off, the typed values are not written here. Instead the builder's
-            // current UserID and Password are copied into the backup fields on the database
-            // object.
+            // With saving off, the builder's current UserID and Password are first copied into
+            // the backup fields (they stay in the ini file); the typed values then log in for
+            // this session only.
             if (this.pr_anwender_daten_speichern == false)
             {
                 this.p_fb_datenbank.p_fb_user_id_bck = this.p_fb_datenbank.p_fb_connection_string_builder.UserID;
                 this.p_fb_datenbank.p_fb_password_bck = this.p_fb_datenbank.p_fb_connection_string_builder.Password;
+                this.p_fb_datenbank.p_fb_connection_string_builder.UserID = this.tb_name.Text;
+                this.p_fb_datenbank.p_fb_connection_string_builder.Password = this.tb_passwort.Text;
             }
 
 
