@@ -717,7 +717,8 @@ namespace ns_gartaria
                     Thread.Sleep(200);
                 }
             }
-            foreach (Form l_item in cls_statics.p_eigenschaften.p_liste_aller_fenster)
+            // a copy: every form removes itself from the list when it closes
+            foreach (Form l_item in new List<Form>(cls_statics.p_eigenschaften.p_liste_aller_fenster))
             {
                 if (l_item.IsDisposed)
                 {
