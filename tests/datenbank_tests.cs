@@ -34,8 +34,8 @@ namespace ns_gartaria.tests
                     f.p_tb_fb_passwort.Text = test_basis.p_passwort;
                     f.p_tb_fb_charset.Text = "WIN1252";
                     f.p_tb_fb_page_size.Text = "16384";
-                    // without pooling: here (Firebird 3.0's engine inside a Mono process) the pool's cleanup thread was
-                    // seen to hang in the engine when it detached a pooled embedded attachment
+                    // without pooling: in this test process (several program runs, each on a thread of its own) the
+                    // pool's cleanup thread was seen to hang in the in-process engine when it detached the attachment
                     f.p_cb_fb_pooling.Checked = false;
                     test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
                 }));
