@@ -132,6 +132,10 @@ namespace ns_gartaria.tests
             Exception l_fehler = null;
             p_liste_meldungen.Clear();
             pr_liste_treiber.Clear();
+            // Mono's file dialog opens in the folder it was left in; one left in its virtual "Desktop://"
+            // ignores a full path typed into its name box, so every run starts it in the test folder
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("SetValue", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
+                ?.Invoke(null, new object[] { "FileDialog", "LastFolder", p_ordner });
             p_msgbox_antwort = DialogResult.OK;
 
             var l_thread = new Thread(() =>
