@@ -4,7 +4,8 @@
 # Firebird distribution that can't be had here, so this lays them out in the output folder from Debian's
 # Firebird 3.0: the tools (gbak.exe, gfix.exe, gsec.exe, isql.exe, ...) and the client libraries
 # (fbclient.dll, fbembed.dll) are links to the Debian programs and to libfbclient; every other listed file
-# is an empty stand-in file. No Windows binary is used or committed.
+# is an empty stand-in file. No Windows binary is used or committed. It also puts the cmd.exe stand-in
+# (stubs/cmd.exe) beside the program.
 # usage: fb_client_trees.sh OUTPUT_FOLDER
 set -eu
 out=$1
