@@ -424,7 +424,6 @@ namespace ns_gartaria {
                     break;
                 }
                 #endregion
-                p_progress_bar_stop = false;
                 pr_frm_progress_bar.ShowDialog();
                 #endregion
                 // Quit!!!
