@@ -565,7 +565,7 @@ namespace ns_gartaria
       btn_ok.Text = "Ausführen";
       p_meldung = string.Empty;
 
-      if (p_async_frm_suchen_und_ersetzen != null)
+      if (p_async_frm_suchen_und_ersetzen?.p_frm_suchen_und_ersetzen != null)
       {
         try
         {
