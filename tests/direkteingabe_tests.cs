@@ -171,7 +171,8 @@ namespace ns_gartaria.tests
                 l_im_dialog(() => test_basis.p_f_control<Button>(l_su, "btn_alle_ersetzen").PerformClick());
                 Assert.True(test_basis.p_f_warten_bis(() => l_tb.Text == "INSERT INTO T1 VALUES (2, 2)", 10), "Alle ersetzen: " + l_tb.Text);
                 l_im_dialog(() => test_basis.p_f_control<Button>(l_su, "btn_beenden").PerformClick());
-                Assert.True(test_basis.p_f_warten_bis(() => !Application.OpenForms.OfType<frm_suchen_und_ersetzen>().Any(), 10));
+                // Mono gives the direct-entry window back (enabled) a moment after the modal dialog left
+                Assert.True(test_basis.p_f_warten_bis(() => !Application.OpenForms.OfType<frm_suchen_und_ersetzen>().Any() && l_de.Enabled, 10));
 
                 test_basis.p_f_control<Button>(l_de, "btn_ok").PerformClick();
                 Assert.Equal("Die Ausführung war erfolgreich.", pr_f_meldung(l_de));
