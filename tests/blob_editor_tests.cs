@@ -81,16 +81,16 @@ namespace ns_gartaria.tests
                 frm_blob_editor l_editor = pr_f_editor_ueber_menue(l_dgv, 1);
 
                 // The file dialog is cancelled: nothing is loaded.
-                pr_v_datei_dialog(null);
+                test_basis.p_v_datei_dialog(null);
                 test_basis.p_f_control<Button>(l_editor, "btn_import").PerformClick();
                 Assert.Empty(l_editor.p_binary_buffer);
 
-                pr_v_datei_dialog(l_quelle);
+                test_basis.p_v_datei_dialog(l_quelle);
                 test_basis.p_f_control<Button>(l_editor, "btn_import").PerformClick();
                 Assert.Equal(l_inhalt, l_editor.p_binary_buffer);
                 test_basis.p_f_control<Button>(l_editor, "btn_speichern").PerformClick();
 
-                pr_v_datei_dialog(l_ziel);
+                test_basis.p_v_datei_dialog(l_ziel);
                 test_basis.p_f_control<Button>(l_editor, "btn_export").PerformClick();
                 Assert.Equal("Die Datei wurde erfolgreich geschrieben.", l_editor.p_meldung_blau);
                 l_editor.Close();
@@ -261,40 +261,6 @@ namespace ns_gartaria.tests
             });
             dgv_spalten_tests.pr_v_methode(l_editor.p_rtbox, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
             dgv_spalten_tests.p_v_menue_klicken("Einfügen aus der Zwischenablage");
-        }
-
-        /// <summary>
-        /// Answers the next file dialog (Mono's own dialog form): with a path it is typed into the file
-        /// name box and confirmed, without one the dialog is cancelled.
-        /// </summary>
-        private static void pr_v_datei_dialog(string l_pfad)
-        {
-            var l_timer = new Timer { Interval = 200 };
-            l_timer.Tick += (s, e) =>
-            {
-                Form l_dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
-                if (l_dialog == null) return;
-                l_timer.Stop();
-                l_timer.Dispose();
-                var l_knoepfe = pr_f_alle(l_dialog).OfType<Button>().ToList();
-                if (l_pfad == null)
-                {
-                    l_knoepfe.First(b => b.Text == "Cancel").PerformClick();
-                    return;
-                }
-                pr_f_alle(l_dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = l_pfad;
-                l_knoepfe.First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
-            };
-            l_timer.Start();
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> pr_f_alle(Control l_control)
-        {
-            foreach (Control l_kind in l_control.Controls)
-            {
-                yield return l_kind;
-                foreach (Control l_enkel in pr_f_alle(l_kind)) yield return l_enkel;
-            }
         }
         #endregion
     }

@@ -71,7 +71,7 @@ namespace ns_gartaria.tests
             {
                 // behind the Lite gate: a file of Firebird 3.0 (ODS 12) is only taken without Lite
                 cls_statics.p_eigenschaften.p_lite_version = false;
-                pr_v_datei_waehlen(l_datei);
+                test_basis.p_v_datei_dialog(l_datei);
                 pr_v_menue(l_frm.p_ml_fb_datenbanken, "Datenbanken", "Lokale Datenbank Datei registrieren (Embedded) ...");
 
                 cls_fb_datenbank l_db = pr_f_datenbank(l_datei);
@@ -304,7 +304,7 @@ namespace ns_gartaria.tests
 
                 // registering a local file of ODS 12 is refused with the same message
                 test_basis.p_liste_meldungen.Clear();
-                pr_v_datei_waehlen(l_ods12);
+                test_basis.p_v_datei_dialog(l_ods12);
                 pr_v_menue(l_frm.p_ml_fb_datenbanken, "Datenbanken", "Lokale Datenbank Datei registrieren (Embedded) ...");
                 Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Any(m => m.StartsWith(l_meldung))), "keine Meldung beim Registrieren. Meldungen: " + string.Join(" | ", test_basis.p_liste_meldungen));
                 Assert.Null(pr_f_datenbank(l_ods12));
@@ -378,25 +378,6 @@ namespace ns_gartaria.tests
                 test_basis.p_f_control<CheckBox>(f, "cb_anwender_daten_speichern").Checked = l_speichern;
                 test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
             }));
-        }
-
-        /// <summary>Driver for the next file dialog (Mono's FileDialog form): types the file name and clicks Open.</summary>
-        private static void pr_v_datei_waehlen(string l_datei)
-        {
-            var l_timer = new Timer { Interval = 100 };
-            l_timer.Tick += (s, e) =>
-            {
-                Form l_dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
-                if (l_dialog == null) return;
-                l_timer.Stop();
-                var l_fd = (FileDialog)l_dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(l_dialog);
-                ComboBox l_name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(l_fd);
-                Button l_oeffnen = (Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(l_fd);
-                l_name.Text = l_datei;
-                l_oeffnen.PerformClick();
-                l_timer.Dispose();
-            };
-            l_timer.Start();
         }
 
         /// <summary>Sets keys of the databases in the ini, e.g. "NAME=" (no user stored) or "ODS=12".</summary>

@@ -209,6 +209,43 @@ namespace ns_gartaria.tests
         }
 
         /// <summary>
+        /// Answers the next file dialog (Mono's own dialog form): with a path it is typed into the file
+        /// name box and confirmed, without one the dialog is cancelled.
+        /// </summary>
+        internal static void p_v_datei_dialog(string l_pfad)
+        {
+            var l_timer = new System.Windows.Forms.Timer { Interval = 200 };
+            int l_wartezeit = 0;
+            l_timer.Tick += (s, e) =>
+            {
+                Form l_dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                if (l_dialog == null) return;
+                // Mono fills the file list from a worker thread, which fails when the dialog is gone before it is done
+                if (pr_f_alle(l_dialog).OfType<ListView>().All(l => l.Items.Count == 0) && l_wartezeit++ < 15) return;
+                l_timer.Stop();
+                l_timer.Dispose();
+                var l_knoepfe = pr_f_alle(l_dialog).OfType<Button>().ToList();
+                if (l_pfad == null)
+                {
+                    l_knoepfe.First(b => b.Text == "Cancel").PerformClick();
+                    return;
+                }
+                pr_f_alle(l_dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = l_pfad;
+                l_knoepfe.First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            };
+            l_timer.Start();
+        }
+
+        private static IEnumerable<Control> pr_f_alle(Control l_control)
+        {
+            foreach (Control l_kind in l_control.Controls)
+            {
+                yield return l_kind;
+                foreach (Control l_enkel in pr_f_alle(l_kind)) yield return l_enkel;
+            }
+        }
+
+        /// <summary>
         /// Registers a one-shot driver (call it on the UI thread, i.e. inside the test of p_v_im_programm, before the
         /// job opens the form): as soon as a visible form of type T is open, the action runs on it once (fill its
         /// controls, click a button with PerformClick).
