@@ -12,6 +12,18 @@ namespace ns_gartaria
     /// </summary>
     internal class cls_datei
     {
+        /// <summary>
+        /// Zeigt eine Textdatei mit dem Programm des Systems. Linux (Mono) hat kein Shell-Programm für Dateien
+        /// (xdg-open): dort zeigt die Textanzeige xmessage die Datei, mit "/" im Pfad.
+        /// </summary>
+        internal static void p_v_datei_anzeigen(string l_datei)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xmessage", "-xrm \"*international: true\" -file \"" + l_datei.Replace('\\', '/') + "\"");
+            else
+                System.Diagnostics.Process.Start(l_datei);
+        }
+
         internal static bool p_f_datei_schreiben(string l_datei, Encoding l_encoding, string l_text)
         {
             cls_startwerte.p_v_default();

@@ -1013,11 +1013,7 @@ namespace ns_gartaria
                 {
                     v_try_err = v_try_err + 1;            
                     v_if = false;
-                    // Linux (Mono): kein Shell-Programm fuer Dateien (xdg-open), die Textanzeige xmessage zeigt die Datei
-                    if (Environment.OSVersion.Platform == PlatformID.Unix)
-                        System.Diagnostics.Process.Start("xmessage", "-xrm \"*international: true\" -file \"" + cls_statics.p_eigenschaften.p_log_datei + "\"");
-                    else
-                        System.Diagnostics.Process.Start(cls_statics.p_eigenschaften.p_log_datei);
+                    cls_datei.p_v_datei_anzeigen(cls_statics.p_eigenschaften.p_log_datei);
                     v_if = true;
 
                 }
@@ -1092,11 +1088,7 @@ namespace ns_gartaria
                 {
                     v_try_err = v_try_err + 1;
                     v_if = false;
-                    // Linux (Mono): kein Shell-Programm fuer Dateien (xdg-open), die Textanzeige xmessage zeigt die Datei
-                    if (Environment.OSVersion.Platform == PlatformID.Unix)
-                        System.Diagnostics.Process.Start("xmessage", "-xrm \"*international: true\" -file \"" + cls_statics.p_eigenschaften.p_err_log_datei + "\"");
-                    else
-                        System.Diagnostics.Process.Start(cls_statics.p_eigenschaften.p_err_log_datei);
+                    cls_datei.p_v_datei_anzeigen(cls_statics.p_eigenschaften.p_err_log_datei);
                     v_if = true;
 
                 }

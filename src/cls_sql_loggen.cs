@@ -486,9 +486,7 @@ namespace ns_gartaria
                     v_loc_try_count++;
 
                     v_loc_process_start = false;
-                    // Mono gives a file that is no program to no viewer: there the system's viewer gets it, with "/" in its path
-                    if (System.Environment.OSVersion.Platform == System.PlatformID.Unix) { System.Diagnostics.Process.Start("xdg-open", "\"" + l_fb_datenbank.p_sql_log_datei.Replace('\\', '/') + "\""); }
-                    else { System.Diagnostics.Process.Start(l_fb_datenbank.p_sql_log_datei); }
+                    cls_datei.p_v_datei_anzeigen(l_fb_datenbank.p_sql_log_datei);
                     v_loc_process_start = true;
                 }
                 catch (System.Exception l_ex)

@@ -159,35 +159,21 @@ namespace ns_gartaria.tests
         {
             string l_db = test_basis.p_f_datenbank_anlegen("wartung_sql_log_oeffnen", pr_tabelle);
             string l_ini = pr_f_ini_mit_sql_historie("wartung_sql_log_oeffnen", l_db);
-            // the system's viewer (xdg-open) as a stand-in on the PATH that notes the file it was given
-            string l_bin = Path.Combine(test_basis.p_ordner, "betrachter");
-            string l_geoeffnet = Path.Combine(l_bin, "geoeffnet.txt");
-            Directory.CreateDirectory(l_bin);
-            File.Delete(l_geoeffnet);
-            File.WriteAllText(Path.Combine(l_bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + l_geoeffnet + "'\n");
-            System.Diagnostics.Process.Start("chmod", "755 " + Path.Combine(l_bin, "xdg-open")).WaitForExit();
-            string l_path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", l_bin + ":" + l_path);
             string l_log = null;
-            try
+            test_basis.p_v_im_programm(l_ini, l_frm =>
             {
-                test_basis.p_v_im_programm(l_ini, l_frm =>
-                {
-                    cls_fb_datenbank l_fb_db = pr_f_db_oeffnen(l_frm, l_db);
-                    string l_erstes = l_fb_db.p_liste_sql_strings[0];
+                cls_fb_datenbank l_fb_db = pr_f_db_oeffnen(l_frm, l_db);
+                string l_erstes = l_fb_db.p_liste_sql_strings[0];
 
-                    pr_v_menue_klicken(l_fb_db.p_ml_fb_datenbank, "Extras", "SQL log öffnen ...");
+                pr_v_menue_klicken(l_fb_db.p_ml_fb_datenbank, "Extras", "SQL log öffnen ...");
 
-                    l_log = l_fb_db.p_sql_log_datei;
-                    Assert.Contains(l_erstes, File.ReadAllText(l_log));
-                    Assert.True(test_basis.p_f_warten_bis(() => File.Exists(l_geoeffnet), 10));
-                });
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", l_path);
-            }
-            Assert.Equal(l_log.Replace('\\', '/'), File.ReadAllText(l_geoeffnet).Trim());
+                l_log = l_fb_db.p_sql_log_datei;
+                Assert.Contains(l_erstes, File.ReadAllText(l_log));
+            });
+            // the file is shown by the viewer the program started (then closed here)
+            System.Diagnostics.Process l_anzeige = extras_tests.p_f_anzeige(l_log.Replace('\\', '/'));
+            Assert.True(l_anzeige != null, "keine Anzeige für " + l_log);
+            l_anzeige.Kill();
         }
 
         /// <summary>

@@ -67,8 +67,7 @@ namespace ns_gartaria.tests
             // each file is shown by the viewer the program started (then closed here)
             foreach (string l_datei in new[] { l_log, l_err_log })
             {
-                Process l_anzeige = null;
-                for (int i = 0; i < 100 && (l_anzeige = pr_f_anzeige(l_datei)) == null; i++) System.Threading.Thread.Sleep(100);
+                Process l_anzeige = p_f_anzeige(l_datei);
                 Assert.True(l_anzeige != null, "keine Anzeige für " + l_datei);
                 l_anzeige.Kill();
             }
@@ -162,13 +161,17 @@ namespace ns_gartaria.tests
             l_eintrag.PerformClick();
         }
 
-        /// <summary>The running viewer (xmessage) whose command line names the file, or null.</summary>
-        private static Process pr_f_anzeige(string l_datei)
+        /// <summary>The running viewer (xmessage) whose command line names the file (waited for up to 10 s), or null.</summary>
+        internal static Process p_f_anzeige(string l_datei)
         {
-            foreach (Process l_process in Process.GetProcessesByName("xmessage"))
+            for (int i = 0; i < 100; i++)
             {
-                string l_cmdline = File.ReadAllText("/proc/" + l_process.Id + "/cmdline").Replace('\0', ' ');
-                if (l_cmdline.Contains(l_datei)) return l_process;
+                foreach (Process l_process in Process.GetProcessesByName("xmessage"))
+                {
+                    string l_cmdline = File.ReadAllText("/proc/" + l_process.Id + "/cmdline").Replace('\0', ' ');
+                    if (l_cmdline.Contains(l_datei)) return l_process;
+                }
+                System.Threading.Thread.Sleep(100);
             }
             return null;
         }
