@@ -168,7 +168,8 @@ namespace ns_gartaria {
             l__for = 1;
             while (l__for == l_ausfuehrung_for) {
                 #region Ausführung
-                if (pr_frm_progress_bar != null) {
+                // before ShowDialog has made the window, Invoke would make it on this thread (Mono) and wait for itself; p_progress_bar_stop closes it then
+                if (pr_frm_progress_bar != null && pr_frm_progress_bar.IsHandleCreated) {
                     try {
                         l_zhl_try++;
                         pr_frm_progress_bar.Invoke((MethodInvoker)(() => {
