@@ -18,4 +18,4 @@ if [ -z "${DISPLAY:-}" ]; then
   Xvfb :99 -screen 0 1280x800x24 >/dev/null 2>&1 & sleep 1
   export DISPLAY=:99
 fi
-cd bin/Debug/net48 && MONO_IOMAP=all exec mono gartaria.exe -i beispiel.ini
+cd bin/Debug/net48 && MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled exec mono gartaria.exe -i beispiel.ini

@@ -7,6 +7,8 @@
 # the classes after it; at the end one summary adds up all classes.
 set -eu
 cd "$(dirname "$0")/.."
+# Mono's X11 input method breaks when windows run on several threads (XFilterEvent crashes): the tests go without it
+export MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled
 dotnet build tests/gartaria.tests.csproj -c Release -nologo -v q
 out=tests/bin/Release/net48
 bash stubs/fb_client_trees.sh "$out"
@@ -14,13 +16,13 @@ cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe* ~
 klassen=$(grep -l "\[Fact\]\|\[Theory\]" tests/*.cs | xargs -n1 basename | sed 's/\.cs$//')
 cd "$out"
 if [ $# -gt 0 ]; then
-  exec env MONO_IOMAP=all mono xunit.console.exe gartaria.tests.dll -parallel none "$@"
+  exec mono xunit.console.exe gartaria.tests.dll -parallel none "$@"
 fi
 total=0; errors=0; failed=0; skipped=0
 for klasse in $klassen; do
   for versuch in 1 2; do
     rc=0
-    MONO_IOMAP=all timeout -k 10 1200 mono xunit.console.exe gartaria.tests.dll -parallel none -class "ns_gartaria.tests.$klasse" > run_klasse.log 2>&1 || rc=$?
+    timeout -k 10 1200 mono xunit.console.exe gartaria.tests.dll -parallel none -class "ns_gartaria.tests.$klasse" > run_klasse.log 2>&1 || rc=$?
     cat run_klasse.log
     summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" run_klasse.log | tail -n 1 || true)
     [ -n "$summary" ] && break
