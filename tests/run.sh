@@ -29,10 +29,8 @@ for klasse in $klassen; do
     echo "$klasse: Mono ended with code $rc before the tests were done"
   done
   if [ -z "$summary" ]; then errors=$((errors + 1)); continue; fi
-  total=$((total + $(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")))
-  errors=$((errors + $(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")))
-  failed=$((failed + $(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary")))
-  skipped=$((skipped + $(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$summary")))
+  read -r t e f s <<<"$(sed -E 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/' <<<"$summary")"
+  total=$((total + t)); errors=$((errors + e)); failed=$((failed + f)); skipped=$((skipped + s))
 done
 echo "=== TEST EXECUTION SUMMARY (all classes) ==="
 echo "   gartaria.tests  Total: $total, Errors: $errors, Failed: $failed, Skipped: $skipped"
