@@ -210,7 +210,8 @@ internal class frm_progress_bar : Form
         try
         {
             n_ebene = unchecked(n_ebene + 1);
-            Close();
+            // ShowDialog ends with a dialog result; Close is ignored by Mono while another modal window (the main window) is the active one
+            if (Modal) DialogResult = DialogResult.Cancel; else Close();
         }
         catch (Exception ex)
         {
