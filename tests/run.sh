@@ -22,7 +22,7 @@ total=0; errors=0; failed=0; skipped=0
 for klasse in $klassen; do
   for versuch in 1 2; do
     rc=0
-    timeout -k 10 1200 mono xunit.console.exe gartaria.tests.dll -parallel none -class "ns_gartaria.tests.$klasse" > run_klasse.log 2>&1 || rc=$?
+    timeout -k 10 600 mono xunit.console.exe gartaria.tests.dll -parallel none -class "ns_gartaria.tests.$klasse" > run_klasse.log 2>&1 || rc=$?
     cat run_klasse.log
     summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" run_klasse.log | tail -n 1 || true)
     [ -n "$summary" ] && break
