@@ -121,10 +121,12 @@ namespace ns_gartaria.tests
         }
 
         [Fact]
-        public void verbindung_aendern_aendert_die_verbindung_und_die_ini_behaelt_sie()
+        public void verbindung_aendern_auf_andere_datei_und_zeichensatz_gibt_dem_knoten_den_neuen_text_und_entfernen_findet_ihn()
         {
             string l_db1 = test_basis.p_f_datenbank_anlegen("aendern_eins");
-            string l_ini = test_basis.p_f_ini_schreiben("aendern", l_db1);
+            string l_db2 = test_basis.p_f_datenbank_anlegen("aendern_zwei");
+            string l_neu = test_basis.p_f_datenbank_anlegen("aendern_neu");
+            string l_ini = test_basis.p_f_ini_schreiben("aendern", l_db1, l_db2);
 
             string l_gezeigt = null;
 
@@ -133,23 +135,37 @@ namespace ns_gartaria.tests
                 test_basis.p_v_bei_form<frm_datenbank_anlegen_neu>(f => pr_v_auf_ui(f, () =>
                 {
                     l_gezeigt = f.p_tb_fb_datei.Text;
+                    f.p_tb_fb_datei.Text = l_neu;
                     f.p_tb_fb_charset.Text = "WIN1252";
                     f.p_tb_fb_packet_size.Text = "16384";
                     test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
                 }));
-                l_frm.p_trv_datenbanken.SelectedNode = pr_f_knoten(l_frm, l_db1);
+                TreeNode l_knoten = pr_f_knoten(l_frm, l_db1);
+                l_frm.p_trv_datenbanken.SelectedNode = l_knoten;
                 pr_v_menue(l_frm.p_ml_fb_datenbanken, "Datenbanken", "Datenbank Verbindung ändern ...");
 
-                cls_fb_datenbank l_db = pr_f_datenbank(l_db1);
+                cls_fb_datenbank l_db = (cls_fb_datenbank)l_knoten.Tag;
                 Assert.True(test_basis.p_f_warten_bis(() => l_db.p_fb_connection_string_builder.Charset == "WIN1252"), "nicht geaendert. Meldungen: " + string.Join(" | ", test_basis.p_liste_meldungen));
                 Assert.True(test_basis.p_f_warten_bis(() => !Application.OpenForms.OfType<frm_datenbank_anlegen_neu>().Any()));
+                Assert.Equal(16384, l_db.p_fb_connection_string_builder.PacketSize);
+
+                // the node's text is made for the new file, as for a node made anew
+                Assert.True(test_basis.p_f_warten_bis(() => l_knoten.Text.EndsWith(l_neu)), "Knoten: " + l_knoten.Text);
+                Assert.Equal(cls_code_treenode.p_f_tn_generieren(l_db, pc_enum.tn_typ.datenbank).Text, l_knoten.Text);
+
+                // so that "Registrierung entfernen" finds it
+                l_frm.p_trv_datenbanken.SelectedNode = l_knoten;
+                pr_v_menue(l_frm.p_ml_fb_datenbanken, "Datenbanken", "Datenbank Verbindung/Registrierung entfernen");
+                Assert.Null(pr_f_knoten(l_frm, l_neu));
+                Assert.Null(pr_f_datenbank(l_neu));
+                Assert.NotNull(pr_f_knoten(l_frm, l_db2));
             });
 
             Assert.Equal(l_db1, l_gezeigt);
             string l_text = File.ReadAllText(l_ini);
-            Assert.Contains("CHARSET=WIN1252", l_text);
-            Assert.Contains("PACKET_SIZE=16384", l_text);
-            Assert.Contains("DATEI=" + l_db1, l_text);
+            Assert.DoesNotContain("DATEI=" + l_neu, l_text);
+            Assert.DoesNotContain("DATEI=" + l_db1, l_text);
+            Assert.Contains("DATEI=" + l_db2, l_text);
         }
 
         [Fact]
