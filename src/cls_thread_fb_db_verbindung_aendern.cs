@@ -145,10 +145,7 @@ namespace ns_gartaria
 
                 // the node's text follows the changed connection, so that "Registrierung entfernen" finds it;
                 // set on the main window's thread (this dialog runs on a thread of its own)
-                if (pr_fb_datenbank.p_tn_fb_datenbank != null && cls_statics.p_eigenschaften.p_frm_datenbanken != null)
-                {
-                    cls_statics.p_eigenschaften.p_frm_datenbanken.Invoke(new MethodInvoker(() => pr_fb_datenbank.p_tn_fb_datenbank.Text = cls_code_treenode.p_f_tn_generieren(pr_fb_datenbank, pc_enum.tn_typ.datenbank).Text));
-                }
+                cls_statics.p_eigenschaften.p_frm_datenbanken.Invoke(new MethodInvoker(() => pr_fb_datenbank.p_tn_fb_datenbank.Text = cls_code_treenode.p_f_tn_generieren(pr_fb_datenbank, pc_enum.tn_typ.datenbank).Text));
 
                 l_fertig = true;
             }
