@@ -16,6 +16,7 @@ namespace ns_gartaria.tests
     /// </summary>
     public class dgv_daten_tests
     {
+        private const string pr_warnung_leer = "Das Übernehmen von Änderungen wenn die Tabelle leer ist";
         private const string pr_tabelle_mit_pk = "CREATE TABLE T1 (ID INTEGER NOT NULL, NAME VARCHAR(20), ZAHL INTEGER, CONSTRAINT PK_T1 PRIMARY KEY (ID))";
 
         /// <summary>Opens the database (once) and the table's data grid as Daten anzeigen does; returns the grid window.</summary>
@@ -140,6 +141,8 @@ namespace ns_gartaria.tests
                 Assert.True(l_dgv.p_btn_ok.Visible);
                 l_dgv.p_btn_ok.PerformClick();
                 Assert.Equal("Tabelle wurde aktualisiert.", l_dgv.p_meldung);
+                // rows are shown: OK does not warn of an empty table
+                Assert.DoesNotContain(test_basis.p_liste_meldungen, m => m.StartsWith(pr_warnung_leer));
                 Assert.Equal(new[] { 1, 2, 4 }, pr_f_angezeigte_ids(l_dgv));
                 l_dgv.Close();
             });
@@ -360,6 +363,15 @@ namespace ns_gartaria.tests
                 pr_v_menue(l_dgv, pc_enum.cms_typ.dgv_row_header, "Datensätze löschen");
                 Assert.Equal(new[] { 1, 2 }, pr_f_angezeigte_ids(l_dgv));
                 Assert.False(l_dgv.p_btn_ok.Visible);
+
+                // all rows deleted, none shown: OK warns, and Abbrechen there writes nothing
+                test_basis.p_msgbox_antwort = DialogResult.OK;
+                foreach (DataGridViewRow l_zeile in l_dgv.p_dgv_daten.Rows) l_zeile.Selected = true;
+                pr_v_menue(l_dgv, pc_enum.cms_typ.dgv_row_header, "Datensätze löschen");
+                Assert.Empty(pr_f_angezeigte_ids(l_dgv));
+                test_basis.p_msgbox_antwort = DialogResult.Cancel;
+                l_dgv.p_btn_ok.PerformClick();
+                Assert.Contains(test_basis.p_liste_meldungen, m => m.StartsWith(pr_warnung_leer));
                 l_dgv.Close();
             });
             Assert.Equal(new[] { "1", "2" }, pr_f_zeilen(pr_f_db("dgv_ds_loeschen"), "SELECT ID FROM T1 ORDER BY ID"));

@@ -125,18 +125,21 @@ namespace ns_gartaria.tests
                 Assert.Equal(DataGridViewAutoSizeColumnsMode.None, l_dgv.p_dgv_daten.AutoSizeColumnsMode);
                 Assert.Equal(l_breite_auto, l_name.Width);
 
-                p_v_rechtsklick(l_dgv.p_dgv_daten, "OnRowHeaderMouseClick", -1, 0);
+                // the row header's menu from a right click on it, as the mouse gives it (Mono selected the row by it)
+                int[] l_hoehen_vorher = l_dgv.p_dgv_daten.Rows.Cast<DataGridViewRow>().Select(r => r.Height).ToArray();
+                pr_v_zeilenkopf_rechtsklick(l_dgv.p_dgv_daten, 1);
                 p_v_menue_klicken("Alle");
                 Assert.Equal(DataGridViewAutoSizeRowsMode.AllCells, l_dgv.p_dgv_daten.AutoSizeRowsMode);
                 int[] l_hoehen = l_dgv.p_dgv_daten.Rows.Cast<DataGridViewRow>().Select(r => r.Height).ToArray();
+                Assert.NotEqual(l_hoehen_vorher, l_hoehen);
 
-                p_v_rechtsklick(l_dgv.p_dgv_daten, "OnRowHeaderMouseClick", -1, 0);
+                pr_v_zeilenkopf_rechtsklick(l_dgv.p_dgv_daten, 0);
                 p_v_menue_klicken("Zeilenkopf");
                 Assert.Equal(DataGridViewAutoSizeRowsMode.AllHeaders, l_dgv.p_dgv_daten.AutoSizeRowsMode);
 
-                p_v_rechtsklick(l_dgv.p_dgv_daten, "OnRowHeaderMouseClick", -1, 0);
+                pr_v_zeilenkopf_rechtsklick(l_dgv.p_dgv_daten, 0);
                 p_v_menue_klicken("Alle");
-                p_v_rechtsklick(l_dgv.p_dgv_daten, "OnRowHeaderMouseClick", -1, 0);
+                pr_v_zeilenkopf_rechtsklick(l_dgv.p_dgv_daten, 0);
                 p_v_menue_klicken("Auto Zeilenhöhe aufheben");
                 Assert.Equal(DataGridViewAutoSizeRowsMode.None, l_dgv.p_dgv_daten.AutoSizeRowsMode);
                 Assert.Equal(l_hoehen, l_dgv.p_dgv_daten.Rows.Cast<DataGridViewRow>().Select(r => r.Height).ToArray());
@@ -263,6 +266,13 @@ namespace ns_gartaria.tests
         internal static void p_v_rechtsklick(DataGridView l_grid, string l_methode, int l_spalte, int l_zeile, int l_klicks = 1, MouseButtons l_taste = MouseButtons.Right)
         {
             pr_v_methode(l_grid, l_methode, new DataGridViewCellMouseEventArgs(l_spalte, l_zeile, 5, 5, new MouseEventArgs(l_taste, l_klicks, 5, 5, 0)));
+        }
+
+        /// <summary>A right click on the header of the row, through the grid's own mouse handling.</summary>
+        private static void pr_v_zeilenkopf_rechtsklick(DataGridView l_grid, int l_zeile)
+        {
+            System.Drawing.Rectangle l_rechteck = l_grid.GetRowDisplayRectangle(l_zeile, false);
+            tab_b_hilfe.p_v_maus(l_grid, MouseButtons.Right, l_grid.RowHeadersWidth / 2, l_rechteck.Y + l_rechteck.Height / 2);
         }
 
         internal static void pr_v_methode(Control l_control, string l_methode, EventArgs l_args)

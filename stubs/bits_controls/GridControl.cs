@@ -116,6 +116,16 @@ namespace ns_bits_controls
             this.OnRowHeaderMouseClick(new DataGridViewCellMouseEventArgs(-1, l_treffer.RowIndex, e.X, e.Y, e));
         }
 
+        /// <summary>
+        /// Mono's grid selects the row when the right button is pressed on its header; .NET's keeps the
+        /// selection (the row header menu offers Datensätze löschen or the Zeilenhöhe items by it).
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (System.Type.GetType("Mono.Runtime") != null && e.Button == MouseButtons.Right && this.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.RowHeader) return;
+            base.OnMouseDown(e);
+        }
+
         protected override void OnColumnDisplayIndexChanged(DataGridViewColumnEventArgs e)
         {
             foreach (DataGridViewColumn l_spalte in this.Columns)
