@@ -182,6 +182,9 @@ namespace ns_gartaria
                     if (cls_statics.p_eigenschaften.p_stop) break;
                     //
                     a_fb_tabelle_daten.p_dt_fb_daten = a_dtDaten;
+                    // a result has no saved window size (0 x 0 from p_f_initialisieren_basis): it keeps its own, since
+                    // Mono took the 0 as it is (a client height below 0, refused by X11) where Windows made it its smallest
+                    a_fb_tabelle_daten.p_frm_dgv_daten_groesse = null;
                     //
                     a_frm_dgv = null;
                     a_frm_dgv = new frm_dgv();

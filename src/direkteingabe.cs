@@ -310,6 +310,9 @@ namespace ns_gartaria
       }
 
       tb_sql_code.ContextMenuStrip = cls_menues.p_f_tb_sql_code_kontextmenue(tb_sql_code);
+      // Mono's text box holds its own English menu (Undo, Cut, ...) as ContextMenu and shows it before the
+      // ContextMenuStrip: it is taken away, so a right-click shows the program's menu
+      tb_sql_code.ContextMenu = null;
     }
 
     private void pr_v_frm_shown(object sender, System.EventArgs e)
@@ -1232,7 +1235,9 @@ namespace ns_gartaria
       this.tb_meldung.Size = new System.Drawing.Size(554, 35);
       this.tb_meldung.TabIndex = 1;
       // groupBox1
-      this.groupBox1.AutoSize = true;
+      // Mono measures an AutoSize group box from its docked table's current height plus its caption, so each
+      // layout (each key typed) made "Optionen" one caption taller: it keeps its designed height
+      this.groupBox1.AutoSize = false;
       this.groupBox1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.groupBox1.Controls.Add(this.tableLayoutPanel5);
       this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;

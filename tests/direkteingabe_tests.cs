@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -28,6 +29,19 @@ namespace ns_gartaria.tests
             test_basis.p_f_control<Button>(l_de, "btn_ok").PerformClick();
         }
 
+        /// <summary>
+        /// Mouse and keys as the user gives them, on the test's display: xdotool clicks (1 left, 3 right) at the point of
+        /// the control and types the text; the windows are served until it is done.
+        /// </summary>
+        private static void pr_v_maus_und_tasten(Control l_control, int l_taste, string l_text = null)
+        {
+            Point l_punkt = l_control.PointToScreen(new Point(20, 10));
+            string l_argumente = string.Format("mousemove {0} {1} click {2}", l_punkt.X, l_punkt.Y, l_taste);
+            if (l_text != null) l_argumente += " type --delay 20 \"" + l_text + "\"";
+            Process l_xdotool = Process.Start("xdotool", l_argumente);
+            Assert.True(test_basis.p_f_warten_bis(() => l_xdotool.HasExited, 30));
+        }
+
         private static string pr_f_meldung(frm_direkteingabe l_de)
         {
             return test_basis.p_f_control<TextBox>(l_de, "tb_meldung").Text;
@@ -35,7 +49,7 @@ namespace ns_gartaria.tests
 
         /// <summary>
         /// A DDL statement runs and the object tree knows the new table; with "SQL log schreiben" the statement goes
-        /// into the SQL history; with "Datenausgabe" a SELECT opens its rows in frm_dgv.
+        /// into the SQL history; with "Datenausgabe" a SELECT typed into the box opens its rows in frm_dgv.
         /// </summary>
         [Fact]
         public void direkteingabe_fuehrt_ddl_aus_und_zeigt_eine_abfrage_im_grid()
@@ -57,12 +71,26 @@ namespace ns_gartaria.tests
                 Assert.NotNull(l_db.p_fb_user_tabellen.p_f_item("T1"));
                 Assert.Contains(l_db.p_liste_sql_strings, s => s.Contains("CREATE TABLE T1 (A INTEGER)"));
 
+                // the statement typed key by key (small letters: no Shift for xdotool to lose): the SQL box, the message box
+                // and the buttons keep their room (Mono laid the window out again at each key, "Optionen" grew and pushed them out)
                 test_basis.p_f_control<CheckBox>(l_de, "cb_einzeln").Checked = false;
                 test_basis.p_f_control<CheckBox>(l_de, "cb_datenausgabe").Checked = true;
-                pr_v_ausfuehren(l_de, "SELECT NAME FROM KUNDE ORDER BY ID");
+                l_de.p_tb_sql_code.Text = "";
+                pr_v_maus_und_tasten(l_de.p_tb_sql_code, 1, "select name from kunde order by id");
+                Assert.True(test_basis.p_f_warten_bis(() => l_de.p_tb_sql_code.Text == "select name from kunde order by id", 10), l_de.p_tb_sql_code.Text);
+                Button l_ok = test_basis.p_f_control<Button>(l_de, "btn_ok");
+                TextBox l_meldung = test_basis.p_f_control<TextBox>(l_de, "tb_meldung");
+                Assert.True(l_de.p_tb_sql_code.Height >= 4 * l_de.p_tb_sql_code.Font.Height, "SQL box: " + l_de.p_tb_sql_code.Height);
+                Assert.True(l_meldung.Height >= 2 * l_de.Font.Height, "Meldung: " + l_meldung.Height);
+                Assert.True(l_de.ClientRectangle.Contains(l_de.RectangleToClient(l_ok.RectangleToScreen(l_ok.ClientRectangle))), "Ausführen: " + l_ok.Bounds);
+
+                // Ausführen clicked: the result window opens with its rows and a normal size (Mono made it 65531 high)
+                pr_v_maus_und_tasten(l_ok, 1);
+                Assert.True(test_basis.p_f_warten_bis(() => Application.OpenForms.OfType<frm_dgv>().Any(), 10));
                 Assert.Equal("Die Ausführung war erfolgreich.", pr_f_meldung(l_de));
                 frm_dgv l_dgv = Application.OpenForms.OfType<frm_dgv>().Single();
                 Assert.Equal(new[] { "Meier", "Schulze" }, l_dgv.p_dt_daten.Rows.Cast<DataRow>().Select(r => (string)r["NAME"]));
+                Assert.True(l_dgv.Height >= l_dgv.MinimumSize.Height && l_dgv.Bottom <= Screen.PrimaryScreen.Bounds.Height, "Ergebnis: " + l_dgv.Bounds);
                 l_dgv.Close();
             });
 
@@ -109,8 +137,8 @@ namespace ns_gartaria.tests
         }
 
         /// <summary>
-        /// The menu of the SQL box (copy, cut, undo, paste, clear) and "Suchen und ersetzen ..." (next, replace, replace
-        /// all); the statement that runs afterwards is the replaced text.
+        /// The menu of the SQL box, opened by a right-click (copy, cut, undo, paste, clear) and "Suchen und ersetzen ..."
+        /// (next, replace, replace all); the statement that runs afterwards is the replaced text.
         /// </summary>
         [Fact]
         public void sql_box_menue_und_suchen_und_ersetzen()
@@ -124,9 +152,13 @@ namespace ns_gartaria.tests
                 frm_direkteingabe l_de = pr_f_direktfenster(l_db);
                 TextBox l_tb = l_de.p_tb_sql_code;
                 ContextMenuStrip l_cms = l_tb.ContextMenuStrip;
+                // a right-click into the box shows the program's menu: Mono's own English menu of the text box (kept in
+                // Control.context_menu, which its ContextMenu hides) is gone, else it took the right-click
+                Assert.Null(typeof(Control).GetField("context_menu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(l_tb));
                 Action<string> l_klick = l_name =>
                 {
-                    l_cms.Show(l_tb, new Point(5, 5));
+                    pr_v_maus_und_tasten(l_tb, 3);
+                    Assert.True(test_basis.p_f_warten_bis(() => l_cms.Visible, 10), "Kontextmenü");
                     ((ToolStripMenuItem)l_cms.Items[l_name]).PerformClick();
                     l_cms.Close();
                 };
