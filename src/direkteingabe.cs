@@ -705,7 +705,8 @@ namespace ns_gartaria
       // get Pos Zeile selectionstart length
       intPosZeile = 0;
       intPosZeile = tb_sql_code.GetLineFromCharIndex(intPosCharIndex);
-      intPosZeile = (intPosZeile + 1);
+      // Mono's GetLineFromCharIndex counts the lines from 1 already (.NET from 0)
+      if (Type.GetType("Mono.Runtime") == null) intPosZeile = (intPosZeile + 1);
 
       // strCursorPos (Zeile:Pos)
       strCursorPos = string.Empty;

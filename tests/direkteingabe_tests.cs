@@ -78,6 +78,7 @@ namespace ns_gartaria.tests
                 l_de.p_tb_sql_code.Text = "";
                 pr_v_maus_und_tasten(l_de.p_tb_sql_code, 1, "select name from kunde order by id");
                 Assert.True(test_basis.p_f_warten_bis(() => l_de.p_tb_sql_code.Text == "select name from kunde order by id", 10), l_de.p_tb_sql_code.Text);
+                Assert.Equal("Zeile 1 - Pos 34", test_basis.p_f_control<Label>(l_de, "lbl_cursor_pos").Text);
                 Button l_ok = test_basis.p_f_control<Button>(l_de, "btn_ok");
                 TextBox l_meldung = test_basis.p_f_control<TextBox>(l_de, "tb_meldung");
                 Assert.True(l_de.p_tb_sql_code.Height >= 4 * l_de.p_tb_sql_code.Font.Height, "SQL box: " + l_de.p_tb_sql_code.Height);
