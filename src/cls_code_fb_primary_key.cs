@@ -3242,7 +3242,7 @@ namespace ns_gartaria
                                 }
                             }
 
-                            if (datensatz_03.p_fb_is_key_neu == false && datensatz_03.p_fb_is_autoincrement_neu == false && datensatz_03.p_fb_default_wert_neu_obj != DBNull.Value)
+                            if (datensatz_03.p_fb_is_autoincrement_neu == false && datensatz_03.p_fb_default_wert_neu_obj != DBNull.Value)
                             {
                                 statement_13 = string.Empty;
                                 statement_13 = cls_texte.p_f_format("ALTER TABLE \"{0}\" ALTER COLUMN \"{1}\" SET DEFAULT {2};", str_03, datensatz_03.p_fb_spalte_name, datensatz_03.p_fb_default_wert_neu_obj);
@@ -3287,6 +3287,14 @@ namespace ns_gartaria
                                 fb_tabelle_basis.p_dt_fb_daten.Reset();
 
                                 cls_loggen.p_v_meldung_loggen("default aufgefuellt" + " - " + datensatz_03.p_fb_spalte_name + " - " + datensatz_03.p_fb_default_wert_neu_obj);
+
+                                // SET NOT NULL (from ODS 12) is checked at commit and still finds the NULLs filled in by
+                                // the same transaction: the filled rows are committed first.
+                                if (fb_tabelle_basis.p_fb_datenbank.p_fb_ods_version != 11.2m)
+                                {
+                                    l_fb_transaction.Commit();
+                                    l_fb_transaction = fb_tabelle_basis.p_fb_datenbank.p_fb_connection.BeginTransaction();
+                                }
                             }
 
                             if (datensatz_03.p_fb_allow_dbnull_akt == true)

@@ -239,5 +239,30 @@ namespace ns_gartaria.tests
                 Assert.Equal(21, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT ID FROM T6 WHERE NAME = 'b'")));
             });
         }
+
+        [Fact]
+        public void primary_key_aendern_auf_tabelle_ohne_schluessel_fuellt_null_zeilen_mit_dem_default()
+        {
+            p_v_mit_datenbank("tab_pk_ohne", new[] { "CREATE TABLE OHNE_PK (A INTEGER, B VARCHAR(10))", "INSERT INTO OHNE_PK VALUES (1, 'eins')", "INSERT INTO OHNE_PK VALUES (NULL, 'leer')" }, (l_db, l_frm) =>
+            {
+                p_v_ods_der_datei(l_frm);
+                test_basis.p_v_bei_form<frm_anfrage>(f =>
+                {
+                    Assert.Equal("DEFAULT Wert für diese Spalte eingeben: A", test_basis.p_f_control<Label>(f, "lbl_meldung").Text);
+                    test_basis.p_f_control<TextBox>(f, "tb_eingabe").Text = "0";
+                    test_basis.p_f_control<Button>(f, "btn_ja_ok").PerformClick();
+                });
+                p_f_menue(l_frm, p_f_knoten(l_frm, "OHNE_PK"), pc_enum.cms_typ.user_tabelle, "Primary Key ändern ...").PerformClick();
+                frm_dgv l_pk = Application.OpenForms.OfType<frm_dgv>().Single(f => f.p_dgv_modus == pc_enum.dgv_modus.primary_key);
+                l_pk.p_dgv_daten.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ColumnName"].Value == "A").Cells["IsKey"].Value = true;
+                test_basis.p_f_control<Button>(l_pk, "btn_ok").PerformClick();
+
+                Assert.DoesNotContain(l_pk, Application.OpenForms.Cast<Form>());
+                Assert.DoesNotContain("FBTransaction wurde rückgängig gemacht (Rollback).", test_basis.p_liste_meldungen);
+                Assert.Equal("A", test_basis.p_f_wert(l_db, "SELECT TRIM(S.RDB$FIELD_NAME) FROM RDB$RELATION_CONSTRAINTS C JOIN RDB$INDEX_SEGMENTS S ON S.RDB$INDEX_NAME = C.RDB$INDEX_NAME WHERE C.RDB$RELATION_NAME = 'OHNE_PK' AND C.RDB$CONSTRAINT_TYPE = 'PRIMARY KEY'"));
+                Assert.Equal(new object[] { (short)1, "DEFAULT 0" }, test_basis.p_f_abfrage(l_db, "SELECT RDB$NULL_FLAG, CAST(RDB$DEFAULT_SOURCE AS VARCHAR(100)) FROM RDB$RELATION_FIELDS WHERE RDB$RELATION_NAME = 'OHNE_PK' AND RDB$FIELD_NAME = 'A'").Rows[0].ItemArray);
+                Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT A FROM OHNE_PK WHERE B = 'leer'")));
+            });
+        }
     }
 }
