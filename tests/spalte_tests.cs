@@ -119,11 +119,17 @@ namespace ns_gartaria.tests
             tabelle_tests.p_v_mit_datenbank("sp_nummer", pr_t1, (l_db, l_frm) =>
             {
                 TreeNode l_tn = p_f_aufklappen(l_frm, "T1");
-                pr_v_anfragen_beantworten("x", "1");
-                tabelle_tests.p_f_menue(l_frm, l_tn.Nodes["PREIS"], pc_enum.cms_typ.spalte, "Spaltennummer ändern ...").PerformClick();
-                Assert.Equal((short)0, pr_f_spalte(l_db, "T1", "PREIS")[0]);
-                Assert.Equal((short)1, pr_f_spalte(l_db, "T1", "ID")[0]);
-                Assert.Equal("PREIS", l_tn.Nodes.Cast<TreeNode>().First(n => n.Tag is cls_fb_spalte).Name);
+                test_basis.p_v_bei_form<frm_spalte>(f =>
+                {
+                    test_basis.p_f_control<TextBox>(f, "tb_fb_spalte_name").Text = "ORT";
+                    test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
+                });
+                typeof(frm_datenbank).GetMethod("pr_v_linker_maus_button_double_click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(l_frm, new object[] { l_tn.Nodes["Spalte hinzufügen ..."] });
+                Assert.True(test_basis.p_f_warten_bis(() => !Application.OpenForms.OfType<frm_spalte>().Any()));
+                pr_v_anfragen_beantworten("x", "2");
+                tabelle_tests.p_f_menue(l_frm, l_tn.Nodes["ORT"], pc_enum.cms_typ.spalte, "Spaltennummer ändern ...").PerformClick();
+                Assert.Equal(new[] { "ID", "ORT", "NAME", "MENGE", "PREIS" }, test_basis.p_f_abfrage(l_db, "SELECT TRIM(RDB$FIELD_NAME) FROM RDB$RELATION_FIELDS WHERE RDB$RELATION_NAME = 'T1' ORDER BY RDB$FIELD_POSITION").Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]));
+                Assert.Equal(new[] { "ID", "ORT", "NAME", "MENGE", "PREIS" }, l_tn.Nodes.Cast<TreeNode>().Where(n => n.Tag is cls_fb_spalte).Select(n => n.Name));
             });
         }
 
