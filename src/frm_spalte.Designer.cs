@@ -255,7 +255,10 @@ namespace ns_gartaria
             // 
             // grp_erweitert
             // 
-            this.grp_erweitert.AutoSize = true;
+            // Mono measures an AutoSize group box from its docked table's current height plus its caption, so each layout
+            // made this box, grb_standard and grp_blob taller (the Load size math shrank the window, the buttons went out):
+            // the three keep their designed heights
+            this.grp_erweitert.AutoSize = false;
             this.grp_erweitert.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.grp_erweitert.Controls.Add(this.tlp_erweitert);
             this.grp_erweitert.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -508,7 +511,7 @@ namespace ns_gartaria
             // 
             // grb_standard
             // 
-            this.grb_standard.AutoSize = true;
+            this.grb_standard.AutoSize = false;
             this.grb_standard.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.grb_standard.Controls.Add(this.tlp_standard);
             this.grb_standard.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -954,7 +957,7 @@ namespace ns_gartaria
             // 
             // grp_blob
             // 
-            this.grp_blob.AutoSize = true;
+            this.grp_blob.AutoSize = false;
             this.grp_blob.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.grp_blob.Controls.Add(this.tlp_blob);
             this.grp_blob.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -46,16 +47,25 @@ namespace ns_gartaria.tests
             tabelle_tests.p_v_mit_datenbank("sp_neu", pr_t1, (l_db, l_frm) =>
             {
                 TreeNode l_tn = p_f_aufklappen(l_frm, "T1");
+                string l_ok_lage = null;
                 test_basis.p_v_bei_form<frm_spalte>(f =>
                 {
                     test_basis.p_f_control<TextBox>(f, "tb_fb_spalte_name").Text = "BETRAG";
                     test_basis.p_f_control<TextBox>(f, "tb_fb_daten_typ").Text = "Integer";
                     test_basis.p_f_control<TextBox>(f, "tb_fb_default_wert").Text = "3";
                     test_basis.p_f_control<CheckBox>(f, "cb_fb_allow_dbnull").Checked = false;
-                    test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
+                    // OK clicked with the mouse (xdotool) where the user sees it: it lies in the window with its real size
+                    // (Mono's growing group boxes pushed it out of the window); else the window is closed and the test fails
+                    Button l_ok = test_basis.p_f_control<Button>(f, "btn_ok");
+                    Rectangle l_ok_im_fenster = f.RectangleToClient(l_ok.RectangleToScreen(l_ok.ClientRectangle));
+                    l_ok_lage = f.ClientRectangle.Contains(l_ok_im_fenster) && l_ok.Width >= 40 && l_ok.Height >= 15 ? null : l_ok_im_fenster + " in " + f.ClientRectangle;
+                    if (l_ok_lage != null) { f.Close(); return; }
+                    Point l_punkt = l_ok.PointToScreen(new Point(l_ok.Width / 2, l_ok.Height / 2));
+                    System.Diagnostics.Process.Start("xdotool", string.Format("mousemove {0} {1} click 1", l_punkt.X, l_punkt.Y));
                 });
                 typeof(frm_datenbank).GetMethod("pr_v_linker_maus_button_double_click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(l_frm, new object[] { l_tn.Nodes["Spalte hinzufügen ..."] });
                 Assert.True(test_basis.p_f_warten_bis(() => !Application.OpenForms.OfType<frm_spalte>().Any()));
+                Assert.Null(l_ok_lage);
                 Assert.Equal(new object[] { (short)4, (short)1, "DEFAULT 3" }, pr_f_spalte(l_db, "T1", "BETRAG"));
                 Assert.Equal(3, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT BETRAG FROM T1")));
                 Assert.NotNull(l_tn.Nodes["BETRAG"]);
