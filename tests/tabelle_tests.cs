@@ -92,7 +92,7 @@ namespace ns_gartaria.tests
                 Assert.True(test_basis.p_f_warten_bis(() => !Application.OpenForms.OfType<frm_tabelle_anlegen>().Any()));
 
                 Assert.Contains(l_ordner.Nodes.Cast<TreeNode>(), n => n.Text == "KUNDE");
-                Assert.Equal("ID", test_basis.p_f_wert(l_db, "SELECT TRIM(S.RDB$FIELD_NAME) FROM RDB$RELATION_CONSTRAINTS C JOIN RDB$INDEX_SEGMENTS S ON S.RDB$INDEX_NAME = C.RDB$INDEX_NAME WHERE C.RDB$RELATION_NAME = 'KUNDE' AND C.RDB$CONSTRAINT_TYPE = 'PRIMARY KEY'"));
+                Assert.Equal("ID", pr_f_primary_key_spalte(l_db, "KUNDE"));
                 test_basis.p_v_ausfuehren(l_db, "INSERT INTO KUNDE DEFAULT VALUES");
                 Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT ID FROM KUNDE")));
             });
@@ -192,6 +192,12 @@ namespace ns_gartaria.tests
             });
         }
 
+        /// <summary>The column of the table's primary key in the database.</summary>
+        private static object pr_f_primary_key_spalte(string l_db, string l_tabelle)
+        {
+            return test_basis.p_f_wert(l_db, "SELECT TRIM(S.RDB$FIELD_NAME) FROM RDB$RELATION_CONSTRAINTS C JOIN RDB$INDEX_SEGMENTS S ON S.RDB$INDEX_NAME = C.RDB$INDEX_NAME WHERE C.RDB$RELATION_NAME = '" + l_tabelle + "' AND C.RDB$CONSTRAINT_TYPE = 'PRIMARY KEY'");
+        }
+
         [Fact]
         public void primary_key_aendern_setzt_schluessel_not_null_und_autoincrement_wie_gewaehlt()
         {
@@ -215,7 +221,7 @@ namespace ns_gartaria.tests
                 l_nr.Cells["Generator Wert"].Value = 10L;
                 test_basis.p_f_control<Button>(l_pk, "btn_ok").PerformClick();
 
-                Assert.Equal("NR", test_basis.p_f_wert(l_db, "SELECT TRIM(S.RDB$FIELD_NAME) FROM RDB$RELATION_CONSTRAINTS C JOIN RDB$INDEX_SEGMENTS S ON S.RDB$INDEX_NAME = C.RDB$INDEX_NAME WHERE C.RDB$RELATION_NAME = 'T5' AND C.RDB$CONSTRAINT_TYPE = 'PRIMARY KEY'"));
+                Assert.Equal("NR", pr_f_primary_key_spalte(l_db, "T5"));
                 Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT RDB$NULL_FLAG FROM RDB$RELATION_FIELDS WHERE RDB$RELATION_NAME = 'T5' AND RDB$FIELD_NAME = 'NR'")));
                 test_basis.p_v_ausfuehren(l_db, "INSERT INTO T5 (NAME) VALUES ('b')");
                 Assert.Equal(new object[] { 5, 11 }, test_basis.p_f_abfrage(l_db, "SELECT ID, NR FROM T5 WHERE NAME = 'b'").Rows[0].ItemArray);
@@ -234,7 +240,7 @@ namespace ns_gartaria.tests
                 l_id.Cells["Generator Wert"].Value = 20L;
                 test_basis.p_f_control<Button>(l_pk, "btn_ok").PerformClick();
 
-                Assert.Equal("ID", test_basis.p_f_wert(l_db, "SELECT TRIM(S.RDB$FIELD_NAME) FROM RDB$RELATION_CONSTRAINTS C JOIN RDB$INDEX_SEGMENTS S ON S.RDB$INDEX_NAME = C.RDB$INDEX_NAME WHERE C.RDB$RELATION_NAME = 'T6' AND C.RDB$CONSTRAINT_TYPE = 'PRIMARY KEY'"));
+                Assert.Equal("ID", pr_f_primary_key_spalte(l_db, "T6"));
                 test_basis.p_v_ausfuehren(l_db, "INSERT INTO T6 (NAME) VALUES ('b')");
                 Assert.Equal(21, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT ID FROM T6 WHERE NAME = 'b'")));
             });
@@ -259,7 +265,7 @@ namespace ns_gartaria.tests
 
                 Assert.DoesNotContain(l_pk, Application.OpenForms.Cast<Form>());
                 Assert.DoesNotContain("FBTransaction wurde rückgängig gemacht (Rollback).", test_basis.p_liste_meldungen);
-                Assert.Equal("A", test_basis.p_f_wert(l_db, "SELECT TRIM(S.RDB$FIELD_NAME) FROM RDB$RELATION_CONSTRAINTS C JOIN RDB$INDEX_SEGMENTS S ON S.RDB$INDEX_NAME = C.RDB$INDEX_NAME WHERE C.RDB$RELATION_NAME = 'OHNE_PK' AND C.RDB$CONSTRAINT_TYPE = 'PRIMARY KEY'"));
+                Assert.Equal("A", pr_f_primary_key_spalte(l_db, "OHNE_PK"));
                 Assert.Equal(new object[] { (short)1, "DEFAULT 0" }, test_basis.p_f_abfrage(l_db, "SELECT RDB$NULL_FLAG, CAST(RDB$DEFAULT_SOURCE AS VARCHAR(100)) FROM RDB$RELATION_FIELDS WHERE RDB$RELATION_NAME = 'OHNE_PK' AND RDB$FIELD_NAME = 'A'").Rows[0].ItemArray);
                 Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT A FROM OHNE_PK WHERE B = 'leer'")));
             });
