@@ -168,17 +168,7 @@ namespace ns_gartaria {
             l__for = 1;
             while (l__for == l_ausfuehrung_for) {
                 #region Ausführung
-                // before ShowDialog has made the window, Invoke would make it on this thread (Mono) and wait for itself; p_progress_bar_stop closes it then
-                if (pr_frm_progress_bar != null && pr_frm_progress_bar.IsHandleCreated) {
-                    try {
-                        l_zhl_try++;
-                        pr_frm_progress_bar.Invoke((MethodInvoker)(() => {
-                            pr_frm_progress_bar.Close();
-                        }));
-                    } catch (Exception l_ex) {
-                        cls_try.p_f_err(l_ex, true, true, false, string.Format("{0}", l_zhl_try));
-                    }
-                }
+                // only the flag: the window's timer closes it on its own thread; an Invoke of Close waited forever once that thread had left ShowDialog with the window still made (Mono ends it so on an exception in Shown or a timer tick)
                 p_progress_bar_stop = true;
                 #region if
                 if (pr_task == null) {

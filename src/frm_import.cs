@@ -1452,6 +1452,8 @@ namespace ns_gartaria
             if (this.p_programm_funktion == pc_enum.programm_funktion.tabelle_aus_csv_datei)
             {
                 this.pr_v_erstes_einlesen();
+                // Mono raises Activated only when a window manager reports the active window (none under Xvfb), so OK is enabled again here as the activation does
+                this.pr_v_frm_activated(this, EventArgs.Empty);
             }
 
             // Any failure during reading, including one already left in p_stop, shows a generic

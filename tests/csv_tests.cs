@@ -140,6 +140,43 @@ namespace ns_gartaria.tests
         }
 
         /// <summary>
+        /// Two files one after the other in one import window, both chosen with "...": after the first is imported, the
+        /// second (only a header line) is analysed (its progress window ends, the program goes on) and Importieren
+        /// imports it too.
+        /// </summary>
+        [Fact]
+        public void zwei_dateien_nacheinander_im_selben_importfenster()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("csv_zwei_dateien");
+            string l_ini = test_basis.p_f_ini_schreiben("csv_zwei_dateien", l_db_datei);
+            string l_csv1 = Path.Combine(test_basis.p_ordner, "bestand.csv");
+            string l_csv2 = Path.Combine(test_basis.p_ordner, "nur_kopf.csv");
+            File.WriteAllText(l_csv1, "NR;NAME\r\n7;Schraube\r\n9;Mutter\r\n", Encoding.GetEncoding(1252));
+            File.WriteAllText(l_csv2, "NR;NAME;PREIS\r\n", Encoding.GetEncoding(1252));
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_db = p_f_db_oeffnen();
+                Assert.True(cls_menue_code.p_f_fb_tabelle_aus_csv_datei(l_db));
+                frm_import l_import = Application.OpenForms.OfType<frm_import>().Single();
+                foreach (string l_csv in new[] { l_csv1, l_csv2 })
+                {
+                    test_basis.p_v_datei_dialog(l_csv);
+                    l_import.p_btn_datei_waehlen.PerformClick();
+                    Assert.True(test_basis.p_f_warten_bis(() => l_import.p_tb_datei.Text == l_csv));
+                    Assert.True(l_import.p_btn_ok.Enabled);
+                    test_basis.p_v_bei_form<frm_tabelle_anlegen>(f => f.BeginInvoke((Action)(() => test_basis.p_f_control<Button>(f, "btn_ok").PerformClick())));
+                    l_import.p_btn_ok.PerformClick();
+                    Assert.True(test_basis.p_f_warten_bis(() => l_import.p_meldung != null && l_import.p_meldung.StartsWith("Die Tabellenstruktur incl. Daten wurden importiert.")), l_import.p_meldung);
+                }
+            }, 60);
+
+            Assert.Equal(2, Convert.ToInt32(test_basis.p_f_wert(l_db_datei, "SELECT COUNT(*) FROM \"bestand\"")));
+            Assert.Equal(new[] { "ID", "NR", "NAME", "PREIS" }, pr_f_spalten(l_db_datei, "nur_kopf").Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db_datei, "SELECT COUNT(*) FROM \"nur_kopf\"")));
+        }
+
+        /// <summary>
         /// Import method "Alternative" of the options: the preview is built from the lines of the text, also when an
         /// option is changed after the first analysis, and the rows are imported.
         /// </summary>
