@@ -154,7 +154,9 @@ namespace ns_gartaria
             // 
             // groupBox1
             // 
-            this.groupBox1.AutoSize = true;
+            // Mono measures an AutoSize group box from its docked table's current height plus its caption, so each layout
+            // made "Optionen" taller and pushed the buttons out of the window: it keeps its designed height
+            this.groupBox1.AutoSize = false;
             this.groupBox1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.groupBox1.Controls.Add(this.tableLayoutPanel2);
             this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -248,7 +248,9 @@ namespace ns_gartaria
             // 
             // grb_methoden
             // 
-            this.grb_methoden.AutoSize = true;
+            // Mono measures an AutoSize group box from its docked table's height plus its caption, so "Methoden" and
+            // "Optionen" came out a caption too tall and the last option fell below the splitter: both keep their designed heights
+            this.grb_methoden.AutoSize = false;
             this.grb_methoden.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.grb_methoden.Controls.Add(this.tableLayoutPanel4);
             this.grb_methoden.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -331,7 +333,7 @@ namespace ns_gartaria
             // 
             // grb_optionen
             // 
-            this.grb_optionen.AutoSize = true;
+            this.grb_optionen.AutoSize = false;
             this.grb_optionen.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.grb_optionen.Controls.Add(this.tableLayoutPanel5);
             this.grb_optionen.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -308,8 +308,13 @@ namespace ns_gartaria.tests
                 frm_einfuegen l_einfuegen = Application.OpenForms.OfType<frm_einfuegen>().Single(f => f.Visible);
                 DataGridView l_vorschau = test_basis.p_f_control<DataGridView>(l_einfuegen, "dgv");
                 Assert.Equal(2, l_vorschau.Rows.Count);
-                // the options lie in the visible part of the window (the user clicks them there)
+                // the options, the last one too, lie in the visible part of the window (the user clicks them there), and so does
+                // Übernehmen with its real size (Mono's AutoSize group boxes were a caption too tall, the last option fell out)
                 Control l_oben = test_basis.p_f_control<SplitContainer>(l_einfuegen, "splitContainer1").Panel1;
+                CheckBox l_letzte = test_basis.p_f_control<CheckBox>(l_einfuegen, "cb_text_anzeigen");
+                Assert.True(l_oben.ClientRectangle.Contains(l_oben.PointToClient(l_letzte.PointToScreen(new System.Drawing.Point(l_letzte.Width / 2, l_letzte.Height / 2)))), l_letzte.Bounds + " in " + l_oben.ClientRectangle);
+                Button l_ok = test_basis.p_f_control<Button>(l_einfuegen, "btn_ok");
+                Assert.True(l_einfuegen.ClientRectangle.Contains(l_einfuegen.RectangleToClient(l_ok.RectangleToScreen(l_ok.ClientRectangle))) && l_ok.Width >= 40 && l_ok.Height >= 15, "Übernehmen: " + l_ok.Bounds);
                 foreach (string l_option in new[] { "cb_erste_zeile_entfernen", "cb_erste_spalte_entfernen" })
                 {
                     CheckBox l_cb = test_basis.p_f_control<CheckBox>(l_einfuegen, l_option);
