@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -54,14 +53,8 @@ namespace ns_gartaria.tests
                     test_basis.p_f_control<TextBox>(f, "tb_fb_daten_typ").Text = "Integer";
                     test_basis.p_f_control<TextBox>(f, "tb_fb_default_wert").Text = "3";
                     test_basis.p_f_control<CheckBox>(f, "cb_fb_allow_dbnull").Checked = false;
-                    // OK clicked with the mouse (xdotool) where the user sees it: it lies in the window with its real size
-                    // (Mono's growing group boxes pushed it out of the window); else the window is closed and the test fails
-                    Button l_ok = test_basis.p_f_control<Button>(f, "btn_ok");
-                    Rectangle l_ok_im_fenster = f.RectangleToClient(l_ok.RectangleToScreen(l_ok.ClientRectangle));
-                    l_ok_lage = f.ClientRectangle.Contains(l_ok_im_fenster) && l_ok.Width >= 40 && l_ok.Height >= 15 ? null : l_ok_im_fenster + " in " + f.ClientRectangle;
-                    if (l_ok_lage != null) { f.Close(); return; }
-                    Point l_punkt = l_ok.PointToScreen(new Point(l_ok.Width / 2, l_ok.Height / 2));
-                    System.Diagnostics.Process.Start("xdotool", string.Format("mousemove {0} {1} click 1", l_punkt.X, l_punkt.Y));
+                    // OK clicked with the mouse where the user sees it (Mono's growing group boxes pushed it out of the window)
+                    l_ok_lage = test_basis.p_f_knopf_klicken(f, test_basis.p_f_control<Button>(f, "btn_ok"));
                 });
                 typeof(frm_datenbank).GetMethod("pr_v_linker_maus_button_double_click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(l_frm, new object[] { l_tn.Nodes["Spalte hinzufügen ..."] });
                 Assert.True(test_basis.p_f_warten_bis(() => !Application.OpenForms.OfType<frm_spalte>().Any()));

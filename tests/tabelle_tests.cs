@@ -160,14 +160,8 @@ namespace ns_gartaria.tests
                 test_basis.p_v_bei_form<frm_datensatz_anlegen>(f =>
                 {
                     test_basis.p_f_control<TextBox>(f, "tb_eingabe").Text = "3";
-                    // OK clicked with the mouse (xdotool) where the user sees it: it lies in the window with its real size
-                    // (Mono's growing group box pushed it out of the window); else the window is closed and the test fails
-                    Button l_button = test_basis.p_f_control<Button>(f, "btn_ok");
-                    Rectangle l_im_fenster = f.RectangleToClient(l_button.RectangleToScreen(l_button.ClientRectangle));
-                    l_ok_lage = f.ClientRectangle.Contains(l_im_fenster) && l_button.Width >= 40 && l_button.Height >= 15 ? null : l_im_fenster + " in " + f.ClientRectangle;
-                    if (l_ok_lage != null) { f.Close(); return; }
-                    Point l_punkt = l_button.PointToScreen(new Point(l_button.Width / 2, l_button.Height / 2));
-                    System.Diagnostics.Process.Start("xdotool", string.Format("mousemove {0} {1} click 1", l_punkt.X, l_punkt.Y));
+                    // OK clicked with the mouse where the user sees it (Mono's growing group box pushed it out of the window)
+                    l_ok_lage = test_basis.p_f_knopf_klicken(f, test_basis.p_f_control<Button>(f, "btn_ok"));
                 });
                 p_f_menue(l_frm, p_f_knoten(l_frm, "T4"), pc_enum.cms_typ.user_tabelle, "Datensätze anlegen ...").PerformClick();
                 bool l_ok = test_basis.p_f_warten_bis(() => l_ok_lage != null || Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM T4")) == 3);

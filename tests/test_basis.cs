@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -259,6 +260,23 @@ namespace ns_gartaria.tests
                 l_aktion(l_form);
                 return true;
             });
+        }
+
+        /// <summary>
+        /// Clicks the button with the mouse (xdotool) where the user sees it, when it lies in its window's client area with
+        /// a real size; else closes the window. Returns null, or where the button lay (for the test's message).
+        /// </summary>
+        internal static string p_f_knopf_klicken(Form l_form, Button l_knopf)
+        {
+            Rectangle l_im_fenster = l_form.RectangleToClient(l_knopf.RectangleToScreen(l_knopf.ClientRectangle));
+            if (!l_form.ClientRectangle.Contains(l_im_fenster) || l_knopf.Width < 40 || l_knopf.Height < 15)
+            {
+                l_form.Close();
+                return l_im_fenster + " in " + l_form.ClientRectangle;
+            }
+            Point l_punkt = l_knopf.PointToScreen(new Point(l_knopf.Width / 2, l_knopf.Height / 2));
+            Process.Start("xdotool", string.Format("mousemove {0} {1} click 1", l_punkt.X, l_punkt.Y));
+            return null;
         }
 
         /// <summary>The control NAME of the form (searched through all child controls).</summary>
