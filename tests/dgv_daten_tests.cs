@@ -313,8 +313,7 @@ namespace ns_gartaria.tests
                 Control l_oben = test_basis.p_f_control<SplitContainer>(l_einfuegen, "splitContainer1").Panel1;
                 CheckBox l_letzte = test_basis.p_f_control<CheckBox>(l_einfuegen, "cb_text_anzeigen");
                 Assert.True(l_oben.ClientRectangle.Contains(l_oben.PointToClient(l_letzte.PointToScreen(new System.Drawing.Point(l_letzte.Width / 2, l_letzte.Height / 2)))), l_letzte.Bounds + " in " + l_oben.ClientRectangle);
-                Button l_ok = test_basis.p_f_control<Button>(l_einfuegen, "btn_ok");
-                Assert.True(l_einfuegen.ClientRectangle.Contains(l_einfuegen.RectangleToClient(l_ok.RectangleToScreen(l_ok.ClientRectangle))) && l_ok.Width >= 40 && l_ok.Height >= 15, "Übernehmen: " + l_ok.Bounds);
+                Assert.Null(test_basis.p_f_knopf_lage(l_einfuegen, test_basis.p_f_control<Button>(l_einfuegen, "btn_ok")));
                 foreach (string l_option in new[] { "cb_erste_zeile_entfernen", "cb_erste_spalte_entfernen" })
                 {
                     CheckBox l_cb = test_basis.p_f_control<CheckBox>(l_einfuegen, l_option);

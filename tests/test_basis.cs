@@ -262,17 +262,24 @@ namespace ns_gartaria.tests
             });
         }
 
+        /// <summary>Null when the button lies in its window's client area with a real size; else where it lay (for the test's message).</summary>
+        internal static string p_f_knopf_lage(Form l_form, Button l_knopf)
+        {
+            Rectangle l_im_fenster = l_form.RectangleToClient(l_knopf.RectangleToScreen(l_knopf.ClientRectangle));
+            return l_form.ClientRectangle.Contains(l_im_fenster) && l_knopf.Width >= 40 && l_knopf.Height >= 15 ? null : l_im_fenster + " in " + l_form.ClientRectangle;
+        }
+
         /// <summary>
-        /// Clicks the button with the mouse (xdotool) where the user sees it, when it lies in its window's client area with
-        /// a real size; else closes the window. Returns null, or where the button lay (for the test's message).
+        /// Clicks the button with the mouse (xdotool) where the user sees it, when p_f_knopf_lage finds it in its window;
+        /// else closes the window. Returns p_f_knopf_lage's answer.
         /// </summary>
         internal static string p_f_knopf_klicken(Form l_form, Button l_knopf)
         {
-            Rectangle l_im_fenster = l_form.RectangleToClient(l_knopf.RectangleToScreen(l_knopf.ClientRectangle));
-            if (!l_form.ClientRectangle.Contains(l_im_fenster) || l_knopf.Width < 40 || l_knopf.Height < 15)
+            string l_lage = p_f_knopf_lage(l_form, l_knopf);
+            if (l_lage != null)
             {
                 l_form.Close();
-                return l_im_fenster + " in " + l_form.ClientRectangle;
+                return l_lage;
             }
             Point l_punkt = l_knopf.PointToScreen(new Point(l_knopf.Width / 2, l_knopf.Height / 2));
             Process.Start("xdotool", string.Format("mousemove {0} {1} click 1", l_punkt.X, l_punkt.Y));
