@@ -358,18 +358,18 @@ namespace ns_gartaria
 
                     cls_fb_datenbank.p_info = cls_ini_fb_datenbank_definition.p_info;
 
-                    cls_fb_datenbank.p_frm_datenbank_position = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Datenbank", "Position");
-                    cls_fb_datenbank.p_frm_datenbank_groesse = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Datenbank", "Groesse");
+                    cls_fb_datenbank.p_frm_datenbank_position = cls_allgemeine.p_f_darstellungsparameter_auslesen(cls_fb_datenbank.p_fb_connection_string_builder.Database, "Datenbank", "Position");
+                    cls_fb_datenbank.p_frm_datenbank_groesse = cls_allgemeine.p_f_darstellungsparameter_auslesen(cls_fb_datenbank.p_fb_connection_string_builder.Database, "Datenbank", "Groesse");
 
-                    cls_fb_datenbank.p_frm_direkteingabe_position = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Direkteingabe", "Position");
-                    cls_fb_datenbank.p_frm_direkteingabe_groesse = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Direkteingabe", "Groesse");
+                    cls_fb_datenbank.p_frm_direkteingabe_position = cls_allgemeine.p_f_darstellungsparameter_auslesen(cls_fb_datenbank.p_fb_connection_string_builder.Database, "Direkteingabe", "Position");
+                    cls_fb_datenbank.p_frm_direkteingabe_groesse = cls_allgemeine.p_f_darstellungsparameter_auslesen(cls_fb_datenbank.p_fb_connection_string_builder.Database, "Direkteingabe", "Groesse");
 
-                    cls_fb_datenbank.p_frm_schnellansicht_position = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Schnellansicht", "Position");
-                    cls_fb_datenbank.p_frm_schnellansicht_groesse = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Schnellansicht", "Groesse");
-                    cls_fb_datenbank.p_frm_schnellansicht_schieber_pos = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Schnellansicht", "Splitter") ?? new int[2];
+                    cls_fb_datenbank.p_frm_schnellansicht_position = cls_allgemeine.p_f_darstellungsparameter_auslesen(cls_fb_datenbank.p_fb_connection_string_builder.Database, "Schnellansicht", "Position");
+                    cls_fb_datenbank.p_frm_schnellansicht_groesse = cls_allgemeine.p_f_darstellungsparameter_auslesen(cls_fb_datenbank.p_fb_connection_string_builder.Database, "Schnellansicht", "Groesse");
+                    cls_fb_datenbank.p_frm_schnellansicht_schieber_pos = cls_allgemeine.p_f_darstellungsparameter_auslesen(cls_fb_datenbank.p_fb_connection_string_builder.Database, "Schnellansicht", "Splitter") ?? new int[2];
 
-                    cls_fb_datenbank.p_frm_spalte_position = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Spalte", "Position");
-                    cls_fb_datenbank.p_frm_spalte_groesse = cls_allgemeine.p_f_darstellungsparameter_auslesen(st_fb_db_datei, "Spalte", "Groesse");
+                    cls_fb_datenbank.p_frm_spalte_position = cls_allgemeine.p_f_darstellungsparameter_auslesen(cls_fb_datenbank.p_fb_connection_string_builder.Database, "Spalte", "Position");
+                    cls_fb_datenbank.p_frm_spalte_groesse = cls_allgemeine.p_f_darstellungsparameter_auslesen(cls_fb_datenbank.p_fb_connection_string_builder.Database, "Spalte", "Groesse");
 
                     ////Datenbank_anlegen
 

@@ -740,7 +740,7 @@ namespace ns_gartaria
           }
           else if (intZeilenLaengeZaehler < intPosCharIndex)
           {
-            intPosCharIndex = (intPosCharIndex - strTemp.Length) - 2;
+            intPosCharIndex = (intPosCharIndex - strTemp.Length) - Environment.NewLine.Length;
           }
         }
         cy = 0;
