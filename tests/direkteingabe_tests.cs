@@ -71,14 +71,20 @@ namespace ns_gartaria.tests
                 Assert.NotNull(l_db.p_fb_user_tabellen.p_f_item("T1"));
                 Assert.Contains(l_db.p_liste_sql_strings, s => s.Contains("CREATE TABLE T1 (A INTEGER)"));
 
-                // the statement typed key by key (small letters: no Shift for xdotool to lose): the SQL box, the message box
-                // and the buttons keep their room (Mono laid the window out again at each key, "Optionen" grew and pushed them out)
+                // the statement typed key by key on two lines (small letters: no Shift for xdotool to lose; the key Return, as
+                // Mono takes no "\n" typed by xdotool): the cursor's Pos counts from the start of line 2, at its end and after
+                // Home (Mono's line break is one character, two were taken off); the SQL box, the message box and the buttons
+                // keep their room (Mono laid the window out again at each key, "Optionen" grew and pushed them out)
                 test_basis.p_f_control<CheckBox>(l_de, "cb_einzeln").Checked = false;
                 test_basis.p_f_control<CheckBox>(l_de, "cb_datenausgabe").Checked = true;
                 l_de.p_tb_sql_code.Text = "";
-                pr_v_maus_und_tasten(l_de.p_tb_sql_code, 1, "select name from kunde order by id");
-                Assert.True(test_basis.p_f_warten_bis(() => l_de.p_tb_sql_code.Text == "select name from kunde order by id", 10), l_de.p_tb_sql_code.Text);
-                Assert.Equal("Zeile 1 - Pos 34", test_basis.p_f_control<Label>(l_de, "lbl_cursor_pos").Text);
+                pr_v_maus_und_tasten(l_de.p_tb_sql_code, 1, "select name from kunde");
+                Process.Start("xdotool", "key Return type --delay 20 \"order by id\"");
+                Assert.True(test_basis.p_f_warten_bis(() => l_de.p_tb_sql_code.Text == "select name from kunde" + Environment.NewLine + "order by id", 10), l_de.p_tb_sql_code.Text);
+                Label l_pos = test_basis.p_f_control<Label>(l_de, "lbl_cursor_pos");
+                Assert.True(test_basis.p_f_warten_bis(() => l_pos.Text == "Zeile 2 - Pos 11", 10), l_pos.Text);
+                Process.Start("xdotool", "key Home");
+                Assert.True(test_basis.p_f_warten_bis(() => l_pos.Text == "Zeile 2 - Pos 0", 10), l_pos.Text);
                 Button l_ok = test_basis.p_f_control<Button>(l_de, "btn_ok");
                 TextBox l_meldung = test_basis.p_f_control<TextBox>(l_de, "tb_meldung");
                 Assert.True(l_de.p_tb_sql_code.Height >= 4 * l_de.p_tb_sql_code.Font.Height, "SQL box: " + l_de.p_tb_sql_code.Height);
