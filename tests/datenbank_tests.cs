@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -294,6 +296,33 @@ namespace ns_gartaria.tests
                 Assert.Equal("UTF8", l_werte["Charset :"]);
                 Assert.Equal(test_basis.p_user, l_werte["Benutzer :"]);
             });
+        }
+
+        /// <summary>
+        /// The database window of a server database comes in the size and place saved under its Database
+        /// ("localhost:" + file, as the program writes them; Groesse is Height;Width), and its end keeps them in the ini.
+        /// </summary>
+        [Fact]
+        public void datenbankfenster_einer_server_datenbank_kommt_in_gespeicherter_groesse_und_lage()
+        {
+            string l_db1 = test_basis.p_f_datenbank_anlegen("fenster_eins");
+            string l_ini = test_basis.p_f_ini_schreiben("fenster", l_db1);
+            File.AppendAllText(l_ini, "localhost:" + l_db1 + "|Datenbank|Position=200;150\nlocalhost:" + l_db1 + "|Datenbank|Groesse=647;828\n");
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                // double-clicked with the mouse on the node, as the user opens it
+                TreeNode l_knoten = pr_f_knoten(l_frm, l_db1);
+                Point l_punkt = l_frm.p_trv_datenbanken.PointToScreen(new Point(l_knoten.Bounds.X + 20, l_knoten.Bounds.Y + l_knoten.Bounds.Height / 2));
+                Process.Start("xdotool", string.Format("mousemove {0} {1} click --repeat 2 --delay 100 1", l_punkt.X, l_punkt.Y));
+                cls_fb_datenbank l_db = pr_f_datenbank(l_db1);
+                Assert.True(test_basis.p_f_warten_bis(() => l_db.p_frm_datenbank != null && l_db.p_frm_datenbank.Visible), "nicht geoeffnet. Meldungen: " + string.Join(" | ", test_basis.p_liste_meldungen));
+                Assert.True(test_basis.p_f_warten_bis(() => l_db.p_frm_datenbank.Bounds == new Rectangle(200, 150, 828, 647), 5), "Fenster: " + l_db.p_frm_datenbank.Bounds);
+            });
+
+            string l_text = File.ReadAllText(l_ini);
+            Assert.Contains("localhost:" + l_db1 + "|Datenbank|Position=200;150" + Environment.NewLine, l_text);
+            Assert.Contains("localhost:" + l_db1 + "|Datenbank|Groesse=647;828" + Environment.NewLine, l_text);
         }
 
         [Fact]
