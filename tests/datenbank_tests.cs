@@ -226,7 +226,7 @@ namespace ns_gartaria.tests
 
             test_basis.p_v_im_programm(l_ini, l_frm =>
             {
-                pr_v_synchronisation_auf_diesen_thread();
+                p_v_synchronisation_auf_diesen_thread();
                 cls_fb_datenbank l_db = pr_f_datenbank(l_db1);
 
                 // double-click: no user stored, so the login dialog asks; a wrong password is refused and said so
@@ -257,7 +257,7 @@ namespace ns_gartaria.tests
 
             test_basis.p_v_im_programm(l_ini, l_frm =>
             {
-                pr_v_synchronisation_auf_diesen_thread();
+                p_v_synchronisation_auf_diesen_thread();
                 cls_fb_datenbank l_db = pr_f_datenbank(l_db1);
                 pr_v_anmelden(test_basis.p_user, test_basis.p_passwort, false);
                 l_frm.p_trv_datenbanken.SelectedNode = pr_f_knoten(l_frm, l_db1);
@@ -307,7 +307,7 @@ namespace ns_gartaria.tests
 
             test_basis.p_v_im_programm(l_ini, l_frm =>
             {
-                pr_v_synchronisation_auf_diesen_thread();
+                p_v_synchronisation_auf_diesen_thread();
                 // as in the example ini: ODS 12 and no user stored. Verbinden asks for the login, which reads the
                 // ODS from the file and refuses it with its message; the connection is not opened
                 cls_fb_datenbank l_db = pr_f_datenbank(l_db1);
@@ -377,7 +377,7 @@ namespace ns_gartaria.tests
         /// which posts to one control made on the first thread that used it. The program has one UI thread for its
         /// life; the tests start the program on a new thread each time, so that control is set to one of this thread.
         /// </summary>
-        private static void pr_v_synchronisation_auf_diesen_thread()
+        internal static void p_v_synchronisation_auf_diesen_thread()
         {
             var l_control = new Control();
             l_control.CreateControl();

@@ -353,6 +353,51 @@ namespace ns_gartaria.tests
             Assert.Equal(new[] { "1;eins;10", "2;;", "3;drei;" }, pr_f_zeilen(pr_f_db("dgv_loeschen"), "SELECT ID, NAME, ZAHL FROM T1 ORDER BY ID"));
         }
 
+        /// <summary>Moves the mouse (xdotool) to this point of the control and gives the command there (click 1 left, click 3 right), as the user does.</summary>
+        private static void pr_v_maus(Control l_control, System.Drawing.Point l_punkt, string l_befehl)
+        {
+            l_punkt = l_control.PointToScreen(l_punkt);
+            System.Diagnostics.Process l_xdotool = System.Diagnostics.Process.Start("xdotool", string.Format("mousemove {0} {1} {2}", l_punkt.X, l_punkt.Y, l_befehl));
+            Assert.True(test_basis.p_f_warten_bis(() => l_xdotool.HasExited, 30));
+        }
+
+        /// <summary>
+        /// Right click on the grid's top-left corner > Datensätze anlegen ..., in a grid opened again: the count asked is written
+        /// and no message comes (Mono gave back the first cell the grid set, its row replaced since, column index -1: the
+        /// restore threw, and Mono's Application.Exit for it showed "Datenbank Verbindungen geöffnet").
+        /// </summary>
+        [Fact]
+        public void datensaetze_anlegen_ueber_die_ecke_des_grids()
+        {
+            string l_ini = pr_f_ini("dgv_ecke", pr_tabelle_mit_pk, "CREATE GENERATOR G1",
+                "CREATE TRIGGER TR1 FOR T1 BEFORE INSERT AS BEGIN IF (NEW.ID IS NULL) THEN NEW.ID = GEN_ID(G1, 1); END", "INSERT INTO T1 (NAME) VALUES ('a')");
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                datenbank_tests.p_v_synchronisation_auf_diesen_thread();
+                pr_f_daten_anzeigen("T1").Close();
+                frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
+                test_basis.p_v_bei_form<frm_datensatz_anlegen>(f =>
+                {
+                    test_basis.p_f_control<TextBox>(f, "tb_eingabe").Text = "2";
+                    test_basis.p_f_knopf_klicken(f, test_basis.p_f_control<Button>(f, "btn_ok"));
+                });
+                DataGridView l_grid = l_dgv.p_dgv_daten;
+                pr_v_maus(l_grid, new System.Drawing.Point(l_grid.RowHeadersWidth / 2, l_grid.ColumnHeadersHeight / 2), "click 3");
+                var l_toolstrips = (System.Collections.IEnumerable)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                ToolStripItem l_item = null;
+                Assert.True(test_basis.p_f_warten_bis(() => (l_item = l_toolstrips.Cast<WeakReference>().Select(r => r.Target).OfType<ContextMenuStrip>()
+                    .Where(c => c.Visible).Select(c => c.Items["Datensätze anlegen ..."]).FirstOrDefault(i => i != null)) != null, 10));
+                // clicked where it shows, once the mouse over it has selected it
+                System.Drawing.Point l_mitte = new System.Drawing.Point(l_item.Bounds.X + l_item.Width / 2, l_item.Bounds.Y + l_item.Height / 2);
+                pr_v_maus(l_item.Owner, l_mitte, "");
+                Assert.True(test_basis.p_f_warten_bis(() => l_item.Selected, 10));
+                pr_v_maus(l_item.Owner, l_mitte, "click 1");
+                Assert.True(test_basis.p_f_warten_bis(() => Convert.ToInt32(test_basis.p_f_wert(pr_f_db("dgv_ecke"), "SELECT COUNT(*) FROM T1")) == 3));
+                Assert.Empty(test_basis.p_liste_meldungen);
+                l_dgv.Close();
+            });
+        }
+
         [Fact]
         public void datensaetze_loeschen_abgebrochen_laesst_die_zeilen()
         {
