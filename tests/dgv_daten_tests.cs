@@ -378,7 +378,8 @@ namespace ns_gartaria.tests
                 frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
                 test_basis.p_v_bei_form<frm_datensatz_anlegen>(f =>
                 {
-                    test_basis.p_f_control<TextBox>(f, "tb_eingabe").Text = "2";
+                    // the dialog runs on a thread of its own: its box is set there
+                    f.Invoke(new Action(() => test_basis.p_f_control<TextBox>(f, "tb_eingabe").Text = "2"));
                     test_basis.p_f_knopf_klicken(f, test_basis.p_f_control<Button>(f, "btn_ok"));
                 });
                 DataGridView l_grid = l_dgv.p_dgv_daten;
