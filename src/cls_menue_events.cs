@@ -282,8 +282,6 @@ namespace ns_gartaria
                             array_dgv_firstdisplayedcell_aktuell.SetValue(l_frm_dgv.p_dgv_daten.FirstDisplayedCell.ColumnIndex, 0, 0);
                             array_dgv_firstdisplayedcell_aktuell.SetValue(l_frm_dgv.p_dgv_daten.FirstDisplayedCell.RowIndex, 0, 1);
                         }
-                        //Mono gibt als FirstDisplayedCell nur die zuletzt vom Programm gesetzte Zelle zurück, auch wenn ihre Zeile nach dem Neuladen nicht mehr im Grid ist (Spaltenindex -1), nicht die angezeigte: dort gilt die erste angezeigte Zeile
-                        if (Type.GetType("Mono.Runtime") != null) array_dgv_firstdisplayedcell_aktuell = l_frm_dgv.p_dgv_daten.DisplayedRowCount(true) > 0 ? new int[,] { { l_frm_dgv.p_dgv_daten.FirstDisplayedScrollingColumnIndex, l_frm_dgv.p_dgv_daten.Rows.GetFirstRow(DataGridViewElementStates.Displayed) } } : null;
                     }
                 }
                 #endregion FirstDisplayedCell zwischenspeichern

@@ -399,8 +399,6 @@ namespace ns_gartaria
                         intarFirstDisplayedCell.SetValue(dgv_daten.FirstDisplayedCell.ColumnIndex, 0, 0);
                         intarFirstDisplayedCell.SetValue(dgv_daten.FirstDisplayedCell.RowIndex, 0, 1);
                     }
-                    //Mono gibt als FirstDisplayedCell nur die zuletzt vom Programm gesetzte Zelle zurück (sonst null), nicht die angezeigte: dort zählen die angezeigten Zeilen
-                    if (Type.GetType("Mono.Runtime") != null) intarFirstDisplayedCell = dgv_daten.DisplayedRowCount(true) > 0 ? new int[1, 2] : null;
 
                     //Wenn intarFirstDisplayedCell null ist
                     //und Filterung nicht aktiv ist

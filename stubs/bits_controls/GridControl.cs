@@ -126,6 +126,23 @@ namespace ns_bits_controls
             base.OnMouseDown(e);
         }
 
+        /// <summary>
+        /// The top-left cell on screen, as .NET gives it: Mono's grid gives back the cell last set (null before),
+        /// even once its row has left the grid on reloading (column index -1).
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new DataGridViewCell FirstDisplayedCell
+        {
+            get
+            {
+                if (System.Type.GetType("Mono.Runtime") == null) return base.FirstDisplayedCell;
+                int l_zeile = this.Rows.GetFirstRow(DataGridViewElementStates.Displayed);
+                return l_zeile < 0 || this.FirstDisplayedScrollingColumnIndex < 0 ? null : this[this.FirstDisplayedScrollingColumnIndex, l_zeile];
+            }
+            set { base.FirstDisplayedCell = value; }
+        }
+
         protected override void OnColumnDisplayIndexChanged(DataGridViewColumnEventArgs e)
         {
             foreach (DataGridViewColumn l_spalte in this.Columns)
