@@ -311,12 +311,12 @@ namespace ns_gartaria
                 #region ToolTip
 
                 pr_tooltip = null;
-                pr_tooltip = new ToolTip();
+                pr_tooltip = new ToolTip(components ?? (components = new System.ComponentModel.Container()));
 
                 pr_tooltip.SetToolTip(btn_anfang, "Zum ersten Datensatz\r\n(erste angezeigte Zeile) springen.");
 
                 pr_tooltip = null;
-                pr_tooltip = new ToolTip();
+                pr_tooltip = new ToolTip(components ?? (components = new System.ComponentModel.Container()));
 
                 pr_tooltip.SetToolTip(btn_ende, "Zum letzten Datensatz\r\n(letzte angezeigte Zeile) springen.");
 
@@ -678,10 +678,10 @@ namespace ns_gartaria
                     {
                         if (p_fb_tabelle_basis.p_frm_dgv_spalten_erste_zelle.Length > 1)
                         {
-                            if (dgv_daten.Rows.Count > 0)
+                            if (dgv_daten.Rows.Count > 0 && dgv_daten.Rows.Count > p_fb_tabelle_basis.p_frm_dgv_spalten_erste_zelle[1] && dgv_daten.Columns.Count > p_fb_tabelle_basis.p_frm_dgv_spalten_erste_zelle[0])
                             {
                                 // Unlike data mode, this is not wrapped in try/catch, so the saved
-                                // indexes must still be inside the grid.
+                                // indexes are checked against the grid first.
                                 dgv_daten.FirstDisplayedCell = dgv_daten[p_fb_tabelle_basis.p_frm_dgv_spalten_erste_zelle[0], p_fb_tabelle_basis.p_frm_dgv_spalten_erste_zelle[1]];
                             }
                         }
@@ -711,7 +711,7 @@ namespace ns_gartaria
                     {
                         if (p_fb_tabelle_basis.p_frm_dgv_primary_key_erste_zelle.Length > 1)
                         {
-                            if (dgv_daten.Rows.Count > 0)
+                            if (dgv_daten.Rows.Count > 0 && dgv_daten.Rows.Count > p_fb_tabelle_basis.p_frm_dgv_primary_key_erste_zelle[1] && dgv_daten.Columns.Count > p_fb_tabelle_basis.p_frm_dgv_primary_key_erste_zelle[0])
                             {
                                 dgv_daten.FirstDisplayedCell = dgv_daten[p_fb_tabelle_basis.p_frm_dgv_primary_key_erste_zelle[0], p_fb_tabelle_basis.p_frm_dgv_primary_key_erste_zelle[1]];
                             }
