@@ -33,7 +33,8 @@ namespace ns_gartaria
 					l_zhl_try = checked(l_zhl_try + (int)1);
 					l_ausfuehrung_try = false;
 					l_task = null;
-					l_task = Task.Run(pr_v_task_start_action_async);
+					pr_v_task_start_action_async();
+					l_task = Task.FromResult(true);
 					await l_task;
 					l_ausfuehrung_try = true;
 				}
@@ -91,6 +92,13 @@ namespace ns_gartaria
 
 					l_ausfuehrung = false;
 					l_ausfuehrung = l_frm_datenbank_anmeldung.p_f_initialisieren(pr_fb_datenbank, pc_enum.frm_datenbank_anmeldung_modus.anwender_loeschen);
+					if (!l_ausfuehrung)
+					{
+						l_zhl_stop = checked(l_zhl_stop + (int)1);
+						cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(Convert.ToBoolean(1), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zhl_stop));
+						pr_dialog_result = DialogResult.None;
+						break;
+					}
 					l_frm_datenbank_anmeldung.p_frm_titel = "GartaRia - Anwender";
 					cls_statics.p_eigenschaften.p_abbruch = false;
 					pr_dialog_result = DialogResult.None;
