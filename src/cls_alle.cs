@@ -168,7 +168,7 @@ namespace ns_gartaria
 
    class cls_fb_system_spalten_namen
       {
-      internal const string MON_SQL_DIALECT = "MON$_SQL_DIALECT";
+      internal const string MON_SQL_DIALECT = "MON$SQL_DIALECT";
       internal const string RDB_CHARACTER_SET_NAME = "RDB$CHARACTER_SET_NAME";
       internal const string RDB_CONSTRAINT_NAME = "RDB$CONSTRAINT_NAME";
       internal const string RDB_CONSTRAINT_TYPE = "RDB$CONSTRAINT_TYPE";
@@ -292,8 +292,8 @@ namespace ns_gartaria
       //   SQLCODE
       //   SQLSTATE
       internal const string ACTIVE = "ACTIVE";
-      internal const string ADD = "ADD = ";
-      internal const string ADMIN = "ADMIN = ";
+      internal const string ADD = "ADD";
+      internal const string ADMIN = "ADMIN";
       internal const string ALL = "ALL";
       internal const string ALTER = "ALTER";
       internal const string AND = "AND";
