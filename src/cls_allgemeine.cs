@@ -251,7 +251,7 @@ namespace ns_gartaria
                l_text = string.Empty;
                l_text = l_servicecontroller.DisplayName;
 
-               if (l_text.Contains(l_name))
+               if (l_text.Contains(l_name) && l_servicecontroller.Status == ServiceControllerStatus.Running)
                {
                   l_found = true;
                   break;
@@ -487,6 +487,8 @@ namespace ns_gartaria
             l_return = l_txt;
          }
          b2 = 0;
+         if (l_openfiledialog != null)
+            l_openfiledialog.Dispose();
          l_openfiledialog = null;
 
          return l_return;
@@ -973,6 +975,7 @@ namespace ns_gartaria
                {
                   cls_try.p_f_err(l_err, true, true, false,
                      l_err_loccnt + "");
+                  break;
                }
 
                #endregion
@@ -1025,7 +1028,7 @@ namespace ns_gartaria
 
          for (l_a = 0; l_a < l_count; l_a++)
          {
-            if (l_liste[l_a] > l_max)
+            if (l_a == 0 || l_liste[l_a] > l_max)
             {
                l_max = l_liste[l_a];
             }
@@ -1056,7 +1059,7 @@ namespace ns_gartaria
 
          for (l_a = 0; l_a < l_count; l_a++)
          {
-            if (l_liste[l_a] > l_max)
+            if (l_a == 0 || l_liste[l_a] > l_max)
             {
                l_max = l_liste[l_a];
             }
@@ -1087,7 +1090,7 @@ namespace ns_gartaria
 
          for (l_a = 0; l_a < l_count; l_a++)
          {
-            if (l_liste[l_a] > l_max)
+            if (l_a == 0 || l_liste[l_a] > l_max)
             {
                l_max = l_liste[l_a];
             }
@@ -1186,6 +1189,9 @@ namespace ns_gartaria
             }
          }
          b2 = 0;
+         if (l_folder != null)
+            l_folder.Dispose();
+         l_folder = null;
 
          return l_rückgabe;
       }
