@@ -94,6 +94,7 @@ namespace ns_gartaria
         }
         l_dialog_result              = DialogResult.None;
         l_dialog_result              = p_frm_suchen_und_ersetzen.DialogResult;
+        pr_dialog_result             = l_dialog_result;
         if (l_dialog_result          != DialogResult.OK)
         {
           break;
