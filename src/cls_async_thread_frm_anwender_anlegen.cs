@@ -99,6 +99,14 @@ namespace ns_gartaria
                     v_ausfuehrung = false;
                     v_ausfuehrung = v_frm.p_f_initialisieren(p_fb_datenbank, pc_enum.frm_datenbank_anmeldung_modus.anwender_anlegen);
 
+                    v_zhl_stop++;
+                    if (v_ausfuehrung == false)
+                    {
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", v_zhl_stop));
+                        p_dialog_result = DialogResult.None;
+                        break;
+                    }
+
                     v_frm.p_frm_titel = "GartaRia - Anwender";
 
                     cls_statics.p_eigenschaften.p_abbruch = false;
