@@ -125,6 +125,15 @@ namespace ns_gartaria
 
                     l_ausfuehrung = l_frm_datenbank_anmeldung.p_f_initialisieren(pr_fb_datenbank, pc_enum.frm_datenbank_anmeldung_modus.anmelden_als);
 
+                    if (l_ausfuehrung == false)
+                    {
+                        pr_dialog_result = DialogResult.None;
+
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", 0X01));
+
+                        break;
+                    }
+
                     l_frm_datenbank_anmeldung.p_frm_titel = "GartaRia - Anmeldung";
 
                     cls_statics.p_eigenschaften.p_abbruch = false;
