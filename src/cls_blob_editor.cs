@@ -199,7 +199,9 @@ namespace ns_gartaria
                     lv_primary_key_wert = null;
                     lv_primary_key_wert = l_dgv.Rows[lv_dgv_zelle_row_index].Cells[lv_name_primary_key_spalte].Value;
 
+                    lv_sb.Append("\"");
                     lv_sb.Append(lv_name_primary_key_spalte);
+                    lv_sb.Append("\"");
                     lv_sb.Append(" = ");
                     lv_sb.Append(pr_f_sql_literal(lv_primary_key_wert));
                     lv_sb.Append(" AND ");
@@ -613,7 +615,9 @@ namespace ns_gartaria
                 lv_sb.Append(" = ");
                 lv_sb.Append(lv_name_parameter);
                 lv_sb.Append(" WHERE ");
+                lv_sb.Append("\"");
                 lv_sb.Append(l_frm_blob_editor.p_fb_primary_key_name);
+                lv_sb.Append("\"");
                 lv_sb.Append(" = ");
                 lv_sb.Append(pr_f_sql_literal(l_frm_blob_editor.p_fb_primary_key_wert));
                 lv_sb.Append(";");
@@ -923,6 +927,11 @@ namespace ns_gartaria
                     "Beim Einfügen ist ein Fehler aufgetreten.";
             }
 
+
+            if (lv_frm_auswahl != null)
+            {
+                lv_frm_auswahl.Dispose();
+            }
 
             lv_frm_auswahl = null;
             lv_liste_data_formats = null;
