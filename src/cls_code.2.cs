@@ -131,9 +131,9 @@ namespace ns_gartaria
                     l_rows_relations = null;
                     try
                     {
-                        // The trailing % makes this a prefix match: every relation row whose
-                        // RDB$FIELD_NAME starts with the column name is taken.
-                        l_rows_relations = l_fb_tabelle_basis.p_fb_tabelle_relations.Select(cls_texte.p_f_format("{0} LIKE '{1}%'", "RDB$FIELD_NAME", l_datatable.Columns[l_i].ColumnName));
+                        // RDB$FIELD_NAME is trimmed before comparing, so only relation rows whose
+                        // field name equals the column name are taken.
+                        l_rows_relations = l_fb_tabelle_basis.p_fb_tabelle_relations.Select(cls_texte.p_f_format("TRIM({0}) = '{1}'", "RDB$FIELD_NAME", l_datatable.Columns[l_i].ColumnName));
                     }
                     catch (Exception l_exception)
                     {
@@ -168,7 +168,7 @@ namespace ns_gartaria
                             {
                                 if (l_fb_relation.p_rdb_index_segments_1_dt_row != null)
                                 {
-                                    if (l_fb_relation.p_rdb_index_segments_1_dt_row[l_fest_string_parent_spalte_name] != null)
+                                    if (l_fb_relation.p_rdb_index_segments_1_dt_row[l_fest_string_parent_spalte_name] != null && !(l_fb_relation.p_rdb_index_segments_1_dt_row[l_fest_string_parent_spalte_name] is DBNull))
                                     {
                                         l_fb_spalte = l_fb_relation.p_fb_spalte;
                                         l_fb_spalte_parent = cls_code_fb_spalte.p_f_parent_spalte_holen(l_fb_spalte);
@@ -190,7 +190,7 @@ namespace ns_gartaria
                         {
                             // An empty value is not skipped: the condition then compares the
                             // column with an empty string literal.
-                            if (!(!string.IsNullOrEmpty(cls_konvertierung.p_f_object_als_string_convert(l_datatable.Rows[0][l_datatable.Columns[l_i].ColumnName]))))
+                            if (!(!string.IsNullOrEmpty(cls_konvertierung.p_f_object_als_string_convert(l_row[l_datatable.Columns[l_i].ColumnName]))))
                             {
                                 l_sql_string += "\"";
                                 l_sql_string +=  l_fb_spalte.p_ColumnName;
@@ -212,7 +212,7 @@ namespace ns_gartaria
                                 l_sql_string += "'";
                                 // Single quotes inside the value are doubled so it stays one SQL
                                 // literal: it's becomes 'it''s'.
-                                l_sql_string = string.Concat(l_sql_string, System.Convert.ToString(l_datatable.Rows[0][l_datatable.Columns[l_i].ColumnName]).Replace("'", "''"));
+                                l_sql_string = string.Concat(l_sql_string, System.Convert.ToString(l_row[l_datatable.Columns[l_i].ColumnName]).Replace("'", "''"));
                                 l_sql_string += "'";
                             }
                             // Each condition ends in " AND " (five characters), and the caller
@@ -228,12 +228,11 @@ namespace ns_gartaria
                 l_i = 0;
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
-                    return l_hilf.ToString();
+                    l_hilf = 0;
+                    l_hilf += 4;
+                    l_sql_string = cls_statics.p_const_fehler_string + "\r\n\r\nNr.: " + l_hilf + ".";
+                    return l_sql_string;
                 }
-
-                l_hilf = 0;
-                l_hilf += 4;
-                l_sql_string = cls_statics.p_const_fehler_string + "\r\n\r\nNr.: " + l_hilf + ".";
 
             }
             catch (Exception l_exception)
