@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -651,15 +652,15 @@ namespace ns_gartaria
                 }
                 else if (l_programm_funktion == pc_enum.programm_funktion.filtern_ist_gleich)
                 {
-                    str_fld = cls_texte.p_f_format("{0} {1}{2}{1}", str_flt, str_spc, str_txt);
+                    str_fld = cls_texte.p_f_format("{0} {1}{2}{1}", str_flt, str_spc, str_txt.Replace("'", "''"));
                 }
                 else if (l_programm_funktion == pc_enum.programm_funktion.filtern_ist_ungleich)
                 {
-                    str_fld = cls_texte.p_f_format("{0} {1}{2}{1}", str_flt, str_spc, str_txt);
+                    str_fld = cls_texte.p_f_format("{0} {1}{2}{1}", str_flt, str_spc, str_txt.Replace("'", "''"));
                 }
                 else if (l_programm_funktion == pc_enum.programm_funktion.filtern_enthaelt_joker)
                 {
-                    str_fld = cls_texte.p_f_format("{0} {1}{2}{3}{2}{1}", str_flt, str_spc, str_pre, str_txt);
+                    str_fld = cls_texte.p_f_format("{0} {1}{2}{3}{2}{1}", str_flt, str_spc, str_pre, str_txt.Replace("'", "''"));
                 }
 
                 if (l_fb_tabelle_basis.p_frm_dgv_daten.p_filterung_aktiv == false)
@@ -1172,13 +1173,16 @@ namespace ns_gartaria
                     str_fld = string.Empty;
                     str_fld = Convert.ToString(dt_row["ColumnName"]);
 
+                    if (l_datarow[str_fld] is DBNull) { continue; }
+                    if (l_datarow[str_fld] is byte[]) { continue; }
+
                     // fld = 'wert' (Hochkommas im Wert verdoppelt)
                     l_sql_string += str_fld;
                     l_sql_string += " ";
                     l_sql_string += "=";
                     l_sql_string += " ";
                     l_sql_string += "'";
-                    l_sql_string += Convert.ToString(l_datarow[str_fld]).Replace("'", "''");
+                    l_sql_string += Convert.ToString(l_datarow[str_fld], CultureInfo.InvariantCulture).Replace("'", "''");
                     l_sql_string += "'";
                     l_sql_string += " ";
                     l_sql_string += "AND";
@@ -1304,7 +1308,7 @@ namespace ns_gartaria
                     l_string_builder.Append("=");
                     l_string_builder.Append(" ");
                     l_string_builder.Append("'");
-                    l_string_builder.Append(Convert.ToString(l_datarow[str_fld]).Replace("'", "''"));
+                    l_string_builder.Append(Convert.ToString(l_datarow[str_fld], CultureInfo.InvariantCulture).Replace("'", "''"));
                     l_string_builder.Append("'");
                     l_string_builder.Append(" ");
                     l_string_builder.Append("AND");
@@ -1611,7 +1615,7 @@ namespace ns_gartaria
                 }
 
                 // -------  # remove tn node start
-                if ((l_fb_objekt_typ == cls_fb_db_objekte.Trigger) && (fb_tabelle != null))
+                for (byte byt_tn = 1; (byt_tn == 1) && (l_fb_objekt_typ == cls_fb_db_objekte.Trigger) && (fb_tabelle != null); byt_tn++)
                 {
                     tn_node = null;
                     tn_node = l_fb_datenbank.p_tn_fb_user_tabellen.Nodes[fb_tabelle.p_name];
@@ -1645,6 +1649,7 @@ namespace ns_gartaria
                         if (cls_statics.p_eigenschaften.p_stop == true) { break; }
                     }
                 }
+                if (cls_statics.p_eigenschaften.p_stop == true) { break; }
                 // -------  # remove tn node end
 
 
