@@ -207,7 +207,7 @@ namespace ns_gartaria
                         v_gsec = String.Empty;
                         v_gsec = v_inh.Trim();
 
-                        if (v_gsec.StartsWith(l_name) == true)
+                        if (String.Equals(Regex.Split(v_gsec, @"\s+")[0], l_name, StringComparison.OrdinalIgnoreCase) == true)
                         {
                             v_anwender_vorhanden = true;
                             break;
@@ -250,6 +250,7 @@ namespace ns_gartaria
                     }
 
                     // Variablen rücksetzen:
+                    v_process_exe.Dispose();
                     v_process_exe = null;
 
                     // process initialisieren:
@@ -290,6 +291,7 @@ namespace ns_gartaria
                     v_process_exe.WaitForExit();
                     v_exit_code = -1;
                     v_exit_code = v_process_exe.ExitCode;
+                    v_process_exe.Dispose();
 
                     v_liste_gsec = null;
                     v_liste_gsec = Regex.Split(v_fb_ods_version, "\r\n");
@@ -359,7 +361,7 @@ namespace ns_gartaria
                         v_gsec = String.Empty;
                         v_gsec = v_inh.Trim();
 
-                        if (v_gsec.StartsWith(l_name) == true)
+                        if (String.Equals(Regex.Split(v_gsec, @"\s+")[0], l_name, StringComparison.OrdinalIgnoreCase) == true)
                         {
                             v_anwender_vorhanden = true;
                             break;
@@ -400,6 +402,10 @@ namespace ns_gartaria
             }
 
             // Variablen rücksetzen:
+            if (v_process_exe != null)
+            {
+                v_process_exe.Dispose();
+            }
             v_process_exe = null;
             v_fb_client_library = null;
             v_liste_gsec = null;
@@ -581,7 +587,7 @@ namespace ns_gartaria
                         v_gsec = String.Empty;
                         v_gsec = v_inh.Trim();
 
-                        if (v_gsec.StartsWith(l_name) == true)
+                        if (String.Equals(Regex.Split(v_gsec, @"\s+")[0], l_name, StringComparison.OrdinalIgnoreCase) == true)
                         {
                             v_anwender_vorhanden = true;
                             break;
@@ -623,6 +629,7 @@ namespace ns_gartaria
                     }
 
                     // Variablen rücksetzen:
+                    v_process_exe.Dispose();
                     v_process_exe = null;
 
                     // process initialisieren:
@@ -682,6 +689,7 @@ namespace ns_gartaria
                     }
 
                     // Variablen rücksetzen:
+                    v_process_exe.Dispose();
                     v_process_exe = null;
 
                     // process initialisieren:
@@ -732,7 +740,7 @@ namespace ns_gartaria
                         v_gsec = String.Empty;
                         v_gsec = v_inh.Trim();
 
-                        if (v_gsec.StartsWith(l_name) == true)
+                        if (String.Equals(Regex.Split(v_gsec, @"\s+")[0], l_name, StringComparison.OrdinalIgnoreCase) == true)
                         {
                             v_anwender_vorhanden = true;
                             break;
@@ -773,6 +781,10 @@ namespace ns_gartaria
             }
 
             // Variablen rücksetzen:
+            if (v_process_exe != null)
+            {
+                v_process_exe.Dispose();
+            }
             v_process_exe = null;
             v_fb_client_library = null;
             v_liste_gsec = null;
