@@ -850,8 +850,7 @@ namespace ns_gartaria
                 {
 
 
-                    if (l_anz_primary_keys_identity_false > Convert.ToInt32(0)
-                        && l_anz_primary_keys_identity_true == Convert.ToInt32(0))
+                    if (l_anz_primary_keys_identity_false > Convert.ToInt32(0))
                     {
                         break;
                     }
@@ -1855,9 +1854,12 @@ namespace ns_gartaria
             l_byte_schleife = Convert.ToByte(0);
 
 
-            l_frm_dgv.p_dgv_nicht_aktualisieren = Convert.ToBoolean(false);
-            l_frm_dgv.p_v_dgv_daten_rows_removed_daten_mode();
-            l_frm_dgv.p_v_navigations_buttons_anzeigen();
+            if (l_frm_dgv != null)
+            {
+                l_frm_dgv.p_dgv_nicht_aktualisieren = Convert.ToBoolean(false);
+                l_frm_dgv.p_v_dgv_daten_rows_removed_daten_mode();
+                l_frm_dgv.p_v_navigations_buttons_anzeigen();
+            }
 
 
             #region close
