@@ -308,7 +308,7 @@ namespace ns_gartaria
                     if (cls_ini_fb_datenbank_definition.p_fb_server_typ == FbServerType.Default)
                     {
                         cls_fb_datenbank.p_fb_connection_string_builder.ServerType = FbServerType.Default;
-                        cls_fb_datenbank.p_fb_connection_string_builder.Port = 3050;
+                        cls_fb_datenbank.p_fb_connection_string_builder.Port = cls_ini_fb_datenbank_definition.p_fb_port != 0 ? cls_ini_fb_datenbank_definition.p_fb_port : 3050;
                         cls_fb_datenbank.p_fb_connection_string_builder.ClientLibrary = string.Empty;
                         cls_fb_datenbank.p_fb_connection_string_builder.DataSource = st_host;
 
@@ -1838,8 +1838,18 @@ namespace ns_gartaria
 
                     for (i_ix_tc1 = 0; i_ix_tc1 < i_ix_tb1;i_ix_tc1++)
                     {
+                        if (i_ix_tb + i_ix_tc1 >= i_ix_ti)
+                        {
+                            break;
+                        }
+
                         dr_row = null;
                         dr_row = cls_dgv.Rows[i_ix_tb + i_ix_tc1].DataBoundItem as DataRowView;
+
+                        if (dr_row == null)
+                        {
+                            break;
+                        }
 
                         dr_row2 = null;
                         dr_row2 = dr_row.Row;
@@ -1913,7 +1923,7 @@ namespace ns_gartaria
                         i_row = 0;
                         i_row = i_ix_tb + i_ix_tc2;
 
-                        if (i_row >= i_ix_ti)
+                        if (i_row >= i_ix_ti || i_ix_tc2 >= li_data_rows.Count)
                         {
                             continue;
                         }
@@ -2007,8 +2017,15 @@ namespace ns_gartaria
                             }
                             else
                             {
-                                ts_span = TimeSpan.Parse(st_value_ca);
-                                li_data_rows[i_ix_tc2][st_spalte_name] = ts_span;
+                                if (string.IsNullOrEmpty(st_value_ca) == true)
+                                {
+                                    li_data_rows[i_ix_tc2][st_spalte_name] = DBNull.Value;
+                                }
+                                else
+                                {
+                                    ts_span = TimeSpan.Parse(st_value_ca);
+                                    li_data_rows[i_ix_tc2][st_spalte_name] = ts_span;
+                                }
 
                                 if (l_fb_tabelle_basis.p_frm_dgv_daten.p_btn_ok.Visible == false)
                                 {
@@ -2117,7 +2134,7 @@ namespace ns_gartaria
                 }
 
                 cls_dt_ret = cls_dt;
-                cls_dt = cls_dispose.p_f_dispose_cls_datatable(cls_dt);
+                cls_dt = null;
 
             cls_dt = null;
 
@@ -2305,6 +2322,7 @@ namespace ns_gartaria
 
                 l_fb_tabelle_basis.p_dt_fb_relations = null;
                 l_fb_tabelle_basis.p_dt_fb_relations = cls_dt_relations;
+                cls_dt_relations = null;
 
                 cls_dt_aenderungen = null;
                 cls_dt_aenderungen = cls_konvertierung.p_f_datatable_zu_cls_datatable(l_fb_tabelle_basis.p_dt_fb_relations.GetChanges());
