@@ -843,7 +843,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
             pr_v_filename = string.Empty;
             pr_v_filename = cls_code_fb_ods_version.p_f_client_library_zu_ods_version(l_fb_datenbank.p_fb_ods_version);
 
-            l_fb_datenbank.p_fb_client_library_ordner = new System.IO.FileInfo(pr_v_filename).DirectoryName;
+            if (!(string.IsNullOrEmpty(pr_v_filename))) { l_fb_datenbank.p_fb_client_library_ordner = new System.IO.FileInfo(pr_v_filename).DirectoryName; }
         }
     }
 
@@ -1068,6 +1068,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 if (!(pr_e_datei_existiert) ) { break; }
+                if (pr_i_0 != 0) { break; }
 
                 /////////////////////////////////
                 // Datenbank entfernen ...
@@ -1377,7 +1378,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
             pr_v_filename = string.Empty;
             pr_v_filename = cls_code_fb_ods_version.p_f_client_library_zu_ods_version(l_fb_datenbank.p_fb_ods_version);
 
-            l_fb_datenbank.p_fb_client_library_ordner = new System.IO.FileInfo(pr_v_filename).DirectoryName;
+            if (!(string.IsNullOrEmpty(pr_v_filename))) { l_fb_datenbank.p_fb_client_library_ordner = new System.IO.FileInfo(pr_v_filename).DirectoryName; }
         }
     }
 
