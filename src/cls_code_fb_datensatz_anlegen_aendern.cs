@@ -165,6 +165,14 @@ namespace ns_gartaria
 
                 //--------
 
+                if (string.IsNullOrEmpty(pr_primary_key_name))
+                {
+                    pr_v_meldung_primary_key();
+                    break;
+                }
+
+                //--------
+
                 // DELETE
                 if (l_frm_dgv.p_liste_geloeschte_dt_rows.Count > 0)
                 {
@@ -1251,7 +1259,6 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_fb_datentypen_char_text.Contains(l_FbDbType))
             {
                 l_wert = l_wert.Replace("'", "''");
-                l_wert = l_wert.Replace("’", "’’");
                 l_sql_string += "'" + l_wert + "'" + ", ";
             }
             else if (cls_statics.p_eigenschaften.p_fb_datentypen_integer.Contains(l_FbDbType))
