@@ -141,6 +141,7 @@ namespace ns_gartaria
                         break;
                     }
 
+                    dt_fb_generatoren = cls_dispose.p_f_dispose_cls_datatable(dt_fb_generatoren);
                     dt_fb_generatoren = null;
                     dt_fb_generatoren = cls_fb_db_lesen.p_f_fb_data_reader_daten_nach_data_table(l_fb_tabelle_basis.p_fb_datenbank, null, sql_pruefung, null);
 
@@ -1066,6 +1067,10 @@ namespace ns_gartaria
 
             dt_fb_generator = cls_dispose.p_f_dispose_cls_datatable(dt_fb_generator);
 
+            if (frm_anfrage != null)
+            {
+                frm_anfrage.Dispose();
+            }
             frm_anfrage = null;
             dt_fb_generator = null;
 
@@ -1361,7 +1366,10 @@ namespace ns_gartaria
 
             sv3 = 0;
 
-            dt_fb_generator = cls_dispose.p_f_dispose_cls_datatable(dt_fb_generator);
+            if (rueckgabe == null)
+            {
+                dt_fb_generator = cls_dispose.p_f_dispose_cls_datatable(dt_fb_generator);
+            }
 
             dt_fb_generator = null;
 
