@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 
@@ -625,7 +626,8 @@ namespace ns_gartaria
                     break;
                 }
                 dt_daten = null;
-                dt_daten = cls_fb_db_lesen.p_f_schema_auslesen_incl_korrektur(l_fb_datenbank, l_fb_tabelle_basis, fb_datareader);
+                dt_daten = new cls_datatable();
+                dt_daten.Load(fb_datareader);
                 fehler_nummer = checked(fehler_nummer + 1);
                 if (dt_daten == null)
                 {
@@ -916,6 +918,10 @@ namespace ns_gartaria
                 }
                 catch (Exception ex)
                 {
+                    if (row_state_filter != DataViewRowState.None)
+                    {
+                        l_frm_dgv.p_dt_daten.DefaultView.RowStateFilter = row_state_filter;
+                    }
                     cls_try.p_f_err(ex, true, true, false, string.Format("{0}", (object)try_nummer));
                 }
                 fehler_nummer = checked(fehler_nummer + 1);
@@ -934,14 +940,14 @@ namespace ns_gartaria
                     anzahl_datensaetze = 0;
                     anzahl_datensaetze = dt_aenderungen.Rows.Count;
                     anzahl_zeilen = 0;
-                    anzahl_zeilen = dt_aenderungen.Rows.Count;
+                    anzahl_zeilen = view.p_liste_dr_mit_row_state_modified.Count;
                     zeilen_index = 0;
                     for (; zeilen_index < anzahl_zeilen; zeilen_index = checked(zeilen_index + 1))
                     {
-                        zeile = null;
-                        zeile = dt_aenderungen.Rows[zeilen_index];
                         datensatz = null;
                         datensatz = view.p_liste_dr_mit_row_state_modified[zeilen_index];
+                        zeile = null;
+                        zeile = datensatz.p_row_geaendert;
                         liste_spalten = null;
                         liste_spalten = pr_f_fb_view_spalten_auslesen_v3(view, l_frm_dgv, zeile);
                         fehler_nummer = checked(fehler_nummer + 1);
@@ -996,10 +1002,10 @@ namespace ns_gartaria
                         {
                             string tabellenname = geaenderte_zelle.p_tabellenname;
                             string spaltenname = geaenderte_zelle.p_spaltenname;
-                            string neuer_wert = Convert.ToString(geaenderte_zelle.p_wert_geaenderter);
+                            string neuer_wert = pr_f_sql_wert(geaenderte_zelle.p_wert_geaenderter);
                             cls_fb_view_spalte view_spalte = null;
                             cls_fb_view_basis_fb_tabelle_bzw_fb_view basis = null;
-                            foreach (cls_fb_view_spalte spalte in l_frm_dgv.p_view.p_liste_fb_view_spalten)
+                            foreach (cls_fb_view_spalte spalte in view.p_liste_fb_view_spalten)
                             {
                                 if (spalte.p_fb_view_spaltenname == geaenderte_zelle.p_spaltenname)
                                 {
@@ -1010,8 +1016,12 @@ namespace ns_gartaria
                             }
                             if (view_spalte != null)
                             {
+                                if (!string.IsNullOrEmpty(view_spalte.p_fb_tabelle_spaltenname))
+                                {
+                                    spaltenname = view_spalte.p_fb_tabelle_spaltenname;
+                                }
                                 basis = null;
-                                foreach (cls_fb_view_basis_fb_tabelle_bzw_fb_view basis_in_view in l_frm_dgv.p_view.p_liste_basis_fb_tabellen_bzw_fb_views)
+                                foreach (cls_fb_view_basis_fb_tabelle_bzw_fb_view basis_in_view in view.p_liste_basis_fb_tabellen_bzw_fb_views)
                                 {
                                     if (basis_in_view.p_liste_spalten.Contains(view_spalte))
                                     {
@@ -1092,7 +1102,7 @@ namespace ns_gartaria
                                 continue;
                             }
                             sql_string = string.Empty;
-                            sql_string = "UPDATE \"" + pr_f_sql_name(tabellenname) + "\"" + " SET \"" + pr_f_sql_name(spaltenname) + "\"" + " = '" + pr_f_sql_text(neuer_wert) + "'" + " WHERE \"" + pr_f_sql_name(schluessel_spalte) + "\"" + " = '" + pr_f_sql_text(schluessel_wert) + "';";
+                            sql_string = "UPDATE \"" + pr_f_sql_name(tabellenname) + "\"" + " SET \"" + pr_f_sql_name(spaltenname) + "\"" + " = " + neuer_wert + " WHERE \"" + pr_f_sql_name(schluessel_spalte) + "\"" + " = '" + pr_f_sql_text(schluessel_wert) + "';";
                             ausgefuehrt = false;
                             ausgefuehrt = cls_fb_db_schreiben.p_f_sql_string_ausfuehren(view.p_fb_datenbank, sql_string, false, false);
                             fehler_nummer = checked(fehler_nummer + 1);
@@ -1196,43 +1206,65 @@ namespace ns_gartaria
             {
                 zelle = null;
                 zelle = l_frm_dgv.p_dgv_daten.CurrentCell;
-                spalte = null;
-                spalte = zelle.OwningColumn;
-                spaltenname = string.Empty;
-                spaltenname = spalte.Name;
-                if (l_frm_dgv.p_view != null)
+                if (l_frm_dgv.p_view != null && l_frm_dgv.p_view.p_liste_dr_mit_row_state_modified != null)
                 {
                     if (l_frm_dgv.p_view.p_liste_fb_view_spalten.Count != 0)
                     {
-                        view_spalte = null;
-                        foreach (cls_fb_view_spalte spalte_in_view in l_frm_dgv.p_view.p_liste_fb_view_spalten)
+                        // Die gerade geänderte Zelle; ohne aktuelle Zelle (beim Speichern) die geänderten Zellen.
+                        List<string> liste_spaltennamen = new List<string>();
+                        if (zelle != null)
                         {
-                            if (spalte_in_view.p_fb_view_spaltenname == spaltenname)
+                            liste_spaltennamen.Add(zelle.OwningColumn.Name);
+                        }
+                        else
+                        {
+                            foreach (cls_geaenderter_datensatz datensatz in l_frm_dgv.p_view.p_liste_dr_mit_row_state_modified)
                             {
-                                view_spalte = null;
-                                view_spalte = spalte_in_view;
-                                break;
+                                foreach (cls_geaenderte_zellen geaenderte_zelle in datensatz.p_liste_geaenderte_zellen)
+                                {
+                                    liste_spaltennamen.Add(geaenderte_zelle.p_spaltenname);
+                                }
                             }
                         }
-                        if (view_spalte != null)
+                        bool ohne_primary_key = false;
+                        foreach (string spaltenname_geaendert in liste_spaltennamen)
                         {
-                            basis = null;
-                            foreach (cls_fb_view_basis_fb_tabelle_bzw_fb_view basis_in_view in l_frm_dgv.p_view.p_liste_basis_fb_tabellen_bzw_fb_views)
+                            spaltenname = string.Empty;
+                            spaltenname = spaltenname_geaendert;
+                            view_spalte = null;
+                            foreach (cls_fb_view_spalte spalte_in_view in l_frm_dgv.p_view.p_liste_fb_view_spalten)
                             {
-                                if (basis_in_view.p_liste_spalten.Contains(view_spalte))
+                                if (spalte_in_view.p_fb_view_spaltenname == spaltenname)
                                 {
-                                    basis = null;
-                                    basis = basis_in_view;
+                                    view_spalte = null;
+                                    view_spalte = spalte_in_view;
                                     break;
                                 }
                             }
-                            if (basis != null)
+                            if (view_spalte != null)
                             {
-                                if (!basis.p_primary_key_spalte_vorhanden)
+                                basis = null;
+                                foreach (cls_fb_view_basis_fb_tabelle_bzw_fb_view basis_in_view in l_frm_dgv.p_view.p_liste_basis_fb_tabellen_bzw_fb_views)
                                 {
-                                    break;
+                                    if (basis_in_view.p_liste_spalten.Contains(view_spalte))
+                                    {
+                                        basis = null;
+                                        basis = basis_in_view;
+                                        break;
+                                    }
+                                }
+                                if (basis != null)
+                                {
+                                    if (!basis.p_primary_key_spalte_vorhanden)
+                                    {
+                                        ohne_primary_key = true;
+                                    }
                                 }
                             }
+                        }
+                        if (ohne_primary_key)
+                        {
+                            break;
                         }
                     }
                 }
@@ -2158,6 +2190,20 @@ namespace ns_gartaria
                 return string.Empty;
             }
             return l_name.Replace("\"", "\"\"");
+        }
+
+        private static string pr_f_sql_wert(object l_wert)
+        {
+            if (l_wert == null || l_wert == DBNull.Value)
+            {
+                return "NULL";
+            }
+            if (l_wert is DateTime)
+            {
+                // Spalten vom Typ DATE nehmen keine Uhrzeit an.
+                return "'" + ((DateTime)l_wert).ToString(((DateTime)l_wert).TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
+            }
+            return "'" + pr_f_sql_text(Convert.ToString(l_wert, CultureInfo.InvariantCulture)) + "'";
         }
     }
 }
