@@ -243,7 +243,7 @@ namespace ns_gartaria
                 datensatz_01.p_fb_allow_dbnull_akt = cls_konvertierung.p_f_object_als_bool_convert(allow_dbnull_akt_01);
 
                 statement_01 = string.Empty;
-                statement_01 = cls_texte.p_f_format("SELECT \"RDB$INDEX_NAME\" FROM \"RDB$INDICES\" WHERE \"RDB$RELATION_NAME\" = '{0}';", pr_f_sql_text(tabelle_name_01));
+                statement_01 = cls_texte.p_f_format("SELECT \"RDB$INDEX_NAME\", \"RDB$CONSTRAINT_NAME\" FROM \"RDB$RELATION_CONSTRAINTS\" WHERE \"RDB$CONSTRAINT_TYPE\" = 'PRIMARY KEY' AND \"RDB$RELATION_NAME\" = '{0}';", pr_f_sql_text(tabelle_name_01));
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
                     break;
@@ -299,7 +299,7 @@ namespace ns_gartaria
                     o_pk_spalte_name_01 = null;
                     o_pk_spalte_name_01 = Convert.ToString(dt_index_segmente_01.Rows[0][0]).Trim();
                     datensatz_01.p_dt_fb_primary_key_spalte_name_akt = dt_index_segmente_01;
-                    datensatz_01.p_fb_primary_key_name_akt = index_name_01;
+                    datensatz_01.p_fb_primary_key_name_akt = Convert.ToString(dt_indices_01.Rows[0][1]).Trim();
                     datensatz_01.p_fb_primary_key_spalte_name_akt_obj = o_pk_spalte_name_01;
                 }
                 datensatz_01.p_dt_fb_primary_key_name_akt = dt_indices_01;
@@ -475,6 +475,8 @@ namespace ns_gartaria
                 }
                 if (int_01 > 0)
                 {
+                    fb_tabelle_basis_ergebnis = l_fb_tabelle_basis;
+                    byte_01 = 0;
                     break;
                 }
 
@@ -1029,6 +1031,10 @@ namespace ns_gartaria
                     }
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true)
+                {
+                    break;
+                }
+                if (cls_statics.p_eigenschaften.p_abbruch == true)
                 {
                     break;
                 }
@@ -1793,7 +1799,7 @@ namespace ns_gartaria
                         }
 
                         statement_13 = string.Empty;
-                        statement_13 = cls_texte.p_f_format("SELECT \"RDB$INDEX_NAME\" FROM \"RDB$INDICES\" WHERE \"RDB$RELATION_NAME\" = '{0}';", pr_f_sql_text(str_03));
+                        statement_13 = cls_texte.p_f_format("SELECT \"RDB$INDEX_NAME\" FROM \"RDB$RELATION_CONSTRAINTS\" WHERE \"RDB$CONSTRAINT_TYPE\" = 'PRIMARY KEY' AND \"RDB$RELATION_NAME\" = '{0}';", pr_f_sql_text(str_03));
                         if (cls_statics.p_eigenschaften.p_stop == true)
                         {
                             break;
@@ -2168,6 +2174,7 @@ namespace ns_gartaria
                                     if (s_frm_anfrage.DialogResult != System.Windows.Forms.DialogResult.OK)
                                     {
                                         cls_statics.p_eigenschaften.p_abbruch = true;
+                                        cls_statics.p_eigenschaften.p_stop = true;
                                         byte_21 = 0;
                                         break;
                                     }
@@ -2239,7 +2246,7 @@ namespace ns_gartaria
                             if (b_allow_dbnull_akt == true)
                             {
                                 // Bis ODS 11.2 wird das NULL-Flag direkt gesetzt.
-                                if (fb_tabelle_basis.p_fb_datenbank.p_fb_ods_version == 11.2m)
+                                if (fb_tabelle_basis.p_fb_datenbank.p_fb_ods_version <= 11.2m)
                                 {
                                     statement_13 = string.Empty;
                                     statement_13 = cls_texte.p_f_format("UPDATE \"RDB$RELATION_FIELDS\" SET \"RDB$NULL_FLAG\" = 1 WHERE \"RDB$FIELD_NAME\" = '{1}' AND \"RDB$RELATION_NAME\" = '{0}';", pr_f_sql_text(str_03), pr_f_sql_text(str_05));
@@ -2274,7 +2281,7 @@ namespace ns_gartaria
                         {
                             if (b_allow_dbnull_akt == false)
                             {
-                                if (fb_tabelle_basis.p_fb_datenbank.p_fb_ods_version == 11.2m)
+                                if (fb_tabelle_basis.p_fb_datenbank.p_fb_ods_version <= 11.2m)
                                 {
                                     statement_13 = string.Empty;
                                     statement_13 = cls_texte.p_f_format("UPDATE \"RDB$RELATION_FIELDS\" SET \"RDB$NULL_FLAG\" = NULL WHERE \"RDB$FIELD_NAME\" = '{1}' AND \"RDB$RELATION_NAME\" = '{0}';", pr_f_sql_text(str_03), pr_f_sql_text(str_05));
@@ -3300,7 +3307,7 @@ namespace ns_gartaria
                             if (datensatz_03.p_fb_allow_dbnull_akt == true)
                             {
                                 // Bis ODS 11.2 wird das NULL-Flag direkt gesetzt.
-                                if (fb_tabelle_basis.p_fb_datenbank.p_fb_ods_version == 11.2m)
+                                if (fb_tabelle_basis.p_fb_datenbank.p_fb_ods_version <= 11.2m)
                                 {
                                     statement_13 = string.Empty;
                                     statement_13 = cls_texte.p_f_format("UPDATE \"RDB$RELATION_FIELDS\" SET \"RDB$NULL_FLAG\" = 1 WHERE \"RDB$FIELD_NAME\" = '{1}' AND \"RDB$RELATION_NAME\" = '{0}';", pr_f_sql_text(str_03), pr_f_sql_text(datensatz_03.p_fb_spalte_name));
@@ -3335,7 +3342,7 @@ namespace ns_gartaria
                         {
                             if (datensatz_03.p_fb_allow_dbnull_akt == false)
                             {
-                                if (fb_tabelle_basis.p_fb_datenbank.p_fb_ods_version == 11.2m)
+                                if (fb_tabelle_basis.p_fb_datenbank.p_fb_ods_version <= 11.2m)
                                 {
                                     statement_13 = string.Empty;
                                     statement_13 = cls_texte.p_f_format("UPDATE \"RDB$RELATION_FIELDS\" SET \"RDB$NULL_FLAG\" = NULL WHERE \"RDB$FIELD_NAME\" = '{1}' AND \"RDB$RELATION_NAME\" = '{0}';", pr_f_sql_text(str_03), pr_f_sql_text(datensatz_03.p_fb_spalte_name));
@@ -3688,7 +3695,7 @@ namespace ns_gartaria
 
                 int_30 = 0;
                 int_30 = primary_key_liste_03.Count;
-                if (int_30 > 0 && datensatz_03 != null && datensatz_03.p_fb_primary_key_neu_erstellen == true)
+                if (int_30 > 0 && datensatz_03 != null && (datensatz_03.p_fb_primary_key_neu_erstellen == true || fremdschluessel_liste_03.Count > 0))
                 {
                     int_01 = 0;
                     int_01 = fremdschluessel_liste_03.Count;
@@ -4258,7 +4265,7 @@ namespace ns_gartaria
             {
                 b_03 = false;
                 statement_01 = string.Empty;
-                statement_01 = string.Format("SELECT \"RDB$CONSTRAINT_NAME\" FROM \"RDB$RELATION_CONSTRAINTS\" WHERE \"RDB$CONSTRAINT_TYPE\" = 'PRIMARY KEY' AND \"RDB$RELATION_NAME\" = '{0}';", pr_f_sql_text(l_fb_tabelle_basis.p_name));
+                statement_01 = string.Format("SELECT \"RDB$INDEX_NAME\" FROM \"RDB$RELATION_CONSTRAINTS\" WHERE \"RDB$CONSTRAINT_TYPE\" = 'PRIMARY KEY' AND \"RDB$RELATION_NAME\" = '{0}';", pr_f_sql_text(l_fb_tabelle_basis.p_name));
 
                 primary_keys_name_01 = null;
                 primary_keys_name_01 = cls_fb_db_lesen.p_f_fb_data_reader_daten_nach_data_table(l_fb_tabelle_basis.p_fb_datenbank, l_fb_transaction, statement_01, null);
