@@ -3425,7 +3425,7 @@ namespace ns_gartaria
         i_rows_count = tabelle_spalten_datatable_null.Rows.Count;
 
 
-        l_fb_tabelle_basis.p_fb_tabelle_default_werte = tabelle_spalten_datatable_null;
+        l_fb_tabelle_basis.p_fb_tabelle_default_werte = default_werte_datatable;
 
 
         sql_string___string = string.Empty;
@@ -3650,7 +3650,7 @@ namespace ns_gartaria
               ) == true
           )
           {
-            default_wert = "'" + default_wert + "'";
+            default_wert = "'" + Convert.ToString(default_wert).Replace("'", "''") + "'";
           }
 
           else if
@@ -3660,7 +3660,7 @@ namespace ns_gartaria
               )
           )
           {
-            default_wert = "'" + default_wert + "'";
+            default_wert = "'" + Convert.ToString(default_wert).Replace("'", "''") + "'";
           }
 
           else if
@@ -3668,7 +3668,7 @@ namespace ns_gartaria
               l_fb_spalte_basis.p_FbDbType == FbDbType.Text
           )
           {
-            default_wert = "'" + default_wert + "'";
+            default_wert = "'" + Convert.ToString(default_wert).Replace("'", "''") + "'";
           }
 
           else if
@@ -5169,7 +5169,7 @@ namespace ns_gartaria
         kopiert.p_ColumnSize = 0;
         kopiert.p_NumericPrecision = 0;
         kopiert.p_NumericScale = 0;
-        kopiert.p_DataType = typeof(System.Byte);
+        kopiert.p_DataType = typeof(System.Byte[]);
         kopiert.p_IsLong = true;
         kopiert.p_BlobSubtypeBinary = null;
         kopiert.p_BlobSubtypeText = string.Empty;
