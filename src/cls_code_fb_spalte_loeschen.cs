@@ -404,6 +404,7 @@ namespace ns_gartaria
                 }//17
                 if (lcl_i_temp_anzahl_abhaengigkeiten > 0)                      //Rueckgabe der Datenbank oder die funktion
                 {//18
+                    lcl_return = true;
                     break;
                 }//18
 
