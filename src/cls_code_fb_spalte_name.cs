@@ -96,6 +96,7 @@ namespace ns_gartaria
                     }
                     if (cls_statics.p_eigenschaften.p_stop == true)
                     {
+                        l_frm_anfrage.Dispose();
                         return false;
                     }
 
@@ -130,12 +131,14 @@ namespace ns_gartaria
                     {
                         cls_statics.p_eigenschaften.p_abbruch = true;
 
+                        l_frm_anfrage.Dispose();
                         b1 = 0;
                         break;
                     }
 
                     l_eingabe = string.Empty;
                     l_eingabe = l_frm_anfrage.p_eingabe;
+                    l_frm_anfrage.Dispose();
 
                     l_pruefung_ok = false;
                     l_pruefung_ok = cls_texte.p_f_pruefung_fb_name_auf_konventionen
@@ -922,11 +925,11 @@ namespace ns_gartaria
 
                     if (l_dt_rows_anzahl == 0)
                     {
-                        break;
+                        continue;
                     }
 
                     l_expression = string.Empty;
-                    l_expression = cls_texte.p_f_format("{0} = '{1}'", "RDB$FIELD_NAME", pr_f_sql_text(l_fb_spalte_name));
+                    l_expression = cls_texte.p_f_format("{0} = '{1}'", "RDB$BASE_FIELD", pr_f_sql_text(l_fb_spalte_name));
 
                     #region l_stop
                     if (cls_statics.p_eigenschaften.p_stop == true)
