@@ -211,6 +211,8 @@ namespace ns_gartaria
                     s_charset_query = l_fb_spalte_basis.p_BlobCharacterSet_string;
                     if (String.IsNullOrEmpty(s_charset_query))
                     {
+                        s_sql += "CHARACTER SET";
+                        s_sql += " ";
                         s_sql += FirebirdSql.Data.FirebirdClient.FbCharset.None;
                         s_sql += " ";
                     }
@@ -240,6 +242,10 @@ namespace ns_gartaria
                     if (cls_statics.p_eigenschaften.p_fb_datentypen_char.Contains(l_fb_spalte_basis.p_FbDbType) || cls_statics.p_eigenschaften.p_fb_datentypen_date_time_timestamp.Contains(l_fb_spalte_basis.p_FbDbType) || l_fb_spalte_basis.p_FbDbType == FirebirdSql.Data.FirebirdClient.FbDbType.Text)
                     {
                         s_sql += System.Convert.ToString(l_fb_spalte_basis.p_DefaultValue).Replace("'", "''");
+                    }
+                    else if (String.IsNullOrEmpty(System.Convert.ToString(l_fb_spalte_basis.p_DefaultValue)))
+                    {
+                        s_sql = s_sql.Substring(0, s_sql.Length - "DEFAULT ".Length);
                     }
                     else
                     {
