@@ -561,6 +561,7 @@ namespace ns_gartaria
                     int_spalten_zaehler++;
                     str_spalten_nummer = null;
                     str_spalten_nummer = Convert.ToString(int_spalten_zaehler);
+                    if (frm_anfrage_4 != null) frm_anfrage_4.Dispose();
                     frm_anfrage_4 = null;
                     frm_anfrage_4 = new frm_anfrage();
                     erfolg_i = false;
@@ -628,6 +629,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop) break;
                 erfolg_o = true;
             }
+            if (frm_anfrage_4 != null) frm_anfrage_4.Dispose();
             frm_anfrage_4 = null;
             return erfolg_o;
         }
