@@ -685,7 +685,7 @@ namespace ns_gartaria
                         l_generator_name = string.Empty;
                         l_generator_name = l_fb_generator.p_name;
 
-                        if (l_fb_datenbank.p_fb_ods_version == 11.2m)
+                        if (l_fb_datenbank.p_fb_ods_version <= 11.2m)
                         {
                             l_abfrage = string.Empty;
                             l_abfrage = string.Format("SELECT GEN_ID (\"{0}\", 0) FROM RDB$DATABASE;", p_f_sql_bezeichner_maskieren(l_fb_generator.p_name));
@@ -902,6 +902,15 @@ namespace ns_gartaria
 
                                 if (cls_statics.p_eigenschaften.p_stop == true)
                                 {
+                                    try
+                                    {
+                                        l_fb_datenbank.p_fb_connection.Close();
+                                    }
+                                    catch (Exception exception1)
+                                    {
+                                        cls_try.p_f_err(exception1, true, true, false, string.Format("{0}", l_fehlerstufe));
+                                    }
+
                                     break;
                                 }
 
