@@ -168,7 +168,7 @@ namespace ns_gartaria
                     l_int32_count = i_datatable_gen.Rows.Count;
                     if (l_int32_count == 0)
                     {
-                        break;
+                        continue;
                     }
 
                     if (l_int32_count > 1)
@@ -1154,7 +1154,7 @@ namespace ns_gartaria
                             l_treecount = 0;
     	                    l_treecount = i_tn_tabelle_name_parent.Nodes.Count;
 
-                            i_tn_tabelle_name_parent.Name = "Abhängigkeiten" + cls_texte.p_f_format(" ({0})", l_treecount);
+                            i_tn_tabelle_name_parent.Text = "Abhängigkeiten" + cls_texte.p_f_format(" ({0})", l_treecount);
                         }
                     }
 
