@@ -213,6 +213,8 @@ namespace ns_gartaria
                     l_msg = l_msg + "Der angegebene Host/DataSource ist nicht der lokale Rechner." + Environment.NewLine;
                     l_msg = l_msg + "Mit diesem Programm können keine Datenbanken auf anderen Rechnern erstellt werden." + Environment.NewLine;
                     l_msg = l_msg + "Stellen Sie sicher, dass die angegebene Datenbank (als Datei oder Alias) existiert.";
+
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok(l_msg, true);
                     break;
                 }
                 else
