@@ -97,7 +97,7 @@ namespace ns_gartaria
                 l_string_array_01 = null;
                 l_string_array_01 = l_sql_string.Split(' ');
 
-                if (l_string_array_01[1].ToLower() != "view")
+                if (l_string_array_01.Length < 3 || l_string_array_01[1].ToLower() != "view")
                 {
                     break;
                 }
@@ -295,7 +295,7 @@ namespace ns_gartaria
                     int l_pos = 0;
 
                     // _00_ ist das erste Vorkommen in l_sql_string
-                    l_pos = l_sql_string.IndexOf(l_sql_suchbegriff);
+                    l_pos = l_sql_string.IndexOf(l_sql_suchbegriff, StringComparison.OrdinalIgnoreCase);
                     if (l_pos < 0)
                     {
                         continue;
@@ -310,7 +310,7 @@ namespace ns_gartaria
                         l_pos = 0;
 
                         // _01_
-                        l_pos = l_sql_string.IndexOf(l_sql_suchbegriff, l_start);
+                        l_pos = l_sql_string.IndexOf(l_sql_suchbegriff, l_start, StringComparison.OrdinalIgnoreCase);
 
                         if (l_pos < 0)
                         {
@@ -324,7 +324,7 @@ namespace ns_gartaria
                         }
                         else if (l_pos == 0)
                         {
-                            if (l_sql_string.Substring(0, l_sql_suchbegriff.Length) == l_sql_suchbegriff)
+                            if (string.Equals(l_sql_string.Substring(0, l_sql_suchbegriff.Length), l_sql_suchbegriff, StringComparison.OrdinalIgnoreCase))
                             {
                                 l_anzahl_sql_suchbegriff_vorhanden = l_anzahl_sql_suchbegriff_vorhanden + 1;
                                 l_start = l_pos + 1;
@@ -516,7 +516,7 @@ namespace ns_gartaria
             l_db_conn_string = l_db_conn_string + "Dialect" + "=" + 3 + string.Empty;
             l_db_conn_string = l_db_conn_string + ";";
 
-            l_db_conn_string = l_db_conn_string + "Charset" + "=" + FbCharset.Windows1252 + string.Empty;
+            l_db_conn_string = l_db_conn_string + "Charset" + "=" + "WIN1252" + string.Empty;
             l_db_conn_string = l_db_conn_string + ";";
 
             l_db_conn_string = l_db_conn_string + "ServerType" + "=" + FbServerType.Embedded + string.Empty;
@@ -632,7 +632,7 @@ namespace ns_gartaria
 
             // _01_
             l_select_kommando = string.Empty;
-            l_select_kommando = cls_texte.p_f_format("SELECT * FROM \"RDB$INDEX_SEGMENTS\" WHERE \"RDB$INDEX_NAME\" = '{0}';", l_indexname.Replace("'", "''"));
+            l_select_kommando = cls_texte.p_f_format("SELECT * FROM \"RDB$INDEX_SEGMENTS\" WHERE \"RDB$INDEX_NAME\" = '{0}';", l_indexname.Trim('"').Replace("'", "''"));
 
             if (cls_statics.p_eigenschaften.p_stop == true) { return l_string; }
 
@@ -776,7 +776,6 @@ namespace ns_gartaria
                 }
 
                 l_wert_string = l_wert_string.Replace("'", "''");
-                l_wert_string = l_wert_string.Replace("’", "’’");
 
                 l_string_strich = string.Empty;
                 l_string_strich = l_string_strich + "'";
@@ -850,6 +849,10 @@ namespace ns_gartaria
                 l_string_cast = l_string_cast + l_FbDbType;
 
                 if (l_en_sql_string_methode == pc_enum.sql_string_methode.nur_zellen_mit_wert)
+                {
+                    l_string_cast = l_string_cast + "), ";
+                }
+                if (l_en_sql_string_methode == pc_enum.sql_string_methode.alle_zellen)
                 {
                     l_string_cast = l_string_cast + "), ";
                 }
