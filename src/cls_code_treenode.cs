@@ -181,6 +181,11 @@ namespace ns_gartaria
 					{
 						l_tn_node = null;
 						l_tn_node = p_tn_fb_datenbanken.Nodes[li_i];
+						if (!string.IsNullOrEmpty(l_fb_datenbank.p_fb_alias) && (l_tn_node.Name == l_fb_datenbank.p_fb_alias))
+						{
+							l_tn_fb_datenbank = l_tn_node;
+							break;
+						}
 						if ((l_tn_node.Text == l_fb_datenbank.p_fb_connection_string_builder.Database))
 						{
 							l_tn_fb_datenbank = l_tn_node;
