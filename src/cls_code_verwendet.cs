@@ -976,6 +976,14 @@ namespace ns_gartaria
                     l_sb_sqlstring.Append(" (");
                     l_select_string = string.Empty;
                     l_where_string = string.Empty;
+                    l_int_x = 0;
+                    l_int_x = l_liste_dataRow_fields_name_geaenderte.Count;
+                    for (l_int_i = 0; l_int_i < l_int_x; l_int_i++)
+                    {
+                        l_select_string += l_liste_dataRow_fields_name_geaenderte[l_int_i] + ", ";
+                        l_where_string += "@" + l_liste_dataRow_fields_name_geaenderte[l_int_i] + ", ";
+                    }
+                    l_int_i = 0;
                     if (cls_statics.p_eigenschaften.p_stop)
                     {
                         break;
@@ -2617,7 +2625,7 @@ namespace ns_gartaria
             b_schleife = 0;
             #endregion
 
-            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_tabelle_basis.p_fb_datenbank);
+            cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_tabelle_basis?.p_fb_datenbank);
             l_cls_datatable_rueckgabe = cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable_rueckgabe);
             l_fb_tabelle_basis = null;
             l_fb_view_kopie = null;
@@ -2747,6 +2755,12 @@ namespace ns_gartaria
                 l_frm_dgv.p_dgv_nicht_aktualisieren = true;
                 l_datatable = null;
                 l_datatable = (l_frm_dgv.p_dgv_daten.DataSource as BindingSource).DataSource as cls_datatable;
+                DataRow[] l_dataRow_array_auswahl = new DataRow[l_int_selected_rows_count];
+                for (l_int_m = 0; l_int_m < l_int_selected_rows_count; l_int_m++)
+                {
+                    l_dataRow_array_auswahl[l_int_m] = (l_dataGridViewSelectedRowCollection[l_int_m].DataBoundItem as DataRowView).Row;
+                }
+                l_int_m = 0;
                 l_frm_dgv.p_dgv_daten.DataSource = null;
                 l_frm_dgv.p_binding_source_daten.DataSource = null;
 
@@ -2764,7 +2778,7 @@ namespace ns_gartaria
                         l_dataGridViewRow = null;
                         l_dataGridViewRow = l_dataGridViewSelectedRowCollection[l_int_k];
                         l_dataRow_parent = null;
-                        l_dataRow_parent = (l_dataGridViewRow.DataBoundItem as DataRowView).Row;
+                        l_dataRow_parent = l_dataRow_array_auswahl[l_int_k];
 
                         l_cls_datensatz = null;
                         l_cls_datensatz = new cls_datensatz(null);
@@ -2953,8 +2967,11 @@ namespace ns_gartaria
                             }
                             #endregion
 
-                            l_DataRowView.Row.AcceptChanges();
-                            l_DataRowView.Row.SetModified();
+                            if (l_DataRowView.Row.RowState != DataRowState.Added)
+                            {
+                                l_DataRowView.Row.AcceptChanges();
+                                l_DataRowView.Row.SetModified();
+                            }
                         }
 
                         #region *** INHALT IN ZELLEN MIT DBNULL "AUSKNIPSEN, SICHERHEITSHALBER NOCHMAL FUER SPALTEN MIT 'NUMERISCHEM' INHALT
@@ -3222,13 +3239,13 @@ namespace ns_gartaria
                         if (l_programm_funktion == pc_enum.programm_funktion.filtern_ist_gleich)
                         {
                             l_string_select =
-                                cls_texte.p_f_format("{0} {1}{2}{1}", l_string_wie, l_string_apostroph, l_string_filter_wert);
+                                cls_texte.p_f_format("{0} {1}{2}{1}", l_string_wie, l_string_apostroph, l_string_filter_wert.Replace("'", "''"));
                         }
 
                         if (l_programm_funktion == pc_enum.programm_funktion.filtern_enthaelt_joker)
                         {
                             l_string_select =
-                                cls_texte.p_f_format("{0} {1}{2}{3}{2}{1}", l_string_wie, l_string_apostroph, l_string_joker, l_string_filter_wert);
+                                cls_texte.p_f_format("{0} {1}{2}{3}{2}{1}", l_string_wie, l_string_apostroph, l_string_joker, l_string_filter_wert.Replace("'", "''"));
                         }
 
                         if (cls_statics.p_eigenschaften.p_stop)
@@ -3287,7 +3304,7 @@ namespace ns_gartaria
                 #endregion
 
                 #region *** BOOLE-VARIABLE void-end-Ausgang ***
-                l_bool_filtern_erfolgt = false;
+                l_bool_filtern_erfolgt = true;
                 l_int_exceptions += 1;
                 if (l_bool_filtern_erfolgt == false)
                 {
@@ -5230,6 +5247,10 @@ namespace ns_gartaria
 
                                         l_return =
                                          l_return.ToString().Replace(l_where_string, string.Empty);
+                                        if (l_return.StartsWith("DEFAULT"))
+                                        {
+                                            l_return = l_return.Substring(7).Trim();
+                                        }
 
                                         if (cls_texte.p_f_letzte_zeichen(l_return, 1) == "'")
                                         {
@@ -5618,7 +5639,7 @@ namespace ns_gartaria
                     break;
                 }
 
-                if (cls_statics.p_eigenschaften.p_fb_datentypen_char.Contains(l_FbDbType))
+                if (cls_statics.p_eigenschaften.p_fb_datentypen_char_text.Contains(l_FbDbType))
                 {
                     l_object = null;
                     l_object = l_wert_string;
