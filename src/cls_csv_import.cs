@@ -1506,7 +1506,7 @@ namespace ns_gartaria
                             sb.Append("NULL, ");
                             continue;
                         }
-                        else if (fb_type == FbDbType.Binary & fb_type == FbDbType.Text)
+                        else if (fb_type == FbDbType.Binary | fb_type == FbDbType.Text)
                         {
                             text_repl_search = string.Empty;
                             text_repl_search = string.Format("{0}", w_wert);
@@ -1523,7 +1523,7 @@ namespace ns_gartaria
                     {
                         text_zuweisung = string.Empty;
                         text_zuweisung = cls_texte.p_f_format(
-                        "{0} LIKE '{1}%'"
+                        "TRIM({0}) = '{1}'"
                         , "RDB$FIELD_NAME", text_search);
                         if (cls_statics.p_eigenschaften.p_stop) break;
 
@@ -1660,7 +1660,6 @@ namespace ns_gartaria
 
 
                                 text_repl_search = text_repl_search.Replace("'", "''");
-                                text_repl_search = text_repl_search.Replace("’", "’’");
 
                                 w_wert = text_repl_search;
 
@@ -2149,6 +2148,12 @@ namespace ns_gartaria
 
                 text = null;
                 text = long_sb.ToString();
+
+                if (sb_spalten.Length == 2)
+                {
+                    ergebnis = text + " DEFAULT VALUES;";
+                    break;
+                }
 
                 sb_values.Remove(sb_values.Length - 2, 2);
                 sb_values.Append(");");
@@ -3043,6 +3048,10 @@ namespace ns_gartaria
                     {
                         p_trennzeichen = "\t";
                     }
+                    else
+                    {
+                        p_trennzeichen = ";";
+                    }
                 }
 
                 trennzeichen_en = 0;
@@ -3818,7 +3827,7 @@ namespace ns_gartaria
             }
 
             float int_ergebnis = 0;
-            int_ergebnis = (int_anz_zichen / 2f - (float)Math.Abs(int_anz_zichen / 2f));
+            int_ergebnis = (int_anz_zichen / 2f - (float)Math.Floor(int_anz_zichen / 2f));
             if (int_ergebnis == 0)
             {
                 ergebnis = true;
@@ -3921,7 +3930,7 @@ namespace ns_gartaria
                         if (string.IsNullOrEmpty(spalte_name_counter))
                         {
                             wert_db_col.Columns.Add(spalte_name_counter);
-                            break;
+                            continue;
                         }
 
                         spalten_name = string.Empty;
