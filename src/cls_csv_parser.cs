@@ -267,6 +267,9 @@ namespace ns_gartaria {
                                 break;
                             }
                             #endregion
+                            if (l_char_value_next == 10) {
+                                break;
+                            }
                             #region EOF suchen und beenden
                             if (l_char_value_next == -1) {
                                 l_reader.Read();
@@ -278,6 +281,9 @@ namespace ns_gartaria {
                     }
                     #endregion
                     #region Verarbeitung für alle anderen
+                    if (l_char_value_nextNext == -1) {
+                        break;
+                    }
                     l_ausgabe.Append((char)l_char_value_nextNext);
                     l_reader.Read();
                     #endregion
@@ -307,7 +313,7 @@ namespace ns_gartaria {
                     l_char_value_current = 0;
                     l_char_value_current = l_reader.Peek();
                     #region Verarbeitung für /r
-                    if (l_char_value_current == 13) {
+                    if (l_char_value_current == 13 || l_char_value_current == 10) {
                         break;
                     }
                     #endregion
@@ -558,6 +564,9 @@ namespace ns_gartaria {
                                 break;
                             }
                             #endregion
+                            if (l_char_value_next == 10) {
+                                break;
+                            }
                             #region EOF suchen und beenden
                             if (l_char_value_next == -1) {
                                 l_reader.Read();
@@ -569,6 +578,9 @@ namespace ns_gartaria {
                     }
                     #endregion
                     #region Verarbeitung für alle anderen
+                    if (l_char_value_nextNext == -1) {
+                        break;
+                    }
                     try {
                         l_ausgabe.Append((char)l_char_value_nextNext);
                     } catch (System.Exception l_ex) {
@@ -603,7 +615,7 @@ namespace ns_gartaria {
                     l_char_value_current = 0;
                     l_char_value_current = l_reader.Peek();
                     #region Verarbeitung für /r
-                    if (l_char_value_current == 13) {
+                    if (l_char_value_current == 13 || l_char_value_current == 10) {
                         break;
                     }
                     #endregion
