@@ -1061,7 +1061,7 @@ namespace ns_gartaria
                                 if (p_f_ordner_existiert(l_name_vorher))
                                 {
                                     b_ergebnis = false;
-                                    b_ergebnis = p_f_datei_ordner_operation(pc_enum.datei_ordner_operation.ordner_loeschen, l_name_vorher, l_ueberschreiben: false);
+                                    b_ergebnis = p_f_datei_ordner_operation(pc_enum.datei_ordner_operation.ordner_loeschen_rekursiv, l_name_vorher, l_ueberschreiben: false);
                                     i_debugging += 1;
                                     if (!b_ergebnis)
                                     {
@@ -1080,7 +1080,7 @@ namespace ns_gartaria
                                 if (p_f_ordner_existiert(l_name_nachher))
                                 {
                                     b_ergebnis = false;
-                                    b_ergebnis = p_f_datei_ordner_operation(pc_enum.datei_ordner_operation.ordner_loeschen, l_name_nachher, l_ueberschreiben: false);
+                                    b_ergebnis = p_f_datei_ordner_operation(pc_enum.datei_ordner_operation.ordner_loeschen_rekursiv, l_name_nachher, l_ueberschreiben: false);
                                     i_debugging += 1;
                                     if (!b_ergebnis)
                                     {
@@ -1098,7 +1098,7 @@ namespace ns_gartaria
                                 if (p_f_ordner_existiert(l_name_nachher))
                                 {
                                     b_ergebnis = false;
-                                    b_ergebnis = p_f_datei_ordner_operation(pc_enum.datei_ordner_operation.ordner_loeschen, l_name_nachher, l_ueberschreiben: false);
+                                    b_ergebnis = p_f_datei_ordner_operation(pc_enum.datei_ordner_operation.ordner_loeschen_rekursiv, l_name_nachher, l_ueberschreiben: false);
                                     i_debugging += 1;
                                     if (!b_ergebnis)
                                     {
@@ -1427,7 +1427,7 @@ namespace ns_gartaria
                         s_quell = as_ordner[i_debugging_schleife_ordner];
                         s_quell = cls_texte.p_f_letztes_backslash_loeschen(s_quell);
                         s_ziel = string.Empty;
-                        s_ziel = s_quell.Replace(l_quell_ordner, l_ziel_ordner);
+                        s_ziel = l_ziel_ordner + s_quell.Substring(l_quell_ordner.Length);
                         try
                         {
                             ////
@@ -1486,7 +1486,7 @@ namespace ns_gartaria
                         s_datei_org = string.Empty;
                         s_datei_org = as_datei[i_debugging_schleife_datei];
                         s_datei_neu = string.Empty;
-                        s_datei_neu = s_datei_org.Replace(l_quell_ordner, l_ziel_ordner);
+                        s_datei_neu = l_ziel_ordner + s_datei_org.Substring(l_quell_ordner.Length);
                         ////
                         try
                         {
@@ -1605,7 +1605,7 @@ namespace ns_gartaria
             if (!p_f_ordner_existiert(l_ordner)) { return true; }
             if (l_rekursiv_wenn_keine_dateien)
             {
-                if (Directory.GetFiles(l_ordner).Length != 0) return false;
+                if (Directory.GetFiles(l_ordner, "*", System.IO.SearchOption.AllDirectories).Length != 0) return false;
                 try
                 {
                     Directory.Delete(l_ordner, true);
