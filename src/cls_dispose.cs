@@ -18,7 +18,7 @@ namespace ns_gartaria {
             if (l_fb_transaction == null)
                 return l_fb_transaction;
 
-            if (l_fb_transaction.IsolationLevel != System.Data.IsolationLevel.ReadCommitted)
+            if (l_fb_transaction.Connection != null)
             {
                 cls_msgbox.p_f_frm_msgbox_warnung_ok("FBTransaction wurde rückgängig gemacht (Rollback).", true, null);
                 l_fb_transaction.Rollback();
@@ -478,6 +478,7 @@ namespace ns_gartaria {
                 cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(ex, false, true, false, string.Format(@"{0}", l_zaehler));
             }
 
+            l_stream_reader = null;
             return l_stream_reader;
         }
 
@@ -494,6 +495,7 @@ namespace ns_gartaria {
                 cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(ex, false, true, false, string.Format(@"{0}", l_zaehler));
             }
 
+            l_stream = null;
             return l_stream;
         }
 
