@@ -132,6 +132,8 @@ namespace ns_gartaria
                 l_proc.Start();
             } catch (Exception l_e) {
                 cls_try.p_f_err(l_e, true, true, false, l_err+"");
+                l_proc.Dispose();
+                return;
             }
             l_outpu = string.Empty;
             
@@ -146,6 +148,7 @@ namespace ns_gartaria
             l_proc.WaitForExit();
             l_outpu_exit_code = -1;
             l_outpu_exit_code = l_proc.ExitCode;
+            l_proc.Dispose();
         }
 
         internal static void p_v_primary_key_test()
@@ -162,12 +165,15 @@ namespace ns_gartaria
             l_da1 = DateTime.Now;
             l_stop.Start();
             cls_fb_datenbank l_fb_datenbank = cls_statics.p_eigenschaften.p_fb_datenbanken[0];
+            FirebirdSql.Data.FirebirdClient.FbCommand l_command = null;
+            FirebirdSql.Data.FirebirdClient.FbDataReader l_reader = null;
             l_fb_datenbank.p_fb_connection.Open();
+            try {
             string l_select = string.Format("SELECT FIRST 1 * FROM \"{0}\";", "RECHNUNGEN");
-            FirebirdSql.Data.FirebirdClient.FbCommand l_command = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            l_command = new FirebirdSql.Data.FirebirdClient.FbCommand();
             l_command.CommandText = l_select;
             l_command.Connection = l_fb_datenbank.p_fb_connection;
-            FirebirdSql.Data.FirebirdClient.FbDataReader l_reader = l_command.ExecuteReader();
+            l_reader = l_command.ExecuteReader();
             cls_datatable l_prueftabelle = cls_konvertierung.p_f_datatable_zu_cls_datatable(l_reader.GetSchemaTable());
             System.Collections.Generic.List<string> l_primary_key = new System.Collections.Generic.List<string>();
             foreach (DataRow l_rowmp in l_prueftabelle.Rows) {
@@ -176,7 +182,15 @@ namespace ns_gartaria
                     l_primary_key.Add(Convert.ToString(l_rowmp["ColumnName"]));
                 }
             }
-            l_fb_datenbank.p_fb_connection.Close();
+            } finally {
+                if (l_reader != null) {
+                    l_reader.Dispose();
+                }
+                if (l_command != null) {
+                    l_command.Dispose();
+                }
+                l_fb_datenbank.p_fb_connection.Close();
+            }
             l_da2 = DateTime.Now;
             l_stop.Stop();
             long l_time_span_1_datetime = l_da2.Ticks - l_da1.Ticks;
