@@ -694,10 +694,17 @@ namespace ns_gartaria
                             ls_log_server = ls_log_server.Substring ( 0, li_pos_1 );
 
                             l_ip_host_entry = null;
-                            l_ip_host_entry = System.Net.Dns.GetHostEntry ( ls_log_server );
-
                             l_arr_ip_addresses = null;
-                            l_arr_ip_addresses = System.Net.Dns.GetHostAddresses ( ls_log_server );
+                            try
+                            {
+                                l_ip_host_entry = System.Net.Dns.GetHostEntry ( ls_log_server );
+                                l_arr_ip_addresses = System.Net.Dns.GetHostAddresses ( ls_log_server );
+                            }
+                            catch ( System.Exception ex_08 )
+                            {
+                                cls_try.p_f_err ( ex_08, true, true, false, this + " - " + li_stelle );
+                                l_arr_ip_addresses = new System.Net.IPAddress [ 0 ];
+                            }
                             if ( l_arr_ip_addresses.Length != 1 )
                             {
                                 ls_message_01_01 = string.Empty;
@@ -988,6 +995,10 @@ namespace ns_gartaria
                 if ( lb_test_01 == false )
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err ( true, true, false, this + " - " + li_stelle );
+                }
+                if ( cls_statics.p_eigenschaften.p_stop == true )
+                {
+                    break;
                 }
 
                 lb_back_01_01 = true;
@@ -4174,7 +4185,7 @@ namespace ns_gartaria
 
                 l_fbk_datei_info.Refresh ( );
                 lb_test_01 = false;
-                lb_test_01 = l_fbk_datei_info.Exists;
+                lb_test_01 = l_fbk_datei_info.Exists && li_exitCode_01 == 0;
                 if ( lb_test_01 == false )
                 {
                     if ( cls_statics.p_eigenschaften.p_progress_bar != null )
