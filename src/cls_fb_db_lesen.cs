@@ -735,6 +735,7 @@ using FirebirdSql.Data.FirebirdClient;
                 }
                 catch (Exception l_exception) //---
                 {
+                    l_exception_save = l_exception;
                     cls_exception.p_f_exception(l_exception,
                                                 true,
                                                 $"{l_step}");
@@ -1066,6 +1067,7 @@ using FirebirdSql.Data.FirebirdClient;
                 }
                 catch (Exception l_exception) //---
                 {
+                    l_exception_save = l_exception;
                     cls_exception.p_f_exception(l_exception,
                                                 true,
                                                 $"{l_step}");
@@ -2082,7 +2084,7 @@ using FirebirdSql.Data.FirebirdClient;
                         break;
                     }
 
-                    if (l_akt_segment_size > l_byte_array.Length)
+                    if (l_akt_segment_size != l_byte_array.Length)
                     {
                         l_byte_array = new byte[l_akt_segment_size];
                     }
@@ -2737,8 +2739,8 @@ using FirebirdSql.Data.FirebirdClient;
                                 if (l_ausgegebener_string.StartsWith(
                                         l_datacolumn.ColumnName
                                             .Substring(0,
-                                                       l_datacolumn.ColumnName
-                                                           .Length - 2)))
+                                                       Math.Max(0, l_datacolumn.ColumnName
+                                                           .Length - 2))))
                                 {
                                     l_datacolumn.ColumnName = l_ausgegebener_string;
                                 }
@@ -2855,8 +2857,8 @@ using FirebirdSql.Data.FirebirdClient;
                                 if (l_ausgegebener_string.StartsWith(
                                         l_alter_spaltenname.ColumnName
                                             .Substring(0,
-                                                       l_alter_spaltenname.ColumnName
-                                                           .Length - 2)))
+                                                       Math.Max(0, l_alter_spaltenname.ColumnName
+                                                           .Length - 2))))
                                 {
                                     if (
                                         l_tabelle.Columns.Contains(
@@ -2987,8 +2989,8 @@ using FirebirdSql.Data.FirebirdClient;
                                     if (l_ausgegebener_string.StartsWith(
                                             l_datacolumn.ColumnName
                                                 .Substring(0,
-                                                           l_datacolumn.ColumnName
-                                                               .Length - 2)))
+                                                           Math.Max(0, l_datacolumn.ColumnName
+                                                               .Length - 2))))
                                     {
                                         if (l_tabelle.Columns.Contains(l_ausgegebener_string) == true)
                                         {
@@ -3214,7 +3216,7 @@ using FirebirdSql.Data.FirebirdClient;
                                 if (l_string2.StartsWith(
                                         l_name_alter
                                             .Substring(0,
-                                                       l_name_alter.Length - 2)))
+                                                       Math.Max(0, l_name_alter.Length - 2))))
                                 {
                                     if (
                                         l_tabelle.Columns.Contains(l_string2) ==
@@ -3490,6 +3492,7 @@ using FirebirdSql.Data.FirebirdClient;
                     if (l_value == null)
                     {
                         cls_meldungen.p_v_todo();
+                        l_string4 = l_name;
                     }
 
                     if (l_value != null)
@@ -3500,7 +3503,7 @@ using FirebirdSql.Data.FirebirdClient;
                         if (l_string4.Length > l_name.Length)
                         {
                             if (l_string4.StartsWith(
-                                    l_name.Substring(0, l_name.Length - 2)))
+                                    l_name.Substring(0, Math.Max(0, l_name.Length - 2))))
                             {
                                 if (l_fb_tabelle_basis.p_fb_tabellen_typ ==
                                     cls_fb_tabellen_typ.TABLE.p_name)
