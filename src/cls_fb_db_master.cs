@@ -575,7 +575,12 @@ namespace ns_gartaria
             {
                 cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_ret_err);
             }
-            if (cls_statics.p_eigenschaften.p_stop == true) { return; }
+            if (cls_statics.p_eigenschaften.p_stop == true)
+            {
+                adapter = cls_dispose.p_f_dispose_fb_data_adapter(adapter);
+                l_tabelle = cls_dispose.p_f_dispose_cls_datatable(l_tabelle);
+                return;
+            }
 
             l_anzahl_spalten = 0;
             l_anzahl_spalten = l_tabelle.Columns.Count;
@@ -585,7 +590,12 @@ namespace ns_gartaria
             {
                 cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_ret_err);
             }
-            if (cls_statics.p_eigenschaften.p_stop == true) { return; }
+            if (cls_statics.p_eigenschaften.p_stop == true)
+            {
+                adapter = cls_dispose.p_f_dispose_fb_data_adapter(adapter);
+                l_tabelle = cls_dispose.p_f_dispose_cls_datatable(l_tabelle);
+                return;
+            }
 
             if (l_fb_datenbank_master.p_fb_connection != null)
             {
