@@ -206,7 +206,7 @@ namespace ns_gartaria
                             x_sql_string = null;
                             x_sql_string = x_liste_strings[x_i];
 
-                            if (string.IsNullOrEmpty(x_sql_string))
+                            if (string.IsNullOrWhiteSpace(x_sql_string))
                             {
                                 continue;
                             }
@@ -718,7 +718,7 @@ namespace ns_gartaria
                     x_sql_string = null;
                     x_sql_string = x_liste_strings[x_i];
 
-                    if (string.IsNullOrEmpty(x_sql_string))
+                    if (string.IsNullOrWhiteSpace(x_sql_string))
                     {
                         continue;
                     }
