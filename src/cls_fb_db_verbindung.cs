@@ -173,6 +173,7 @@ namespace ns_gartaria
                 if (!l_frm_datenbank_anmeldung.IsDisposed)
                 {
                     l_frm_datenbank_anmeldung.Close();
+                    l_frm_datenbank_anmeldung.Dispose();
                 }
             }
             l_frm_datenbank_anmeldung = null;
@@ -326,7 +327,7 @@ namespace ns_gartaria
 
                     // A single retry of Open, done only when the connection was Closed before the
                     // first attempt. If this retry also fails, p_stop is set just below.
-                    if (l_ConnectionState == ConnectionState.Closed)
+                    if (!bo_true && l_ConnectionState == ConnectionState.Closed)
                     {
                         l_fb_datenbank.p_db_ist_geoeffnet = false;
                         l_fb_datenbank.p_db_ist_aufgeraeumt = false;
@@ -1058,7 +1059,7 @@ namespace ns_gartaria
 
         /// <summary>
         /// Passes if the database has a role with the stored name or with the RDB$ prefix in front
-        /// of it. A null role is searched as an empty string. If nothing matches, a warning is
+        /// of it. A null or empty role passes without a query. If nothing matches, a warning is
         /// shown and false is returned.
         /// </summary>
         internal static bool p_f_role_checken(cls_fb_datenbank l_fb_datenbank)
@@ -1096,6 +1097,12 @@ namespace ns_gartaria
                     if (!bo_true)
                     { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + int_error_count); }
                     if (cls_statics.p_eigenschaften.p_stop) { break; }
+                }
+
+                if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_connection_string_builder.Role))
+                {
+                    bo_return = true;
+                    break;
                 }
 
                 l_sql = null;
