@@ -214,6 +214,7 @@ namespace ns_gartaria
                         v_ergebnis = v_fb_spalte_kopie.p_fb_spalte_kopie;
                     }
                 }
+                l_this.p_fb_tabelle_basis = v_fb_tabelle_basis;
             }
 
             // Variablen rücksetzen:
