@@ -212,6 +212,7 @@ namespace ns_gartaria
                         break;
                     }
 
+                    l_dt_naechste = cls_dispose.p_f_dispose_cls_datatable(l_dt_naechste);
                     l_dt_naechste = null;
                     l_dt_naechste = cls_fb_db_lesen.p_f_fb_db_daten_auslesen(l_fb_tabelle_basis.p_fb_datenbank, l_transaction, l_fbis, l_fb_tabelle_basis);
                     //
@@ -263,6 +264,10 @@ namespace ns_gartaria
                 f_return = true;
             }
             l_z = 0;
+            if (cls_statics.p_eigenschaften.p_stop == true)
+            {
+                f_return = false;
+            }
             //
             //#####################################################################
             l_dt_naechste = cls_dispose.p_f_dispose_cls_datatable(l_dt_naechste);
@@ -398,6 +403,7 @@ namespace ns_gartaria
             MemoryStream l_ms = null;
             bool l_var = false;
             cls_fb_trigger l_fb_trigger = null;
+            cls_fb_tabelle_basis l_fb_tabelle_basis = null;
             int l_uu1 = 0;
             int l_uu2 = 0;
             byte l_x = 0;
@@ -434,6 +440,7 @@ namespace ns_gartaria
                 l_original.p_instanz = "original";
                 //
                 //nicht weiter vererben.
+                l_fb_tabelle_basis = p_fb_tabelle_basis;
                 if (p_fb_tabelle_basis != null)
                 {
                     p_fb_tabelle_basis = null;
@@ -462,6 +469,7 @@ namespace ns_gartaria
                                         false,
                                         this + " - " + l_uu1.ToString());
                     }
+                    p_fb_tabelle_basis = l_fb_tabelle_basis;
                     l_uu2 = l_uu2 + 1;
                     if (l_var == false)
                     {
