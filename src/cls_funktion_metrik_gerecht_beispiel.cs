@@ -144,14 +144,11 @@ namespace ns_gartaria
                 {
                     if (p_csv_import.p_erste_zeile_enthaelt_spalte_namen == true)
                     {
-                        // The header line is removed here, before pr_f_kopfzeile_auswerten reads
-                        // element 0. That method then reads the first data row as its header. If
-                        // the file holds only the header, the list is now empty, the break below
-                        // leaves the block, and element 0 does not exist.
-                        p_csv_import.p_liste_eingelesene_zeilen.RemoveAt(0);
-
+                        // The header line stays in the list here, so pr_f_kopfzeile_auswerten
+                        // reads it as element 0. It is removed in the data block. If the file
+                        // holds only the header, the break below leaves the block.
                         l_anz1 = 0;
-                        l_anz1 = p_csv_import.p_liste_eingelesene_zeilen.Count;
+                        l_anz1 = p_csv_import.p_liste_eingelesene_zeilen.Count - 1;
 
                         // This break only leaves the block and does not set p_stop, so the next
                         // block still runs.
@@ -243,9 +240,8 @@ namespace ns_gartaria
                 l_importiert_anz = 0;
                 l_i_fehler = 0;
 
-                // The header is removed here in every case when the flag is set. When
-                // p_struktur_uebernehmen is false, it was already removed in the first block, so
-                // this removes the next line as well.
+                // The header is removed here in every case when the flag is set. The first block
+                // leaves it in the list, so only the header line is removed.
                 if (p_csv_import.p_erste_zeile_enthaelt_spalte_namen)
                 {
                     p_csv_import.p_liste_eingelesene_zeilen.RemoveAt(0);
@@ -314,15 +310,15 @@ namespace ns_gartaria
                         l_text_untersuchung = l_text_untersuchung.Replace(l_anfuehrungszeichen_ende, l_text2_ende);
 
                         l_anfang = string.Empty;
-                        // Substring(0, 3) throws on a line shorter than three characters that
-                        // contains a quote.
-                        l_anfang = l_text_untersuchung.Substring(0, 3);
+                        // A line shorter than three characters is taken whole.
+                        l_anfang = l_text_untersuchung.Length < 3 ? l_text_untersuchung : l_text_untersuchung.Substring(0, 3);
 
                         if (l_anfang == "\"\"\"")
                         {
                             l_text_untersuchung = "\"" + pc_txt.csv_anfuehrungszeichen + l_text_untersuchung.Substring(3);
                         }
 
+                        l_text_untersuchung = System.Text.RegularExpressions.Regex.Replace(l_text_untersuchung, "(?<=^|" + System.Text.RegularExpressions.Regex.Escape(p_csv_import.p_trennzeichen) + ")\"\"(?=" + System.Text.RegularExpressions.Regex.Escape(p_csv_import.p_trennzeichen) + "|$)", string.Empty);
                         l_text_untersuchung = l_text_untersuchung.Replace("\"\"", pc_txt.csv_anfuehrungszeichen);
 
                         l_gefunden_element = false;
@@ -381,13 +377,14 @@ namespace ns_gartaria
                                     l_zeichenfolge = l_zeichenfolge.Replace(l_anfuehrungszeichen_ende, l_text2_ende);
 
                                     l_anfang = string.Empty;
-                                    l_anfang = l_zeichenfolge.Substring(0, 3);
+                                    l_anfang = l_zeichenfolge.Length < 3 ? l_zeichenfolge : l_zeichenfolge.Substring(0, 3);
 
                                     if (l_anfang == "\"\"\"")
                                     {
                                         l_zeichenfolge = "\"" + pc_txt.csv_anfuehrungszeichen + l_zeichenfolge.Substring(3);
                                     }
 
+                                    l_zeichenfolge = System.Text.RegularExpressions.Regex.Replace(l_zeichenfolge, "(?<=^|" + System.Text.RegularExpressions.Regex.Escape(p_csv_import.p_trennzeichen) + ")\"\"(?=" + System.Text.RegularExpressions.Regex.Escape(p_csv_import.p_trennzeichen) + "|$)", string.Empty);
                                     l_zeichenfolge = l_zeichenfolge.Replace("\"\"", pc_txt.csv_anfuehrungszeichen);
 
                                     l_i_sp = 0;
@@ -453,7 +450,8 @@ namespace ns_gartaria
                             else
                             {
                                 // If the file ends while a quote is still open, the text built so
-                                // far is dropped and never added.
+                                // far is added without the last line-break marker.
+                                l_zeilen_in.Add(l_zeichenfolge.Substring(0, l_zeichenfolge.Length - pc_txt.csv_zeilenumbruch.Length));
                                 break;
                             }
                         }
