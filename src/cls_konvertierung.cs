@@ -996,6 +996,10 @@ namespace ns_gartaria
             {
                 l_frm_db = l_tag_objekt as frm_datenbank;
                 l_tn = l_frm_db.p_trv_db_objekte.SelectedNode;
+                if (l_tn == null)
+                {
+                    return l_erg;
+                }
                 if (l_tn.Tag is cls_fb_view)
                 {
                     l_erg = (l_tn.Tag as cls_fb_tabelle_basis).p_frm_dgv_daten;
@@ -1081,6 +1085,10 @@ namespace ns_gartaria
             {
                 l_frm_db = l_tag_objekt as frm_datenbank;
                 l_tn = l_frm_db.p_trv_db_objekte.SelectedNode;
+                if (l_tn == null)
+                {
+                    return l_erg;
+                }
                 if (l_tn.Tag is cls_fb_view)
                 {
                     l_erg = l_tn.Tag as cls_fb_tabelle_basis;
@@ -1284,6 +1292,10 @@ namespace ns_gartaria
             {
                 l_form_db = l_tag_objekt as frm_datenbank;
                 l_tn = l_form_db.p_trv_db_objekte.SelectedNode;
+                if (l_tn == null)
+                {
+                    return l_erg;
+                }
 
                 if (l_tn.Tag is cls_fb_generator)
                 {
@@ -1324,6 +1336,10 @@ namespace ns_gartaria
             {
                 l_form_db = l_tag_objekt as frm_datenbank;
                 l_tn = l_form_db.p_trv_db_objekte.SelectedNode;
+                if (l_tn == null)
+                {
+                    return l_erg;
+                }
 
                 if (l_tn.Tag is cls_fb_trigger)
                 {
@@ -1599,46 +1615,49 @@ namespace ns_gartaria
 
                     else if (l_fb_spalte.p_DataType == typeof(Int16))
                     {
-                        l_text = l_text.Replace(".", string.Empty);
-                        l_text = l_text.Replace(",", string.Empty);
+                        l_text = pr_f_ganzzahltext_korrigieren(l_text);
                         l_dr[l_fb_spalte.p_ColumnName] = l_text;
 
                     }
                     else if (l_fb_spalte.p_DataType == typeof(Int32))
                     {
-                        l_text = l_text.Replace(".", string.Empty);
-                        l_text = l_text.Replace(",", string.Empty);
+                        l_text = pr_f_ganzzahltext_korrigieren(l_text);
                         l_dr[l_fb_spalte.p_ColumnName] = l_text;
                     }
                     else if (l_fb_spalte.p_DataType == typeof(Int64))
                     {
-                        l_text = l_text.Replace(".", string.Empty);
-                        l_text = l_text.Replace(",", string.Empty);
+                        l_text = pr_f_ganzzahltext_korrigieren(l_text);
                         l_dr[l_fb_spalte.p_ColumnName] = l_text;
                     }
                     else if (l_fb_spalte.p_DataType == typeof(decimal))
                     {
                         decimal l_number;
                         l_number = 0;
-                        decimal.TryParse(Convert.ToString(l_text), out l_number);
-                        l_text = Convert.ToString(l_number);
-                        l_dr[l_fb_spalte.p_ColumnName] = l_number;
+                        if (decimal.TryParse(Convert.ToString(l_text), out l_number))
+                        {
+                            l_text = Convert.ToString(l_number);
+                            l_dr[l_fb_spalte.p_ColumnName] = l_number;
+                        }
                     }
                     else if (l_fb_spalte.p_DataType == typeof(Single))
                     {
                         Single l_number;
                         l_number = 0;
-                        Single.TryParse(Convert.ToString(l_text), out l_number);
-                        l_text = Convert.ToString(l_number);
-                        l_dr[l_fb_spalte.p_ColumnName] = l_number;
+                        if (Single.TryParse(Convert.ToString(l_text), out l_number))
+                        {
+                            l_text = Convert.ToString(l_number);
+                            l_dr[l_fb_spalte.p_ColumnName] = l_number;
+                        }
                     }
                     else if (l_fb_spalte.p_DataType == typeof(double))
                     {
                         double l_number;
                         l_number = 0;
-                        double.TryParse(Convert.ToString(l_text), out l_number);
-                        l_text = Convert.ToString(l_number);
-                        l_dr[l_fb_spalte.p_ColumnName] = l_number;
+                        if (double.TryParse(Convert.ToString(l_text), out l_number))
+                        {
+                            l_text = Convert.ToString(l_number);
+                            l_dr[l_fb_spalte.p_ColumnName] = l_number;
+                        }
                     }
 
                     else if (l_fb_spalte.p_DataType == typeof(bool))
@@ -1835,6 +1854,24 @@ namespace ns_gartaria
                 l_text = l_text.Replace(".", ",");
             }
 
+            return l_text;
+        }
+
+        /// <summary> Bereitet einen Ganzzahltext für die Prüfung vor.</summary>
+        /// <param name="l_text"> Der Text.</param>  
+        private static string pr_f_ganzzahltext_korrigieren(string l_text)
+        {
+            decimal l_zahl;
+            if (decimal.TryParse(l_text, out l_zahl))
+            {
+                if (l_zahl == decimal.Truncate(l_zahl))
+                {
+                    return Convert.ToString(decimal.Truncate(l_zahl));
+                }
+                return l_text;
+            }
+            l_text = l_text.Replace(".", string.Empty);
+            l_text = l_text.Replace(",", string.Empty);
             return l_text;
         }
 
