@@ -1486,6 +1486,7 @@ namespace ns_gartaria
         ///Erstellt: 2016-08-15
         private static List<string> pr_f_liste_sonderzeichen_fb_spaltennamen_erstellen( List<string> l_liste_sonderzeichen )
         {
+            l_liste_sonderzeichen = new List<string>( l_liste_sonderzeichen );
             l_liste_sonderzeichen.Add( " " );
             l_liste_sonderzeichen.Add( "\"" );
 
