@@ -55,6 +55,7 @@ namespace ns_gartaria {
 
 
             l_frm_msgbox_simple.ShowDialog();
+            l_frm_msgbox_simple.Dispose();
         }
 
         internal static void p_v_warn_meldung_anzeigen(String l_meldung, String l_zusatz, String l_titelzeile) {
@@ -87,6 +88,7 @@ namespace ns_gartaria {
 
 
             l_frm_msgbox_simple.ShowDialog();
+            l_frm_msgbox_simple.Dispose();
         }
 
         internal static void p_v_debug_mode_meldung() {
@@ -167,6 +169,7 @@ namespace ns_gartaria {
 
 
             l_frm_msgbox.ShowDialog();
+            l_frm_msgbox.Dispose();
         }
 
         internal static void p_v_info() {
