@@ -310,7 +310,7 @@ namespace ns_gartaria
             {
                if (l_tag_objekt is cls_fb_system_tabelle)
                {
-                  l_frm_dgv = ((cls_fb_system_tabelle)l_cms.Tag).p_frm_dgv_daten;
+                  l_frm_dgv = ((cls_fb_system_tabelle)l_tag_objekt).p_frm_dgv_daten;
                }
                else if (l_tag_objekt is cls_fb_user_tabelle)
                {
@@ -318,22 +318,22 @@ namespace ns_gartaria
                }
                else if (l_tag_objekt is cls_fb_view)
                {
-                  l_frm_dgv = ((cls_fb_view)l_cms.Tag).p_frm_dgv_daten;
+                  l_frm_dgv = ((cls_fb_view)l_tag_objekt).p_frm_dgv_daten;
                }
             }
             else if (l_dgv_modus == pc_enum.dgv_modus.spalten)
             {
                if (l_tag_objekt is cls_fb_system_tabelle)
                {
-                  l_frm_dgv = ((cls_fb_system_tabelle)l_cms.Tag).p_frm_dgv_spalten;
+                  l_frm_dgv = ((cls_fb_system_tabelle)l_tag_objekt).p_frm_dgv_spalten;
                }
                else if (l_tag_objekt is cls_fb_user_tabelle)
                {
-                  l_frm_dgv = ((cls_fb_user_tabelle)l_cms.Tag).p_frm_dgv_spalten;
+                  l_frm_dgv = ((cls_fb_user_tabelle)l_tag_objekt).p_frm_dgv_spalten;
                }
                else if (l_tag_objekt is cls_fb_view)
                {
-                  l_frm_dgv = ((cls_fb_view)l_cms.Tag).p_frm_dgv_spalten;
+                  l_frm_dgv = ((cls_fb_view)l_tag_objekt).p_frm_dgv_spalten;
                }
             }
             //#######################
@@ -783,7 +783,15 @@ namespace ns_gartaria
                                  l_fb_datenbank,
                    l_fb_datenbank.p_liste_sql_strings);
 
-               if (cls_statics.p_eigenschaften.p_stop == true) { return; }
+               if (cls_statics.p_eigenschaften.p_stop == true)
+               {
+                  cls_statics.p_eigenschaften.p_datei_wird_geschrieben = false;
+                  cls_code.p_v_funktion_setzen(
+                              pc_enum.programm_funktion.none,
+                              pc_enum.sub_funktion.none,
+                              null);
+                  return;
+               }
 
                l_fb_datenbank.p_liste_sql_strings = null;
                l_fb_datenbank.p_liste_sql_strings = new cls_text_liste();
