@@ -1218,7 +1218,7 @@ namespace ns_gartaria
                 }
                 else
                 {
-                    if (l_frm_datenbank.p_tn_fb_spalte_letzte_selektiert.Tag is cls_fb_spalte l_fb_spalte_)
+                    if (l_frm_datenbank.p_tn_fb_spalte_letzte_selektiert?.Tag is cls_fb_spalte l_fb_spalte_)
                     {
                         l_fb_spalte = l_fb_spalte_;
                     }
@@ -1682,7 +1682,7 @@ namespace ns_gartaria
                 else
                 {
                     l_fb_spalte_last = null;
-                    if (l_frm_datenbank.p_tn_fb_spalte_letzte_selektiert.Tag is cls_fb_spalte l_tag_spalte)
+                    if (l_frm_datenbank.p_tn_fb_spalte_letzte_selektiert?.Tag is cls_fb_spalte l_tag_spalte)
                     {
                         l_fb_spalte_last = l_tag_spalte;
                     }
