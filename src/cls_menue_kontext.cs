@@ -1315,6 +1315,7 @@ namespace ns_gartaria
                 {
                     l_selected = l_frm_import.p_dgv_daten.SelectedCells.Count;
                 }
+                cls_menues.p_v_alle_menue_items_enabled_setzen(l_cms, false);
                 if (l_selected != 0)
                 {
                     cls_menues.p_v_alle_menue_items_enabled_setzen(l_cms, true);
@@ -1378,6 +1379,7 @@ namespace ns_gartaria
                     l_selected_rows = l_frm_import.p_dgv_daten.SelectedRows.Count;
                     l_selected_cells = l_frm_import.p_dgv_daten.SelectedCells.Count;
                 }
+                cls_menues.p_v_alle_menue_items_enabled_setzen(l_cms, false);
                 if (l_selected_rows == 0)
                 {
                     l_cms.Items["Feldgrössen optimieren"].Enabled = true;
@@ -1943,6 +1945,7 @@ namespace ns_gartaria
                 else if (l_selected_rows > 0)
                 {
                     l_cms.Items["Datensätze löschen"].Enabled = true;
+                    l_cms.Items["Datensätze löschen"].Text = "Datensätze löschen";
                     if (l_selected_rows == 1)
                     {
                         l_cms.Items["Datensätze löschen"].Text = "Datensatz löschen";
