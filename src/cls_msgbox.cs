@@ -36,6 +36,8 @@ namespace ns_gartaria
         { set; get; }
         private static MessageBoxDefaultButton pr_msg_def_button_1
         { set; get; }
+        private static DialogResult pr_msg_ergebnis
+        { set; get; }
 
         #endregion
 
@@ -56,8 +58,10 @@ namespace ns_gartaria
             l_text = "GartaRia - Warnung";
 
             cls_statics.p_eigenschaften.p_abbruch = false;
+            pr_msg_ergebnis = DialogResult.None;
             pr_v_msg_thread_start(l_meldung, l_text, ns_gartaria.cls_msgbox.p_msg_btn_yes_no,
             ns_gartaria.cls_msgbox.p_msg_ico_warn, ns_gartaria.cls_msgbox.p_msg_def_button_1);
+            lr_msgdlg_button = pr_msg_ergebnis;
 
             cls_statics.p_eigenschaften.p_stop = l_stop;
             return lr_msgdlg_button;
@@ -75,11 +79,14 @@ namespace ns_gartaria
             l_text = string.Empty;
             l_text = pr_f_log_schreiben_und_titel_generieren(l_log_datei_schreiben, l_meldung, l_titel);
 
-            l_text = "GartaRia - Fehler" + " - " + l_titel;
+            l_text = "GartaRia - Fehler" + " - " + l_text;
 
             cls_statics.p_eigenschaften.p_abbruch = false;
-            lr_msgdlg_button = MessageBox.Show(new Form() { TopMost = true }, l_meldung, l_text, MessageBoxButtons.OKCancel,
-               MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
+            using (Form l_owner = new Form() { TopMost = true })
+            {
+                lr_msgdlg_button = MessageBox.Show(l_owner, l_meldung, l_text, MessageBoxButtons.OKCancel,
+                   MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
+            }
 
             cls_statics.p_eigenschaften.p_stop = l_stop;
             return lr_msgdlg_button;
@@ -136,6 +143,7 @@ namespace ns_gartaria
             lfrm_anfrage.StartPosition = FormStartPosition.CenterParent;
             cls_statics.p_eigenschaften.p_abbruch = false;
             lr_msgdlg_button = lfrm_anfrage.ShowDialog();
+            lfrm_anfrage.Dispose();
             cls_statics.p_eigenschaften.p_stop = l_stop;
             return lr_msgdlg_button;
         }
@@ -581,7 +589,7 @@ namespace ns_gartaria
 
             for (; l_sprung_punkt_1 == l_if_true; ++l_sprung_punkt_1)
             {
-                MessageBox.Show(new Form() { TopMost = true }, pr_meldung,
+                pr_msg_ergebnis = MessageBox.Show(new Form() { TopMost = true }, pr_meldung,
                 pr_text, pr_msg_btn_yes_no, pr_msg_ico_warn, pr_msg_def_button_1);
             }
             l_sprung_punkt_1 = 0;
