@@ -18,6 +18,8 @@ namespace ns_gartaria
 
     {
 
+        private static int s_i_offene_fenster = 0;
+
         static void Main(string[] args)
 
         {
@@ -28,7 +30,7 @@ namespace ns_gartaria
 
 
 
-            while (true)
+            while (Volatile.Read(ref s_i_offene_fenster) > 0)
 
             {
 
@@ -47,6 +49,7 @@ namespace ns_gartaria
         {
 
             Thread pl_thread = new Thread(pr_v_fenster_01_todo);
+            Interlocked.Increment(ref s_i_offene_fenster);
 
 
 
@@ -67,6 +70,7 @@ namespace ns_gartaria
         {
 
             Thread pl_thread = new Thread(pr_v_fenster_02_todo);
+            Interlocked.Increment(ref s_i_offene_fenster);
 
 
 
@@ -95,6 +99,7 @@ namespace ns_gartaria
             frm_direkteingabe l_frm = new frm_direkteingabe();
 
             l_frm.ShowDialog();
+            Interlocked.Decrement(ref s_i_offene_fenster);
 
             Dispatcher.Run();
 
@@ -113,6 +118,7 @@ namespace ns_gartaria
             frm_schnellansicht l_frm = new frm_schnellansicht();
 
             l_frm.ShowDialog();
+            Interlocked.Decrement(ref s_i_offene_fenster);
 
             Dispatcher.Run();
 
