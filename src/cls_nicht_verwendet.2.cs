@@ -44,7 +44,7 @@ namespace ns_gartaria
             // Holds the result of filtering the column-schema table by one column name; exactly
             // one match is required per column.
             DataRow[] dr_a_informationsschema_spalte = null;
-            // Holds the relation rows whose RDB$FIELD_NAME begins with the current column name;
+            // Holds the relation rows whose trimmed RDB$FIELD_NAME equals the current column name;
             // only the first one is read, for its default source.
             DataRow[] dr_a_row = null;
             // Names of the columns whose values differ between the edited row and the original, in
@@ -66,7 +66,7 @@ namespace ns_gartaria
             string s_tabelle_spalte_aktuell = null;
             string s_spalten_name = null;
             // Reused for two DataTable filter expressions: the ColumnName match on the schema
-            // table and the LIKE match on the relations table.
+            // table and the field name match on the relations table.
             string s_where = null;
             string s_fpk_spalte_name_where_1 = null;
             string s_value_where_1 = null;
@@ -615,9 +615,9 @@ namespace ns_gartaria
                     if (b_ist_leer == true)
                     {
                         s_where = string.Empty;
-                        // LIKE with a trailing % matches any RDB$FIELD_NAME that begins with the
-                        // column name, so a name followed by trailing characters still matches.
-                        s_where = cls_texte.p_f_format("{0} LIKE '{1}%'", "RDB$FIELD_NAME", s_tabelle_spalte_aktuell);
+                        // TRIM removes the blank padding of RDB$FIELD_NAME, so only the column
+                        // with exactly this name matches.
+                        s_where = cls_texte.p_f_format("TRIM({0}) = '{1}'", "RDB$FIELD_NAME", s_tabelle_spalte_aktuell);
                         if (cls_statics.p_eigenschaften.p_stop) break;
 
                         try
