@@ -521,6 +521,7 @@ namespace ns_gartaria
                     l_db_column_name = string.Empty;
                     l_db_column_name = l_datacolumn.ColumnName;
 
+                    l_datarow = null;
                     l_i_tabelle_spalten_ds_anzahl = 0;
                     l_i_tabelle_spalten_ds_anzahl = l_fb_tabelle_basis.p_fb_tabelle_spalten.Rows.Count;
                     l_j = 0;
@@ -591,6 +592,16 @@ namespace ns_gartaria
                         break;
                     }
 
+                    l_hilf += 1;
+                    if (l_datarow == null)
+                    {
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_hilf));
+                    }
+                    if (cls_statics.p_eigenschaften.p_stop == true)
+                    {
+                        break;
+                    }
+
                     l_fbdbtype = FbDbType.Guid;
                     l_bool_ok = false;
                     // ProviderType is parsed as an FbDbType by name or number; a column that
@@ -649,12 +660,12 @@ namespace ns_gartaria
                     }
 
                     // A null cell in a NOT NULL column needs a replacement value. The code first
-                    // tries RDB$DEFAULT_SOURCE from the first relation row whose RDB$FIELD_NAME
-                    // starts with the column name, then the default for the column's type.
+                    // tries RDB$DEFAULT_SOURCE from the relation row whose trimmed RDB$FIELD_NAME
+                    // equals the column name, then the default for the column's type.
                     if (l_bool_aktuelle_ds_zelle_wert_is_dbnull == true)
                     {
                         l_select_in_datatable = string.Empty;
-                        l_select_in_datatable = cls_texte.p_f_format("{0} LIKE '{1}%'", "RDB$FIELD_NAME", l_db_column_name);
+                        l_select_in_datatable = cls_texte.p_f_format("TRIM({0}) = '{1}'", "RDB$FIELD_NAME", l_db_column_name);
                         if (cls_statics.p_eigenschaften.p_stop == true)
                         {
                             break;
@@ -768,6 +779,10 @@ namespace ns_gartaria
                                         // leaving the bare value: DEFAULT 'abc' becomes abc' and
                                         // then abc.
                                         l_aktuelle_spalte_zelle_wert = l_aktuelle_spalte_zelle_wert.ToString().Replace(l_fest_string_parent_spalte_name, string.Empty);
+                                        if (l_aktuelle_spalte_zelle_wert.StartsWith("DEFAULT", StringComparison.Ordinal) == true)
+                                        {
+                                            l_aktuelle_spalte_zelle_wert = l_aktuelle_spalte_zelle_wert.Substring(7).Trim();
+                                        }
                                         if (cls_texte.p_f_letzte_zeichen(l_aktuelle_spalte_zelle_wert, 1) == "'")
                                         {
                                             l_aktuelle_spalte_zelle_wert = cls_texte.p_f_letzte_zeichen_loeschen(l_aktuelle_spalte_zelle_wert, 1);
@@ -807,10 +822,10 @@ namespace ns_gartaria
 
                         if (cls_statics.p_eigenschaften.p_en_aktuelle_programm_funktion == pc_enum.programm_funktion.datensatz_anlegen)
                         {
-                            // In insert mode only VarChar and Text go through
-                            // niv_pr_f_char_varchar; other character types such as Char fall
+                            // In insert mode only Char, VarChar and Text go through
+                            // niv_pr_f_char_varchar; other character types fall
                             // through to the checks below.
-                            if (l_fbdbtype == FbDbType.VarChar || l_fbdbtype == FbDbType.Text)
+                            if (l_fbdbtype == FbDbType.VarChar || l_fbdbtype == FbDbType.Char || l_fbdbtype == FbDbType.Text)
                             {
                                 l_aktuelle_spalte_zelle_wert = string.Empty;
                                 l_aktuelle_spalte_zelle_wert = System.Convert.ToString(l_aktuelle_ds_zelle_wert);
