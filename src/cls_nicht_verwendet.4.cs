@@ -836,9 +836,9 @@ namespace ns_gartaria
                         {
                             l_text = "Bei der Verarbeitung konten die Änderungen an einem Datensatz nicht übernommen werden.";
                         }
-                        else if (l_liste_fehler_meldungen.Count == 1)
+                        else if (l_liste_fehler_meldungen.Count > 0)
                         {
-                            l_text = l_liste_fehler_meldungen[0];
+                            l_text = string.Join(System.Environment.NewLine, l_liste_fehler_meldungen);
                         }
                     }
                     else if (l_anz_fehler > 1)
