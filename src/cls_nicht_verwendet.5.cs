@@ -820,16 +820,16 @@ namespace ns_gartaria
 
                     #region NULL Werte auf der Datenbank zulässig?
 
-                    // A null in a nullable column is written straight into the text and no
-                    // parameter is added. For insert this appends "NULL, ". For update, a column
-                    // NAME gives `"NAME" = NULL, `.
+                    // A null in a nullable column of an update is written straight into the text
+                    // and no parameter is added; a column NAME gives `"NAME" = NULL, `. For insert
+                    // a parameter holding DBNull is added instead.
                     if (l_bool_DBNull == true)
                     {
                         if (l_bool_AllowDBNull == true)
                         {
                             if (cls_statics.p_eigenschaften.p_en_aktuelle_programm_funktion == pc_enum.programm_funktion.datensatz_anlegen)
                             {
-                                l_sb_fb_command_text.Append("NULL, ");
+                                l_fb_command.Parameters.Add("@" + l_str_ColumnName, l_fb_db_type).Value = o;
                             }
 
                             if (cls_statics.p_eigenschaften.p_en_aktuelle_programm_funktion == pc_enum.programm_funktion.datensatz_aendern)
@@ -848,15 +848,14 @@ namespace ns_gartaria
 
                     #region ColumnName ist leer
 
-                    // A null in a non-nullable column: a default is looked up instead. The LIKE
-                    // pattern matches by prefix and the first matching relation row is used. A
-                    // stored name followed by blanks still matches, but so does any longer name
-                    // that starts with this column's name.
+                    // A null in a non-nullable column: a default is looked up instead. The stored
+                    // name is compared with its blanks trimmed, so only this column's name matches,
+                    // and the first matching relation row is used.
                     if (l_bool_DBNull == true)
                     {
                         l_str_Select = "";
                         l_str_Select = string.Empty;
-                        l_str_Select = cls_texte.p_f_format("{0} LIKE '{1}%'", "RDB$FIELD_NAME", l_str_ColumnName);
+                        l_str_Select = cls_texte.p_f_format("TRIM([{0}]) = '{1}'", "RDB$FIELD_NAME", l_str_ColumnName);
 
                         if (cls_statics.p_eigenschaften.p_stop == true)
                         {
@@ -1044,9 +1043,8 @@ namespace ns_gartaria
 
                         #region insert
 
-                        // Insert of VarChar or Text: the value is handed to
-                        // `niv_pr_f_char_varchar` as text, its result is appended to the statement
-                        // text, and the column gets no parameter.
+                        // Insert of VarChar or Text: the value is bound as a parameter under the
+                        // column's name.
                         if (cls_statics.p_eigenschaften.p_en_aktuelle_programm_funktion == pc_enum.programm_funktion.datensatz_anlegen)
                         {
                             if ((l_fb_db_type == FbDbType.VarChar) || (l_fb_db_type == FbDbType.Text))
@@ -1064,7 +1062,7 @@ namespace ns_gartaria
                                 l_str_varchar = "";
                                 l_str_varchar = string.Empty;
                                 l_str_varchar = Convert.ToString(o);
-                                l_sb_fb_command_text.Append(niv_pr_f_char_varchar(l_fb_db_type, l_str_varchar));
+                                l_fb_command.Parameters.Add("@" + l_str_ColumnName, l_fb_db_type).Value = o;
 
                                 if (cls_statics.p_eigenschaften.p_stop == true)
                                 {
@@ -1119,10 +1117,10 @@ namespace ns_gartaria
 
                         #region Datum, Zeit
 
-                        // Date and time types go the same way for insert and update: the value's
-                        // text is turned into a fragment by `cls_code_sql.p_f_date_time_timestamp`
-                        // with `nur_zellen_mit_wert`. For update it is prefixed with the column
-                        // assignment, and no parameter is added.
+                        // For update, a date or time value's text is turned into a fragment by
+                        // `cls_code_sql.p_f_date_time_timestamp` with `nur_zellen_mit_wert` and
+                        // prefixed with the column assignment. For insert the value is bound as a
+                        // parameter.
                         if (cls_statics.p_eigenschaften.p_fb_datentypen_date_time_timestamp.Contains(l_fb_db_type))
                         {
                             #region Spezial Behandlung
@@ -1138,7 +1136,14 @@ namespace ns_gartaria
                             l_str_varchar = "";
                             l_str_varchar = string.Empty;
                             l_str_varchar = Convert.ToString(o);
-                            l_sb_fb_command_text.Append(cls_code_sql.p_f_date_time_timestamp(l_fb_db_type, l_str_varchar, pc_enum.sql_string_methode.nur_zellen_mit_wert));
+                            if (cls_statics.p_eigenschaften.p_en_aktuelle_programm_funktion == pc_enum.programm_funktion.datensatz_aendern)
+                            {
+                                l_sb_fb_command_text.Append(cls_code_sql.p_f_date_time_timestamp(l_fb_db_type, l_str_varchar, pc_enum.sql_string_methode.nur_zellen_mit_wert));
+                            }
+                            else
+                            {
+                                l_fb_command.Parameters.Add("@" + l_str_ColumnName, l_fb_db_type).Value = o;
+                            }
 
                             if (cls_statics.p_eigenschaften.p_stop == true)
                             {
@@ -1298,8 +1303,9 @@ namespace ns_gartaria
 
                 // Insert: the column and value lists come from the parameters in the order they
                 // were added. Each name loses its leading "@" for the column list and keeps it for
-                // the value list. For @A and @B this builds "A, B, " and "@A, @B, ", and each list
-                // loses its last two characters before it is appended.
+                // the value list. For @A and @B this builds `A", "B", "` and "@A, @B, "; the first
+                // loses its last four characters and is enclosed in quotes, the second loses its
+                // last two.
                 if (cls_statics.p_eigenschaften.p_en_aktuelle_programm_funktion == pc_enum.programm_funktion.datensatz_anlegen)
                 {
                     l_sb_fb_command_text.Append(" (");
@@ -1318,19 +1324,19 @@ namespace ns_gartaria
                         l_fb_parameter = null;
                         l_fb_parameter = l_fb_command.Parameters[l_counter];
 
-                        l_str_varchar = (l_str_varchar + l_fb_parameter.ParameterName.Substring(1) + ", ");
+                        l_str_varchar = (l_str_varchar + l_fb_parameter.ParameterName.Substring(1) + "\", \"");
                         l_str_key = (l_str_key + l_fb_parameter.ParameterName + ", ");
                     }
 
                     l_counter = 0;
 
-                    if (cls_statics.p_eigenschaften.p_stop == true)
+                    if ((cls_statics.p_eigenschaften.p_stop == true) || (l_count < 1))
                     {
                         break;
                     }
 
                     l_sb_fb_command_text.Append("\"");
-                    l_sb_fb_command_text.Append(l_str_varchar.Substring(0, l_str_varchar.Length - 2));
+                    l_sb_fb_command_text.Append(l_str_varchar.Substring(0, l_str_varchar.Length - 4));
                     l_sb_fb_command_text.Append("\"");
 
                     l_sb_fb_command_text.Append(") VALUES (");
