@@ -12,6 +12,7 @@ using FirebirdSql.Data.FirebirdClient;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -541,10 +542,10 @@ namespace ns_gartaria
                     if (l_dbnull == true)
                     {
                         l_abfrage = string.Empty;
-                        // A prefix filter on RDB$FIELD_NAME, for example RDB$FIELD_NAME LIKE
-                        // 'PRICE%'. It still matches when the stored name has trailing blanks, and
-                        // only the first matching row is read below.
-                        l_abfrage = cls_texte.p_f_format(new object[] { "{0} LIKE '{1}%'", "RDB$FIELD_NAME", l_ds_name });
+                        // An exact filter on the trimmed RDB$FIELD_NAME, for example
+                        // TRIM(RDB$FIELD_NAME) = 'PRICE'. It still matches when the stored name has
+                        // trailing blanks, and only the first matching row is read below.
+                        l_abfrage = cls_texte.p_f_format(new object[] { "TRIM({0}) = '{1}'", "RDB$FIELD_NAME", l_ds_name });
 
                         if (cls_statics.p_eigenschaften.p_stop)
                         {
@@ -677,6 +678,11 @@ namespace ns_gartaria
                                     {
                                         q = checked(q + 1);
                                         l_try_ok = false;
+
+                                        if (l_default.StartsWith(l_name) == false)
+                                        {
+                                            l_default = l_default.Substring(7).Trim();
+                                        }
 
                                         // Removes every occurrence of the DEFAULT-plus-quote
                                         // prefix. For DEFAULT 'abc' this leaves abc followed by a
@@ -883,8 +889,8 @@ namespace ns_gartaria
                         l_sql += Convert.ToString(l_wert).Replace("'", "''");
                         l_sql += "' AS ";
                         // Appends the FbDbType enum name, for example Integer or Float, as the SQL
-                        // target type.
-                        l_sql += l_typ;
+                        // target type; Double is written as DOUBLE PRECISION.
+                        l_sql += l_typ == FbDbType.Double ? "DOUBLE PRECISION" : l_typ.ToString();
 
                         // hier nicht
                         if (l_typ == FbDbType.Decimal)
@@ -1021,7 +1027,7 @@ namespace ns_gartaria
 
                             // Reads the original value by key column name and doubles any single
                             // quotes. An integer key 7 gives "ID" = 7.
-                            l_sql += Convert.ToString(l_row_org[l_fb_primary_key_spalte.p_fb_spalte.p_ColumnName]).Replace("'", "''"); // ok
+                            l_sql += Convert.ToString(l_row_org[l_fb_primary_key_spalte.p_fb_spalte.p_ColumnName], cls_statics.p_eigenschaften.p_fb_datentypen_num_dec.Contains(l_typ) ? CultureInfo.InvariantCulture : CultureInfo.CurrentCulture).Replace("'", "''"); // ok
 
                             if (cls_statics.p_eigenschaften.p_fb_datentypen_char.Contains(l_typ) == true) // ok
                             {
@@ -1259,6 +1265,9 @@ namespace ns_gartaria
                     l_dt_source =
                         (l_frm_dgv_suche.p_dgv_daten.DataSource as BindingSource).DataSource as DataTable;
 
+                    DataRow[] l_rows_aktiv =
+                        l_skc.Cast<DataGridViewRow>().Select(r => (r.DataBoundItem as DataRowView)?.Row).ToArray();
+
                     // Unbinds the grid and the binding source before removing rows, so the
                     // removals are not pushed to the grid one row at a time.
                     l_frm_dgv_suche.p_dgv_daten.DataSource = null;
@@ -1284,7 +1293,7 @@ namespace ns_gartaria
                             l_row_aktiv = null;
                             // Each selected grid row is bound to a DataRowView, and its Row is the
                             // DataTable row to remove.
-                            l_row_aktiv = ((l_skr.DataBoundItem) as DataRowView).Row;
+                            l_row_aktiv = l_rows_aktiv[i];
 
                             l_datensatz = null;
                             l_datensatz = new cls_datensatz(null);
@@ -1332,6 +1341,9 @@ namespace ns_gartaria
                     mm = checked(mm + 1);
                     if (l_try_ok == false)
                     {
+                        l_frm_dgv_suche.p_dgv_nicht_aktualisieren = false;
+                        l_frm_dgv_suche.p_binding_source_daten.DataSource = l_dt_source;
+                        l_frm_dgv_suche.p_dgv_daten.DataSource = l_frm_dgv_suche.p_binding_source_daten;
                         cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false,
                             string.Format("{0}", mm));
                     }
