@@ -390,8 +390,8 @@ namespace ns_gartaria
                 Lv_anfuehrer = string.Empty;
                 Lv_filter_joker = string.Empty;
 
-                // Char and VarChar use LIKE with quotes and a % wildcard. Date and TimeStamp use =
-                // with quotes. Time and the numeric types use = without quotes. Any other type
+                // Char and VarChar use LIKE with quotes and a % wildcard. Date, TimeStamp and Time
+                // use = with quotes. The numeric types use = without quotes. Any other type
                 // leaves the operator empty and no filter is built.
                 if (Lv_spalten_daten_typ_provider == Convert.ToInt32(FbDbType.Char) || Lv_spalten_daten_typ_provider == Convert.ToInt32(FbDbType.VarChar))
                 {
@@ -412,6 +412,7 @@ namespace ns_gartaria
                 {
                     #region FbDbType.Time
                     Lv_operator = "=";
+                    Lv_anfuehrer = "'";
                     #endregion FbDbType.Time
                 }
                 else if (
@@ -449,7 +450,7 @@ namespace ns_gartaria
                         if (l_programm_funktion == pc_enum.programm_funktion.filtern_ist_gleich)
                         {
                             // Single quotes are doubled so that a value such as O'Brien becomes
-                            // O''Brien inside the quoted literal. Numeric and Time columns are not
+                            // O''Brien inside the quoted literal. Numeric columns are not
                             // quoted, so the raw text goes in as it is.
                             Lv_filter = cls_texte.p_f_format("{0} {1}{2}{1}", Lv_operator, Lv_anfuehrer, Lv_wert_string.Replace("'", "''"));
                         }
@@ -521,10 +522,9 @@ namespace ns_gartaria
 
 
                 #region Filter
-                // Lv_blnFehler is set to false directly before the check, so this block always
-                // raises the stop handler. The true result on the next line is therefore not
-                // reached.
-                Lv_blnFehler = false;
+                // Lv_blnFehler is set to true once the filter has been written, so this block
+                // only raises the stop handler when a stop is already pending.
+                Lv_blnFehler = true;
 
                 Lv_intStop += 1;
                 if (!Lv_blnFehler)
