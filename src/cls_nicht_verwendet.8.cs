@@ -899,8 +899,11 @@ namespace ns_gartaria
 
       // Runs after both the normal end and every break, so the function state set above is always
       // cleared.
-      cls_code.p_v_funktion_setzen( pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen,
-                                    l_fb_tabelle_basis.p_fb_datenbank ) ;
+      if( l_fb_tabelle_basis != null )
+       {
+        cls_code.p_v_funktion_setzen( pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen,
+                                      l_fb_tabelle_basis.p_fb_datenbank ) ;
+       }
 
       return lr_erg ;
      }
