@@ -39,11 +39,15 @@ namespace ns_gartaria
 
                 l_int = 0;
                 l_umwandlung_erfolg = false;
-                // Returns 0 without reporting anything when the text is not a valid 32-bit
-                // integer, such as "abc" or "3000000000", so a failed parse cannot be told apart
-                // from "0".
+                // Reports an error and returns 0 when the text is not a valid 32-bit
+                // integer, such as "abc" or "3000000000".
                 l_umwandlung_erfolg = int.TryParse(l_text_uebergabe, out l_int);
+                l_block = checked(l_block + 1);
                 if (!l_umwandlung_erfolg)
+                {
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, "" + l_block.ToString());
+                }
+                if (cls_statics.p_eigenschaften.p_stop)
                 {
                     break;
                 }
