@@ -123,6 +123,7 @@ namespace ns_gartaria {
                 } catch (Exception ex) {
                     cls_try.p_f_err(ex, true, true, false, string.Format(@"{0}", l_try_zaehler));
                 }
+                l_ping.Dispose();
 
                 if (l_ping_reply == null) {
                     l_text = string.Empty;
@@ -233,6 +234,9 @@ namespace ns_gartaria {
 
                 for(Int32 i =0; i < l_vlaue_length; i++)
                 {
+                    l_ret_conv = false;
+                    if (i >= l_versions_nummern_client.Length || i >= l_versions_nummern_text.Length)
+                        break;
                     l_versions_nummern_int_text[i] = 0;
                     l_ret_conv = false;
                     l_ret_conv = Int32.TryParse(l_versions_nummern_client[i], out l_versions_nummern_int_text[i]);
