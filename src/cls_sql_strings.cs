@@ -11,7 +11,7 @@ namespace ns_gartaria
         internal const string aktuelle_spalte_nach_name = "SELECT \"RDB$FIELD_NAME\" FROM \"RDB$RELATION_FIELDS\" WHERE \"RDB$RELATION_NAME\" = '{0}' AND \"RDB$FIELD_NAME\" = '{1}';";
 
         internal const string alle_allowdbnull_spalten_einer_tabelle = "SELECT \"RDB$FIELD_NAME\" FROM \"RDB$RELATION_FIELDS\" WHERE \"RDB$RELATION_NAME\" = '{0}' AND \"RDB$NULL_FLAG\" IS NULL;";
-        internal const string alle_allowdbnull_spalten_einer_tabelle_v2 = "SELECT \"RDB$FIELD_NAME\" FROM \"RDB$RELATION_FIELDS\" WHERE \"RDB$RELATION_NAME\" = '{0}' AND \"RDB$NULL_FLAG\" <> 1;";
+        internal const string alle_allowdbnull_spalten_einer_tabelle_v2 = "SELECT \"RDB$FIELD_NAME\" FROM \"RDB$RELATION_FIELDS\" WHERE \"RDB$RELATION_NAME\" = '{0}' AND COALESCE(\"RDB$NULL_FLAG\", 0) <> 1;";
         internal const string alle_allowdbnull_spalten_einer_tabelle_v3 = "SELECT \"RDB$FIELD_NAME\" FROM \"RDB$RELATION_FIELDS\" WHERE \"RDB$RELATION_NAME\" = '{0}' AND (\"RDB$NULL_FLAG\" IS NULL OR \"RDB$NULL_FLAG\" <> 1);";
 
         internal const string alle_check_constraints_einer_spalte_und_einem_name = "SELECT \"RDB$CONSTRAINT_NAME\" FROM \"RDB$CHECK_CONSTRAINTS\" WHERE \"RDB$CONSTRAINT_NAME\" = '{0}' AND \"RDB$TRIGGER_NAME\" = '{1}'";
