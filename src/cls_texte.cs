@@ -104,8 +104,8 @@ namespace ns_gartaria
                         l_return = string.Empty;
                         l_return = l_text_uebergabe.Substring(l_start);
                         l_anfang = 0;
-                        l_anfang = l_text_uebergabe.Length;
-                        l_return = l_text_uebergabe.Substring(0, l_anfang + l_anzahl);
+                        l_anfang = l_return.Length;
+                        l_return = l_return.Substring(0, Math.Max(0, l_anfang + l_anzahl));
                         break;
                     }
                 }
@@ -600,7 +600,7 @@ namespace ns_gartaria
                 l_eingabe = l_name.Substring(0, l_fb_namen_max_zeichen);
 
                 l_length = 0;
-                l_length = l_eingabe.Length;
+                l_length = l_name.Length;
 
                 l_frm = null;
                 l_frm = new frm_anfrage();
@@ -673,6 +673,10 @@ namespace ns_gartaria
 
             l_schleife_3 = 0;
 
+            if (l_frm != null)
+            {
+                l_frm.Dispose();
+            }
             l_frm = null;
 
             return l_return;
@@ -1105,7 +1109,7 @@ namespace ns_gartaria
             l_match = Regex.IsMatch(l_first_letter, @"^[0-9]*$");
             if (l_match)
             {
-                l_text = l_text.Substring(1);
+                l_text = l_text.TrimStart("0123456789".ToCharArray());
             }
 
             if (string.IsNullOrEmpty(l_text))
