@@ -46,7 +46,7 @@ namespace ns_gartaria
           try
           {
             i_fehler_nr++;
-            cls_statics.p_eigenschaften.p_frm_msgbox_debug_mode.Close();
+            cls_statics.p_eigenschaften.p_frm_msgbox_debug_mode.Invoke(new MethodInvoker(cls_statics.p_eigenschaften.p_frm_msgbox_debug_mode.Close));
           }
           catch (Exception ex)
           {
@@ -64,7 +64,10 @@ namespace ns_gartaria
       //
       cls_statics.p_eigenschaften.p_frm_msgbox_debug_mode.StartPosition = FormStartPosition.Manual;
       cls_statics.p_eigenschaften.p_frm_msgbox_debug_mode.Location = new Point(0, 0);
-      cls_statics.p_eigenschaften.p_frm_msgbox_debug_mode.ShowDialog();
+      using (Form frm_dialog = cls_statics.p_eigenschaften.p_frm_msgbox_debug_mode)
+      {
+        frm_dialog.ShowDialog();
+      }
     }
   }
 }
