@@ -242,11 +242,11 @@ namespace ns_gartaria
 
                     if (l_fb.p_fb_page_size == pc_bit.NR16_0)
                     {
-                        FbConnection.CreateDatabase(l_fb_conn_str, 16384, l_ist_nachricht, false);
+                        FbConnection.CreateDatabase(l_fb_conn_str, 16384, false, l_ist_nachricht);
                     }
                     else
                     {
-                        FbConnection.CreateDatabase(l_fb_conn_str, l_fb.p_fb_page_size, l_ist_nachricht, false);
+                        FbConnection.CreateDatabase(l_fb_conn_str, l_fb.p_fb_page_size, false, l_ist_nachricht);
                     }                
 
                     l_aktion_ok = true;
@@ -274,8 +274,12 @@ namespace ns_gartaria
                     break;
                 }
 
-                l_fb_db_existiert = false;
-                l_fb_db_existiert = cls_dateisystem.p_f_datei_existiert(l_fb.p_fb_connection_string_builder.Database);
+                l_fb_db_existiert = true;
+
+                if (l_fb.p_ist_datei && ! l_fb.p_ist_datenbank_alias)
+                {
+                    l_fb_db_existiert = cls_dateisystem.p_f_datei_existiert(l_fb.p_fb_connection_string_builder.Database);
+                }
 
                 if (!l_fb_db_existiert)
                 {
@@ -294,7 +298,7 @@ namespace ns_gartaria
                     break;
                 }
 
-                if (!string.IsNullOrEmpty(l_fb.p_fb_connection_string_builder.Database))
+                if (!string.IsNullOrEmpty(l_fb.p_fb_connection_string_builder.Database) && l_fb.p_ist_datei && ! l_fb.p_ist_datenbank_alias)
                 {
                     l_fb_db_existiert = false;
                     l_fb_db_existiert = cls_dateisystem.p_f_datei_existiert(l_fb.p_fb_connection_string_builder.Database);
