@@ -17,7 +17,15 @@ namespace ns_gartaria
        {
         if( cls_statics.p_eigenschaften.p_frm_msgbox_debug_mode.Visible == true )
          {
-          cls_statics.p_eigenschaften.p_frm_msgbox_debug_mode.Close() ;
+          Form lo_frm_alt = cls_statics.p_eigenschaften.p_frm_msgbox_debug_mode ;
+          if( lo_frm_alt.InvokeRequired == true )
+           {
+            lo_frm_alt.Invoke( new MethodInvoker( lo_frm_alt.Close ) ) ;
+           }
+          else
+           {
+            lo_frm_alt.Close() ;
+           }
          }
        }
 
