@@ -169,7 +169,10 @@ namespace ns_gartaria
           {
             cls_statics.p_eigenschaften.p_programm_name = cls_info.p_f_programm_name();
           }
-          MessageBox.Show(new Form() { TopMost = true }, l_meldung_zusammen, cls_statics.p_eigenschaften.p_programm_name, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+          using (Form l_owner = new Form() { TopMost = true })
+          {
+            MessageBox.Show(l_owner, l_meldung_zusammen, cls_statics.p_eigenschaften.p_programm_name, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+          }
         }
         ++l_if_3;
       }   //.  while (l_if_3 == l_if_0)
@@ -209,6 +212,10 @@ namespace ns_gartaria
         if (l_rueckgabewert_setzen)
         {
           l_rueckgabewert = string.Empty;
+        }
+        if (l_exception != null)
+        {
+          l_rueckgabewert = l_exception.Message;
         }
         if (cls_statics.p_eigenschaften.p_ini_try_meldung_schreiben == pc_enum.try_stop_modus.keine)
         {
