@@ -129,7 +129,7 @@ namespace ns_gartaria
               l_meldung_zusammen += "Diese Meldung konnte nicht geschrieben werden : ";
               l_meldung_zusammen += System.Environment.NewLine;
               l_meldung_zusammen += l_meldung;
-              MessageBox.Show(new Form() { TopMost = true }, l_meldung_zusammen, cls_statics.p_eigenschaften.p_programm_name, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+              using (Form l_owner = new Form() { TopMost = true }) MessageBox.Show(l_owner, l_meldung_zusammen, cls_statics.p_eigenschaften.p_programm_name, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
           }
           else
