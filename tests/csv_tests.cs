@@ -140,6 +140,39 @@ namespace ns_gartaria.tests
         }
 
         /// <summary>
+        /// A file whose name begins with several digits: the table name proposed from it loses all leading digits
+        /// (a name may not begin with a digit), not only the first one.
+        /// </summary>
+        [Fact]
+        public void tabellen_name_aus_dateinamen_mit_fuehrenden_ziffern()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("csv_ziffern");
+            string l_ini = test_basis.p_f_ini_schreiben("csv_ziffern", l_db_datei);
+            string l_csv = Path.Combine(test_basis.p_ordner, "2024lager.csv");
+            File.WriteAllText(l_csv, "NR;NAME\r\n7;Schraube\r\n", Encoding.GetEncoding(1252));
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_db = p_f_db_oeffnen();
+                Assert.True(cls_menue_code.p_f_fb_tabelle_aus_csv_datei(l_db));
+                frm_import l_import = Application.OpenForms.OfType<frm_import>().Single();
+                l_import.p_tb_datei.Text = l_csv;
+
+                string l_tabellen_name = null;
+                test_basis.p_v_bei_form<frm_tabelle_anlegen>(f =>
+                {
+                    l_tabellen_name = f.p_fb_tabelle_name;
+                    f.BeginInvoke((Action)(() => test_basis.p_f_control<Button>(f, "btn_ok").PerformClick()));
+                });
+                l_import.p_btn_ok.PerformClick();
+                Assert.True(test_basis.p_f_warten_bis(() => l_import.p_meldung != null && l_import.p_meldung.StartsWith("Die Tabellenstruktur incl. Daten wurden importiert.")), l_import.p_meldung);
+                Assert.Equal("lager", l_tabellen_name);
+            });
+
+            Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db_datei, "SELECT COUNT(*) FROM \"lager\"")));
+        }
+
+        /// <summary>
         /// Two files one after the other in one import window, both chosen with "...": after the first is imported, the
         /// second (only a header line) is analysed (its progress window ends, the program goes on) and Importieren
         /// imports it too.
