@@ -2450,7 +2450,7 @@ namespace ns_gartaria
                         zeile_zusammen = string.Empty;
                         while (weiter)
                         {
-                            if (!(i2 < anz)) break;
+                            if (!(i2 < anz)) { neue_liste.Add(zeile_zusammen.Substring(0, zeile_zusammen.Length - pc_txt.csv_zeilenumbruch.Length)); break; }
 
                             zeile_zusammen += p_liste_eingelesene_zeilen[i2];
                             if (string.IsNullOrEmpty(zeile_zusammen) && i2 == index_letzte_zeile) break;
