@@ -5651,7 +5651,6 @@ namespace ns_gartaria
                     }
 
                     l_wert_string = l_wert_string.Replace("'", "''");
-                    l_wert_string = l_wert_string.Replace("’", "’’");
 
                     l_select_string = string.Empty;
                     l_select_string += "'";
