@@ -352,5 +352,58 @@ namespace ns_gartaria.tests
             }
             Assert.Contains(test_basis.p_liste_meldungen, m => m.Contains("Der Anwender: " + Environment.NewLine + l_name + Environment.NewLine + "wurde erfolgreich angelegt."));
         }
+
+        [Fact]
+        public void anwender_klein_geschrieben_neben_einem_laengeren_namen_anlegen_und_loeschen()
+        {
+            // gsec lists names in upper case; a user whose name starts with the typed one is another user
+            const string l_name = "db_b_kleinanwender";
+            const string l_lang = "DB_B_KLEINANWENDER_LANG";
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_anwender_klein");
+            string l_ini = test_basis.p_f_ini_schreiben("wartung_anwender_klein", l_db);
+            string l_anzahl = "SELECT COUNT(*) FROM SEC$USERS WHERE SEC$USER_NAME = '{0}'";
+            foreach (string l_n in new[] { l_name.ToUpperInvariant(), l_lang })
+                if (Convert.ToInt32(test_basis.p_f_wert(l_db, string.Format(l_anzahl, l_n))) > 0) test_basis.p_v_ausfuehren(l_db, "DROP USER " + l_n);
+            test_basis.p_v_ausfuehren(l_db, "CREATE USER " + l_lang + " PASSWORD 'geheim1'");
+            try
+            {
+                test_basis.p_v_im_programm(l_ini, l_frm =>
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new pr_fenster_kontext(l_frm));
+                    test_basis.p_v_bei_form<frm_datenbank_anmeldung>(f =>
+                    {
+                        f.p_uc_cob_liste_version.p_textbox.Text = "Firebird 3.0 - ODS 12.0";
+                        f.p_tb_name.Text = l_name;
+                        f.p_tb_passwort.Text = "geheim1";
+                        test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
+                    });
+                    pr_v_pro_eintrag_ausfuehren(l_frm, "Anwender anlegen ... (Pro)", cls_menue_events.p_v_anwender_anlegen_click);
+                    Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Any(m => m.Contains("wurde erfolgreich angelegt") || m.Contains("vorhanden") || m.Contains("Fehler")), 60),
+                                string.Join(" | ", test_basis.p_liste_meldungen));
+                    Assert.Contains(test_basis.p_liste_meldungen, m => m.Contains("wurde erfolgreich angelegt"));
+                    Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, string.Format(l_anzahl, l_name.ToUpperInvariant()))));
+
+                    test_basis.p_v_bei_form<frm_datenbank_anmeldung>(f =>
+                    {
+                        f.p_uc_cob_liste_version.p_textbox.Text = "Firebird 3.0 - ODS 12.0";
+                        f.p_tb_name.Text = l_name;
+                        test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
+                    });
+                    pr_v_pro_eintrag_ausfuehren(l_frm, "Anwender löschen ... (Pro)", cls_menue_events.p_v_anwender_loeschen_click);
+                    Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Any(m => m.Contains("wurde erfolgreich gelöscht") || m.Contains("Fehler") || m.Contains("nicht vorhanden")), 60),
+                                string.Join(" | ", test_basis.p_liste_meldungen));
+                    Assert.Contains(test_basis.p_liste_meldungen, m => m.Contains("wurde erfolgreich gelöscht"));
+                    Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, string.Format(l_anzahl, l_name.ToUpperInvariant()))));
+                    Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, string.Format(l_anzahl, l_lang))));
+                });
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                foreach (string l_n in new[] { l_name.ToUpperInvariant(), l_lang })
+                    if (Convert.ToInt32(test_basis.p_f_wert(l_db, string.Format(l_anzahl, l_n))) > 0) test_basis.p_v_ausfuehren(l_db, "DROP USER " + l_n);
+            }
+        }
     }
 }
