@@ -167,6 +167,21 @@ namespace ns_gartaria.tests
         }
 
         [Fact]
+        public void ok_schreibt_einen_typografischen_apostroph_wie_eingegeben()
+        {
+            string l_ini = pr_f_ini("dgv_apostroph", pr_tabelle_mit_pk, "INSERT INTO T1 VALUES (1, 'eins', 10)");
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
+                pr_v_zelle_eingeben(l_dgv, pr_f_zeile(l_dgv, 1), "NAME", "Peter’s");
+                l_dgv.p_btn_ok.PerformClick();
+                Assert.Equal("Tabelle wurde aktualisiert.", l_dgv.p_meldung);
+                l_dgv.Close();
+            });
+            Assert.Equal(new[] { "1;Peter’s;10" }, pr_f_zeilen(pr_f_db("dgv_apostroph"), "SELECT ID, NAME, ZAHL FROM T1 ORDER BY ID"));
+        }
+
+        [Fact]
         public void filtern_ist_null_nicht_null_gleich_ungleich_enthaelt_und_in_der_filterzeile()
         {
             string l_ini = pr_f_ini("dgv_filter", pr_tabelle_mit_pk,
