@@ -132,7 +132,7 @@ using System.Windows.Forms;
                     {
                         str_fb_datenbank_name = string.Empty;
                         str_fb_datenbank_name = cls_code_fb_ods_version.p_f_client_library_zu_ods_version(pr_fb_datenbank.p_fb_ods_version);
-                        pr_fb_datenbank.p_fb_client_library_ordner = new FileInfo(str_fb_datenbank_name).DirectoryName;
+                        if (!string.IsNullOrEmpty(str_fb_datenbank_name)) { pr_fb_datenbank.p_fb_client_library_ordner = new FileInfo(str_fb_datenbank_name).DirectoryName; }
                     }
                 }
 
@@ -500,6 +500,7 @@ using System.Windows.Forms;
                 b = cls_dateisystem.p_f_datei_ordner_existiert(fbk_datei, pc_enum.dateisystem_modus.datei, true);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 if (!b) { break; }
+                if (exit_code != 0) { break; }
                 //  Erstellen der Datenbank
                 str_fb_datenbank_name = string.Empty;
                 str_fb_datenbank_name += restore;
