@@ -252,6 +252,23 @@ namespace ns_gartaria.tests
         }
 
         [Fact]
+        public void primary_key_aendern_zeigt_autoincrement_auch_hinter_einem_trigger_ohne_generator()
+        {
+            // a trigger on ID without a generator comes first, then the autoincrement trigger
+            string[] l_sql = new[] { "CREATE TABLE T8 (ID INTEGER NOT NULL PRIMARY KEY, NAME VARCHAR(20))",
+                "CREATE TRIGGER TR_T8_POSITIV FOR T8 BEFORE UPDATE AS BEGIN IF (NEW.ID < 0) THEN NEW.ID = -NEW.ID; END",
+                "CREATE GENERATOR G_T8", "CREATE TRIGGER TR_T8 FOR T8 BEFORE INSERT AS BEGIN IF (NEW.ID IS NULL) THEN NEW.ID = GEN_ID(G_T8, 1); END" };
+            p_v_mit_datenbank("tab_pk_zwei_trigger", l_sql, (l_db, l_frm) =>
+            {
+                p_f_menue(l_frm, p_f_knoten(l_frm, "T8"), pc_enum.cms_typ.user_tabelle, "Primary Key ändern ...").PerformClick();
+                frm_dgv l_pk = Application.OpenForms.OfType<frm_dgv>().Single(f => f.p_dgv_modus == pc_enum.dgv_modus.primary_key);
+                DataGridViewRow l_id = l_pk.p_dgv_daten.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ColumnName"].Value == "ID");
+                Assert.Equal(true, l_id.Cells["IsAutoIncrement"].Value);
+                l_pk.Close();
+            });
+        }
+
+        [Fact]
         public void primary_key_aendern_auf_tabelle_ohne_schluessel_fuellt_null_zeilen_mit_dem_default()
         {
             p_v_mit_datenbank("tab_pk_ohne", new[] { "CREATE TABLE OHNE_PK (A INTEGER, B VARCHAR(10))", "INSERT INTO OHNE_PK VALUES (1, 'eins')", "INSERT INTO OHNE_PK VALUES (NULL, 'leer')" }, (l_db, l_frm) =>
