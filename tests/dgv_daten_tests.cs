@@ -308,6 +308,28 @@ namespace ns_gartaria.tests
         }
 
         [Fact]
+        public void einfuegen_in_die_letzte_zeile_nimmt_was_passt_und_leere_zeit_wird_null()
+        {
+            string l_ini = pr_f_ini("dgv_einfuegen_ende", "CREATE TABLE T1 (ID INTEGER NOT NULL PRIMARY KEY, NAME VARCHAR(20), ZEIT TIME)",
+                "INSERT INTO T1 VALUES (1, 'eins', NULL)", "INSERT INTO T1 VALUES (2, 'zwei', '10:00:00')", "INSERT INTO T1 VALUES (3, 'drei', '11:00:00')");
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
+                pr_v_zellen_waehlen(l_dgv, new[] { "NAME", "ZEIT" }, pr_f_zeile(l_dgv, 1), pr_f_zeile(l_dgv, 2));
+                pr_v_menue(l_dgv, pc_enum.cms_typ.dgv_daten_alle, "Kopieren");
+
+                // two rows copied, one row left below the current cell
+                pr_v_zellen_waehlen(l_dgv, new[] { "NAME" }, pr_f_zeile(l_dgv, 3));
+                pr_v_menue(l_dgv, pc_enum.cms_typ.dgv_daten_alle, "Einfügen");
+                Assert.Equal("Daten wurden aus der Zwischenablage eingefügt.", l_dgv.p_meldung);
+                l_dgv.p_btn_ok.PerformClick();
+                Assert.Equal("Tabelle wurde aktualisiert.", l_dgv.p_meldung);
+                l_dgv.Close();
+            });
+            Assert.Equal(new[] { "1;eins;", "2;zwei;10:00:00", "3;eins;" }, pr_f_zeilen(pr_f_db("dgv_einfuegen_ende"), "SELECT ID, NAME, ZEIT FROM T1 ORDER BY ID"));
+        }
+
+        [Fact]
         public void einfuegen_mit_optionen_ohne_ueberschrift_und_zeilenkopf()
         {
             string l_ini = pr_f_ini("dgv_einfuegen_optionen", pr_tabelle_mit_pk,
