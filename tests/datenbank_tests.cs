@@ -171,6 +171,30 @@ namespace ns_gartaria.tests
         }
 
         [Fact]
+        public void verbindung_aendern_zeigt_den_gespeicherten_port_einer_server_datenbank()
+        {
+            string l_db1 = test_basis.p_f_datenbank_anlegen("port_eins");
+            string l_ini = test_basis.p_f_ini_schreiben("port", l_db1);
+            pr_v_ini_aendern(l_ini, "PORT=3051");
+
+            string l_gezeigt = null;
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                test_basis.p_v_bei_form<frm_datenbank_anlegen_neu>(f => pr_v_auf_ui(f, () =>
+                {
+                    l_gezeigt = f.p_tb_fb_port.Text;
+                    test_basis.p_f_control<Button>(f, "btn_beenden").PerformClick();
+                }));
+                l_frm.p_trv_datenbanken.SelectedNode = pr_f_knoten(l_frm, l_db1);
+                pr_v_menue(l_frm.p_ml_fb_datenbanken, "Datenbanken", "Datenbank Verbindung ändern ...");
+                Assert.True(test_basis.p_f_warten_bis(() => l_gezeigt != null && !Application.OpenForms.OfType<frm_datenbank_anlegen_neu>().Any()));
+            });
+
+            Assert.Equal("3051", l_gezeigt);
+        }
+
+        [Fact]
         public void registrierung_entfernen_nimmt_die_datenbank_aus_baum_und_ini_und_laesst_die_datei()
         {
             string l_db1 = test_basis.p_f_datenbank_anlegen("entfernen_eins");
