@@ -144,6 +144,28 @@ namespace ns_gartaria.tests
         }
 
         /// <summary>
+        /// "Einzeln" with a blank line after the last statement, as the user leaves it: the statements run and the empty
+        /// rest is not sent to the server.
+        /// </summary>
+        [Fact]
+        public void einzeln_mit_leerzeile_am_ende()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("direkt_leerzeile", "CREATE TABLE T1 (A INTEGER)");
+            string l_ini = test_basis.p_f_ini_schreiben("direkt_leerzeile", l_db_datei);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_db = csv_tests.p_f_db_oeffnen();
+                frm_direkteingabe l_de = pr_f_direktfenster(l_db);
+                Assert.True(test_basis.p_f_control<CheckBox>(l_de, "cb_einzeln").Checked);
+                pr_v_ausfuehren(l_de, "INSERT INTO T1 VALUES (1);" + Environment.NewLine + "INSERT INTO T1 VALUES (2);" + Environment.NewLine + Environment.NewLine);
+                Assert.Equal("Die Ausführung war erfolgreich.", pr_f_meldung(l_de));
+            });
+
+            Assert.Equal(3L, test_basis.p_f_wert(l_db_datei, "SELECT SUM(A) FROM T1"));
+        }
+
+        /// <summary>
         /// The menu of the SQL box, opened by a right-click (copy, cut, undo, paste, clear) and "Suchen und ersetzen ..."
         /// (next, replace, replace all); the statement that runs afterwards is the replaced text.
         /// </summary>
