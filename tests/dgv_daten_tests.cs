@@ -225,6 +225,26 @@ namespace ns_gartaria.tests
             });
         }
 
+        /// <summary>Ist gleich and Enthält on a text with an apostrophe: the filter keeps the value quoted and finds its row.</summary>
+        [Fact]
+        public void filtern_auf_text_mit_hochkomma()
+        {
+            string l_ini = pr_f_ini("dgv_filter_hk", pr_tabelle_mit_pk,
+                "INSERT INTO T1 VALUES (1, 'O''Brien', 10)", "INSERT INTO T1 VALUES (2, 'Meier', 20)");
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
+                foreach (string l_funktion in new[] { "Ist gleich", "Enthält" })
+                {
+                    pr_v_zellen_waehlen(l_dgv, new[] { "NAME" }, pr_f_zeile(l_dgv, 1));
+                    pr_v_menue(l_dgv, pc_enum.cms_typ.dgv_daten_alle, l_funktion);
+                    Assert.Equal(new[] { 1 }, pr_f_angezeigte_ids(l_dgv));
+                    l_dgv.p_cb_filtern.Checked = false;
+                }
+                l_dgv.Close();
+            });
+        }
+
         [Fact]
         public void gross_kleinschreibung_und_filter_auf_leerer_zelle()
         {
