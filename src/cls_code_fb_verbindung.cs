@@ -389,6 +389,7 @@ namespace ns_gartaria
                     {
                         i_err = i_err + 1;
                         l_frm_db_login.Close();
+                        l_frm_db_login.Dispose();
                     }
                     catch (Exception ex)
                     {
