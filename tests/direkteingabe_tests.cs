@@ -165,6 +165,24 @@ namespace ns_gartaria.tests
             Assert.Equal(3L, test_basis.p_f_wert(l_db_datei, "SELECT SUM(A) FROM T1"));
         }
 
+        /// <summary>A statement written one word a line (no space in it) runs and is reported as done.</summary>
+        [Fact]
+        public void anweisung_ein_wort_je_zeile()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("direkt_zeilen", "CREATE TABLE T1 (A INTEGER)", "INSERT INTO T1 VALUES (1)");
+            string l_ini = test_basis.p_f_ini_schreiben("direkt_zeilen", l_db_datei);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_db = csv_tests.p_f_db_oeffnen();
+                frm_direkteingabe l_de = pr_f_direktfenster(l_db);
+                pr_v_ausfuehren(l_de, "DELETE" + Environment.NewLine + "FROM" + Environment.NewLine + "T1");
+                Assert.Equal("Die Ausführung war erfolgreich.", pr_f_meldung(l_de));
+            });
+
+            Assert.Equal(0L, test_basis.p_f_wert(l_db_datei, "SELECT COUNT(*) FROM T1"));
+        }
+
         /// <summary>
         /// The menu of the SQL box, opened by a right-click (copy, cut, undo, paste, clear) and "Suchen und ersetzen ..."
         /// (next, replace, replace all); the statement that runs afterwards is the replaced text.
