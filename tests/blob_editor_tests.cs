@@ -178,6 +178,29 @@ namespace ns_gartaria.tests
             Assert.Contains("Eingefuegt", l_gespeichert);
         }
 
+        [Fact]
+        public void blob_editor_oeffnet_und_schreibt_bei_einem_primary_key_in_kleinschreibung()
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen("blob_pk_klein",
+                "CREATE TABLE T_BLOB (\"Id\" INTEGER NOT NULL PRIMARY KEY, DATEN BLOB SUB_TYPE 0)",
+                "INSERT INTO T_BLOB VALUES (1, 'Hallo Welt')");
+            string l_ini = test_basis.p_f_ini_schreiben("blob_pk_klein", l_db);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = dgv_spalten_tests.p_f_dgv_oeffnen("T_BLOB", "Daten anzeigen ...");
+                frm_blob_editor l_editor = pr_f_editor_ueber_menue(l_dgv, 0);
+                Assert.Equal("Hallo Welt", l_editor.p_tbox.Text);
+                pr_v_tab(l_editor, "tp_text");
+                l_editor.p_tbox.Text = "Neuer Text";
+                test_basis.p_f_control<Button>(l_editor, "btn_speichern").PerformClick();
+                l_editor.Close();
+                l_dgv.Close();
+            });
+
+            Assert.Equal("Neuer Text", Encoding.UTF8.GetString((byte[])test_basis.p_f_wert(l_db, "SELECT DATEN FROM T_BLOB WHERE \"Id\" = 1")));
+        }
+
         #region Hilfen
         private static string pr_f_datei(string l_name)
         {
