@@ -220,6 +220,23 @@ namespace ns_gartaria.tests
             });
         }
 
+        [Fact]
+        public void spalten_anzeigen_richtet_das_fenster_ein_wenn_die_gespeicherte_erste_zelle_nicht_mehr_im_grid_liegt()
+        {
+            string l_ini = pr_f_ini("dgv_erste_zelle", pr_tabelle_sql);
+            // written by an earlier session, when the table had more than 25 columns and the list was scrolled down
+            System.IO.File.AppendAllText(l_ini, test_basis.p_server + ":" + pr_f_datei("dgv_erste_zelle") + "|T_SP|DgvSpaltenErsteZelle=0;25" + Environment.NewLine);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = p_f_dgv_oeffnen("T_SP", "Spalten anzeigen ...");
+                Assert.Equal(4, l_dgv.p_dgv_daten.Rows.Count);
+                // the window is set up to its end: the column mode's info button shows
+                Assert.True(test_basis.p_f_control<Button>(l_dgv, "btn_info").Visible);
+                l_dgv.Close();
+            });
+        }
+
         #region Hilfen
         /// <summary>The grid's column names in display order.</summary>
         private static string[] pr_f_angezeigt(DataGridView l_grid)
