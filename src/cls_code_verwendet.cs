@@ -634,7 +634,7 @@ namespace ns_gartaria
                         #region *** STRING SELECT FORMULIEREN ***
                         l_select_string = string.Empty;
                         l_select_string =
-                            cls_texte.p_f_format("{0} LIKE '{1}%'", "RDB$FIELD_NAME", l_columnName_string);
+                            cls_texte.p_f_format("TRIM({0}) = '{1}'", "RDB$FIELD_NAME", l_columnName_string);
                         if (cls_statics.p_eigenschaften.p_stop)
                         {
                             break;
@@ -1519,7 +1519,7 @@ namespace ns_gartaria
                         #region *** STRING SELECT FORMULIEREN ***
                         l_select_string = string.Empty;
                         l_select_string =
-                            cls_texte.p_f_format("{0} LIKE '{1}%'", "RDB$FIELD_NAME", l_columnName_string);
+                            cls_texte.p_f_format("TRIM({0}) = '{1}'", "RDB$FIELD_NAME", l_columnName_string);
                         if (cls_statics.p_eigenschaften.p_stop)
                         {
                             break;
@@ -4187,7 +4187,7 @@ namespace ns_gartaria
                         #region *** STRING SELECT FORMULIEREN ***
                         l_select_string = string.Empty;
                         l_select_string =
-                            cls_texte.p_f_format("{0} LIKE '{1}%'", "RDB$FIELD_NAME", l_columnName_string);
+                            cls_texte.p_f_format("TRIM({0}) = '{1}'", "RDB$FIELD_NAME", l_columnName_string);
                         if (cls_statics.p_eigenschaften.p_stop)
                         {
                             break;
@@ -5134,7 +5134,7 @@ namespace ns_gartaria
                         #region *** STRING SELECT FORMULIEREN ***
                         l_select_string = string.Empty;
                         l_select_string =
-                            cls_texte.p_f_format("{0} LIKE '{1}%'", "RDB$FIELD_NAME", l_columnName_string);
+                            cls_texte.p_f_format("TRIM({0}) = '{1}'", "RDB$FIELD_NAME", l_columnName_string);
                         if (cls_statics.p_eigenschaften.p_stop)
                         {
                             break;
