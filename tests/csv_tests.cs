@@ -173,6 +173,32 @@ namespace ns_gartaria.tests
         }
 
         /// <summary>
+        /// A file whose last field opens a quote that is never closed: the analysis ends (the field runs to the end
+        /// of the file) and the preview shows the row.
+        /// </summary>
+        [Fact]
+        public void offenes_anfuehrungszeichen_am_dateiende_beendet_die_auswertung()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("csv_offenes_anf");
+            string l_ini = test_basis.p_f_ini_schreiben("csv_offenes_anf", l_db_datei);
+            string l_csv = Path.Combine(test_basis.p_ordner, "offen.csv");
+            File.WriteAllText(l_csv, "NAME;ORT\r\nMeier;\"Berlin\r\n", Encoding.GetEncoding(1252));
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_db = p_f_db_oeffnen();
+                Assert.True(cls_menue_code.p_f_fb_tabelle_aus_csv_datei(l_db));
+                frm_import l_import = Application.OpenForms.OfType<frm_import>().Single();
+                l_import.p_tb_datei.Text = l_csv;
+
+                Assert.Equal(new[] { "ID", "NAME", "ORT" }, l_import.p_dgv_daten.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                Assert.Equal(1, l_import.p_dgv_daten.Rows.Count);
+                Assert.Equal("Meier", l_import.p_dgv_daten[1, 0].Value);
+                Assert.Equal("Berlin", Convert.ToString(l_import.p_dgv_daten[2, 0].Value).TrimEnd());
+            }, 60);
+        }
+
+        /// <summary>
         /// Two files one after the other in one import window, both chosen with "...": after the first is imported, the
         /// second (only a header line) is analysed (its progress window ends, the program goes on) and Importieren
         /// imports it too.
