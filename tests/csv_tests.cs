@@ -199,6 +199,35 @@ namespace ns_gartaria.tests
         }
 
         /// <summary>
+        /// A header line with an empty column name between two others: the columns after it are kept, and the rows
+        /// are imported with all their fields.
+        /// </summary>
+        [Fact]
+        public void leerer_spaltenname_in_der_kopfzeile_behaelt_die_folgenden_spalten()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("csv_leerer_name");
+            string l_ini = test_basis.p_f_ini_schreiben("csv_leerer_name", l_db_datei);
+            string l_csv = Path.Combine(test_basis.p_ordner, "leerer_name.csv");
+            File.WriteAllText(l_csv, "NAME;;ORT\r\nMeier;x;Berlin\r\nSchulze;y;Bonn\r\n", Encoding.GetEncoding(1252));
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_db = p_f_db_oeffnen();
+                Assert.True(cls_menue_code.p_f_fb_tabelle_aus_csv_datei(l_db));
+                frm_import l_import = Application.OpenForms.OfType<frm_import>().Single();
+                l_import.p_tb_datei.Text = l_csv;
+                Assert.Equal(new[] { "ID", "NAME", "Column1", "ORT" }, l_import.p_dgv_daten.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+
+                test_basis.p_v_bei_form<frm_tabelle_anlegen>(f => f.BeginInvoke((Action)(() => test_basis.p_f_control<Button>(f, "btn_ok").PerformClick())));
+                l_import.p_btn_ok.PerformClick();
+                Assert.True(test_basis.p_f_warten_bis(() => l_import.p_meldung != null && l_import.p_meldung.StartsWith("Die Tabellenstruktur incl. Daten wurden importiert.")), l_import.p_meldung);
+            });
+
+            Assert.Equal(new[] { "1|Meier|x|Berlin", "2|Schulze|y|Bonn" },
+                test_basis.p_f_abfrage(l_db_datei, "SELECT ID, NAME, \"Column1\", ORT FROM \"leerer_name\" ORDER BY ID").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+        }
+
+        /// <summary>
         /// Two files one after the other in one import window, both chosen with "...": after the first is imported, the
         /// second (only a header line) is analysed (its progress window ends, the program goes on) and Importieren
         /// imports it too.
