@@ -228,6 +228,44 @@ namespace ns_gartaria.tests
         }
 
         /// <summary>
+        /// Spalten einstellen, Bearbeiten of a column whose cells hold a number with a fraction, type set to Integer:
+        /// the values do not fit, the type is not taken and the cells keep their values.
+        /// </summary>
+        [Fact]
+        public void spaltentyp_integer_wird_bei_werten_mit_nachkommastellen_abgelehnt()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("csv_typ_integer");
+            string l_ini = test_basis.p_f_ini_schreiben("csv_typ_integer", l_db_datei);
+            string l_csv = Path.Combine(test_basis.p_ordner, "mengen.csv");
+            string l_zahl = "2" + System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + "5";
+            File.WriteAllText(l_csv, "ARTIKEL;MENGE\r\nSchraube;" + l_zahl + "\r\nMutter;3\r\n", Encoding.GetEncoding(1252));
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_db = p_f_db_oeffnen();
+                Assert.True(cls_menue_code.p_f_fb_tabelle_aus_csv_datei(l_db));
+                frm_import l_import = Application.OpenForms.OfType<frm_import>().Single();
+                l_import.p_tb_datei.Text = l_csv;
+
+                pr_v_grid_menue(l_import, "Spalten einstellen ...");
+                frm_import_spalten_einstellen l_spalten = Application.OpenForms.OfType<frm_import_spalten_einstellen>().Single();
+                DataGridView l_dgv = test_basis.p_f_control<DataGridView>(l_spalten, "dgv_spalten");
+                Assert.Equal("MENGE", l_dgv[1, 2].Value);
+                test_basis.p_v_bei_form<frm_spalte>(f =>
+                {
+                    test_basis.p_f_control<TextBox>(f, "tb_fb_daten_typ").Text = "Integer";
+                    tabelle_tests.p_v_klicken(test_basis.p_f_control<Button>(f, "btn_ok"));
+                });
+                typeof(frm_import_spalten_einstellen).GetMethod("pr_v_dgv_spalten_cell_click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(l_spalten, new object[] { l_dgv, new DataGridViewCellEventArgs(3, 2) });
+                Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Count > 0 || !Application.OpenForms.OfType<frm_spalte>().Any()));
+                Assert.Contains("Der eingestellte Datentyp passt nicht zu den Werten in der Spalte.", test_basis.p_liste_meldungen);
+                Assert.Equal(l_zahl, l_import.p_dgv_daten[2, 0].Value);
+                Assert.Equal(typeof(string), l_db.p_csv_import.p_fb_spalten[2].p_DataType);
+            });
+        }
+
+        /// <summary>
         /// Two files one after the other in one import window, both chosen with "...": after the first is imported, the
         /// second (only a header line) is analysed (its progress window ends, the program goes on) and Importieren
         /// imports it too.
