@@ -266,6 +266,34 @@ namespace ns_gartaria.tests
         }
 
         /// <summary>
+        /// Write method Sicher: a text with a typographic apostrophe is stored as it is in the file.
+        /// </summary>
+        [Fact]
+        public void typografischer_apostroph_wird_unveraendert_gespeichert()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("csv_apostroph");
+            string l_ini = test_basis.p_f_ini_schreiben("csv_apostroph", l_db_datei);
+            string l_csv = Path.Combine(test_basis.p_ordner, "apostroph.csv");
+            File.WriteAllText(l_csv, "NAME;ORT\r\nO\u2019Brien;Cork\r\n", new UTF8Encoding(false));
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_db = p_f_db_oeffnen();
+                Assert.True(cls_menue_code.p_f_fb_tabelle_aus_csv_datei(l_db));
+                frm_import l_import = Application.OpenForms.OfType<frm_import>().Single();
+                frm_import_optionen l_optionen = Application.OpenForms.OfType<frm_import_optionen>().Single();
+                l_import.p_tb_datei.Text = l_csv;
+                test_basis.p_f_control<ComboBox>(l_optionen, "cob_schreib_methode").SelectedIndex = 0;
+
+                test_basis.p_v_bei_form<frm_tabelle_anlegen>(f => f.BeginInvoke((Action)(() => test_basis.p_f_control<Button>(f, "btn_ok").PerformClick())));
+                l_import.p_btn_ok.PerformClick();
+                Assert.True(test_basis.p_f_warten_bis(() => l_import.p_meldung != null && l_import.p_meldung.StartsWith("Die Tabellenstruktur incl. Daten wurden importiert.")), l_import.p_meldung);
+            });
+
+            Assert.Equal("O\u2019Brien", test_basis.p_f_wert(l_db_datei, "SELECT NAME FROM \"apostroph\""));
+        }
+
+        /// <summary>
         /// Two files one after the other in one import window, both chosen with "...": after the first is imported, the
         /// second (only a header line) is analysed (its progress window ends, the program goes on) and Importieren
         /// imports it too.
