@@ -86,6 +86,43 @@ namespace ns_gartaria.tests
                 Assert.Equal(16, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT F.RDB$FIELD_TYPE FROM RDB$RELATION_FIELDS R JOIN RDB$FIELDS F ON F.RDB$FIELD_NAME = R.RDB$FIELD_SOURCE WHERE R.RDB$RELATION_NAME = 'T1' AND R.RDB$FIELD_NAME = 'MENGE'")));
             });
         }
+
+        [Fact]
+        public void spalte_aendern_setzt_einen_default_mit_apostroph()
+        {
+            tabelle_tests.p_v_mit_datenbank("sp_default_text", pr_t1, (l_db, l_frm) =>
+            {
+                TreeNode l_tn = p_f_aufklappen(l_frm, "T1");
+                test_basis.p_v_bei_form<frm_spalte>(f =>
+                {
+                    test_basis.p_f_control<TextBox>(f, "tb_fb_default_wert").Text = "O'Neil";
+                    tabelle_tests.p_v_klicken(test_basis.p_f_control<Button>(f, "btn_ok"));
+                });
+                tabelle_tests.p_f_menue(l_frm, l_tn.Nodes["NAME"], pc_enum.cms_typ.spalte, "Spalte ändern ...").PerformClick();
+                Assert.True(test_basis.p_f_warten_bis(() => !Application.OpenForms.OfType<frm_spalte>().Any()));
+                Assert.Equal("DEFAULT 'O''Neil'", pr_f_spalte(l_db, "T1", "NAME")[2]);
+            });
+        }
+
+        [Fact]
+        public void spalte_hinzufuegen_textblob_ohne_zeichensatz()
+        {
+            tabelle_tests.p_v_mit_datenbank("sp_neu_blob", pr_t1, (l_db, l_frm) =>
+            {
+                TreeNode l_tn = p_f_aufklappen(l_frm, "T1");
+                test_basis.p_v_bei_form<frm_spalte>(f =>
+                {
+                    test_basis.p_f_control<TextBox>(f, "tb_fb_spalte_name").Text = "NOTIZ";
+                    test_basis.p_f_control<TextBox>(f, "tb_fb_daten_typ").Text = "Text";
+                    test_basis.p_f_control<TextBox>(f, "tb_fb_blob_charset").Text = "";
+                    tabelle_tests.p_v_klicken(test_basis.p_f_control<Button>(f, "btn_ok"));
+                });
+                typeof(frm_datenbank).GetMethod("pr_v_linker_maus_button_double_click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(l_frm, new object[] { l_tn.Nodes["Spalte hinzufügen ..."] });
+                Assert.True(test_basis.p_f_warten_bis(() => !Application.OpenForms.OfType<frm_spalte>().Any()));
+                Assert.Equal((short)4, pr_f_spalte(l_db, "T1", "NOTIZ")[0]);
+                Assert.Equal(new object[] { (short)1, (short)0 }, test_basis.p_f_abfrage(l_db, "SELECT F.RDB$FIELD_SUB_TYPE, F.RDB$CHARACTER_SET_ID FROM RDB$RELATION_FIELDS R JOIN RDB$FIELDS F ON F.RDB$FIELD_NAME = R.RDB$FIELD_SOURCE WHERE R.RDB$RELATION_NAME = 'T1' AND R.RDB$FIELD_NAME = 'NOTIZ'").Rows[0].ItemArray);
+            });
+        }
     
         /// <summary>Answers the next prompts (frm_anfrage) one after the other with these inputs and OK.</summary>
         private static void pr_v_anfragen_beantworten(params string[] l_eingaben)
