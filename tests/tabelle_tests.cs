@@ -269,6 +269,30 @@ namespace ns_gartaria.tests
         }
 
         [Fact]
+        public void primary_key_aendern_auf_eine_fruehere_spalte_legt_den_schluessel_neu_an()
+        {
+            p_v_mit_datenbank("tab_pk_zurueck", new[] { "CREATE TABLE T7 (ID INTEGER NOT NULL, NR INTEGER NOT NULL, NAME VARCHAR(20), CONSTRAINT PK_T7 PRIMARY KEY (NR))", "INSERT INTO T7 VALUES (1, 7, 'a')" }, (l_db, l_frm) =>
+            {
+                // each changed NOT NULL column without a default asks for one
+                Action<frm_anfrage> l_antworten = null;
+                l_antworten = f =>
+                {
+                    test_basis.p_f_control<TextBox>(f, "tb_eingabe").Text = "0";
+                    test_basis.p_v_bei_form(l_antworten);
+                    test_basis.p_f_control<Button>(f, "btn_ja_ok").PerformClick();
+                };
+                test_basis.p_v_bei_form(l_antworten);
+                p_f_menue(l_frm, p_f_knoten(l_frm, "T7"), pc_enum.cms_typ.user_tabelle, "Primary Key ändern ...").PerformClick();
+                frm_dgv l_pk = Application.OpenForms.OfType<frm_dgv>().Single(f => f.p_dgv_modus == pc_enum.dgv_modus.primary_key);
+                l_pk.p_dgv_daten.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ColumnName"].Value == "ID").Cells["IsKey"].Value = true;
+                l_pk.p_dgv_daten.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ColumnName"].Value == "NR").Cells["IsKey"].Value = false;
+                test_basis.p_f_control<Button>(l_pk, "btn_ok").PerformClick();
+
+                Assert.Equal("ID", pr_f_primary_key_spalte(l_db, "T7"));
+            });
+        }
+
+        [Fact]
         public void primary_key_aendern_auf_tabelle_ohne_schluessel_fuellt_null_zeilen_mit_dem_default()
         {
             p_v_mit_datenbank("tab_pk_ohne", new[] { "CREATE TABLE OHNE_PK (A INTEGER, B VARCHAR(10))", "INSERT INTO OHNE_PK VALUES (1, 'eins')", "INSERT INTO OHNE_PK VALUES (NULL, 'leer')" }, (l_db, l_frm) =>
