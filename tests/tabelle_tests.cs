@@ -293,6 +293,23 @@ namespace ns_gartaria.tests
         }
 
         [Fact]
+        public void primary_key_aendern_abgebrochen_beim_default_aendert_nichts()
+        {
+            p_v_mit_datenbank("tab_pk_abbruch", new[] { "CREATE TABLE OHNE_PK2 (A INTEGER, B VARCHAR(10))", "INSERT INTO OHNE_PK2 VALUES (1, 'eins')" }, (l_db, l_frm) =>
+            {
+                p_v_ods_der_datei(l_frm);
+                test_basis.p_v_bei_form<frm_anfrage>(f => test_basis.p_f_control<Button>(f, "btn_beenden").PerformClick());
+                p_f_menue(l_frm, p_f_knoten(l_frm, "OHNE_PK2"), pc_enum.cms_typ.user_tabelle, "Primary Key ändern ...").PerformClick();
+                frm_dgv l_pk = Application.OpenForms.OfType<frm_dgv>().Single(f => f.p_dgv_modus == pc_enum.dgv_modus.primary_key);
+                l_pk.p_dgv_daten.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ColumnName"].Value == "A").Cells["IsKey"].Value = true;
+                test_basis.p_f_control<Button>(l_pk, "btn_ok").PerformClick();
+
+                Assert.Null(pr_f_primary_key_spalte(l_db, "OHNE_PK2"));
+                Assert.Equal(DBNull.Value, test_basis.p_f_wert(l_db, "SELECT RDB$NULL_FLAG FROM RDB$RELATION_FIELDS WHERE RDB$RELATION_NAME = 'OHNE_PK2' AND RDB$FIELD_NAME = 'A'"));
+            });
+        }
+
+        [Fact]
         public void primary_key_aendern_auf_tabelle_ohne_schluessel_fuellt_null_zeilen_mit_dem_default()
         {
             p_v_mit_datenbank("tab_pk_ohne", new[] { "CREATE TABLE OHNE_PK (A INTEGER, B VARCHAR(10))", "INSERT INTO OHNE_PK VALUES (1, 'eins')", "INSERT INTO OHNE_PK VALUES (NULL, 'leer')" }, (l_db, l_frm) =>
