@@ -208,5 +208,26 @@ namespace ns_gartaria.tests
                 Assert.False(l_frm.p_fb_spalten_multiselektion);
             });
         }
+
+        [Fact]
+        public void multiselektion_loescht_die_freien_spalten_und_laesst_die_von_einer_view_benutzte()
+        {
+            tabelle_tests.p_v_mit_datenbank("sp_multi_view", pr_t1.Concat(new[] { "CREATE VIEW V1 AS SELECT ID, MENGE FROM T1" }).ToArray(), (l_db, l_frm) =>
+            {
+                TreeNode l_tn = p_f_aufklappen(l_frm, "T1");
+                tabelle_tests.p_f_menue(l_frm, l_tn.Nodes["NAME"], pc_enum.cms_typ.spalte, "Multiselektion").PerformClick();
+                pr_v_klick(l_frm, l_tn.Nodes["MENGE"]);
+                ToolStripItem l_loeschen = tabelle_tests.p_f_menue(l_frm, l_tn.Nodes["MENGE"], pc_enum.cms_typ.spalte, "Spalte löschen");
+                // Mono's tree raises AfterSelect without a node when the right mouse button is released.
+                typeof(frm_datenbank).GetMethod("pr_v_trv_db_objekte_after_select", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(l_frm, new object[] { l_frm.p_trv_db_objekte, new TreeViewEventArgs(null, TreeViewAction.ByMouse) });
+                l_loeschen.PerformClick();
+                Assert.Contains(test_basis.p_liste_meldungen, m => m.StartsWith("Es bestehen noch Abhängigkeiten."));
+                Assert.Null(pr_f_spalte(l_db, "T1", "NAME"));
+                Assert.NotNull(pr_f_spalte(l_db, "T1", "MENGE"));
+                Assert.Null(l_tn.Nodes["NAME"]);
+                Assert.NotNull(l_tn.Nodes["MENGE"]);
+            });
+        }
     }
 }
