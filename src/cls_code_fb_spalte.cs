@@ -4221,7 +4221,7 @@ namespace ns_gartaria
              * */
             if
             (
-                l_fb_datenbank.p_fb_ods_version == 11.2M
+                l_fb_datenbank.p_fb_ods_version <= 11.2M
             )
             {
               sql_string___string = string.Empty;
@@ -4304,7 +4304,7 @@ namespace ns_gartaria
              * */
             if
               (
-                  l_fb_datenbank.p_fb_ods_version == 11.2M
+                  l_fb_datenbank.p_fb_ods_version <= 11.2M
               )
             {
               sql_string___string = string.Empty;
