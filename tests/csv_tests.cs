@@ -41,6 +41,42 @@ namespace ns_gartaria.tests
         }
 
         /// <summary>
+        /// Writes the CSV file NAME beside a new test database NAME, starts the program with it and opens the import
+        /// window on the file (as after choosing it); returns the database file.
+        /// </summary>
+        private static string pr_f_import_fenster(string l_name, string l_datei, string l_inhalt, Encoding l_encoding, Action<cls_fb_datenbank, frm_import> l_test, int l_sekunden = 180)
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen(l_name);
+            string l_ini = test_basis.p_f_ini_schreiben(l_name, l_db_datei);
+            string l_csv = Path.Combine(test_basis.p_ordner, l_datei);
+            File.WriteAllText(l_csv, l_inhalt, l_encoding);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                cls_fb_datenbank l_db = p_f_db_oeffnen();
+                Assert.True(cls_menue_code.p_f_fb_tabelle_aus_csv_datei(l_db));
+                frm_import l_import = Application.OpenForms.OfType<frm_import>().Single();
+                l_import.p_tb_datei.Text = l_csv;
+                l_test(l_db, l_import);
+            }, l_sekunden);
+            return l_db_datei;
+        }
+
+        /// <summary>Importieren, the proposed table name confirmed; waits for the import's closing message and returns that name.</summary>
+        private static string pr_f_importieren(frm_import l_import)
+        {
+            string l_tabellen_name = null;
+            test_basis.p_v_bei_form<frm_tabelle_anlegen>(f =>
+            {
+                l_tabellen_name = f.p_fb_tabelle_name;
+                f.BeginInvoke((Action)(() => test_basis.p_f_control<Button>(f, "btn_ok").PerformClick()));
+            });
+            l_import.p_btn_ok.PerformClick();
+            Assert.True(test_basis.p_f_warten_bis(() => l_import.p_meldung != null && l_import.p_meldung.StartsWith("Die Tabellenstruktur incl. Daten wurden importiert.")), l_import.p_meldung);
+            return l_tabellen_name;
+        }
+
+        /// <summary>
         /// File chosen, separator set in the options, preview, Feldgrössen optimieren, Spalten einstellen, Importieren,
         /// table name confirmed: the table holds the rows of the file. Both write methods of the options (Sicher: one
         /// INSERT at a time, Schnell: all in one transaction).
@@ -81,15 +117,7 @@ namespace ns_gartaria.tests
                     test_basis.p_f_control<DataGridView>(l_spalten, "dgv_spalten").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "|" + r.Cells[2].Value));
                 test_basis.p_f_control<Button>(l_spalten, "btn_uebernehmen").PerformClick();
 
-                string l_tabellen_name = null;
-                test_basis.p_v_bei_form<frm_tabelle_anlegen>(f =>
-                {
-                    l_tabellen_name = f.p_fb_tabelle_name;
-                    f.BeginInvoke((Action)(() => test_basis.p_f_control<Button>(f, "btn_ok").PerformClick()));
-                });
-                l_import.p_btn_ok.PerformClick();
-                Assert.True(test_basis.p_f_warten_bis(() => l_import.p_meldung != null && l_import.p_meldung.StartsWith("Die Tabellenstruktur incl. Daten wurden importiert.")), l_import.p_meldung);
-                Assert.Equal(l_name, l_tabellen_name);
+                Assert.Equal(l_name, pr_f_importieren(l_import));
             });
 
             DataTable l_daten = test_basis.p_f_abfrage(l_db_datei, "SELECT ID, NAME, ORT, BEMERKUNG FROM \"" + l_name + "\" ORDER BY ID");
@@ -146,28 +174,8 @@ namespace ns_gartaria.tests
         [Fact]
         public void tabellen_name_aus_dateinamen_mit_fuehrenden_ziffern()
         {
-            string l_db_datei = test_basis.p_f_datenbank_anlegen("csv_ziffern");
-            string l_ini = test_basis.p_f_ini_schreiben("csv_ziffern", l_db_datei);
-            string l_csv = Path.Combine(test_basis.p_ordner, "2024lager.csv");
-            File.WriteAllText(l_csv, "NR;NAME\r\n7;Schraube\r\n", Encoding.GetEncoding(1252));
-
-            test_basis.p_v_im_programm(l_ini, l_frm =>
-            {
-                cls_fb_datenbank l_db = p_f_db_oeffnen();
-                Assert.True(cls_menue_code.p_f_fb_tabelle_aus_csv_datei(l_db));
-                frm_import l_import = Application.OpenForms.OfType<frm_import>().Single();
-                l_import.p_tb_datei.Text = l_csv;
-
-                string l_tabellen_name = null;
-                test_basis.p_v_bei_form<frm_tabelle_anlegen>(f =>
-                {
-                    l_tabellen_name = f.p_fb_tabelle_name;
-                    f.BeginInvoke((Action)(() => test_basis.p_f_control<Button>(f, "btn_ok").PerformClick()));
-                });
-                l_import.p_btn_ok.PerformClick();
-                Assert.True(test_basis.p_f_warten_bis(() => l_import.p_meldung != null && l_import.p_meldung.StartsWith("Die Tabellenstruktur incl. Daten wurden importiert.")), l_import.p_meldung);
-                Assert.Equal("lager", l_tabellen_name);
-            });
+            string l_db_datei = pr_f_import_fenster("csv_ziffern", "2024lager.csv", "NR;NAME\r\n7;Schraube\r\n", Encoding.GetEncoding(1252),
+                (l_db, l_import) => Assert.Equal("lager", pr_f_importieren(l_import)));
 
             Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db_datei, "SELECT COUNT(*) FROM \"lager\"")));
         }
@@ -179,18 +187,8 @@ namespace ns_gartaria.tests
         [Fact]
         public void offenes_anfuehrungszeichen_am_dateiende_beendet_die_auswertung()
         {
-            string l_db_datei = test_basis.p_f_datenbank_anlegen("csv_offenes_anf");
-            string l_ini = test_basis.p_f_ini_schreiben("csv_offenes_anf", l_db_datei);
-            string l_csv = Path.Combine(test_basis.p_ordner, "offen.csv");
-            File.WriteAllText(l_csv, "NAME;ORT\r\nMeier;\"Berlin\r\n", Encoding.GetEncoding(1252));
-
-            test_basis.p_v_im_programm(l_ini, l_frm =>
+            pr_f_import_fenster("csv_offenes_anf", "offen.csv", "NAME;ORT\r\nMeier;\"Berlin\r\n", Encoding.GetEncoding(1252), (l_db, l_import) =>
             {
-                cls_fb_datenbank l_db = p_f_db_oeffnen();
-                Assert.True(cls_menue_code.p_f_fb_tabelle_aus_csv_datei(l_db));
-                frm_import l_import = Application.OpenForms.OfType<frm_import>().Single();
-                l_import.p_tb_datei.Text = l_csv;
-
                 Assert.Equal(new[] { "ID", "NAME", "ORT" }, l_import.p_dgv_daten.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
                 Assert.Equal(1, l_import.p_dgv_daten.Rows.Count);
                 Assert.Equal("Meier", l_import.p_dgv_daten[1, 0].Value);
@@ -205,22 +203,10 @@ namespace ns_gartaria.tests
         [Fact]
         public void leerer_spaltenname_in_der_kopfzeile_behaelt_die_folgenden_spalten()
         {
-            string l_db_datei = test_basis.p_f_datenbank_anlegen("csv_leerer_name");
-            string l_ini = test_basis.p_f_ini_schreiben("csv_leerer_name", l_db_datei);
-            string l_csv = Path.Combine(test_basis.p_ordner, "leerer_name.csv");
-            File.WriteAllText(l_csv, "NAME;;ORT\r\nMeier;x;Berlin\r\nSchulze;y;Bonn\r\n", Encoding.GetEncoding(1252));
-
-            test_basis.p_v_im_programm(l_ini, l_frm =>
+            string l_db_datei = pr_f_import_fenster("csv_leerer_name", "leerer_name.csv", "NAME;;ORT\r\nMeier;x;Berlin\r\nSchulze;y;Bonn\r\n", Encoding.GetEncoding(1252), (l_db, l_import) =>
             {
-                cls_fb_datenbank l_db = p_f_db_oeffnen();
-                Assert.True(cls_menue_code.p_f_fb_tabelle_aus_csv_datei(l_db));
-                frm_import l_import = Application.OpenForms.OfType<frm_import>().Single();
-                l_import.p_tb_datei.Text = l_csv;
                 Assert.Equal(new[] { "ID", "NAME", "Column1", "ORT" }, l_import.p_dgv_daten.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
-
-                test_basis.p_v_bei_form<frm_tabelle_anlegen>(f => f.BeginInvoke((Action)(() => test_basis.p_f_control<Button>(f, "btn_ok").PerformClick())));
-                l_import.p_btn_ok.PerformClick();
-                Assert.True(test_basis.p_f_warten_bis(() => l_import.p_meldung != null && l_import.p_meldung.StartsWith("Die Tabellenstruktur incl. Daten wurden importiert.")), l_import.p_meldung);
+                pr_f_importieren(l_import);
             });
 
             Assert.Equal(new[] { "1|Meier|x|Berlin", "2|Schulze|y|Bonn" },
@@ -234,19 +220,9 @@ namespace ns_gartaria.tests
         [Fact]
         public void spaltentyp_integer_wird_bei_werten_mit_nachkommastellen_abgelehnt()
         {
-            string l_db_datei = test_basis.p_f_datenbank_anlegen("csv_typ_integer");
-            string l_ini = test_basis.p_f_ini_schreiben("csv_typ_integer", l_db_datei);
-            string l_csv = Path.Combine(test_basis.p_ordner, "mengen.csv");
             string l_zahl = "2" + System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + "5";
-            File.WriteAllText(l_csv, "ARTIKEL;MENGE\r\nSchraube;" + l_zahl + "\r\nMutter;3\r\n", Encoding.GetEncoding(1252));
-
-            test_basis.p_v_im_programm(l_ini, l_frm =>
+            pr_f_import_fenster("csv_typ_integer", "mengen.csv", "ARTIKEL;MENGE\r\nSchraube;" + l_zahl + "\r\nMutter;3\r\n", Encoding.GetEncoding(1252), (l_db, l_import) =>
             {
-                cls_fb_datenbank l_db = p_f_db_oeffnen();
-                Assert.True(cls_menue_code.p_f_fb_tabelle_aus_csv_datei(l_db));
-                frm_import l_import = Application.OpenForms.OfType<frm_import>().Single();
-                l_import.p_tb_datei.Text = l_csv;
-
                 pr_v_grid_menue(l_import, "Spalten einstellen ...");
                 frm_import_spalten_einstellen l_spalten = Application.OpenForms.OfType<frm_import_spalten_einstellen>().Single();
                 DataGridView l_dgv = test_basis.p_f_control<DataGridView>(l_spalten, "dgv_spalten");
@@ -271,23 +247,10 @@ namespace ns_gartaria.tests
         [Fact]
         public void typografischer_apostroph_wird_unveraendert_gespeichert()
         {
-            string l_db_datei = test_basis.p_f_datenbank_anlegen("csv_apostroph");
-            string l_ini = test_basis.p_f_ini_schreiben("csv_apostroph", l_db_datei);
-            string l_csv = Path.Combine(test_basis.p_ordner, "apostroph.csv");
-            File.WriteAllText(l_csv, "NAME;ORT\r\nO\u2019Brien;Cork\r\n", new UTF8Encoding(false));
-
-            test_basis.p_v_im_programm(l_ini, l_frm =>
+            string l_db_datei = pr_f_import_fenster("csv_apostroph", "apostroph.csv", "NAME;ORT\r\nO\u2019Brien;Cork\r\n", new UTF8Encoding(false), (l_db, l_import) =>
             {
-                cls_fb_datenbank l_db = p_f_db_oeffnen();
-                Assert.True(cls_menue_code.p_f_fb_tabelle_aus_csv_datei(l_db));
-                frm_import l_import = Application.OpenForms.OfType<frm_import>().Single();
-                frm_import_optionen l_optionen = Application.OpenForms.OfType<frm_import_optionen>().Single();
-                l_import.p_tb_datei.Text = l_csv;
-                test_basis.p_f_control<ComboBox>(l_optionen, "cob_schreib_methode").SelectedIndex = 0;
-
-                test_basis.p_v_bei_form<frm_tabelle_anlegen>(f => f.BeginInvoke((Action)(() => test_basis.p_f_control<Button>(f, "btn_ok").PerformClick())));
-                l_import.p_btn_ok.PerformClick();
-                Assert.True(test_basis.p_f_warten_bis(() => l_import.p_meldung != null && l_import.p_meldung.StartsWith("Die Tabellenstruktur incl. Daten wurden importiert.")), l_import.p_meldung);
+                test_basis.p_f_control<ComboBox>(Application.OpenForms.OfType<frm_import_optionen>().Single(), "cob_schreib_methode").SelectedIndex = 0;
+                pr_f_importieren(l_import);
             });
 
             Assert.Equal("O\u2019Brien", test_basis.p_f_wert(l_db_datei, "SELECT NAME FROM \"apostroph\""));

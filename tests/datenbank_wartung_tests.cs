@@ -307,6 +307,26 @@ namespace ns_gartaria.tests
             public override void Send(System.Threading.SendOrPostCallback l_d, object l_state) { pr_fenster.Invoke(l_d, l_state); }
         }
 
+        /// <summary>
+        /// Anwender anlegen / löschen from the main window's menu: the login dialog is answered with NAME (and the
+        /// password, if one is given); waits for the job's closing message (success, "vorhanden" or an error) and
+        /// expects the success one.
+        /// </summary>
+        private static void pr_v_anwender_menue(frm_datenbanken l_frm, string l_name, string l_passwort, string l_eintrag, EventHandler l_handler, string l_erfolg)
+        {
+            test_basis.p_v_bei_form<frm_datenbank_anmeldung>(f =>
+            {
+                f.p_uc_cob_liste_version.p_textbox.Text = "Firebird 3.0 - ODS 12.0";
+                f.p_tb_name.Text = l_name;
+                if (l_passwort != null) f.p_tb_passwort.Text = l_passwort;
+                test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
+            });
+            pr_v_pro_eintrag_ausfuehren(l_frm, l_eintrag, l_handler);
+            Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Any(m => m.Contains(l_erfolg) || m.Contains("vorhanden") || m.Contains("Fehler")), 60),
+                        string.Join(" | ", test_basis.p_liste_meldungen));
+            Assert.Contains(test_basis.p_liste_meldungen, m => m.Contains(l_erfolg));
+        }
+
         [Fact]
         public void anwender_anlegen_und_loeschen_mit_gsec()
         {
@@ -321,27 +341,10 @@ namespace ns_gartaria.tests
                 {
                     WindowsFormsSynchronizationContext.AutoInstall = false;
                     System.Threading.SynchronizationContext.SetSynchronizationContext(new pr_fenster_kontext(l_frm));
-                    test_basis.p_v_bei_form<frm_datenbank_anmeldung>(f =>
-                    {
-                        f.p_uc_cob_liste_version.p_textbox.Text = "Firebird 3.0 - ODS 12.0";
-                        f.p_tb_name.Text = l_name;
-                        f.p_tb_passwort.Text = "geheim1";
-                        test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
-                    });
-                    pr_v_pro_eintrag_ausfuehren(l_frm, "Anwender anlegen ... (Pro)", cls_menue_events.p_v_anwender_anlegen_click);
-                    Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Any(m => m.Contains("wurde erfolgreich angelegt")), 60),
-                                string.Join(" | ", test_basis.p_liste_meldungen));
+                    pr_v_anwender_menue(l_frm, l_name, "geheim1", "Anwender anlegen ... (Pro)", cls_menue_events.p_v_anwender_anlegen_click, "wurde erfolgreich angelegt");
                     Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, l_anzahl)));
 
-                    test_basis.p_v_bei_form<frm_datenbank_anmeldung>(f =>
-                    {
-                        f.p_uc_cob_liste_version.p_textbox.Text = "Firebird 3.0 - ODS 12.0";
-                        f.p_tb_name.Text = l_name;
-                        test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
-                    });
-                    pr_v_pro_eintrag_ausfuehren(l_frm, "Anwender löschen ... (Pro)", cls_menue_events.p_v_anwender_loeschen_click);
-                    Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Any(m => m.Contains("wurde erfolgreich gelöscht")), 60),
-                                string.Join(" | ", test_basis.p_liste_meldungen));
+                    pr_v_anwender_menue(l_frm, l_name, null, "Anwender löschen ... (Pro)", cls_menue_events.p_v_anwender_loeschen_click, "wurde erfolgreich gelöscht");
                     Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, l_anzahl)));
                 });
             }
@@ -371,29 +374,10 @@ namespace ns_gartaria.tests
                 {
                     WindowsFormsSynchronizationContext.AutoInstall = false;
                     System.Threading.SynchronizationContext.SetSynchronizationContext(new pr_fenster_kontext(l_frm));
-                    test_basis.p_v_bei_form<frm_datenbank_anmeldung>(f =>
-                    {
-                        f.p_uc_cob_liste_version.p_textbox.Text = "Firebird 3.0 - ODS 12.0";
-                        f.p_tb_name.Text = l_name;
-                        f.p_tb_passwort.Text = "geheim1";
-                        test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
-                    });
-                    pr_v_pro_eintrag_ausfuehren(l_frm, "Anwender anlegen ... (Pro)", cls_menue_events.p_v_anwender_anlegen_click);
-                    Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Any(m => m.Contains("wurde erfolgreich angelegt") || m.Contains("vorhanden") || m.Contains("Fehler")), 60),
-                                string.Join(" | ", test_basis.p_liste_meldungen));
-                    Assert.Contains(test_basis.p_liste_meldungen, m => m.Contains("wurde erfolgreich angelegt"));
+                    pr_v_anwender_menue(l_frm, l_name, "geheim1", "Anwender anlegen ... (Pro)", cls_menue_events.p_v_anwender_anlegen_click, "wurde erfolgreich angelegt");
                     Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, string.Format(l_anzahl, l_name.ToUpperInvariant()))));
 
-                    test_basis.p_v_bei_form<frm_datenbank_anmeldung>(f =>
-                    {
-                        f.p_uc_cob_liste_version.p_textbox.Text = "Firebird 3.0 - ODS 12.0";
-                        f.p_tb_name.Text = l_name;
-                        test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
-                    });
-                    pr_v_pro_eintrag_ausfuehren(l_frm, "Anwender löschen ... (Pro)", cls_menue_events.p_v_anwender_loeschen_click);
-                    Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Any(m => m.Contains("wurde erfolgreich gelöscht") || m.Contains("Fehler") || m.Contains("nicht vorhanden")), 60),
-                                string.Join(" | ", test_basis.p_liste_meldungen));
-                    Assert.Contains(test_basis.p_liste_meldungen, m => m.Contains("wurde erfolgreich gelöscht"));
+                    pr_v_anwender_menue(l_frm, l_name, null, "Anwender löschen ... (Pro)", cls_menue_events.p_v_anwender_loeschen_click, "wurde erfolgreich gelöscht");
                     Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, string.Format(l_anzahl, l_name.ToUpperInvariant()))));
                     Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, string.Format(l_anzahl, l_lang))));
                 });
