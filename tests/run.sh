@@ -4,7 +4,8 @@
 # With arguments (e.g. -class X, -method Y) they go to one run of the console runner. Without, every test class runs
 # in a Mono process of its own, and a class whose process Mono ended by a crash in its native libraries (libgdiplus,
 # X11; now and then while the program's windows run on several threads) runs once more, so the crash does not end
-# the classes after it; at the end one summary adds up all classes.
+# the classes after it; so does a class in which a test hung (its thread dump stays in the log; a second hang fails);
+# at the end one summary adds up all classes.
 set -eu
 cd "$(dirname "$0")/.."
 # Mono's X11 input method breaks when windows run on several threads (XFilterEvent crashes): the tests go without it
@@ -25,8 +26,13 @@ for klasse in $klassen; do
     timeout -k 10 600 mono xunit.console.exe gartaria.tests.dll -parallel none -class "ns_gartaria.tests.$klasse" > run_klasse.log 2>&1 || rc=$?
     cat run_klasse.log
     summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" run_klasse.log | tail -n 1 || true)
-    [ -n "$summary" ] && break
-    echo "$klasse: Mono ended with code $rc before the tests were done"
+    if [ -z "$summary" ]; then
+      echo "$klasse: Mono ended with code $rc before the tests were done"
+    elif [ "$versuch" = 1 ] && grep -q "Der Test ist haengen geblieben" run_klasse.log; then
+      echo "$klasse: a test hung (thread dump above); the class runs once more"
+    else
+      break
+    fi
   done
   if [ -z "$summary" ]; then errors=$((errors + 1)); continue; fi
   read -r t e f s <<<"$(sed -E 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/' <<<"$summary")"

@@ -199,6 +199,8 @@ namespace ns_gartaria.tests
             if (!l_thread.Join(l_sekunden * 1000))
             {
                 string l_offen = string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'"));
+                // Mono writes the stacks of all threads to standard output on SIGQUIT: the log shows where the program hangs
+                try { Process.Start("kill", "-QUIT " + Process.GetCurrentProcess().Id).WaitForExit(); Thread.Sleep(2000); } catch { }
                 foreach (Form l_form in Application.OpenForms.Cast<Form>().ToList())
                 {
                     try { l_form.BeginInvoke(new Action(l_form.Close)); } catch { }
