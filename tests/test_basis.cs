@@ -115,6 +115,21 @@ namespace ns_gartaria.tests
 
         private static readonly List<Func<bool>> pr_liste_treiber = new List<Func<bool>>();
 
+        private static Exception pr_fehler_in_fenster;
+
+        /// <summary>
+        /// Without a handler, Mono ends the program (Application.Exit) on an exception in a window's message when no user
+        /// sits at it, where the program would show its error dialog. Such an exception fails the test; one inside Mono's
+        /// own painting alone (libgdiplus, now and then while windows run on several threads) is written to the log and
+        /// passed over, as Continue in that dialog.
+        /// </summary>
+        private static void pr_v_fehler_in_fenster(object sender, ThreadExceptionEventArgs e)
+        {
+            string l_stack = e.Exception.StackTrace ?? "";
+            if (l_stack.Contains("WmPaint") && !l_stack.Contains("ns_gartaria")) Console.WriteLine("Mono, beim Zeichnen: " + e.Exception);
+            else if (pr_fehler_in_fenster == null) pr_fehler_in_fenster = e.Exception;
+        }
+
         /// <summary>
         /// Starts the program as its users do (cls_fbird_sa.Main's call: cls_ablauf.p_f_app_start with -i INI) on an
         /// STA thread and runs the test in its message loop once the main window is shown; then closes the main
@@ -133,6 +148,9 @@ namespace ns_gartaria.tests
             Exception l_fehler = null;
             p_liste_meldungen.Clear();
             pr_liste_treiber.Clear();
+            pr_fehler_in_fenster = null;
+            Application.ThreadException -= pr_v_fehler_in_fenster;
+            Application.ThreadException += pr_v_fehler_in_fenster;
             // Mono's file dialog opens in the folder it was left in; one left in its virtual "Desktop://"
             // ignores a full path typed into its name box, so every run starts it in the test folder
             typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("SetValue", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
@@ -208,6 +226,7 @@ namespace ns_gartaria.tests
                 l_thread.Join(10000);
                 throw new TimeoutException("Der Test ist haengen geblieben. Offene Fenster: " + l_offen + ". Meldungen: " + string.Join(" | ", p_liste_meldungen));
             }
+            l_fehler = l_fehler ?? pr_fehler_in_fenster;
             if (l_fehler != null) throw new Exception("Fehler im Programm: " + l_fehler.Message + " Meldungen: " + string.Join(" | ", p_liste_meldungen), l_fehler);
         }
 
