@@ -325,6 +325,13 @@ namespace ns_gartaria
                     cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_z));
                 }
 
+                l_z2 = unchecked(l_z2 + 1);
+                if (l_data_dataobject == null)
+                {
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z2));
+                }
+                if (cls_statics.p_eigenschaften.p_stop == true) { break; }
+
                 if (l_data_dataobject.GetDataPresent(DataFormats.Rtf))
                 {
                     try
@@ -1002,6 +1009,13 @@ namespace ns_gartaria
 
                 //--
 
+                l_z = unchecked(l_z + 1);
+                if (l_werte_list_editiert.Count == 0)
+                {
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z));
+                }
+                if (cls_statics.p_eigenschaften.p_stop == true) { break; }
+
                 l_head_max = 0;
                 l_head_max = l_werte_list_editiert[0].Count;
 
@@ -1059,6 +1073,11 @@ namespace ns_gartaria
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true) { break; }
+
+                    while (l_dt.Columns.Count < l_datatable_werte_list.Count)
+                    {
+                        l_dt.Columns.Add();
+                    }
 
                     l_dt.Rows.Add(l_datatable_werte_list.ToArray());
                 }
@@ -1406,6 +1425,13 @@ namespace ns_gartaria
 
                 //--
 
+                l_z = unchecked(l_z + 1);
+                if (l_werte_list_editiert.Count == 0)
+                {
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z));
+                }
+                if (cls_statics.p_eigenschaften.p_stop == true) { break; }
+
                 l_head_max = 0;
                 l_head_max = l_werte_list_editiert[0].Count;
 
@@ -1463,6 +1489,11 @@ namespace ns_gartaria
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true) { break; }
+
+                    while (l_dt.Columns.Count < l_datatable_werte_list.Count)
+                    {
+                        l_dt.Columns.Add();
+                    }
 
                     l_dt.Rows.Add(l_datatable_werte_list.ToArray());
                 }
@@ -1787,6 +1818,13 @@ namespace ns_gartaria
 
                 //--
 
+                l_z = unchecked(l_z + 1);
+                if (l_werte_list_editiert.Count == 0)
+                {
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z));
+                }
+                if (cls_statics.p_eigenschaften.p_stop == true) { break; }
+
                 l_head_max = 0;
                 l_head_max = l_werte_list_editiert[0].Count;
 
@@ -1844,6 +1882,11 @@ namespace ns_gartaria
                     }
 
                     if (cls_statics.p_eigenschaften.p_stop == true) { break; }
+
+                    while (l_dt.Columns.Count < l_datatable_werte_list.Count)
+                    {
+                        l_dt.Columns.Add();
+                    }
 
                     l_dt.Rows.Add(l_datatable_werte_list.ToArray());
 
@@ -1995,7 +2038,7 @@ namespace ns_gartaria
                 //--
 
                 l_text_orig = string.Empty;
-                l_text_orig = Clipboard.GetText(TextDataFormat.Text);
+                l_text_orig = Clipboard.GetText(TextDataFormat.UnicodeText);
 
                 //--
 
@@ -2101,7 +2144,7 @@ namespace ns_gartaria
                                 }
                             }
 
-                            if (l_c_r[l_z2].StartsWith("\"") && l_c_r[l_z2].EndsWith("\""))
+                            if (l_c_r[l_z2].StartsWith("\"") && l_c_r[l_z2].EndsWith("\"") && l_c_r[l_z2].Length > 1)
                             {
                                 l_c_r[l_z2] = l_c_r[l_z2].Substring(1, unchecked(l_c_r[l_z2].Length - 2));
                                 l_c_r[l_z2] = l_c_r[l_z2].Replace("\"\"", pc_txt.csv_anfuehrungszeichen);
@@ -2605,6 +2648,22 @@ namespace ns_gartaria
 
                                 continue;
                             }
+
+                            //--
+
+                            if (l_text.Length > 1 && l_text.EndsWith("\""))
+                            {
+                                l_during_string = string.Empty;
+                                l_during_string = l_text.Substring(1, unchecked(l_text.Length - 2));
+
+                                l_datatable.Rows[l_zeile_index][l_spalte_index] = l_during_string;
+                                l_text = string.Empty;
+
+                                continue;
+                            }
+
+                            l_pos_tab = l_text.IndexOf("\t");
+                            l_pos_rn = l_text.IndexOf("\r\n");
                         }
                         else
                         {
@@ -3125,7 +3184,7 @@ namespace ns_gartaria
                     l_anzahl = 0;
                     l_anzahl = l_zeile.Split(new char[] { '\t' }).Length;
 
-                    if (l_anzahl < l_spalten_anzahl)
+                    if (l_anzahl < l_spalten_anzahl && unchecked(l_z2 + 1) < l_zeilen_anzahl)
                     {
                         l_zeile = l_zeile + pc_txt.csv_zeilenumbruch;
                         continue;
