@@ -52,7 +52,11 @@ namespace ns_gartaria
             {
                 if (this.tb_eingabe == null) { return; }
                 this.prp_eingabe = value;
+                // Writing Text puts the caret to 0: it keeps its distance from the end instead, so
+                // the next typed character lands behind the filtered text.
+                var _rest = this.tb_eingabe.Text.Length - this.tb_eingabe.SelectionStart;
                 this.tb_eingabe.Text = value;
+                this.tb_eingabe.Select(Math.Max(0, this.tb_eingabe.Text.Length - _rest), 0);
                 // Refresh repaints the box immediately, so the filtered text shows while the user
                 // is still typing.
                 this.tb_eingabe.Refresh();
@@ -270,7 +274,13 @@ namespace ns_gartaria
                 cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{this}" + " - " + $"{_cbox}");
             }
 
-            if (cls_statics.p_eigenschaften.p_stop) { return; }
+            if (cls_statics.p_eigenschaften.p_stop)
+            {
+                cls_statics.p_eigenschaften.p_liste_aller_fenster.Remove(this.pr_frm_anfrage);
+                this.pr_frm_anfrage.Dispose();
+                this.pr_frm_anfrage = null;
+                return;
+            }
 
             this.pr_frm_anfrage.p_aktives_element = pc_enum.button_modus.ok;
             this.pr_frm_anfrage.p_controlbox_anzeigen = false;
@@ -578,23 +588,23 @@ namespace ns_gartaria
 
             if (this.p_aktives_element == pc_enum.button_modus.ok)
             {
-                this.btn_ja_ok.Focus();
+                this.ActiveControl = this.btn_ja_ok;
             }
             else if (this.p_aktives_element == pc_enum.button_modus.ja)
             {
-                this.btn_ja_ok.Focus();
+                this.ActiveControl = this.btn_ja_ok;
             }
             else if (this.p_aktives_element == pc_enum.button_modus.nein)
             {
-                this.btn_nein.Focus();
+                this.ActiveControl = this.btn_nein;
             }
             else if (this.p_aktives_element == pc_enum.button_modus.beenden)
             {
-                this.btn_beenden.Focus();
+                this.ActiveControl = this.btn_beenden;
             }
             else if (this.p_aktives_element == pc_enum.button_modus.abbrechen)
             {
-                this.btn_beenden.Focus();
+                this.ActiveControl = this.btn_beenden;
             }
             else if (this.p_aktives_element == pc_enum.button_modus.eingabe)
             {
@@ -604,7 +614,7 @@ namespace ns_gartaria
                 this.tb_eingabe.SelectionStart = 0;
                 this.tb_eingabe.ScrollToCaret(); 
                 this.tb_eingabe.SelectionLength = this.tb_eingabe.Text.Length;
-                this.tb_eingabe.Focus();
+                this.ActiveControl = this.tb_eingabe;
             }
 
 
