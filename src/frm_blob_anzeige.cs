@@ -103,8 +103,8 @@ namespace ns_gartaria
             // the designer code creates them.
             InitializeComponent();
 
-            // This registration is undone only in pr_v_schliessen_aktionen, which runs on
-            // FormClosing.
+            // This registration is undone in pr_v_schliessen_aktionen, which runs on
+            // FormClosing and on Dispose.
             cls_statics.p_eigenschaften.p_liste_aller_fenster.Add(this);
             //---
             Load += pr_v_frm_load;
@@ -136,6 +136,10 @@ namespace ns_gartaria
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                pr_v_schliessen_aktionen();
             }
             base.Dispose(disposing);
         }
