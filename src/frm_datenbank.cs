@@ -942,8 +942,8 @@ namespace ns_gartaria
         }
         /// <summary>
         /// Disconnects the database, restores its tree node colours, closes every window listed for
-        /// the database and finally removes this form from the global window list. Returns
-        /// immediately when no database was set.
+        /// the database and finally removes this form from the global window list. When no
+        /// database was set, it only removes this form from that list.
         /// </summary>
         private void pr_v_frm_schliessen_aktionen()
         {
@@ -956,6 +956,7 @@ namespace ns_gartaria
             int i = 0, t1 = 0, t2 = 0, j = 0;
             if (p_fb_datenbank == null)
             {
+                cls_statics.p_eigenschaften.p_liste_aller_fenster.Remove(this);
                 return;
             }
 
@@ -1025,6 +1026,7 @@ namespace ns_gartaria
                 l_frm = p_fb_datenbank.p_liste_fenster[0];
                 if (l_frm == null)
                 {
+                    p_fb_datenbank.p_liste_fenster.RemoveAt(0);
                     continue;
                 }
                 // A disposed window is closed only if it is still visible; once it is invisible,
