@@ -581,9 +581,9 @@ public partial class frm_datenbank_anmeldung : Form
                 catch (Exception ex) { cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_fehler_cnt)); }
             }
         }
-        // Only a result other than Cancel reaches the data transfer and the removal from the
-        // window list.
-        if (this.DialogResult == System.Windows.Forms.DialogResult.Cancel) return;
+        // Only a result other than Cancel reaches the data transfer; Cancel only removes the form
+        // from the window list.
+        if (this.DialogResult == System.Windows.Forms.DialogResult.Cancel) { cls_statics.p_eigenschaften.p_liste_aller_fenster.Remove(this); return; }
 
 
         pr_v_datenuebernahme();
