@@ -46,7 +46,7 @@ namespace ns_gartaria
             set 
             {   if (tb_eingabe == null) { }
                 else 
-                {   if (pr_eingabe == value) { return; }
+                {   if (pr_eingabe == value && tb_eingabe.Text == value) { return; }
                     pr_eingabe       = value;
                     tb_eingabe.Text  = value; 
                 }   
@@ -115,11 +115,11 @@ namespace ns_gartaria
         private void pr_v_frm_load(object sender, EventArgs e)
         {
             cls_startwerte.p_v_default();
+            Text                                        = "GartaRia - Datensätze anlegen";
             if (String.IsNullOrEmpty(p_titeltext) == false) 
             {
                 Text = p_titeltext;
             }
-            Text                                        = "GartaRia - Datensätze anlegen";
 
             btn_ok.Text                                 = "Ok";
             btn_abbrechen.Text                          = "Abbrechen";
@@ -256,11 +256,15 @@ namespace ns_gartaria
             cls_statics.p_eigenschaften.p_anlage_zur_bearbeitung = cb_anlage_zur_bearbeitung.Checked;
         }
         /// <summary>
-        /// This runs from FormClosing and undoes the Add made in the constructor.
+        /// This runs from FormClosing and undoes the Adds made in the constructor and in Load.
         /// </summary>
         private void pr_v_schliessen_aktionen()
         {
             cls_statics.p_eigenschaften.p_liste_aller_fenster.Remove(this);
+            if (pr_fb_tabelle_basis != null && pr_fb_tabelle_basis.p_fb_datenbank != null)
+            {
+                pr_fb_tabelle_basis.p_fb_datenbank.p_liste_fenster.Remove(this);
+            }
         }
         #endregion Events
 
