@@ -170,14 +170,15 @@ namespace ns_gartaria {
 
 			l_dt_spalte_typ_provider = 0;
 			l_dt_spalte_typ_provider = cls_code_fb.p_f_spalten_daten_typ_provider(p_fb_tabelle_basis, l_dgv_column.Name);
-			if (cls_statics.p_eigenschaften.p_stop) { return l_filter_string; }
-			if (l_dt_spalte_typ_provider == 0) { return l_filter_string; }
+			if (cls_statics.p_eigenschaften.p_stop) { return pr_f_filter_string_ohne_and(l_filter_string); }
+			if (l_dt_spalte_typ_provider == 0) { return pr_f_filter_string_ohne_and(l_filter_string); }
 
 			if (cls_statics.p_eigenschaften.p_fb_datentypen_char_int.Contains(l_dt_spalte_typ_provider)) {
 				l_filter_string += l_filter_spalte_name + " LIKE " + "'%" + l_wert.Replace("'", "''") + "%'";
 			}
 			else if (cls_statics.p_eigenschaften.p_fb_datentypen_blob_int.Contains(l_dt_spalte_typ_provider)) {
-				if (cls_statics.p_eigenschaften.p_fb_datentypen_zahlen_int.Contains(l_dt_spalte_typ_provider)) {
+			}
+			else if (cls_statics.p_eigenschaften.p_fb_datentypen_zahlen_int.Contains(l_dt_spalte_typ_provider)) {
 					if (l_wert.Contains("=")) {
 						l_filter_string = l_filter_string + l_filter_spalte_name + " = " + l_wert.Replace("=", String.Empty).Trim();
 					}
@@ -208,10 +209,14 @@ namespace ns_gartaria {
 						l_filter_string = l_filter_string + l_filter_spalte_name + " = FALSE";
 					}
 					else if (l_wert_clean.StartsWith("n")) {
-						l_filter_string = l_filter_string + l_filter_spalte_name + " = NULL";
+						l_filter_string = l_filter_string + l_filter_spalte_name + " IS NULL";
 					}
 				}
-			}
+			return pr_f_filter_string_ohne_and(l_filter_string);
+		}
+
+		private string pr_f_filter_string_ohne_and(string l_filter_string) {
+			if (l_filter_string.EndsWith(" AND ")) { return l_filter_string.Substring(0, l_filter_string.Length - 5); }
 			return l_filter_string;
 		}
 
@@ -427,13 +432,13 @@ namespace ns_gartaria {
 			if (l_mit_optionen == false) {
 				l_dt_daten = null;
 				l_dt_daten = cls_zwischenablage.p_f_clipboard_methode_html();
-				if (cls_statics.p_eigenschaften.p_stop) { return l_ret_val; }
+				if (cls_statics.p_eigenschaften.p_stop) { l_dt_daten = cls_dispose.p_f_dispose_cls_datatable(l_dt_daten); return l_ret_val; }
 
 				l_eingefuegt = false;
 				l_eingefuegt = cls_code_fb.p_f_fb_daten_in_dgv_einfuegen(p_fb_tabelle_basis, l_dt_daten, false);
 				l_code_block_num++;
 				if (l_eingefuegt == false) {cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", l_code_block_num));}
-				if (cls_statics.p_eigenschaften.p_stop) { return l_ret_val; }
+				if (cls_statics.p_eigenschaften.p_stop) { l_dt_daten = cls_dispose.p_f_dispose_cls_datatable(l_dt_daten); return l_ret_val; }
 
 				l_ret_val = true;
 				p_meldung = "Daten wurden aus der Zwischenablage eingefügt.";
