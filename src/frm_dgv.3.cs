@@ -601,6 +601,7 @@ namespace ns_gartaria
             this.dgv_daten.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.pr_v_dgv_daten_cell_value_changed);
             this.dgv_daten.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.pr_v_dgv_daten_cell_end_edit);
 
+            this.dgv_daten.CurrentCellDirtyStateChanged -= new EventHandler(this.pr_v_dgv_daten_current_cell_dirty_state_changed);
             this.dgv_daten.CurrentCellDirtyStateChanged += new EventHandler(this.pr_v_dgv_daten_current_cell_dirty_state_changed);
         }
 
