@@ -156,7 +156,7 @@ namespace ns_gartaria
             }
 
             //Wenn Aktuellen Wert noch nicht übernommen wurde
-            if (!(dgv_daten.CurrentCell.FormattedValue == dgv_daten.CurrentCell.EditedFormattedValue))
+            if (!object.Equals(dgv_daten.CurrentCell.FormattedValue, dgv_daten.CurrentCell.EditedFormattedValue))
             {
                 //Button Übernehmen, Abbrechen anzeigen
                 p_button_modus = pc_enum.button_modus.uebernehmen_abbrechen;
@@ -312,7 +312,7 @@ namespace ns_gartaria
             if (tptDGV_cell != typeof(byte[]))
             {
                 //Value null
-                if (e.Value == DBNull.Value) return;
+                if (e.Value == null || e.Value == DBNull.Value) return;
 
                 //strValue
                 strValue = string.Empty;
