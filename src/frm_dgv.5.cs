@@ -10,6 +10,9 @@ namespace ns_gartaria
     /// </summary>
     public partial class frm_dgv : Form
     {
+        /// <summary>Cursor Quadrat (einmalig erzeugt)</summary>
+        private static Cursor pr_cursor_rechteck = null;
+
         #region Methoden
 
         #region generische Methoden
@@ -250,7 +253,7 @@ namespace ns_gartaria
             v_i += 1;
             if (pr_dgv_filter == null) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + v_i); }
             if (cls_statics.p_eigenschaften.p_stop) { }
-            else pr_dgv_filter.EditingControl.KeyUp += new KeyEventHandler(pr_v_cls_dgv_daten_key_up_primary_key_mode);
+            else { pr_dgv_filter.EditingControl.KeyUp -= new KeyEventHandler(pr_v_cls_dgv_daten_key_up_primary_key_mode); pr_dgv_filter.EditingControl.KeyUp += new KeyEventHandler(pr_v_cls_dgv_daten_key_up_primary_key_mode); }
         }
 
         /// <summary>Methode pr_v_button_setzen_primary_key_mode</summary>
@@ -677,7 +680,8 @@ namespace ns_gartaria
 
                 // dgv-Zustand: 'leer'
                 // Cursor: Quadrat
-                Cursor.Current = new Cursor(ns_gartaria.Properties.Resources.rechteck.GetHicon());
+                if (pr_cursor_rechteck == null) { pr_cursor_rechteck = new Cursor(ns_gartaria.Properties.Resources.rechteck.GetHicon()); }
+                Cursor.Current = pr_cursor_rechteck;
 
                 p_zelle_wert_start = 0;
                 p_zelle_wert_start = cls_konvertierung.p_f_object_als_int32_convert(dgv_daten[e.ColumnIndex, e.RowIndex].Value);
@@ -934,7 +938,7 @@ namespace ns_gartaria
             v_i += 1;
             if (pr_dgv_filter == null) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + v_i); }
             if (cls_statics.p_eigenschaften.p_stop) { }
-            else pr_dgv_filter.EditingControl.KeyUp += new KeyEventHandler(pr_v_cls_dgv_daten_key_up_spalten_mode);
+            else { pr_dgv_filter.EditingControl.KeyUp -= new KeyEventHandler(pr_v_cls_dgv_daten_key_up_spalten_mode); pr_dgv_filter.EditingControl.KeyUp += new KeyEventHandler(pr_v_cls_dgv_daten_key_up_spalten_mode); }
         }
 
         /// <summary>Methode pr_v_button_setzen_spalten_mode</summary>
