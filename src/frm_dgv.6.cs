@@ -179,6 +179,9 @@ namespace ns_gartaria
 				{
 					p_liste_meldungen.Add(value);
 
+					lbl_meldung.ForeColor = cls_statics.p_color_blau;
+					if (pr_lbl_meldung_font_default != null) lbl_meldung.Font = pr_lbl_meldung_font_default;
+
 					if (value.StartsWith("Hinweis: "))
 					{
 						lbl_meldung.ForeColor = cls_statics.p_color_rot;
