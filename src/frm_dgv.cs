@@ -657,7 +657,7 @@ namespace ns_gartaria
             }
             else if (p_dgv_modus == pc_enum.dgv_modus.primary_key)
             {
-                if (l_dt_dgv_datasource.DefaultView.RowStateFilter !=
+                if (l_dt_dgv_datasource != null && l_dt_dgv_datasource.DefaultView.RowStateFilter !=
                     DataViewRowState.CurrentRows)
                 {
                     l_dt_dgv_datasource.DefaultView.RowStateFilter = DataViewRowState.CurrentRows;
