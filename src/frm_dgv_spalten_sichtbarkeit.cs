@@ -184,6 +184,7 @@ namespace ns_gartaria {
                     btn_alle.Click += pr_v_btn_alle_click;
                     btn_keine.Click += pr_v_btn_keine_click;
                     clb_spalten.SelectedValueChanged += pr_v_clb_spalten_selected_value_changed;
+                    clb_spalten.ItemCheck += pr_v_clb_spalten_item_check;
                 }
 
                 // The database connection is closed at the end of loading whether or not the
@@ -342,6 +343,8 @@ namespace ns_gartaria {
 
             }//for (Byte _x1 = 1; _x1 == 1; _x1++) 
 
+            if (!_f) { return; }
+
             pr_frm_dgv.p_v_dgv_daten_resume_layout(false);
 
             DialogResult = DialogResult.OK;
@@ -401,6 +404,16 @@ namespace ns_gartaria {
             cls_startwerte.p_v_default();
 
             pr_f_check_min_spalten_sichbar();
+        }
+
+        /// <summary>
+        /// Validates again once the entry has its new check state (ItemCheck comes before it), also when a
+        /// click on the selected entry leaves the selection as it is.
+        /// </summary>
+        void pr_v_clb_spalten_item_check(Object sender, ItemCheckEventArgs e) {
+            cls_startwerte.p_v_default();
+
+            BeginInvoke(new Action(() => { if (!IsDisposed) { pr_f_check_min_spalten_sichbar(); } }));
         }
         #endregion
 
