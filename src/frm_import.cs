@@ -1622,6 +1622,8 @@ namespace ns_gartaria
             }
             v_while1 = 0;
 
+            this.p_einlesen = false;
+
             if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
             {
                 v_do = 0;
@@ -1852,8 +1854,12 @@ namespace ns_gartaria
             v_dur = (v_dt2 - v_dt1).TotalMilliseconds;
 
             // Same timing note as after the first read, shown only when the visible box has text
-            // and no error occurred.
-            if (this.rtb_import_text.Visible)
+            // and no error occurred; not while a file load runs, as the refresh then stopped before
+            // taking its start time.
+            if (this.p_einlesen)
+            {
+            }
+            else if (this.rtb_import_text.Visible)
             {
                 if (!string.IsNullOrEmpty(this.rtb_import_text.Text))
                 {
