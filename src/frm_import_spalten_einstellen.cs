@@ -500,8 +500,8 @@ namespace ns_gartaria
                 }
 
                 // Restores the first visible cell to the position saved by the last editor click,
-                // or to cell 0,0 before any click.
-                dgv_spalten.FirstDisplayedCell = dgv_spalten[pr_dgv_erste_zelle_spalte, pr_dgv_erste_zelle_zeile];
+                // or to cell 0,0 before any click; an empty grid has no cell to restore.
+                if (dgv_spalten.Rows.Count > 0) dgv_spalten.FirstDisplayedCell = dgv_spalten[pr_dgv_erste_zelle_spalte, pr_dgv_erste_zelle_zeile];
             }
 
             my_dgv_row = null;
