@@ -71,7 +71,7 @@ namespace ns_gartaria
         /// </summary>
         private string pr_aktuelle_tabelle { get; set; } = null;
         /// <summary>
-        /// Switches the builder to its multi-table sample texts once more than one table is ticked.
+        /// Switches the builder to its multi-table sample texts while more than one table is ticked.
         /// </summary>
         private bool pr_mehrere { get; set; } = false;
         /// <summary>
@@ -603,6 +603,10 @@ namespace ns_gartaria
             {
                 tb_group_by.Text = " GROUP BY \"tabelle_a\".\"ID\", \"tabelle_b\".\"spalte_a\"";
             }
+            else
+            {
+                pr_fb_view.p_group_by_text = tb_group_by.Text;
+            }
             // ### 
             pr_v_text_zusammenm_setzen();
         }
@@ -917,7 +921,7 @@ namespace ns_gartaria
         /// <summary>
         /// Rebuilds the statement from scratch. It lists the ticked tables in grid order and, for
         /// each one, its ticked columns. Then it picks the clause texts from pr_fb_view and joins
-        /// them in the order FROM, WHERE, JOIN, GROUP BY, ORDER BY, WITH CHECK OPTION. The result
+        /// them in the order FROM, JOIN, WHERE, GROUP BY, ORDER BY, WITH CHECK OPTION. The result
         /// is written to the direct-entry window and to pr_fb_view. Example: table T1 with "*" and
         /// ID ticked and the name A_X gives CREATE VIEW "A_X" AS SELECT "T1".*, "T1"."ID" FROM
         /// "T1";
@@ -1116,6 +1120,10 @@ namespace ns_gartaria
                 {
                     pr_mehrere = true;
                 }
+                else
+                {
+                    pr_mehrere = false;
+                }
                 // ### Teile bei einer Tabelle
                 if (pr_fb_view.p_spalten_titel)
                 {
@@ -1224,15 +1232,15 @@ namespace ns_gartaria
                 // Each clause below is appended exactly as stored, with no separator added. So a
                 // clause text has to start with its own space, as all sample texts do.
                 t_sb_ergebnis.Append(t_sb_tabellen);
-                // JOIN comes after WHERE here, because each clause is simply appended in this
+                // JOIN comes before WHERE here, because each clause is simply appended in this
                 // order.
-                if (pr_fb_view.p_where)
-                {
-                    t_sb_ergebnis.Append(t_s_where);
-                }
                 if (pr_fb_view.p_inner_join)
                 {
                     t_sb_ergebnis.Append(t_s_join);
+                }
+                if (pr_fb_view.p_where)
+                {
+                    t_sb_ergebnis.Append(t_s_where);
                 }
                 if (pr_fb_view.p_group_by)
                 {
