@@ -476,20 +476,20 @@ namespace ns_gartaria
 
         internal const string regex_zahlen = "^[0-9]*$";
         internal const string regex_zahlen_pm = "^[0-9+-]*$";
-        internal const string regex_dezimalzahlen_pm = "^[0-9+-,.]*$";
+        internal const string regex_dezimalzahlen_pm = "^[0-9+\\-,.]*$";
         internal const string regex_zeit_pm = "^[0-9+-:]*$";
         internal const string regex_datum_pm = "^[0-9+-.]*$";
         internal const string regex_datum_zeit_pm = "^[0-9+-:.]*$";
 
         internal const string regex_buchstaben = "^[A-Za-z]*$";
         internal const string regex_buchstaben_zahlen = "^[A-Za-z0-9]*$";
-        internal const string regex_buchstaben_zahlen_pmu = "^[A-Za-z0-9+-_]*$";
-        internal const string regex_ausser_buchstaben_zahlen_pmu = "[A-Za-z0-9+-_]*$";
+        internal const string regex_buchstaben_zahlen_pmu = "^[A-Za-z0-9+\\-_]*$";
+        internal const string regex_ausser_buchstaben_zahlen_pmu = "[A-Za-z0-9+\\-_]*$";
         internal const string regex_buchstaben_zahlen_mul = @"^[A-Za-z0-9\-_ ]*$";
-        internal const string regex_sonderzeichen = "[äÄöÖüÜß(),;.*:[]{}'!°/\\=?&§$<>@|~#µ]";
+        internal const string regex_sonderzeichen = "[äÄöÖüÜß(),;.*:[\\]{}'!°/\\=?&§$<>@|~#µ]";
         internal const string regex_sonderzeichen_2 = @"[^\w\.@-]";
         internal const string regex_sonderzeichen_part_name = @"[\W]";
-        internal const string regex_true_nur_buchstaben_zahlen_pmu = "^[A-Za-z0-9+-_]*$";
+        internal const string regex_true_nur_buchstaben_zahlen_pmu = "^[A-Za-z0-9+\\-_]*$";
 
         internal const string regex_fb_namen = "[A-Za-z0-9$_]*$";
         internal const string regex_fb_namen_zeichen = "[A-Za-z0-9$_]";
