@@ -62,6 +62,7 @@ namespace ns_gartaria
             int i_anzahl = 0;
             int i_w = 0;
             int i_h = 0;
+            int i_max = 0;
 
             #region Listbox
 
@@ -98,13 +99,21 @@ namespace ns_gartaria
             i_w = pr_textbox.Width;
 
             i_h = 0;
-            // The height covers every entry with no upper limit; for example, 12 entries with an
-            // ItemHeight of 13 give 156 pixels before margins, and an empty source gives a height
-            // of only the margins.
+            // The height covers every entry up to the space left below the text field; for example,
+            // 12 entries with an ItemHeight of 13 give 156 pixels before margins, and an empty source
+            // gives a height of only the margins.
             i_h = (i_anzahl * pr_listbox.ItemHeight);
 
             //es müssen die Abstaende noch addiert werden 
             i_h = (i_h + pr_listbox.Margin.Top + pr_listbox.Margin.Bottom);
+
+            // Limited to the form so lower entries are reached with the list's scroll bar.
+            i_max = 0;
+            i_max = pr_form.ClientSize.Height - (pr_v_aktuelle_position(pr_form, pr_textbox).Y + pr_textbox.Height);
+            if (i_h > i_max)
+            {
+                i_h = Math.Max(i_max, 0);
+            }
 
             l_size = new Size();
             l_size = TextRenderer.MeasureText(pr_listbox.Text, pr_listbox.Font);
