@@ -390,6 +390,101 @@ namespace ns_gartaria.tests
             Assert.Equal(new[] { "1;a & b;10", "2;zwei;20", "3;a & b;10" }, pr_f_zeilen(pr_f_db("dgv_einfuegen_optionen"), "SELECT ID, NAME, ZAHL FROM T1 ORDER BY ID"));
         }
 
+        /// <summary>Puts this text and this HTML on the clipboard, as a spreadsheet or a browser copies them.</summary>
+        private static void pr_v_zwischenablage(string l_text, string l_html)
+        {
+            DataObject l_daten = new DataObject();
+            l_daten.SetData(DataFormats.UnicodeText, l_text);
+            l_daten.SetData(DataFormats.Html, l_html);
+            Clipboard.SetDataObject(l_daten, true);
+        }
+
+        /// <summary>Einfügen mit Optionen on the grid with this text on the clipboard, this method clicked; returns the preview rows as "a;b".</summary>
+        private static string[] pr_f_vorschau(frm_dgv l_dgv, string l_text, string l_methode, params string[] l_optionen)
+        {
+            pr_v_zwischenablage(l_text, "<table><tr><td>x</td></tr></table>");
+            pr_v_zellen_waehlen(l_dgv, new[] { "NAME" }, pr_f_zeile(l_dgv, 1));
+            pr_v_menue(l_dgv, pc_enum.cms_typ.dgv_daten_alle, "Einfügen mit Optionen ...");
+            frm_einfuegen l_einfuegen = Application.OpenForms.OfType<frm_einfuegen>().Single(f => f.Visible);
+            pr_v_anklicken(test_basis.p_f_control<RadioButton>(l_einfuegen, l_methode));
+            foreach (string l_option in l_optionen) pr_v_anklicken(test_basis.p_f_control<CheckBox>(l_einfuegen, l_option));
+            string[] l_zeilen = test_basis.p_f_control<DataGridView>(l_einfuegen, "dgv").Rows.Cast<DataGridViewRow>()
+                .Select(r => string.Join(";", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToArray();
+            test_basis.p_f_control<Button>(l_einfuegen, "btn_beenden").PerformClick();
+            return l_zeilen;
+        }
+
+        [Fact]
+        public void einfuegen_html_mit_breiterer_spaeterer_zeile()
+        {
+            string l_ini = pr_f_ini("dgv_einfuegen_colspan", pr_tabelle_mit_pk,
+                "INSERT INTO T1 VALUES (1, 'eins', 10)", "INSERT INTO T1 VALUES (2, 'zwei', 20)");
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
+                // the header cell spans both columns: the second row has more cells than the first
+                pr_v_zwischenablage("Neu\r\nneu\t40", "<table><tr><th colspan=\"2\">Neu</th></tr><tr><td>neu</td><td>40</td></tr></table>");
+                pr_v_zellen_waehlen(l_dgv, new[] { "NAME" }, pr_f_zeile(l_dgv, 1));
+                pr_v_menue(l_dgv, pc_enum.cms_typ.dgv_daten_alle, "Einfügen");
+                Assert.Equal("Daten wurden aus der Zwischenablage eingefügt.", l_dgv.p_meldung);
+                l_dgv.p_btn_ok.PerformClick();
+                l_dgv.Close();
+            });
+            Assert.Equal("2;neu;40", pr_f_zeilen(pr_f_db("dgv_einfuegen_colspan"), "SELECT ID, NAME, ZAHL FROM T1 ORDER BY ID")[1]);
+        }
+
+        [Fact]
+        public void einfuegen_html_ohne_tabelle_fuegt_nichts_ein()
+        {
+            string l_ini = pr_f_ini("dgv_einfuegen_ohne_tabelle", pr_tabelle_mit_pk, "INSERT INTO T1 VALUES (1, 'eins', 10)");
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
+                pr_v_zwischenablage("nur Text", "<p>nur <b>Text</b></p>");
+                pr_v_zellen_waehlen(l_dgv, new[] { "NAME" }, pr_f_zeile(l_dgv, 1));
+                pr_v_menue(l_dgv, pc_enum.cms_typ.dgv_daten_alle, "Einfügen");
+                Assert.NotEqual("Daten wurden aus der Zwischenablage eingefügt.", l_dgv.p_meldung);
+                Assert.Equal("eins", l_dgv.p_dgv_daten.Rows[pr_f_zeile(l_dgv, 1)].Cells["NAME"].Value);
+                l_dgv.Close();
+            });
+        }
+
+        [Fact]
+        public void einfuegen_mit_optionen_methode_1_zelle_nur_ein_anfuehrungszeichen_und_zeichen_ausser_ansi()
+        {
+            string l_ini = pr_f_ini("dgv_einfuegen_methode_1", pr_tabelle_mit_pk, "INSERT INTO T1 VALUES (1, 'eins', 10)");
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
+                Assert.Equal(new[] { "\";Łódź €" }, pr_f_vorschau(l_dgv, "\"\tŁódź €", "rb_methode_1", "cb_anfuehrungszeichen_konvertieren"));
+                l_dgv.Close();
+            });
+        }
+
+        [Fact]
+        public void einfuegen_mit_optionen_methode_2_letzte_zelle_in_anfuehrungszeichen()
+        {
+            string l_ini = pr_f_ini("dgv_einfuegen_methode_2", pr_tabelle_mit_pk, "INSERT INTO T1 VALUES (1, 'eins', 10)");
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
+                Assert.Equal(new[] { "a;b", "c;d e" }, pr_f_vorschau(l_dgv, "a\tb\r\nc\t\"d e\"", "rb_methode_2"));
+                l_dgv.Close();
+            });
+        }
+
+        [Fact]
+        public void einfuegen_mit_optionen_methode_3_kuerzere_letzte_zeile()
+        {
+            string l_ini = pr_f_ini("dgv_einfuegen_methode_3", pr_tabelle_mit_pk, "INSERT INTO T1 VALUES (1, 'eins', 10)");
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
+                Assert.Equal(new[] { "a;b;c", "d;e;" }, pr_f_vorschau(l_dgv, "a\tb\tc\r\nd\te", "rb_methode_3"));
+                l_dgv.Close();
+            });
+        }
+
         [Fact]
         public void loeschen_leert_die_zellen_und_ok_schreibt_null()
         {
