@@ -225,6 +225,39 @@ namespace ns_gartaria.tests
             });
         }
 
+        /// <summary>Types a value into the filter row's cell of this column as the user does (the key up filters).</summary>
+        private static void pr_v_filter_eingeben(frm_dgv l_frm, string l_spalte, string l_text)
+        {
+            DataGridView l_filter = l_frm.p_dgv_filter;
+            l_filter.CurrentCell = l_filter.Rows[0].Cells[l_spalte];
+            if (!l_filter.IsCurrentCellInEditMode) Assert.True(l_filter.BeginEdit(true));
+            l_filter.EditingControl.Text = l_text;
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_filter.EditingControl, new object[] { new KeyEventArgs(Keys.A) });
+            Application.DoEvents();
+        }
+
+        /// <summary>A number and a boolean typed into the filter row beside a filter on another column: each adds its condition, "n" finds the empty ones.</summary>
+        [Fact]
+        public void filterzeile_zahl_und_wahrheitswert_neben_einem_anderen_filter()
+        {
+            string l_ini = pr_f_ini("dgv_filter_zahl", "CREATE TABLE T1 (ID INTEGER NOT NULL PRIMARY KEY, NAME VARCHAR(20), ZAHL INTEGER, AKTIV BOOLEAN)",
+                "INSERT INTO T1 VALUES (1, 'Apfel', 10, TRUE)", "INSERT INTO T1 VALUES (2, 'Apfelsaft', 10, NULL)",
+                "INSERT INTO T1 VALUES (3, 'Birne', 10, NULL)", "INSERT INTO T1 VALUES (4, 'Apfel', 20, NULL)");
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
+                pr_v_zellen_waehlen(l_dgv, new[] { "NAME" }, pr_f_zeile(l_dgv, 1));
+                pr_v_menue(l_dgv, pc_enum.cms_typ.dgv_daten_alle, "Enthält");
+                Assert.Equal(new[] { 1, 2, 4 }, pr_f_angezeigte_ids(l_dgv));
+                pr_v_filter_eingeben(l_dgv, "ZAHL", "10");
+                Assert.Equal(new[] { 1, 2 }, pr_f_angezeigte_ids(l_dgv));
+                pr_v_filter_eingeben(l_dgv, "AKTIV", "n");
+                Assert.Equal(new[] { 2 }, pr_f_angezeigte_ids(l_dgv));
+                Assert.Empty(test_basis.p_liste_meldungen);
+                l_dgv.Close();
+            });
+        }
+
         /// <summary>Ist gleich and Enthält on a text with an apostrophe: the filter keeps the value quoted and finds its row.</summary>
         [Fact]
         public void filtern_auf_text_mit_hochkomma()
