@@ -27,10 +27,7 @@ namespace ns_gartaria.tests
             test_basis.p_v_im_programm(l_ini, l_frm =>
             {
                 frm_dgv l_dgv = p_f_dgv_oeffnen("T_SP", "Daten anzeigen ...");
-                p_v_rechtsklick(l_dgv.p_dgv_daten, "OnColumnHeaderMouseClick", 1, -1);
-                p_v_menue_klicken("Spalten Sichtbarkeit ...");
-                frm_dgv_spalten_sichtbarkeit l_dialog = null;
-                Assert.True(test_basis.p_f_warten_bis(() => (l_dialog = Application.OpenForms.OfType<frm_dgv_spalten_sichtbarkeit>().FirstOrDefault(f => f.Visible)) != null, 10));
+                frm_dgv_spalten_sichtbarkeit l_dialog = pr_f_sichtbarkeit_oeffnen(l_dgv);
                 var l_liste = test_basis.p_f_control<CheckedListBox>(l_dialog, "clb_spalten");
                 Assert.Equal(new[] { "ID", "NAME", "ZAHL", "NOTIZ" }, l_liste.Items.Cast<object>().Select(i => i.ToString()));
                 Assert.Equal(4, l_liste.CheckedItems.Count);
@@ -56,6 +53,33 @@ namespace ns_gartaria.tests
                 Assert.True(l_dgv.p_dgv_daten.p_spalten_ausgeblendet);
                 Assert.False(l_dialog.Visible);
                 Assert.Null(l_dgv.p_fb_tabelle_basis.p_frm_dgv_spalten_sichtbarkeit);
+                l_dgv.Close();
+            });
+        }
+
+        /// <summary>The one ticked entry unticked on the selected entry (space; the selection stays): the dialog refuses OK as with Keine.</summary>
+        [Fact]
+        public void spalten_sichtbarkeit_letzte_spalte_auf_dem_gewaehlten_eintrag_abgewaehlt()
+        {
+            string l_ini = pr_f_ini("dgv_sicht_klick", pr_tabelle_sql, "INSERT INTO T_SP VALUES (1, 'eins', 10, NULL)");
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = p_f_dgv_oeffnen("T_SP", "Daten anzeigen ...");
+                frm_dgv_spalten_sichtbarkeit l_dialog = pr_f_sichtbarkeit_oeffnen(l_dgv);
+                var l_liste = test_basis.p_f_control<CheckedListBox>(l_dialog, "clb_spalten");
+                test_basis.p_f_control<Button>(l_dialog, "btn_keine").PerformClick();
+                System.Drawing.Rectangle l_eintrag = l_liste.GetItemRectangle(1);
+                tab_b_hilfe.p_v_maus(l_liste, MouseButtons.Left, l_eintrag.X + 20, l_eintrag.Y + l_eintrag.Height / 2);
+                Assert.Equal(new object[] { "NAME" }, l_liste.CheckedItems.Cast<object>());
+                Assert.True(test_basis.p_f_control<Button>(l_dialog, "btn_ok").Enabled);
+
+                pr_v_methode(l_liste, "OnKeyPress", new KeyPressEventArgs(' '));
+                Assert.Empty(l_liste.CheckedItems);
+                Application.DoEvents();
+                Assert.Equal("Min. eine Spalte muss sichtbar sein.", test_basis.p_f_control<Label>(l_dialog, "lbl_meldung").Text);
+                Assert.False(test_basis.p_f_control<Button>(l_dialog, "btn_ok").Enabled);
+                l_dialog.Close();
                 l_dgv.Close();
             });
         }
@@ -277,6 +301,16 @@ namespace ns_gartaria.tests
                 yield return l_tn;
                 foreach (TreeNode l_unter in pr_f_knoten(l_tn.Nodes)) yield return l_unter;
             }
+        }
+
+        /// <summary>Spalten Sichtbarkeit ... from the column header's right-click menu; the dialog once it shows.</summary>
+        private static frm_dgv_spalten_sichtbarkeit pr_f_sichtbarkeit_oeffnen(frm_dgv l_dgv)
+        {
+            p_v_rechtsklick(l_dgv.p_dgv_daten, "OnColumnHeaderMouseClick", 1, -1);
+            p_v_menue_klicken("Spalten Sichtbarkeit ...");
+            frm_dgv_spalten_sichtbarkeit l_dialog = null;
+            Assert.True(test_basis.p_f_warten_bis(() => (l_dialog = Application.OpenForms.OfType<frm_dgv_spalten_sichtbarkeit>().FirstOrDefault(f => f.Visible)) != null, 10));
+            return l_dialog;
         }
 
         /// <summary>Raises the grid's mouse event (OnCellMouseUp, OnColumnHeaderMouseClick ...) as a right-click would.</summary>
