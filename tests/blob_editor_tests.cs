@@ -139,6 +139,32 @@ namespace ns_gartaria.tests
             Assert.Equal("text", test_basis.p_f_wert(l_db, "SELECT NAME FROM T_BLOB WHERE ID = 1"));
         }
 
+        /// <summary>After the red message of the "Convert" view, which cannot be written, the grid's next message is blue and not bold again.</summary>
+        [Fact]
+        public void meldung_nach_einer_roten_meldung_ist_wieder_blau()
+        {
+            string l_ini = pr_f_ini("blob_meldung");
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = dgv_spalten_tests.p_f_dgv_oeffnen("T_BLOB", "Daten anzeigen ...");
+                frm_blob_editor l_editor = pr_f_editor_ueber_menue(l_dgv, 0);
+                pr_v_tab(l_editor, "tp_text");
+                Label l_meldung = test_basis.p_f_control<Label>(l_dgv, "lbl_meldung");
+                test_basis.p_f_control<RadioButton>(l_editor, "rb_txt_convert").PerformClick();
+                test_basis.p_f_control<Button>(l_editor, "btn_speichern").PerformClick();
+                Assert.Equal(cls_statics.p_color_rot, l_meldung.ForeColor);
+
+                test_basis.p_f_control<RadioButton>(l_editor, "rb_txt_default").PerformClick();
+                test_basis.p_f_control<Button>(l_editor, "btn_speichern").PerformClick();
+                Assert.Equal("Tabelle wurde aktualisiert.", l_meldung.Text);
+                Assert.Equal(cls_statics.p_color_blau, l_meldung.ForeColor);
+                Assert.False(l_meldung.Font.Bold);
+                l_editor.Close();
+                l_dgv.Close();
+            });
+        }
+
         [Fact]
         public void blob_editor_fuegt_rtf_aus_der_zwischenablage_ein_und_kopiert_es_hinein()
         {
