@@ -242,6 +242,27 @@ namespace ns_gartaria.tests
         }
 
         /// <summary>
+        /// A file that another program holds open is chosen (it cannot be read), then lines are typed into the text box:
+        /// the preview shows them.
+        /// </summary>
+        [Fact]
+        public void nach_nicht_lesbarer_datei_zeigt_die_vorschau_den_getippten_text()
+        {
+            string l_csv = Path.Combine(test_basis.p_ordner, "gesperrt.csv");
+            File.WriteAllText(l_csv, "NAME\r\n");
+            pr_f_import_fenster("csv_gesperrt", "vorher.csv", "NAME\r\nMeier\r\n", Encoding.GetEncoding(1252), (l_db, l_import) =>
+            {
+                using (new FileStream(l_csv, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                    l_import.p_tb_datei.Text = l_csv;
+                }
+                l_import.p_rtb_import_text.Text = "NAME;ORT\r\nMeier;Berlin\r\n";
+                Assert.Equal(new[] { "ID", "NAME", "ORT" }, l_import.p_dgv_daten.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                Assert.Equal("Berlin", l_import.p_dgv_daten[2, 0].Value);
+            }, 60);
+        }
+
+        /// <summary>
         /// Write method Sicher: a text with a typographic apostrophe is stored as it is in the file.
         /// </summary>
         [Fact]
