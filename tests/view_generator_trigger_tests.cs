@@ -59,6 +59,74 @@ namespace ns_gartaria.tests
         }
 
         [Fact]
+        public void abfrage_mit_zwei_tabellen_setzt_join_vor_where()
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen("vgt_view_join",
+                "CREATE TABLE T1 (ID INTEGER NOT NULL PRIMARY KEY, NAME VARCHAR(20))",
+                "CREATE TABLE T2 (ID INTEGER NOT NULL PRIMARY KEY, T1_ID INTEGER)",
+                "CREATE TABLE T3 (ID INTEGER NOT NULL PRIMARY KEY, ORT VARCHAR(20))");
+            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            {
+                frm_view_optionen l_optionen = pr_f_view_optionen(l_frm, "V_JOIN");
+                pr_v_spalte_ankreuzen(l_optionen, "T1", "NAME");
+                pr_v_spalte_ankreuzen(l_optionen, "T2", "T1_ID");
+                test_basis.p_f_control<CheckBox>(l_optionen, "cb_join").Checked = true;
+                test_basis.p_f_control<TextBox>(l_optionen, "tb_join").Text = " JOIN \"T3\" ON \"T3\".\"ID\" = \"T2\".\"ID\"";
+                test_basis.p_f_control<CheckBox>(l_optionen, "cb_where").Checked = true;
+                test_basis.p_f_control<TextBox>(l_optionen, "tb_where").Text = " WHERE \"T2\".\"T1_ID\" = \"T1\".\"ID\"";
+
+                frm_direkteingabe l_direkt = Application.OpenForms.OfType<frm_direkteingabe>().Single();
+                Assert.Equal("CREATE VIEW \"V_JOIN\" AS SELECT \"T1\".\"NAME\", \"T2\".\"T1_ID\" FROM \"T1\", \"T2\" JOIN \"T3\" ON \"T3\".\"ID\" = \"T2\".\"ID\" WHERE \"T2\".\"T1_ID\" = \"T1\".\"ID\";", l_direkt.p_sql_string);
+                test_basis.p_f_control<Button>(l_direkt, "btn_ok").PerformClick();
+                Assert.Equal("Die Ausführung war erfolgreich.", test_basis.p_f_control<TextBox>(l_direkt, "tb_meldung").Text);
+            });
+        }
+
+        [Fact]
+        public void abfrage_nimmt_nach_abwahl_der_zweiten_tabelle_den_join_heraus()
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen("vgt_view_eine",
+                "CREATE TABLE T1 (ID INTEGER NOT NULL PRIMARY KEY, NAME VARCHAR(20))",
+                "CREATE TABLE T2 (ID INTEGER NOT NULL PRIMARY KEY, T1_ID INTEGER)");
+            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            {
+                frm_view_optionen l_optionen = pr_f_view_optionen(l_frm, "V_EINE");
+                pr_v_spalte_ankreuzen(l_optionen, "T1", "NAME");
+                pr_v_spalte_ankreuzen(l_optionen, "T2", "ID");
+                test_basis.p_f_control<CheckBox>(l_optionen, "cb_join").Checked = true;
+                // the box of T2 in the table grid unticks it again
+                DataGridView l_tabellen = test_basis.p_f_control<DataGridView>(l_optionen, "dgv_tabellen");
+                tab_b_hilfe.p_v_klick(l_tabellen, 0, tab_b_hilfe.p_f_zeile(l_tabellen, "T2"));
+
+                frm_direkteingabe l_direkt = Application.OpenForms.OfType<frm_direkteingabe>().Single();
+                Assert.Equal("CREATE VIEW \"V_EINE\" AS SELECT \"T1\".\"NAME\" FROM \"T1\";", l_direkt.p_sql_string);
+            });
+        }
+
+        [Fact]
+        public void abfrage_behaelt_group_by_nach_with_check_option_hin_und_zurueck()
+        {
+            string l_db = pr_f_datenbank("vgt_view_group_by");
+            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            {
+                frm_view_optionen l_optionen = pr_f_view_optionen(l_frm, "V_GRUPPE");
+                pr_v_spalte_ankreuzen(l_optionen, "T1", "NAME");
+                CheckBox l_group_by = test_basis.p_f_control<CheckBox>(l_optionen, "cb_group_by");
+                l_group_by.Checked = true;
+                test_basis.p_f_control<TextBox>(l_optionen, "tb_group_by").Text = " GROUP BY \"T1\".\"NAME\"";
+                // WITH CHECK OPTION unticks GROUP BY and ticks WHERE; both options are set back by hand
+                CheckBox l_with_check_option = test_basis.p_f_control<CheckBox>(l_optionen, "cb_with_check_option");
+                l_with_check_option.Checked = true;
+                l_with_check_option.Checked = false;
+                test_basis.p_f_control<CheckBox>(l_optionen, "cb_where").Checked = false;
+                l_group_by.Checked = true;
+
+                frm_direkteingabe l_direkt = Application.OpenForms.OfType<frm_direkteingabe>().Single();
+                Assert.Equal("CREATE VIEW \"V_GRUPPE\" AS SELECT \"T1\".\"NAME\" FROM \"T1\" GROUP BY \"T1\".\"NAME\";", l_direkt.p_sql_string);
+            });
+        }
+
+        [Fact]
         public void abfrage_aendern_zeigt_alter_view_und_fuehrt_es_aus()
         {
             string l_db = pr_f_datenbank("vgt_view_aendern");
@@ -162,6 +230,29 @@ namespace ns_gartaria.tests
             });
             Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM RDB$TRIGGERS WHERE RDB$TRIGGER_NAME = 'TR_FREI'")));
             Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM RDB$TRIGGERS WHERE RDB$TRIGGER_NAME = 'TR_T1'")));
+        }
+
+        /// <summary>The view builder as "Abfrage neu ..." of the views node opens it ("(Pro)": its handler), the name typed.</summary>
+        private static frm_view_optionen pr_f_view_optionen(frm_datenbank l_frm, string l_name)
+        {
+            ContextMenuStrip l_cms = tab_b_hilfe.p_f_kontextmenue(l_frm, "Abfragen", pc_enum.cms_typ.views);
+            ToolStripItem l_item = l_cms.Items["Abfrage neu ..."];
+            l_cms.Close();
+            cls_menue_events.p_v_fb_view_anlegen_click(l_item, EventArgs.Empty);
+            frm_view_optionen l_optionen = Application.OpenForms.OfType<frm_view_optionen>().Single();
+            test_basis.p_f_control<TextBox>(l_optionen, "tb_abfrage_name").Text = l_name;
+            return l_optionen;
+        }
+
+        /// <summary>A click on the table's name shows its columns, a click on the column's box ticks it (and its table).</summary>
+        private static void pr_v_spalte_ankreuzen(frm_view_optionen l_optionen, string l_tabelle, string l_spalte)
+        {
+            DataGridView l_tabellen = test_basis.p_f_control<DataGridView>(l_optionen, "dgv_tabellen");
+            DataGridView l_spalten = test_basis.p_f_control<DataGridView>(l_optionen, "dgv_spalten");
+            // the mouse takes the focus from the column grid, which ends its tick edit
+            l_spalten.EndEdit();
+            tab_b_hilfe.p_v_klick(l_tabellen, 1, tab_b_hilfe.p_f_zeile(l_tabellen, l_tabelle));
+            tab_b_hilfe.p_v_klick(l_spalten, 0, tab_b_hilfe.p_f_zeile(l_spalten, l_spalte));
         }
     }
 
