@@ -198,6 +198,27 @@ namespace ns_gartaria.tests
         }
 
         [Fact]
+        public void generator_setzen_nimmt_die_zahl_wie_getippt()
+        {
+            string l_db = pr_f_datenbank("vgt_generator_tippen");
+            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            {
+                ToolStripItem l_item = tab_b_hilfe.p_f_pro_eintrag(l_frm, "G_FREI", pc_enum.cms_typ.generator, "Generator setzen ...");
+                // clicked into the box, the shown value taken out and a number typed key by key; the filter takes the letter out again
+                test_basis.p_v_bei_form<frm_anfrage>(a =>
+                {
+                    System.Drawing.Point l_punkt = test_basis.p_f_control<TextBox>(a, "tb_eingabe").PointToScreen(new System.Drawing.Point(20, 10));
+                    System.Diagnostics.Process l_xdotool = System.Diagnostics.Process.Start("xdotool", string.Format("mousemove {0} {1} click 1 key End BackSpace type --delay 100 4x1", l_punkt.X, l_punkt.Y));
+                    test_basis.p_f_warten_bis(() => l_xdotool.HasExited);
+                    test_basis.p_f_warten_bis(() => false, 1);
+                    test_basis.p_f_control<Button>(a, "btn_ja_ok").PerformClick();
+                });
+                cls_menue_events.p_v_fb_generator_setzen_click(l_item, EventArgs.Empty);
+            });
+            Assert.Equal(41L, Convert.ToInt64(test_basis.p_f_wert(l_db, "SELECT GEN_ID(G_FREI, 0) FROM RDB$DATABASE")));
+        }
+
+        [Fact]
         public void generator_loeschen_verweigert_einen_von_einem_trigger_benutzten()
         {
             string l_db = pr_f_datenbank("vgt_generator_loeschen");
