@@ -48,7 +48,10 @@ namespace ns_gartaria
                 else 
                 {   if (pr_eingabe == value && tb_eingabe.Text == value) { return; }
                     pr_eingabe       = value;
+                    // Writing Text puts the caret to 0: it keeps its distance from the end instead.
+                    int l_rest       = tb_eingabe.Text.Length - tb_eingabe.SelectionStart;
                     tb_eingabe.Text  = value; 
+                    tb_eingabe.Select(Math.Max(0, tb_eingabe.Text.Length - l_rest), 0);
                 }   
             }
         }
