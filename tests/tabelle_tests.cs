@@ -174,6 +174,37 @@ namespace ns_gartaria.tests
         }
 
         [Fact]
+        public void datensaetze_anlegen_nimmt_die_anzahl_wie_getippt()
+        {
+            p_v_mit_datenbank("tab_datensaetze_tippen", pr_f_autoinc("T5"), (l_db, l_frm) =>
+            {
+                string l_nach_buchstabe = null, l_ok_lage = null;
+                test_basis.p_v_bei_form<frm_datensatz_anlegen>(f =>
+                {
+                    TextBox l_tb = test_basis.p_f_control<TextBox>(f, "tb_eingabe");
+                    Point l_punkt = l_tb.PointToScreen(new Point(20, 10));
+                    Action<string> l_tasten = t =>
+                    {
+                        System.Diagnostics.Process l_xdotool = System.Diagnostics.Process.Start("xdotool", t);
+                        test_basis.p_f_warten_bis(() => l_xdotool.HasExited);
+                        test_basis.p_f_warten_bis(() => false, 1);
+                    };
+                    // clicked into the box, the shown 1 taken out and typed key by key: the filter takes the letter out again
+                    l_tasten(string.Format("mousemove {0} {1} click 1 key End BackSpace type --delay 100 2x", l_punkt.X, l_punkt.Y));
+                    l_nach_buchstabe = l_tb.Text;
+                    l_tasten("type 1");
+                    l_ok_lage = test_basis.p_f_knopf_klicken(f, test_basis.p_f_control<Button>(f, "btn_ok"));
+                });
+                p_f_menue(l_frm, p_f_knoten(l_frm, "T5"), pc_enum.cms_typ.user_tabelle, "Datensätze anlegen ...").PerformClick();
+                bool l_ok = test_basis.p_f_warten_bis(() => l_ok_lage != null || Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM T5")) == 21);
+                Assert.Empty(Application.OpenForms.OfType<frm_datensatz_anlegen>().Where(f => f.Visible).Select(f => { f.Close(); return f.Text; }).ToList());
+                Assert.Null(l_ok_lage);
+                Assert.Equal("2", l_nach_buchstabe);
+                Assert.True(l_ok, "Datensätze: " + test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM T5"));
+            });
+        }
+
+        [Fact]
         public void tabelle_loeschen_nach_der_frage_mit_trigger_und_generator_abhaengige_bleibt()
         {
             string[] l_sql = pr_f_autoinc("T2").Concat(new[] { "CREATE TABLE T3 (ID INTEGER)", "CREATE VIEW V3 AS SELECT ID FROM T3" }).ToArray();
