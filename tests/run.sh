@@ -10,6 +10,9 @@ set -eu
 cd "$(dirname "$0")/.."
 # Mono's X11 input method breaks when windows run on several threads (XFilterEvent crashes): the tests go without it
 export MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled
+# After a native crash Mono's own crash report forks gdb; with the heap broken that fork can wait forever (until the
+# class timeout below): without it Mono writes its native and managed stacks and ends at once
+export MONO_DEBUG=no-gdb-backtrace
 dotnet build tests/gartaria.tests.csproj -c Release -nologo -v q
 out=tests/bin/Release/net48
 bash stubs/fb_client_trees.sh "$out"
