@@ -213,11 +213,7 @@ namespace ns_gartaria.tests
 
                 // typed into the filter row: a text filters by "contains"
                 l_dgv.p_cb_filtern.Checked = true;
-                DataGridView l_filter = l_dgv.p_dgv_filter;
-                l_filter.CurrentCell = l_filter.Rows[0].Cells["NAME"];
-                if (!l_filter.IsCurrentCellInEditMode) Assert.True(l_filter.BeginEdit(true));
-                l_filter.EditingControl.Text = "pfel";
-                typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_filter.EditingControl, new object[] { new KeyEventArgs(Keys.L) });
+                pr_v_filter_eingeben(l_dgv, "NAME", "pfel");
                 Assert.Equal(new[] { 1, 3, 5 }, pr_f_angezeigte_ids(l_dgv));
                 l_dgv.p_cb_filtern.Checked = false;
                 Assert.Equal(5, l_dgv.p_dgv_daten.Rows.Count);
@@ -482,38 +478,21 @@ namespace ns_gartaria.tests
             });
         }
 
-        [Fact]
-        public void einfuegen_mit_optionen_methode_1_zelle_nur_ein_anfuehrungszeichen_und_zeichen_ausser_ansi()
+        /// <summary>
+        /// Einfügen mit Optionen, one fault of each text method: 1 a cell of a lone quote with quote conversion and text
+        /// outside the ANSI code page, 2 a quoted last cell, 3 a last line shorter than the others.
+        /// </summary>
+        [Theory]
+        [InlineData("rb_methode_1", "\"\tŁódź €", new[] { "\";Łódź €" }, "cb_anfuehrungszeichen_konvertieren")]
+        [InlineData("rb_methode_2", "a\tb\r\nc\t\"d e\"", new[] { "a;b", "c;d e" }, null)]
+        [InlineData("rb_methode_3", "a\tb\tc\r\nd\te", new[] { "a;b;c", "d;e;" }, null)]
+        public void einfuegen_mit_optionen_text_methoden(string l_methode, string l_text, string[] l_vorschau, string l_option)
         {
-            string l_ini = pr_f_ini("dgv_einfuegen_methode_1", pr_tabelle_mit_pk, "INSERT INTO T1 VALUES (1, 'eins', 10)");
+            string l_ini = pr_f_ini("dgv_einfuegen_" + l_methode, pr_tabelle_mit_pk, "INSERT INTO T1 VALUES (1, 'eins', 10)");
             test_basis.p_v_im_programm(l_ini, l_frm =>
             {
                 frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
-                Assert.Equal(new[] { "\";Łódź €" }, pr_f_vorschau(l_dgv, "\"\tŁódź €", "rb_methode_1", "cb_anfuehrungszeichen_konvertieren"));
-                l_dgv.Close();
-            });
-        }
-
-        [Fact]
-        public void einfuegen_mit_optionen_methode_2_letzte_zelle_in_anfuehrungszeichen()
-        {
-            string l_ini = pr_f_ini("dgv_einfuegen_methode_2", pr_tabelle_mit_pk, "INSERT INTO T1 VALUES (1, 'eins', 10)");
-            test_basis.p_v_im_programm(l_ini, l_frm =>
-            {
-                frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
-                Assert.Equal(new[] { "a;b", "c;d e" }, pr_f_vorschau(l_dgv, "a\tb\r\nc\t\"d e\"", "rb_methode_2"));
-                l_dgv.Close();
-            });
-        }
-
-        [Fact]
-        public void einfuegen_mit_optionen_methode_3_kuerzere_letzte_zeile()
-        {
-            string l_ini = pr_f_ini("dgv_einfuegen_methode_3", pr_tabelle_mit_pk, "INSERT INTO T1 VALUES (1, 'eins', 10)");
-            test_basis.p_v_im_programm(l_ini, l_frm =>
-            {
-                frm_dgv l_dgv = pr_f_daten_anzeigen("T1");
-                Assert.Equal(new[] { "a;b;c", "d;e;" }, pr_f_vorschau(l_dgv, "a\tb\tc\r\nd\te", "rb_methode_3"));
+                Assert.Equal(l_vorschau, pr_f_vorschau(l_dgv, l_text, l_methode, l_option == null ? new string[0] : new[] { l_option }));
                 l_dgv.Close();
             });
         }
@@ -539,7 +518,7 @@ namespace ns_gartaria.tests
         }
 
         /// <summary>Moves the mouse (xdotool) to this point of the control and gives the command there (click 1 left, click 3 right), as the user does.</summary>
-        private static void pr_v_maus(Control l_control, System.Drawing.Point l_punkt, string l_befehl)
+        internal static void pr_v_maus(Control l_control, System.Drawing.Point l_punkt, string l_befehl)
         {
             l_punkt = l_control.PointToScreen(l_punkt);
             System.Diagnostics.Process l_xdotool = System.Diagnostics.Process.Start("xdotool", string.Format("mousemove {0} {1} {2}", l_punkt.X, l_punkt.Y, l_befehl));

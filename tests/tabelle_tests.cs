@@ -182,15 +182,13 @@ namespace ns_gartaria.tests
                 test_basis.p_v_bei_form<frm_datensatz_anlegen>(f =>
                 {
                     TextBox l_tb = test_basis.p_f_control<TextBox>(f, "tb_eingabe");
-                    Point l_punkt = l_tb.PointToScreen(new Point(20, 10));
                     Action<string> l_tasten = t =>
                     {
-                        System.Diagnostics.Process l_xdotool = System.Diagnostics.Process.Start("xdotool", t);
-                        test_basis.p_f_warten_bis(() => l_xdotool.HasExited);
+                        dgv_daten_tests.pr_v_maus(l_tb, new Point(20, 10), t);
                         test_basis.p_f_warten_bis(() => false, 1);
                     };
                     // clicked into the box, the shown 1 taken out and typed key by key: the filter takes the letter out again
-                    l_tasten(string.Format("mousemove {0} {1} click 1 key End BackSpace type --delay 100 2x", l_punkt.X, l_punkt.Y));
+                    l_tasten("click 1 key End BackSpace type --delay 100 2x");
                     l_nach_buchstabe = l_tb.Text;
                     l_tasten("type 1");
                     l_ok_lage = test_basis.p_f_knopf_klicken(f, test_basis.p_f_control<Button>(f, "btn_ok"));

@@ -207,9 +207,7 @@ namespace ns_gartaria.tests
                 // clicked into the box, the shown value taken out and a number typed key by key; the filter takes the letter out again
                 test_basis.p_v_bei_form<frm_anfrage>(a =>
                 {
-                    System.Drawing.Point l_punkt = test_basis.p_f_control<TextBox>(a, "tb_eingabe").PointToScreen(new System.Drawing.Point(20, 10));
-                    System.Diagnostics.Process l_xdotool = System.Diagnostics.Process.Start("xdotool", string.Format("mousemove {0} {1} click 1 key End BackSpace type --delay 100 4x1", l_punkt.X, l_punkt.Y));
-                    test_basis.p_f_warten_bis(() => l_xdotool.HasExited);
+                    dgv_daten_tests.pr_v_maus(test_basis.p_f_control<TextBox>(a, "tb_eingabe"), new System.Drawing.Point(20, 10), "click 1 key End BackSpace type --delay 100 4x1");
                     test_basis.p_f_warten_bis(() => false, 1);
                     test_basis.p_f_control<Button>(a, "btn_ja_ok").PerformClick();
                 });
