@@ -10,7 +10,7 @@ using ns_bits_controls;
 
 namespace ns_gartaria
 {
-    internal class cls_code
+    internal partial class cls_code
     {
         // ------------------------------------------------------------
         internal static bool p_f_fb_tabelle_anlegen_add_to_tree(

@@ -7,7 +7,7 @@ namespace ns_gartaria
     /// Holds two parsing helpers that are never called; both report problems through cls_stop or
     /// cls_try and return a default value instead of throwing.
     /// </summary>
-    internal class cls_nicht_verwendet
+    internal partial class cls_nicht_verwendet
     {
         /// <summary>
         /// Parsed einen Text zu 32-bit integer

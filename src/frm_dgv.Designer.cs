@@ -2,8 +2,8 @@ namespace ns_gartaria
 {
     public partial class frm_dgv
     {
-        // Die Felder der Steuerelemente stehen in frm_dgv.cs, components in frm_dgv.6.cs und
-        // Dispose in DataGridForm.cs. Die Ereignisse werden im Konstruktor (frm_dgv.6.cs) und in den
+        // Die Felder der Steuerelemente stehen in frm_dgv.cs, components in frm_dgv.eigenschaften_und_konstruktor.cs und
+        // Dispose in frm_dgv.fenster_events.cs. Die Ereignisse werden im Konstruktor (frm_dgv.eigenschaften_und_konstruktor.cs) und in den
         // pr_v_*_events_aktivieren-Methoden verbunden, daher hier keine Ereigniszuweisungen.
 
         #region Vom Windows Form-Designer generierter Code

@@ -24,7 +24,7 @@ namespace ns_gartaria
     /// Static holder whose only member is private, so it can be reached only from inside this
     /// class.
     /// </summary>
-    internal class cls_nicht_verwendet
+    internal partial class cls_nicht_verwendet
     {
         /// <summary>
         /// Returns true only when the second loop reaches its last line, which requires that the

@@ -14,7 +14,7 @@ using System.Windows.Forms;
 
 namespace ns_gartaria
 {
-    class cls_code
+    partial class cls_code
     {
         /// <summary>
         /// Returns l_sql_string with the conditions added, or error text. Before any condition is

@@ -9,7 +9,7 @@ namespace ns_gartaria
   /// a menu event refers to. Every helper returns null when the sender is null or of an unexpected
   /// type, and never throws for that.
   /// </summary>
-  internal class cls_nicht_verwendet
+  internal partial class cls_nicht_verwendet
    {
     /// <summary>
     /// Accepts a menu item whose Tag holds the grid, or the grid itself. Returns null for anything
