@@ -70,7 +70,7 @@ namespace ns_gartaria.tests
                 var l_liste = test_basis.p_f_control<CheckedListBox>(l_dialog, "clb_spalten");
                 test_basis.p_f_control<Button>(l_dialog, "btn_keine").PerformClick();
                 System.Drawing.Rectangle l_eintrag = l_liste.GetItemRectangle(1);
-                tab_b_hilfe.p_v_maus(l_liste, MouseButtons.Left, l_eintrag.X + 20, l_eintrag.Y + l_eintrag.Height / 2);
+                objektbaum_hilfe.p_v_maus(l_liste, MouseButtons.Left, l_eintrag.X + 20, l_eintrag.Y + l_eintrag.Height / 2);
                 Assert.Equal(new object[] { "NAME" }, l_liste.CheckedItems.Cast<object>());
                 Assert.True(test_basis.p_f_control<Button>(l_dialog, "btn_ok").Enabled);
 
@@ -323,7 +323,7 @@ namespace ns_gartaria.tests
         private static void pr_v_zeilenkopf_rechtsklick(DataGridView l_grid, int l_zeile)
         {
             System.Drawing.Rectangle l_rechteck = l_grid.GetRowDisplayRectangle(l_zeile, false);
-            tab_b_hilfe.p_v_maus(l_grid, MouseButtons.Right, l_grid.RowHeadersWidth / 2, l_rechteck.Y + l_rechteck.Height / 2);
+            objektbaum_hilfe.p_v_maus(l_grid, MouseButtons.Right, l_grid.RowHeadersWidth / 2, l_rechteck.Y + l_rechteck.Height / 2);
         }
 
         internal static void pr_v_methode(Control l_control, string l_methode, EventArgs l_args)

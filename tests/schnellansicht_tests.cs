@@ -29,7 +29,7 @@ namespace ns_gartaria.tests
             test_basis.p_f_menue_eintrag(l_menue.Items, "Schnellansicht ...").PerformClick();
             frm_schnellansicht l_ansicht = l_frm.p_fb_datenbank.p_frm_schnellansicht;
             Assert.True(l_ansicht != null && l_ansicht.Visible);
-            TreeNode l_node = tab_b_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, l_tabelle);
+            TreeNode l_node = objektbaum_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, l_tabelle);
             typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(l_frm.p_trv_db_objekte, new object[] { new TreeNodeMouseClickEventArgs(l_node, MouseButtons.Left, 1, 5, 5) });
             return l_ansicht;
@@ -47,7 +47,7 @@ namespace ns_gartaria.tests
         public void schnellansicht_zeigt_spalten_und_daten_der_angeklickten_tabelle()
         {
             string l_db = pr_f_datenbank("sa_anzeigen");
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
                 frm_schnellansicht l_ansicht = pr_f_schnellansicht_mit_tabelle(l_frm, "T1");
 
@@ -60,7 +60,7 @@ namespace ns_gartaria.tests
 
                 // a click on another table replaces both grids
                 typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(l_frm.p_trv_db_objekte, new object[] { new TreeNodeMouseClickEventArgs(tab_b_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, "T2"), MouseButtons.Left, 1, 5, 5) });
+                    .Invoke(l_frm.p_trv_db_objekte, new object[] { new TreeNodeMouseClickEventArgs(objektbaum_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, "T2"), MouseButtons.Left, 1, 5, 5) });
                 Assert.Equal("GartaRia - Schnellansicht - T2", l_ansicht.p_frm_titel);
                 Assert.Equal(new[] { "NR" }, l_ansicht.p_dgv_daten.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
                 Assert.Equal(0, l_ansicht.p_dgv_daten.Rows.Count);
@@ -71,7 +71,7 @@ namespace ns_gartaria.tests
         public void rechtsklick_auf_die_koepfe_erreicht_die_menues_der_schnellansicht()
         {
             string l_db = pr_f_datenbank("sa_rechtsklick");
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
                 frm_schnellansicht l_ansicht = pr_f_schnellansicht_mit_tabelle(l_frm, "T1");
                 DataGridView l_dgv = l_ansicht.p_dgv_daten;
@@ -81,12 +81,12 @@ namespace ns_gartaria.tests
                 PropertyInfo l_spalte = typeof(frm_schnellansicht).GetProperty("pr_dgv_daten_mode_col_index", BindingFlags.NonPublic | BindingFlags.Instance);
 
                 System.Drawing.Rectangle l_spalte_1 = l_dgv.GetColumnDisplayRectangle(1, false);
-                tab_b_hilfe.p_v_maus(l_dgv, MouseButtons.Right, l_spalte_1.X + 5, l_dgv.ColumnHeadersHeight / 2);
+                objektbaum_hilfe.p_v_maus(l_dgv, MouseButtons.Right, l_spalte_1.X + 5, l_dgv.ColumnHeadersHeight / 2);
                 Assert.Equal(MouseButtons.Right, l_taste.GetValue(l_ansicht));
                 Assert.Equal(new[] { 1, -1 }, new[] { (int)l_spalte.GetValue(l_ansicht), (int)l_zeile.GetValue(l_ansicht) });
 
                 System.Drawing.Rectangle l_zeile_1 = l_dgv.GetRowDisplayRectangle(1, false);
-                tab_b_hilfe.p_v_maus(l_dgv, MouseButtons.Right, l_dgv.RowHeadersWidth / 2, l_zeile_1.Y + l_zeile_1.Height / 2);
+                objektbaum_hilfe.p_v_maus(l_dgv, MouseButtons.Right, l_dgv.RowHeadersWidth / 2, l_zeile_1.Y + l_zeile_1.Height / 2);
                 Assert.Equal(new[] { -1, 1 }, new[] { (int)l_spalte.GetValue(l_ansicht), (int)l_zeile.GetValue(l_ansicht) });
             });
         }
@@ -95,7 +95,7 @@ namespace ns_gartaria.tests
         public void spaltenbreite_und_zeilenhoehe_der_schnellansicht_stellen_sich_ein_und_werden_aufgehoben()
         {
             string l_db = pr_f_datenbank("sa_breite_hoehe");
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
                 frm_schnellansicht l_ansicht = pr_f_schnellansicht_mit_tabelle(l_frm, "T1");
                 DataGridView l_dgv = l_ansicht.p_dgv_daten;

@@ -32,9 +32,9 @@ namespace ns_gartaria.tests
         public void abfrage_neu_legt_die_view_aus_den_abfrage_optionen_an()
         {
             string l_db = pr_f_datenbank("vgt_view_neu");
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
-                ContextMenuStrip l_cms = tab_b_hilfe.p_f_kontextmenue(l_frm, "Abfragen", pc_enum.cms_typ.views);
+                ContextMenuStrip l_cms = objektbaum_hilfe.p_f_kontextmenue(l_frm, "Abfragen", pc_enum.cms_typ.views);
                 ToolStripItem l_item = l_cms.Items["Abfrage neu ..."];
                 Assert.False(l_item.Enabled);
                 l_cms.Close();
@@ -45,15 +45,15 @@ namespace ns_gartaria.tests
                 test_basis.p_f_control<TextBox>(l_optionen, "tb_abfrage_name").Text = "V_NEU";
                 // a click on the table's name shows its columns, a click on a column's box ticks it (and its table)
                 DataGridView l_tabellen = test_basis.p_f_control<DataGridView>(l_optionen, "dgv_tabellen");
-                tab_b_hilfe.p_v_klick(l_tabellen, 1, tab_b_hilfe.p_f_zeile(l_tabellen, "T1"));
+                objektbaum_hilfe.p_v_klick(l_tabellen, 1, objektbaum_hilfe.p_f_zeile(l_tabellen, "T1"));
                 DataGridView l_spalten = test_basis.p_f_control<DataGridView>(l_optionen, "dgv_spalten");
-                tab_b_hilfe.p_v_klick(l_spalten, 0, tab_b_hilfe.p_f_zeile(l_spalten, "NAME"));
+                objektbaum_hilfe.p_v_klick(l_spalten, 0, objektbaum_hilfe.p_f_zeile(l_spalten, "NAME"));
                 Assert.Equal("CREATE VIEW \"V_NEU\" AS SELECT \"T1\".\"NAME\" FROM \"T1\";", l_direkt.p_sql_string);
 
                 test_basis.p_f_control<Button>(l_direkt, "btn_ok").PerformClick();
 
                 Assert.Equal("Die Ausführung war erfolgreich.", test_basis.p_f_control<TextBox>(l_direkt, "tb_meldung").Text);
-                Assert.NotNull(tab_b_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, "V_NEU"));
+                Assert.NotNull(objektbaum_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, "V_NEU"));
             });
             Assert.Equal("SELECT \"T1\".\"NAME\" FROM \"T1\"", Convert.ToString(test_basis.p_f_wert(l_db, "SELECT RDB$VIEW_SOURCE FROM RDB$RELATIONS WHERE RDB$RELATION_NAME = 'V_NEU'")).Trim());
         }
@@ -65,7 +65,7 @@ namespace ns_gartaria.tests
                 "CREATE TABLE T1 (ID INTEGER NOT NULL PRIMARY KEY, NAME VARCHAR(20))",
                 "CREATE TABLE T2 (ID INTEGER NOT NULL PRIMARY KEY, T1_ID INTEGER)",
                 "CREATE TABLE T3 (ID INTEGER NOT NULL PRIMARY KEY, ORT VARCHAR(20))");
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
                 frm_view_optionen l_optionen = pr_f_view_optionen(l_frm, "V_JOIN");
                 pr_v_spalte_ankreuzen(l_optionen, "T1", "NAME");
@@ -88,7 +88,7 @@ namespace ns_gartaria.tests
             string l_db = test_basis.p_f_datenbank_anlegen("vgt_view_eine",
                 "CREATE TABLE T1 (ID INTEGER NOT NULL PRIMARY KEY, NAME VARCHAR(20))",
                 "CREATE TABLE T2 (ID INTEGER NOT NULL PRIMARY KEY, T1_ID INTEGER)");
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
                 frm_view_optionen l_optionen = pr_f_view_optionen(l_frm, "V_EINE");
                 pr_v_spalte_ankreuzen(l_optionen, "T1", "NAME");
@@ -96,7 +96,7 @@ namespace ns_gartaria.tests
                 test_basis.p_f_control<CheckBox>(l_optionen, "cb_join").Checked = true;
                 // the box of T2 in the table grid unticks it again
                 DataGridView l_tabellen = test_basis.p_f_control<DataGridView>(l_optionen, "dgv_tabellen");
-                tab_b_hilfe.p_v_klick(l_tabellen, 0, tab_b_hilfe.p_f_zeile(l_tabellen, "T2"));
+                objektbaum_hilfe.p_v_klick(l_tabellen, 0, objektbaum_hilfe.p_f_zeile(l_tabellen, "T2"));
 
                 frm_direkteingabe l_direkt = Application.OpenForms.OfType<frm_direkteingabe>().Single();
                 Assert.Equal("CREATE VIEW \"V_EINE\" AS SELECT \"T1\".\"NAME\" FROM \"T1\";", l_direkt.p_sql_string);
@@ -107,7 +107,7 @@ namespace ns_gartaria.tests
         public void abfrage_behaelt_group_by_nach_with_check_option_hin_und_zurueck()
         {
             string l_db = pr_f_datenbank("vgt_view_group_by");
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
                 frm_view_optionen l_optionen = pr_f_view_optionen(l_frm, "V_GRUPPE");
                 pr_v_spalte_ankreuzen(l_optionen, "T1", "NAME");
@@ -130,9 +130,9 @@ namespace ns_gartaria.tests
         public void abfrage_aendern_zeigt_alter_view_und_fuehrt_es_aus()
         {
             string l_db = pr_f_datenbank("vgt_view_aendern");
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
-                ContextMenuStrip l_cms = tab_b_hilfe.p_f_kontextmenue(l_frm, "V_ALT", pc_enum.cms_typ.view);
+                ContextMenuStrip l_cms = objektbaum_hilfe.p_f_kontextmenue(l_frm, "V_ALT", pc_enum.cms_typ.view);
                 ((ToolStripMenuItem)l_cms.Items["Abfrage (SQL string) anzeigen/ändern ..."]).PerformClick();
 
                 frm_direkteingabe l_direkt = Application.OpenForms.OfType<frm_direkteingabe>().Single(f => f.Visible);
@@ -149,17 +149,17 @@ namespace ns_gartaria.tests
         {
             string l_db = pr_f_datenbank("vgt_view_loeschen");
             const string l_anzahl = "SELECT COUNT(*) FROM RDB$RELATIONS WHERE RDB$RELATION_NAME = 'V_ALT'";
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
                 test_basis.p_msgbox_antwort = DialogResult.Cancel;
-                ((ToolStripMenuItem)tab_b_hilfe.p_f_kontextmenue(l_frm, "V_ALT", pc_enum.cms_typ.view).Items["Abfrage löschen"]).PerformClick();
+                ((ToolStripMenuItem)objektbaum_hilfe.p_f_kontextmenue(l_frm, "V_ALT", pc_enum.cms_typ.view).Items["Abfrage löschen"]).PerformClick();
                 Assert.Equal(new[] { "Sind Sie sicher, dass Sie diese Abfrage löschen wollen? \r\nV_ALT" }, test_basis.p_liste_meldungen);
                 Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, l_anzahl)));
 
                 test_basis.p_msgbox_antwort = DialogResult.OK;
-                ((ToolStripMenuItem)tab_b_hilfe.p_f_kontextmenue(l_frm, "V_ALT", pc_enum.cms_typ.view).Items["Abfrage löschen"]).PerformClick();
+                ((ToolStripMenuItem)objektbaum_hilfe.p_f_kontextmenue(l_frm, "V_ALT", pc_enum.cms_typ.view).Items["Abfrage löschen"]).PerformClick();
                 Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, l_anzahl)));
-                Assert.Null(tab_b_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, "V_ALT"));
+                Assert.Null(objektbaum_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, "V_ALT"));
             });
         }
 
@@ -168,9 +168,9 @@ namespace ns_gartaria.tests
         {
             string l_db = pr_f_datenbank("vgt_generator_info");
             test_basis.p_v_ausfuehren(l_db, "ALTER SEQUENCE G_FREI RESTART WITH 7");
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
-                ToolStripItem l_item = tab_b_hilfe.p_f_pro_eintrag(l_frm, "G_FREI", pc_enum.cms_typ.generator, "Generator Info");
+                ToolStripItem l_item = objektbaum_hilfe.p_f_pro_eintrag(l_frm, "G_FREI", pc_enum.cms_typ.generator, "Generator Info");
                 cls_menue_events.p_v_fb_generator_info_click(l_item, EventArgs.Empty);
                 Assert.Equal(new[] { "Der aktuelle Wert des Generators" + Environment.NewLine + "\"G_FREI\" : 7" }, test_basis.p_liste_meldungen);
             });
@@ -182,10 +182,10 @@ namespace ns_gartaria.tests
             string l_db = pr_f_datenbank("vgt_generator_setzen");
             const string l_wert = "SELECT GEN_ID(G_FREI, 0) FROM RDB$DATABASE";
             test_basis.p_v_ausfuehren(l_db, "ALTER SEQUENCE G_FREI RESTART WITH 3");
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
                 string l_angezeigt = null;
-                ToolStripItem l_item = tab_b_hilfe.p_f_pro_eintrag(l_frm, "G_FREI", pc_enum.cms_typ.generator, "Generator setzen ...");
+                ToolStripItem l_item = objektbaum_hilfe.p_f_pro_eintrag(l_frm, "G_FREI", pc_enum.cms_typ.generator, "Generator setzen ...");
                 test_basis.p_v_bei_form<frm_anfrage>(a => { l_angezeigt = a.p_eingabe; a.p_eingabe = "zwölf"; test_basis.p_f_control<Button>(a, "btn_ja_ok").PerformClick(); });
                 cls_menue_events.p_v_fb_generator_setzen_click(l_item, EventArgs.Empty);
                 Assert.Equal("3", l_angezeigt);
@@ -201,9 +201,9 @@ namespace ns_gartaria.tests
         public void generator_setzen_nimmt_die_zahl_wie_getippt()
         {
             string l_db = pr_f_datenbank("vgt_generator_tippen");
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
-                ToolStripItem l_item = tab_b_hilfe.p_f_pro_eintrag(l_frm, "G_FREI", pc_enum.cms_typ.generator, "Generator setzen ...");
+                ToolStripItem l_item = objektbaum_hilfe.p_f_pro_eintrag(l_frm, "G_FREI", pc_enum.cms_typ.generator, "Generator setzen ...");
                 // clicked into the box, the shown value taken out and a number typed key by key; the filter takes the letter out again
                 test_basis.p_v_bei_form<frm_anfrage>(a =>
                 {
@@ -221,18 +221,18 @@ namespace ns_gartaria.tests
         {
             string l_db = pr_f_datenbank("vgt_generator_loeschen");
             const string l_anzahl = "SELECT COUNT(*) FROM RDB$GENERATORS WHERE RDB$GENERATOR_NAME = '{0}'";
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
-                ToolStripItem l_item = tab_b_hilfe.p_f_pro_eintrag(l_frm, "G_BENUTZT", pc_enum.cms_typ.generator, "Generator löschen");
+                ToolStripItem l_item = objektbaum_hilfe.p_f_pro_eintrag(l_frm, "G_BENUTZT", pc_enum.cms_typ.generator, "Generator löschen");
                 cls_menue_events.p_v_fb_generator_loeschen_click(l_item, EventArgs.Empty);
                 Assert.Contains("Es bestehen noch Abhängigkeiten." + Environment.NewLine + "Der Generator kann nicht gelöscht werden.", test_basis.p_liste_meldungen);
                 Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, string.Format(l_anzahl, "G_BENUTZT"))));
-                Assert.NotNull(tab_b_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, "G_BENUTZT"));
+                Assert.NotNull(objektbaum_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, "G_BENUTZT"));
 
-                l_item = tab_b_hilfe.p_f_pro_eintrag(l_frm, "G_FREI", pc_enum.cms_typ.generator, "Generator löschen");
+                l_item = objektbaum_hilfe.p_f_pro_eintrag(l_frm, "G_FREI", pc_enum.cms_typ.generator, "Generator löschen");
                 cls_menue_events.p_v_fb_generator_loeschen_click(l_item, EventArgs.Empty);
                 Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, string.Format(l_anzahl, "G_FREI"))));
-                Assert.Null(tab_b_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, "G_FREI"));
+                Assert.Null(objektbaum_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, "G_FREI"));
             });
         }
 
@@ -240,12 +240,12 @@ namespace ns_gartaria.tests
         public void trigger_loeschen_droppt_den_trigger_und_seine_knoten()
         {
             string l_db = pr_f_datenbank("vgt_trigger_loeschen");
-            tab_b_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
             {
-                ToolStripItem l_item = tab_b_hilfe.p_f_pro_eintrag(l_frm, "TR_FREI", pc_enum.cms_typ.trigger, "Trigger löschen");
+                ToolStripItem l_item = objektbaum_hilfe.p_f_pro_eintrag(l_frm, "TR_FREI", pc_enum.cms_typ.trigger, "Trigger löschen");
                 cls_menue_events.p_v_fb_trigger_loeschen_click(l_item, EventArgs.Empty);
                 Assert.Equal(new[] { "Sind Sie sicher, dass Sie diesen Trigger löschen wollen? \r\nTR_FREI" }, test_basis.p_liste_meldungen);
-                Assert.Null(tab_b_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, "TR_FREI"));
+                Assert.Null(objektbaum_hilfe.p_f_knoten(l_frm.p_trv_db_objekte.Nodes, "TR_FREI"));
             });
             Assert.Equal(0, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM RDB$TRIGGERS WHERE RDB$TRIGGER_NAME = 'TR_FREI'")));
             Assert.Equal(1, Convert.ToInt32(test_basis.p_f_wert(l_db, "SELECT COUNT(*) FROM RDB$TRIGGERS WHERE RDB$TRIGGER_NAME = 'TR_T1'")));
@@ -254,7 +254,7 @@ namespace ns_gartaria.tests
         /// <summary>The view builder as "Abfrage neu ..." of the views node opens it ("(Pro)": its handler), the name typed.</summary>
         private static frm_view_optionen pr_f_view_optionen(frm_datenbank l_frm, string l_name)
         {
-            ContextMenuStrip l_cms = tab_b_hilfe.p_f_kontextmenue(l_frm, "Abfragen", pc_enum.cms_typ.views);
+            ContextMenuStrip l_cms = objektbaum_hilfe.p_f_kontextmenue(l_frm, "Abfragen", pc_enum.cms_typ.views);
             ToolStripItem l_item = l_cms.Items["Abfrage neu ..."];
             l_cms.Close();
             cls_menue_events.p_v_fb_view_anlegen_click(l_item, EventArgs.Empty);
@@ -270,13 +270,13 @@ namespace ns_gartaria.tests
             DataGridView l_spalten = test_basis.p_f_control<DataGridView>(l_optionen, "dgv_spalten");
             // the mouse takes the focus from the column grid, which ends its tick edit
             l_spalten.EndEdit();
-            tab_b_hilfe.p_v_klick(l_tabellen, 1, tab_b_hilfe.p_f_zeile(l_tabellen, l_tabelle));
-            tab_b_hilfe.p_v_klick(l_spalten, 0, tab_b_hilfe.p_f_zeile(l_spalten, l_spalte));
+            objektbaum_hilfe.p_v_klick(l_tabellen, 1, objektbaum_hilfe.p_f_zeile(l_tabellen, l_tabelle));
+            objektbaum_hilfe.p_v_klick(l_spalten, 0, objektbaum_hilfe.p_f_zeile(l_spalten, l_spalte));
         }
     }
 
     /// <summary>Helpers of the object tree tests (views, generators, triggers, quick view).</summary>
-    internal static class tab_b_hilfe
+    internal static class objektbaum_hilfe
     {
         /// <summary>
         /// Starts the program with the database registered behind the Lite gate, opens it as the program
