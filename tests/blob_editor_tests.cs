@@ -192,7 +192,7 @@ namespace ns_gartaria.tests
 
                 Clipboard.Clear();
                 l_editor.p_rtbox.SelectAll();
-                dgv_spalten_tests.pr_v_methode(l_editor.p_rtbox, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                dgv_spalten_tests.p_v_methode(l_editor.p_rtbox, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
                 dgv_spalten_tests.p_v_menue_klicken("Kopieren in die Zwischenablage");
                 Assert.Contains("Eingefuegt", Convert.ToString(Clipboard.GetData(DataFormats.Rtf)));
                 l_editor.Close();
@@ -308,7 +308,7 @@ namespace ns_gartaria.tests
                 l_liste.SetItemChecked(l_liste.Items.IndexOf(l_format), true);
                 test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
             });
-            dgv_spalten_tests.pr_v_methode(l_editor.p_rtbox, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+            dgv_spalten_tests.p_v_methode(l_editor.p_rtbox, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
             dgv_spalten_tests.p_v_menue_klicken("Einfügen aus der Zwischenablage");
         }
         #endregion

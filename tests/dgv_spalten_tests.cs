@@ -74,7 +74,7 @@ namespace ns_gartaria.tests
                 Assert.Equal(new object[] { "NAME" }, l_liste.CheckedItems.Cast<object>());
                 Assert.True(test_basis.p_f_control<Button>(l_dialog, "btn_ok").Enabled);
 
-                pr_v_methode(l_liste, "OnKeyPress", new KeyPressEventArgs(' '));
+                p_v_methode(l_liste, "OnKeyPress", new KeyPressEventArgs(' '));
                 Assert.Empty(l_liste.CheckedItems);
                 Application.DoEvents();
                 Assert.Equal("Min. eine Spalte muss sichtbar sein.", test_basis.p_f_control<Label>(l_dialog, "lbl_meldung").Text);
@@ -230,11 +230,11 @@ namespace ns_gartaria.tests
                 Label l_label = test_basis.p_f_control<Label>(l_dgv, "lbl_meldung");
 
                 // A left click opens no menu.
-                pr_v_methode(l_label, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                p_v_methode(l_label, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 Assert.Null(p_f_offenes_menue());
 
                 test_basis.p_liste_meldungen.Clear();
-                pr_v_methode(l_label, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                p_v_methode(l_label, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
                 p_v_menue_klicken("Meldungen ...");
                 Assert.True(test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Count > 0, 10));
                 string[] l_zeilen = test_basis.p_liste_meldungen[0].Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
@@ -316,7 +316,7 @@ namespace ns_gartaria.tests
         /// <summary>Raises the grid's mouse event (OnCellMouseUp, OnColumnHeaderMouseClick ...) as a right-click would.</summary>
         internal static void p_v_rechtsklick(DataGridView l_grid, string l_methode, int l_spalte, int l_zeile, int l_klicks = 1, MouseButtons l_taste = MouseButtons.Right)
         {
-            pr_v_methode(l_grid, l_methode, new DataGridViewCellMouseEventArgs(l_spalte, l_zeile, 5, 5, new MouseEventArgs(l_taste, l_klicks, 5, 5, 0)));
+            p_v_methode(l_grid, l_methode, new DataGridViewCellMouseEventArgs(l_spalte, l_zeile, 5, 5, new MouseEventArgs(l_taste, l_klicks, 5, 5, 0)));
         }
 
         /// <summary>A right click on the header of the row, through the grid's own mouse handling.</summary>
@@ -326,7 +326,7 @@ namespace ns_gartaria.tests
             objektbaum_hilfe.p_v_maus(l_grid, MouseButtons.Right, l_grid.RowHeadersWidth / 2, l_rechteck.Y + l_rechteck.Height / 2);
         }
 
-        internal static void pr_v_methode(Control l_control, string l_methode, EventArgs l_args)
+        internal static void p_v_methode(Control l_control, string l_methode, EventArgs l_args)
         {
             MethodInfo l_info = l_control.GetType().GetMethod(l_methode, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { l_args.GetType() }, null);
             l_info.Invoke(l_control, new object[] { l_args });
