@@ -518,7 +518,7 @@ namespace ns_gartaria.tests
         }
 
         /// <summary>Moves the mouse (xdotool) to this point of the control and gives the command there (click 1 left, click 3 right), as the user does.</summary>
-        internal static void pr_v_maus(Control l_control, System.Drawing.Point l_punkt, string l_befehl)
+        internal static void p_v_maus(Control l_control, System.Drawing.Point l_punkt, string l_befehl)
         {
             l_punkt = l_control.PointToScreen(l_punkt);
             System.Diagnostics.Process l_xdotool = System.Diagnostics.Process.Start("xdotool", string.Format("mousemove {0} {1} {2}", l_punkt.X, l_punkt.Y, l_befehl));
@@ -547,16 +547,16 @@ namespace ns_gartaria.tests
                     test_basis.p_f_knopf_klicken(f, test_basis.p_f_control<Button>(f, "btn_ok"));
                 });
                 DataGridView l_grid = l_dgv.p_dgv_daten;
-                pr_v_maus(l_grid, new System.Drawing.Point(l_grid.RowHeadersWidth / 2, l_grid.ColumnHeadersHeight / 2), "click 3");
+                p_v_maus(l_grid, new System.Drawing.Point(l_grid.RowHeadersWidth / 2, l_grid.ColumnHeadersHeight / 2), "click 3");
                 var l_toolstrips = (System.Collections.IEnumerable)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
                 ToolStripItem l_item = null;
                 Assert.True(test_basis.p_f_warten_bis(() => (l_item = l_toolstrips.Cast<WeakReference>().Select(r => r.Target).OfType<ContextMenuStrip>()
                     .Where(c => c.Visible).Select(c => c.Items["Datensätze anlegen ..."]).FirstOrDefault(i => i != null)) != null, 10));
                 // clicked where it shows, once the mouse over it has selected it
                 System.Drawing.Point l_mitte = new System.Drawing.Point(l_item.Bounds.X + l_item.Width / 2, l_item.Bounds.Y + l_item.Height / 2);
-                pr_v_maus(l_item.Owner, l_mitte, "");
+                p_v_maus(l_item.Owner, l_mitte, "");
                 Assert.True(test_basis.p_f_warten_bis(() => l_item.Selected, 10));
-                pr_v_maus(l_item.Owner, l_mitte, "click 1");
+                p_v_maus(l_item.Owner, l_mitte, "click 1");
                 Assert.True(test_basis.p_f_warten_bis(() => Convert.ToInt32(test_basis.p_f_wert(pr_f_db("dgv_ecke"), "SELECT COUNT(*) FROM T1")) == 3));
                 Assert.Empty(test_basis.p_liste_meldungen);
                 l_dgv.Close();

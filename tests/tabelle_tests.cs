@@ -184,7 +184,7 @@ namespace ns_gartaria.tests
                     TextBox l_tb = test_basis.p_f_control<TextBox>(f, "tb_eingabe");
                     Action<string> l_tasten = t =>
                     {
-                        dgv_daten_tests.pr_v_maus(l_tb, new Point(20, 10), t);
+                        dgv_daten_tests.p_v_maus(l_tb, new Point(20, 10), t);
                         test_basis.p_f_warten_bis(() => false, 1);
                     };
                     // clicked into the box, the shown 1 taken out and typed key by key: the filter takes the letter out again

@@ -207,7 +207,7 @@ namespace ns_gartaria.tests
                 // clicked into the box, the shown value taken out and a number typed key by key; the filter takes the letter out again
                 test_basis.p_v_bei_form<frm_anfrage>(a =>
                 {
-                    dgv_daten_tests.pr_v_maus(test_basis.p_f_control<TextBox>(a, "tb_eingabe"), new System.Drawing.Point(20, 10), "click 1 key End BackSpace type --delay 100 4x1");
+                    dgv_daten_tests.p_v_maus(test_basis.p_f_control<TextBox>(a, "tb_eingabe"), new System.Drawing.Point(20, 10), "click 1 key End BackSpace type --delay 100 4x1");
                     test_basis.p_f_warten_bis(() => false, 1);
                     test_basis.p_f_control<Button>(a, "btn_ja_ok").PerformClick();
                 });
