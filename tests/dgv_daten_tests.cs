@@ -205,7 +205,7 @@ namespace ns_gartaria.tests
                     pr_v_zellen_waehlen(l_dgv, new[] { l_fall.Item1 }, pr_f_zeile(l_dgv, l_fall.Item2));
                     pr_v_menue(l_dgv, pc_enum.cms_typ.dgv_daten_alle, l_fall.Item3);
                     Assert.True(l_dgv.p_cb_filtern.Checked, l_fall.ToString());
-                    Assert.Equal(string.Join(",", l_fall.Item4), string.Join(",", pr_f_angezeigte_ids(l_dgv)) + "");
+                    Assert.Equal(string.Join(",", l_fall.Item4), string.Join(",", pr_f_angezeigte_ids(l_dgv)));
                     Assert.Equal("Datensätze : " + l_fall.Item4.Length, test_basis.p_f_control<Label>(l_dgv, "lbl_infos").Text);
                     l_dgv.p_cb_filtern.Checked = false;
                     Assert.Equal(5, l_dgv.p_dgv_daten.Rows.Count);
