@@ -248,7 +248,7 @@ namespace ns_gartaria.tests
         public void spalten_anzeigen_richtet_das_fenster_ein_wenn_die_gespeicherte_erste_zelle_nicht_mehr_im_grid_liegt()
         {
             string l_ini = pr_f_ini("dgv_erste_zelle", pr_tabelle_sql);
-            // written by an earlier session, when the table had more than 25 columns and the list was scrolled down
+            // written by an earlier run of the program, when the table had more than 25 columns and the list was scrolled down
             System.IO.File.AppendAllText(l_ini, test_basis.p_server + ":" + pr_f_datei("dgv_erste_zelle") + "|T_SP|DgvSpaltenErsteZelle=0;25" + Environment.NewLine);
 
             test_basis.p_v_im_programm(l_ini, l_frm =>
