@@ -749,21 +749,21 @@ namespace ns_gartaria
             /////////////////////////////////////
 
             string pr_e_command         = null;
-            string pr_e_populate_return = null;
-            string pr_v_tmp             = null;
-            string pr_v_cmd_backup      = null;
-            string pr_v_cmd_restore     = null;
+            string pr_v_log_backup_cmd  = null;
+            string pr_v_log_restore_cmd = null;
+            string pr_v_backup_datei    = null;
+            string pr_v_log_restore     = null;
             string pr_v_log_backup      = null;
             string pr_v_datenbank       = null;
             string pr_v_datum_zeit      = null;
             string pr_v_dateiname       = null;
             string pr_v_filename        = null;
-            string pr_v_gfix_file       = null;
-            string pr_v_population      = null;
+            string pr_v_gbak_exe        = null;
+            string pr_v_ausgabe         = null;
 
             /////////////////////////////////////
 
-            int pr_i_0 = -1;
+            int pr_i_exit_code = -1;
             int pr_i_counter = 0;
             int pr_i_counter_try = 0;
 
@@ -817,9 +817,9 @@ namespace ns_gartaria
 
                 if (!(l_fb_datenbank.p_db_ist_aufgeraeumt) )
                 {
-                    pr_e_populate_return = string.Empty;
-                    pr_e_populate_return = pr_e_populate_return + "Die Datenbank ist noch geöffnet.";
-                    cls_msgbox.p_f_frm_msgbox_warnung_ok(pr_e_populate_return, true, null);
+                    pr_v_log_backup_cmd = string.Empty;
+                    pr_v_log_backup_cmd = pr_v_log_backup_cmd + "Die Datenbank ist noch geöffnet.";
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok(pr_v_log_backup_cmd, true, null);
                 }
 
                 pr_i_counter = checked(pr_i_counter + 1);
@@ -887,11 +887,11 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 pr_v_filename = pr_v_filename + l_fb_datenbank.p_fb_client_library_ordner;
                 pr_v_filename = pr_v_filename + "\\" + "gbak.exe";
 
-                pr_v_gfix_file = string.Empty;
-                pr_v_gfix_file = pr_v_filename;
+                pr_v_gbak_exe = string.Empty;
+                pr_v_gbak_exe = pr_v_filename;
 
                 pr_e_datei_existiert = false;
-                pr_e_datei_existiert = cls_dateisystem.p_f_datei_existenz_pruefung(pr_v_gfix_file, null);
+                pr_e_datei_existiert = cls_dateisystem.p_f_datei_existenz_pruefung(pr_v_gbak_exe, null);
 
                 pr_i_counter = checked(pr_i_counter + 1);
                 if (!(pr_e_datei_existiert)) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
@@ -904,8 +904,8 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 pr_v_filename = pr_v_filename + cls_texte.p_f_substring_li(l_fb_datenbank.p_db_datei_info.FullName, 0, -4);
                 pr_v_filename = pr_v_filename + ".FBK";
 
-                pr_v_cmd_backup = string.Empty;
-                pr_v_cmd_backup = pr_v_filename;
+                pr_v_backup_datei = string.Empty;
+                pr_v_backup_datei = pr_v_filename;
 
                 /////////////////////////////////
                 // log
@@ -932,8 +932,8 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 pr_v_filename = pr_v_filename + pr_v_datum_zeit;
                 pr_v_filename = pr_v_filename + ".txt";
 
-                pr_v_cmd_restore = string.Empty;
-                pr_v_cmd_restore = pr_v_filename;
+                pr_v_log_restore = string.Empty;
+                pr_v_log_restore = pr_v_filename;
 
                 /////////////////////////////////
                 // log
@@ -946,8 +946,8 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 pr_v_filename = pr_v_filename + pr_v_datum_zeit;
                 pr_v_filename = pr_v_filename + ".txt";
 
-                pr_e_populate_return = string.Empty;
-                pr_e_populate_return = pr_v_filename;
+                pr_v_log_backup_cmd = string.Empty;
+                pr_v_log_backup_cmd = pr_v_filename;
 
                 /////////////////////////////////
                 // log
@@ -960,8 +960,8 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 pr_v_filename = pr_v_filename + pr_v_datum_zeit;
                 pr_v_filename = pr_v_filename + ".txt";
 
-                pr_v_tmp = string.Empty;
-                pr_v_tmp = pr_v_filename;
+                pr_v_log_restore_cmd = string.Empty;
+                pr_v_log_restore_cmd = pr_v_filename;
 
                 /////////////////////////////////
 
@@ -976,7 +976,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 // Backup ...
 
                 pr_e_bool = false;
-                pr_e_bool = cls_dateisystem.p_f_datei_ordner_operation(pc_enum.datei_ordner_operation.datei_loeschen, pr_v_cmd_backup, null, false);
+                pr_e_bool = cls_dateisystem.p_f_datei_ordner_operation(pc_enum.datei_ordner_operation.datei_loeschen, pr_v_backup_datei, null, false);
 
                 pr_i_counter = checked(pr_i_counter + 1);
                 if (!(pr_e_bool)) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
@@ -1004,14 +1004,14 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 /////////////////////////////////
 
                 pr_e_command = string.Empty;
-                pr_e_command = pr_e_command + "\"" + pr_v_gfix_file + "\"";
+                pr_e_command = pr_e_command + "\"" + pr_v_gbak_exe + "\"";
                 pr_e_command = pr_e_command + l_backup_parameter + "";
                 pr_e_command = pr_e_command + " -" + "user" + " " + "\"" + "SYSDBA" + "\""; 
                 pr_e_command = pr_e_command + " -" + "password" + " " + "\"" + "masterkey" + "\"";
                 pr_e_command = pr_e_command + " ";
                 pr_e_command = pr_e_command + "\"" + l_fb_datenbank.p_db_datei_info.FullName + "\"";
                 pr_e_command = pr_e_command + " ";
-                pr_e_command = pr_e_command + "\"" + pr_v_cmd_backup + "\"";
+                pr_e_command = pr_e_command + "\"" + pr_v_backup_datei + "\"";
                 pr_e_command = pr_e_command + " -y ";
                 pr_e_command = pr_e_command + "\"" + pr_v_log_backup + "\"";
 
@@ -1027,12 +1027,12 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
                 /////////////////////////////////
 
-                pr_v_population = string.Empty;
-                pr_v_population = pr_e_process.StandardOutput.ReadToEnd();
+                pr_v_ausgabe = string.Empty;
+                pr_v_ausgabe = pr_e_process.StandardOutput.ReadToEnd();
                 pr_e_process.WaitForExit();
 
-                pr_i_0 = -1;
-                pr_i_0 = pr_e_process.ExitCode;
+                pr_i_exit_code = -1;
+                pr_i_exit_code = pr_e_process.ExitCode;
 
                 /////////////////////////////////
 
@@ -1044,12 +1044,12 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
                 if (pr_e_boolean)
                 {
-                    using (pr_e_streamwriter = new System.IO.StreamWriter(pr_e_populate_return, false, cls_statics.p_encoding_utf8))
+                    using (pr_e_streamwriter = new System.IO.StreamWriter(pr_v_log_backup_cmd, false, cls_statics.p_encoding_utf8))
                     {
                         pr_e_streamwriter.WriteLine(Enum.GetName(typeof(pc_enum.en_encoding), pc_enum.en_encoding.utf8));
                         pr_e_streamwriter.WriteLine(" ");
 
-                        pr_e_streamwriter.WriteLine(pr_v_population);
+                        pr_e_streamwriter.WriteLine(pr_v_ausgabe);
                     }
                 }
                 /////////////////////////////////
@@ -1064,11 +1064,11 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 /////////////////////////////////
 
                 pr_e_datei_existiert = false;
-                pr_e_datei_existiert = cls_dateisystem.p_f_datei_ordner_existiert(pr_v_cmd_backup, pc_enum.dateisystem_modus.datei, true);
+                pr_e_datei_existiert = cls_dateisystem.p_f_datei_ordner_existiert(pr_v_backup_datei, pc_enum.dateisystem_modus.datei, true);
 
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 if (!(pr_e_datei_existiert) ) { break; }
-                if (pr_i_0 != 0) { break; }
+                if (pr_i_exit_code != 0) { break; }
 
                 /////////////////////////////////
                 // Datenbank entfernen ...
@@ -1102,16 +1102,16 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 /////////////////////////////////
 
                 pr_e_command = string.Empty;
-                pr_e_command = pr_e_command + "\"" + pr_v_gfix_file + "\"";
+                pr_e_command = pr_e_command + "\"" + pr_v_gbak_exe + "\"";
                 pr_e_command = pr_e_command + l_restore_parameter + "";
                 pr_e_command = pr_e_command + " -" + "user" + " " + "\"" + "SYSDBA" + "\""; 
                 pr_e_command = pr_e_command + " -" + "password" + " " + "\"" + "masterkey" + "\"";
                 pr_e_command = pr_e_command + " ";
-                pr_e_command = pr_e_command + "\"" + pr_v_cmd_backup + "\"";
+                pr_e_command = pr_e_command + "\"" + pr_v_backup_datei + "\"";
                 pr_e_command = pr_e_command + " ";
                 pr_e_command = pr_e_command + "\"" + l_fb_datenbank.p_db_datei_info.FullName + "\"";
                 pr_e_command = pr_e_command + " -y ";
-                pr_e_command = pr_e_command + "\"" + pr_v_cmd_restore + "\"";
+                pr_e_command = pr_e_command + "\"" + pr_v_log_restore + "\"";
 
                 /////////////////////////////////
 
@@ -1125,12 +1125,12 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
                 /////////////////////////////////
 
-                pr_v_population = string.Empty;
-                pr_v_population = pr_e_process.StandardOutput.ReadToEnd();
+                pr_v_ausgabe = string.Empty;
+                pr_v_ausgabe = pr_e_process.StandardOutput.ReadToEnd();
                 pr_e_process.WaitForExit();
 
-                pr_i_0 = -1;
-                pr_i_0 = pr_e_process.ExitCode;
+                pr_i_exit_code = -1;
+                pr_i_exit_code = pr_e_process.ExitCode;
 
                 /////////////////////////////////
 
@@ -1139,12 +1139,12 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
                 if (pr_e_boolean)
                 {
-                    using (pr_e_streamwriter = new System.IO.StreamWriter(pr_v_tmp, false, cls_statics.p_encoding_utf8))
+                    using (pr_e_streamwriter = new System.IO.StreamWriter(pr_v_log_restore_cmd, false, cls_statics.p_encoding_utf8))
                     {
                         pr_e_streamwriter.WriteLine(Enum.GetName(typeof(pc_enum.en_encoding), pc_enum.en_encoding.utf8));
                         pr_e_streamwriter.WriteLine(" ");
 
-                        pr_e_streamwriter.WriteLine(pr_v_population);
+                        pr_e_streamwriter.WriteLine(pr_v_ausgabe);
                     }
                 }
                 /////////////////////////////////
@@ -1160,7 +1160,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 // Datei existiert ?
 
                 pr_e_datei_existiert = false;
-                pr_e_datei_existiert = cls_dateisystem.p_f_datei_ordner_existiert(pr_v_cmd_backup, pc_enum.dateisystem_modus.datei, true);
+                pr_e_datei_existiert = cls_dateisystem.p_f_datei_ordner_existiert(pr_v_backup_datei, pc_enum.dateisystem_modus.datei, true);
 
                 pr_i_counter = checked(pr_i_counter + 1);
                 if (!(pr_e_datei_existiert)) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
@@ -1288,18 +1288,18 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
             /////////////////////////////////////
 
             string pr_e_command = null;
-            string pr_e_populate_return = null;
+            string pr_v_log_reparatur = null;
             string pr_v_datenbank = null;
             string pr_v_datum_zeit = null;
             string pr_v_dateiname = null;
             string pr_v_filename = null;
-            string pr_v_gfix_0 = null;
-            string pr_v_population_info = null;
-            string pr_v_population = null;
+            string pr_v_gfix_exe = null;
+            string pr_v_log_reparatur_cmd = null;
+            string pr_v_ausgabe = null;
 
             /////////////////////////////////////
 
-            int pr_i_0 = -1;
+            int pr_i_exit_code = -1;
             int pr_i_counter = 0;
             int pr_i_counter_try = 0;
 
@@ -1352,9 +1352,9 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
                 if (!(l_fb_datenbank.p_db_ist_aufgeraeumt) )
                 {
-                    pr_e_populate_return = string.Empty;
-                    pr_e_populate_return = pr_e_populate_return + "Die Datenbank ist noch geöffnet.";
-                    cls_msgbox.p_f_frm_msgbox_warnung_ok(pr_e_populate_return, true, null);
+                    pr_v_log_reparatur = string.Empty;
+                    pr_v_log_reparatur = pr_v_log_reparatur + "Die Datenbank ist noch geöffnet.";
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok(pr_v_log_reparatur, true, null);
                 }
 
                 pr_i_counter = checked(pr_i_counter + 1);
@@ -1422,13 +1422,13 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 pr_v_filename = pr_v_filename + l_fb_datenbank.p_fb_client_library_ordner;
                 pr_v_filename = pr_v_filename + "\\" + "gfix.exe";
 
-                pr_v_gfix_0 = string.Empty;
-                pr_v_gfix_0 = pr_v_filename;
+                pr_v_gfix_exe = string.Empty;
+                pr_v_gfix_exe = pr_v_filename;
 
                 /////////////////////////////////
 
                 pr_e_datei_existiert = false;
-                pr_e_datei_existiert = cls_dateisystem.p_f_datei_ordner_existiert(pr_v_gfix_0, pc_enum.dateisystem_modus.datei, true);
+                pr_e_datei_existiert = cls_dateisystem.p_f_datei_ordner_existiert(pr_v_gfix_exe, pc_enum.dateisystem_modus.datei, true);
 
                 pr_i_counter = checked(pr_i_counter + 1);
                 if (!(pr_e_datei_existiert)) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
@@ -1445,8 +1445,8 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 pr_v_filename = pr_v_filename + pr_v_datum_zeit;
                 pr_v_filename = pr_v_filename + ".txt";
 
-                pr_e_populate_return = string.Empty;
-                pr_e_populate_return = pr_v_filename;
+                pr_v_log_reparatur = string.Empty;
+                pr_v_log_reparatur = pr_v_filename;
 
                 /////////////////////////////////
                 // log
@@ -1459,8 +1459,8 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 pr_v_filename = pr_v_filename + pr_v_datum_zeit;
                 pr_v_filename = pr_v_filename + ".txt";
 
-                pr_v_population_info = string.Empty;
-                pr_v_population_info = pr_v_filename;
+                pr_v_log_reparatur_cmd = string.Empty;
+                pr_v_log_reparatur_cmd = pr_v_filename;
 
                 /////////////////////////////////
                 // Datenbank-Backup ...
@@ -1493,7 +1493,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 /////////////////////////////////
 
                 pr_e_command = string.Empty;
-                pr_e_command = pr_e_command + "\"" + pr_v_gfix_0 + "\" ";
+                pr_e_command = pr_e_command + "\"" + pr_v_gfix_exe + "\" ";
                 pr_e_command = pr_e_command + "-v" + " ";
                 pr_e_command = pr_e_command + "-full" + " ";
                 pr_e_command = pr_e_command + "-z" + " ";
@@ -1502,7 +1502,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 pr_e_command = pr_e_command + " ";
                 pr_e_command = pr_e_command + "\"" + l_fb_datenbank.p_db_datei_info.FullName + "\"";
                 pr_e_command = pr_e_command + " > ";
-                pr_e_command = pr_e_command + "\"" + pr_e_populate_return + "\"";
+                pr_e_command = pr_e_command + "\"" + pr_v_log_reparatur + "\"";
 
                 /////////////////////////////////
 
@@ -1516,12 +1516,12 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
                 /////////////////////////////////
 
-                pr_v_population = string.Empty;
-                pr_v_population = pr_e_process.StandardOutput.ReadToEnd();
+                pr_v_ausgabe = string.Empty;
+                pr_v_ausgabe = pr_e_process.StandardOutput.ReadToEnd();
                 pr_e_process.WaitForExit();
 
-                pr_i_0 = -1;
-                pr_i_0 = pr_e_process.ExitCode;
+                pr_i_exit_code = -1;
+                pr_i_exit_code = pr_e_process.ExitCode;
 
                 /////////////////////////////////
 
@@ -1533,12 +1533,12 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
                 if (pr_e_boolean)
                 {
-                    using (pr_e_streamwriter = new System.IO.StreamWriter(pr_v_population_info, false, cls_statics.p_encoding_utf8))
+                    using (pr_e_streamwriter = new System.IO.StreamWriter(pr_v_log_reparatur_cmd, false, cls_statics.p_encoding_utf8))
                     {
                         pr_e_streamwriter.WriteLine(Enum.GetName(typeof(pc_enum.en_encoding), pc_enum.en_encoding.utf8));
                         pr_e_streamwriter.WriteLine(" ");
 
-                        pr_e_streamwriter.WriteLine(pr_v_population);
+                        pr_e_streamwriter.WriteLine(pr_v_ausgabe);
                     }
                 }
                 /////////////////////////////////
@@ -1559,13 +1559,13 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
             /////////////////////////////////////////////////////
 
             pr_e_command = null;
-            pr_e_populate_return = null;
+            pr_v_log_reparatur = null;
             pr_v_datenbank = null;
             pr_v_datum_zeit = null;
             pr_v_dateiname = null;
             pr_v_filename = null;
-            pr_v_gfix_0 = null;
-            pr_v_population_info = null;
+            pr_v_gfix_exe = null;
+            pr_v_log_reparatur_cmd = null;
 
             /////////////////////////////////////
 
@@ -2616,11 +2616,11 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
             string pr_v_filename = null;
             string pr_e_command = null;
-            string pr_v_population = null;
+            string pr_v_ausgabe = null;
 
             /////////////////////////////////////
 
-            int pr_i_0 = -1;
+            int pr_i_exit_code = -1;
             int pr_i_counter = 0;
             int pr_i_counter_try = 0;
 
@@ -2703,13 +2703,13 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
                 /////////////////////////////////
 
-                pr_v_population = string.Empty;
-                pr_v_population = pr_e_process.StandardOutput.ReadToEnd();
+                pr_v_ausgabe = string.Empty;
+                pr_v_ausgabe = pr_e_process.StandardOutput.ReadToEnd();
                 pr_e_process.StandardInput.WriteLine("QUIT;");
                 pr_e_process.WaitForExit();
 
-                pr_i_0 = -1;
-                pr_i_0 = pr_e_process.ExitCode;
+                pr_i_exit_code = -1;
+                pr_i_exit_code = pr_e_process.ExitCode;
 
                 /////////////////////////////////
                 // Datei existiert ?
