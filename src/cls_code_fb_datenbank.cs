@@ -39,7 +39,7 @@ namespace ns_gartaria
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 // ESCAPE -> Es soll der Vorgang vollstaendig abgebrochen werden.
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -59,7 +59,7 @@ namespace ns_gartaria
 
             /////////////////////////////////////////////////////
 
-            pr_i_schritt_min = (byte)0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            pr_i_schritt_min = 0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             /////////////////////////////////////////////////////
 
@@ -107,7 +107,7 @@ namespace ns_gartaria
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 //////////////////
                 // Datei waehlen
@@ -265,7 +265,7 @@ namespace ns_gartaria
 
             /////////////////////////////////////////////////////
 
-            pr_i_schritt_min = (byte)0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            pr_i_schritt_min = 0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             ///////////////////////
             pr_e_fb_datenbank = null;
@@ -307,7 +307,7 @@ namespace ns_gartaria
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 // ESCAPE -> Es soll der Vorgang vollstaendig abgebrochen werden.
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -325,7 +325,7 @@ namespace ns_gartaria
             }
             /////////////////////////////////////////////////////
 
-            pr_i_schritt_min = (byte)0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            pr_i_schritt_min = 0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             /////////////////////////////////////////////////////
 
@@ -357,7 +357,7 @@ namespace ns_gartaria
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 // ESCAPE -> Es soll der Vorgang vollstaendig abgebrochen werden.
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -375,7 +375,7 @@ namespace ns_gartaria
             }
             /////////////////////////////////////////////////////
 
-            pr_i_schritt_min = (byte)0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            pr_i_schritt_min = 0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             /////////////////////////////////////////////////////
 
@@ -422,7 +422,7 @@ namespace ns_gartaria
 
             pr_e_fb_datenbank_datei_informationen = default(cls_fb_datenbank_datei_informationen);
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 // ESCAPE -> Es soll der Vorgang vollstaendig abgebrochen werden.
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -431,7 +431,7 @@ namespace ns_gartaria
                 if (string.IsNullOrEmpty(l_fb_datenbank_datei)) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
-            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
             /////////////////////////////////////////
 
             for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
@@ -622,7 +622,7 @@ namespace ns_gartaria
 
             /////////////////////////////////////////////////////
 
-            pr_i_schritt_min = (byte)0;
+            pr_i_schritt_min = 0;
 
             /////////////////////////////////////
 
@@ -658,7 +658,7 @@ namespace ns_gartaria
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 // ESCAPE -> Es soll der Vorgang vollstaendig abgebrochen werden.
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -676,7 +676,7 @@ namespace ns_gartaria
             }
             /////////////////////////////////////////////////////
 
-            pr_i_schritt_min = (byte)0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            pr_i_schritt_min = 0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             /////////////////////////////////////////////////////
 
@@ -706,7 +706,7 @@ namespace ns_gartaria
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 // ESCAPE -> Es soll der Vorgang vollstaendig abgebrochen werden.
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -726,7 +726,7 @@ namespace ns_gartaria
             }
             /////////////////////////////////////////////////////
 
-            pr_i_schritt_min = (byte)0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            pr_i_schritt_min = 0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             /////////////////////////////////////////////////////
 
@@ -788,7 +788,7 @@ namespace ns_gartaria
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 // ESCAPE -> Es soll der Vorgang vollstaendig abgebrochen werden.
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -807,7 +807,7 @@ namespace ns_gartaria
 
                 /////////////////////////////////////
             }
-            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
             /////////////////////////////////////////
 
             for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
@@ -1178,7 +1178,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
             }
             /////////////////////////////////////////////////////
 
-            pr_i_schritt_min = (byte)0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            pr_i_schritt_min = 0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             /////////////////////////////////////////////////////
 
@@ -1225,7 +1225,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 // ESCAPE -> Es soll der Vorgang vollstaendig abgebrochen werden.
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -1244,7 +1244,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
                 /////////////////////////////////////
             }
-            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
@@ -1262,7 +1262,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
             }
             /////////////////////////////////////////////////////
 
-            pr_i_schritt_min = (byte)0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            pr_i_schritt_min = 0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             /////////////////////////////////////////////////////
 
@@ -1324,7 +1324,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 // ESCAPE -> Es soll der Vorgang vollstaendig abgebrochen werden.
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -1343,7 +1343,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
                 /////////////////////////////////////
             }
-            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
@@ -1554,7 +1554,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
             }
             /////////////////////////////////////////////////////
 
-            pr_i_schritt_min = (byte)0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            pr_i_schritt_min = 0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             /////////////////////////////////////////////////////
 
@@ -1611,7 +1611,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 // ESCAPE -> Es soll der Vorgang vollstaendig abgebrochen werden.
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -1620,7 +1620,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 if (l_fb_datenbank == null) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
-            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
             /////////////////////////////////////////
 
             for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
@@ -1750,7 +1750,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
             }
             /////////////////////////////////////////////////////
 
-            pr_i_schritt_min = (byte)0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt = (byte)0; }
+            pr_i_schritt_min = 0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt = 0; }
 
             /////////////////////////////////
 
@@ -1820,7 +1820,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 // ESCAPE -> Es soll der Vorgang vollstaendig abgebrochen werden.
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -1830,7 +1830,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
 
-            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             /////////////////////////////////
 
@@ -2251,7 +2251,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
             /////////////////////////////////////////////////////
 
-            pr_i_schritt_min = (byte)0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt = (byte)0; }
+            pr_i_schritt_min = 0; if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt = 0; }
 
             //////////////////////
 
@@ -2310,7 +2310,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 // ESCAPE -> Es soll der Vorgang vollstaendig abgebrochen werden.
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -2357,7 +2357,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 pr_i_counter = checked(pr_i_counter + 1);
                 if (l_fb_datenbank == null) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
@@ -2443,13 +2443,13 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 pr_i_counter = checked(pr_i_counter + 1);
                 if (l_fb_datenbank == null) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
-            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
@@ -2500,13 +2500,13 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 pr_i_counter = checked(pr_i_counter + 1);
                 if (l_datei == null) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
-            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
@@ -2537,13 +2537,13 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
             pr_f_ergebnis = string.Empty;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 pr_i_counter = checked(pr_i_counter + 1);
                 if (l_fb_datenbank == null) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
-            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
@@ -2577,7 +2577,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
             /////////////////////////////////////
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 pr_i_counter = checked(pr_i_counter + 1);
                 if (l_fb_datenbank == null) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
@@ -2587,7 +2587,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 if (string.IsNullOrEmpty(l_datei)) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
-            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
@@ -2636,7 +2636,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
 
             pr_f_ergebnis = false;
 
-            pr_i_schritt_min = (byte)1; pr_i_schritt_max = (byte)1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
+            pr_i_schritt_min = 1; pr_i_schritt_max = 1; for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
                 pr_i_counter = checked(pr_i_counter + 1);
                 if (l_fb_datenbank == null) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
@@ -2646,7 +2646,7 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner)) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err (true, true, false, string.Format("{0}", pr_i_counter)); }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
-            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = (byte)0; }
+            if (cls_statics.p_eigenschaften.p_stop) { pr_i_schritt_max = 0; }
 
             for (pr_i_schritt = pr_i_schritt_min; pr_i_schritt <= pr_i_schritt_max; pr_i_schritt++)
             {
