@@ -30,7 +30,7 @@ namespace ns_gartaria
 
 				try
 				{
-					l_zhl_try = checked(l_zhl_try + (int)1);
+					l_zhl_try = checked(l_zhl_try + 1);
 					l_ausfuehrung_try = false;
 					l_task = null;
 					pr_v_task_start_action_async();
@@ -42,7 +42,7 @@ namespace ns_gartaria
 				{
 					cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(l_ex, Convert.ToBoolean(0), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", 1));
 				}
-				l_zhl_stop = checked(l_zhl_stop + (int)1);
+				l_zhl_stop = checked(l_zhl_stop + 1);
 				if (!l_ausfuehrung_try)
 				{
 					cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(Convert.ToBoolean(1), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zhl_stop));
@@ -59,7 +59,7 @@ namespace ns_gartaria
 
 				l_ausfuehrung = false;
 				l_ausfuehrung = cls_code_anwender.p_f_anwender_loeschen(pr_fb_datenbank, pr_fb_version, pr_name);
-				l_zhl_stop = checked(l_zhl_stop + (int)1);
+				l_zhl_stop = checked(l_zhl_stop + 1);
 				if (!l_ausfuehrung)
 				{
 					cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(Convert.ToBoolean(1), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zhl_stop));
@@ -94,7 +94,7 @@ namespace ns_gartaria
 					l_ausfuehrung = l_frm_datenbank_anmeldung.p_f_initialisieren(pr_fb_datenbank, pc_enum.frm_datenbank_anmeldung_modus.anwender_loeschen);
 					if (!l_ausfuehrung)
 					{
-						l_zhl_stop = checked(l_zhl_stop + (int)1);
+						l_zhl_stop = checked(l_zhl_stop + 1);
 						cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(Convert.ToBoolean(1), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zhl_stop));
 						pr_dialog_result = DialogResult.None;
 						break;
@@ -121,7 +121,7 @@ namespace ns_gartaria
 			{
 				try
 				{
-					l_zhl_stop = checked(l_zhl_stop + (int)1);
+					l_zhl_stop = checked(l_zhl_stop + 1);
 					l_frm_datenbank_anmeldung.Close();
 					l_frm_datenbank_anmeldung.Dispose();
 				}
