@@ -40,12 +40,12 @@ namespace ns_gartaria
 				}
 				catch (Exception l_ex)
 				{
-					cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(l_ex, Convert.ToBoolean(0), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", 1));
+					cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(l_ex, false, true, false, string.Format("{0}", 1));
 				}
 				l_zhl_stop = checked(l_zhl_stop + 1);
 				if (!l_ausfuehrung_try)
 				{
-					cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(Convert.ToBoolean(1), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zhl_stop));
+					cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_zhl_stop));
 				}
 				if (cls_statics.p_eigenschaften.p_stop)
 				{
@@ -62,7 +62,7 @@ namespace ns_gartaria
 				l_zhl_stop = checked(l_zhl_stop + 1);
 				if (!l_ausfuehrung)
 				{
-					cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(Convert.ToBoolean(1), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zhl_stop));
+					cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_zhl_stop));
 				}
 				if (cls_statics.p_eigenschaften.p_stop)
 				{
@@ -95,7 +95,7 @@ namespace ns_gartaria
 					if (!l_ausfuehrung)
 					{
 						l_zhl_stop = checked(l_zhl_stop + 1);
-						cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(Convert.ToBoolean(1), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zhl_stop));
+						cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_zhl_stop));
 						pr_dialog_result = DialogResult.None;
 						break;
 					}
@@ -127,7 +127,7 @@ namespace ns_gartaria
 				}
 				catch (System.Exception ex)
 				{
-					cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(ex, Convert.ToBoolean(0), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zhl_stop));
+					cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(ex, false, true, false, string.Format("{0}", l_zhl_stop));
 				}
 			}
 			l_frm_datenbank_anmeldung = null;
