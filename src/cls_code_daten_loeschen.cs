@@ -21,11 +21,11 @@ namespace ns_gartaria
       bool _bool = false;
       //
       //
-      int i1 = 0;
-      int i2 = 0;
-      int i3 = 0;
-      int i5 = 0;
-      int i6 = 0;
+      int i_anz_zellen = 0;
+      int i_anz_eintraege = 0;
+      int i_eintrag = 0;
+      int i_err = 0;
+      int i_try = 0;
       byte b_case = 0;
       byte b_input = 0;
       byte b = 0;
@@ -36,10 +36,10 @@ namespace ns_gartaria
       //
       for (b_input = 1; b_input == b_case; b_input++)
       {
-        i5++;
+        i_err++;
         if (l_dgv_daten == null)
         {
-          cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i5));
+          cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_err));
         }
         //
         if (cls_statics.p_eigenschaften.p_stop == true)
@@ -57,23 +57,23 @@ namespace ns_gartaria
       //
       for (b = 1; b == b_case; b++)
       {
-        i1 = 0;
+        i_anz_zellen = 0;
         //
-        i1 = l_dgv_daten.SelectedCells.Count;
+        i_anz_zellen = l_dgv_daten.SelectedCells.Count;
         //
         __list_cls_dgv_row = null;
         //
         __list_cls_dgv_row = new List<cls_dgv_row>();
         //
-        for (int i_schritt1 = 0; i_schritt1 < i1; i_schritt1++)
+        for (int i_zelle = 0; i_zelle < i_anz_zellen; i_zelle++)
         {
           dataGridViewCell = null;
           //
-          dataGridViewCell = l_dgv_daten.SelectedCells[i_schritt1];
+          dataGridViewCell = l_dgv_daten.SelectedCells[i_zelle];
           //
           try
           {
-            i6++;
+            i_try++;
             _bool = false;
             row = null;
             //
@@ -83,20 +83,20 @@ namespace ns_gartaria
           }
           catch (Exception ex)
           {
-            cls_try.p_f_err(ex, true, true, false, string.Format("{0}", i6));
+            cls_try.p_f_err(ex, true, true, false, string.Format("{0}", i_try));
           }
           //
-          i5++;
+          i_err++;
           if (_bool == false)
           {
-            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i5));
+            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_err));
           }
           _cls_dgv_row = null;
           _cls_dgv_row = new cls_dgv_row(row, dataGridViewCell.ColumnIndex);
           __list_cls_dgv_row.Add(_cls_dgv_row);
         }
         //
-        i1 = 0;
+        i_anz_zellen = 0;
         //
         if (cls_statics.p_eigenschaften.p_stop == true)
         {
@@ -105,13 +105,13 @@ namespace ns_gartaria
         //
         l_dgv_daten.ClearSelection();
         //
-        i2 = 0;
-        i2 = __list_cls_dgv_row.Count;
+        i_anz_eintraege = 0;
+        i_anz_eintraege = __list_cls_dgv_row.Count;
         //
-        for (i3 = 0; i3 < i2; i3++)
+        for (i_eintrag = 0; i_eintrag < i_anz_eintraege; i_eintrag++)
         {
           _cls_dgv_row = null;
-          _cls_dgv_row = __list_cls_dgv_row[i3];
+          _cls_dgv_row = __list_cls_dgv_row[i_eintrag];
           //
           if (_cls_dgv_row.p_row == null)
           {
@@ -122,7 +122,7 @@ namespace ns_gartaria
           //
         }
         //
-        i3 = 0;
+        i_eintrag = 0;
         //
         if (cls_statics.p_eigenschaften.p_stop == true)
         {
