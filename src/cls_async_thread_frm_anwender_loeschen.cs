@@ -85,13 +85,13 @@ namespace ns_gartaria
 			l_schritt_01 = 1;
 			while (l_schritt_01 == l_ausfuehren)
 			{
-				l_frm_datenbank_anmeldung = null;
+				pr_frm_datenbank_anmeldung = null;
 				using (frm_datenbank_anmeldung lform_anmeldung = new frm_datenbank_anmeldung())
 				{
-					l_frm_datenbank_anmeldung = lform_anmeldung;
+					pr_frm_datenbank_anmeldung = lform_anmeldung;
 
 					l_ausfuehrung = false;
-					l_ausfuehrung = l_frm_datenbank_anmeldung.p_f_initialisieren(pr_fb_datenbank, pc_enum.frm_datenbank_anmeldung_modus.anwender_loeschen);
+					l_ausfuehrung = pr_frm_datenbank_anmeldung.p_f_initialisieren(pr_fb_datenbank, pc_enum.frm_datenbank_anmeldung_modus.anwender_loeschen);
 					if (!l_ausfuehrung)
 					{
 						l_zhl_stop = checked(l_zhl_stop + 1);
@@ -99,10 +99,10 @@ namespace ns_gartaria
 						pr_dialog_result = DialogResult.None;
 						break;
 					}
-					l_frm_datenbank_anmeldung.p_frm_titel = "GartaRia - Anwender";
+					pr_frm_datenbank_anmeldung.p_frm_titel = "GartaRia - Anwender";
 					cls_statics.p_eigenschaften.p_abbruch = false;
 					pr_dialog_result = DialogResult.None;
-					pr_dialog_result = l_frm_datenbank_anmeldung.ShowDialog();
+					pr_dialog_result = pr_frm_datenbank_anmeldung.ShowDialog();
 				}
 				if (pr_dialog_result != DialogResult.OK)
 				{
@@ -111,28 +111,28 @@ namespace ns_gartaria
 					break;
 				}
 
-				pr_fb_version = l_frm_datenbank_anmeldung.p_uc_cob_liste_version.p_textbox.Text;
-				pr_name = l_frm_datenbank_anmeldung.p_tb_name.Text;
-				pr_passwort = l_frm_datenbank_anmeldung.p_tb_passwort.Text;
+				pr_fb_version = pr_frm_datenbank_anmeldung.p_uc_cob_liste_version.p_textbox.Text;
+				pr_name = pr_frm_datenbank_anmeldung.p_tb_name.Text;
+				pr_passwort = pr_frm_datenbank_anmeldung.p_tb_passwort.Text;
 				break;
 			}
 			l_schritt_01 = 0;
-			if (!l_frm_datenbank_anmeldung.IsDisposed)
+			if (!pr_frm_datenbank_anmeldung.IsDisposed)
 			{
 				try
 				{
 					l_zhl_stop = checked(l_zhl_stop + 1);
-					l_frm_datenbank_anmeldung.Close();
-					l_frm_datenbank_anmeldung.Dispose();
+					pr_frm_datenbank_anmeldung.Close();
+					pr_frm_datenbank_anmeldung.Dispose();
 				}
 				catch (System.Exception ex)
 				{
 					cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(ex, false, true, false, string.Format("{0}", l_zhl_stop));
 				}
 			}
-			l_frm_datenbank_anmeldung = null;
+			pr_frm_datenbank_anmeldung = null;
 		}
-		private frm_datenbank_anmeldung l_frm_datenbank_anmeldung { get; set; } = null;
+		private frm_datenbank_anmeldung pr_frm_datenbank_anmeldung { get; set; } = null;
 		private ns_gartaria.cls_fb_datenbank pr_fb_datenbank { get; set; } = null;
 		private System.Windows.Forms.DialogResult pr_dialog_result { get; set; } = System.Windows.Forms.DialogResult.None;
 		private string pr_fb_version { get; set; } = null;

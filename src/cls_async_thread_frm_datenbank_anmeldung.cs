@@ -117,13 +117,13 @@ namespace ns_gartaria
             l_schritt_01 = 0X01;
             for (; l_schritt_01 == l_ausfuehren; l_schritt_01 += 1)
             {
-                l_frm_datenbank_anmeldung = null;
+                pr_frm_datenbank_anmeldung = null;
 
-                using (frm_datenbank_anmeldung l_frm = l_frm_datenbank_anmeldung = new frm_datenbank_anmeldung())
+                using (frm_datenbank_anmeldung l_frm = pr_frm_datenbank_anmeldung = new frm_datenbank_anmeldung())
                 {
                     l_ausfuehrung = false;
 
-                    l_ausfuehrung = l_frm_datenbank_anmeldung.p_f_initialisieren(pr_fb_datenbank, pc_enum.frm_datenbank_anmeldung_modus.anmelden_als);
+                    l_ausfuehrung = pr_frm_datenbank_anmeldung.p_f_initialisieren(pr_fb_datenbank, pc_enum.frm_datenbank_anmeldung_modus.anmelden_als);
 
                     if (l_ausfuehrung == false)
                     {
@@ -134,13 +134,13 @@ namespace ns_gartaria
                         break;
                     }
 
-                    l_frm_datenbank_anmeldung.p_frm_titel = "GartaRia - Anmeldung";
+                    pr_frm_datenbank_anmeldung.p_frm_titel = "GartaRia - Anmeldung";
 
                     cls_statics.p_eigenschaften.p_abbruch = false;
 
                     pr_dialog_result = DialogResult.None;
 
-                    pr_dialog_result = l_frm_datenbank_anmeldung.ShowDialog();
+                    pr_dialog_result = pr_frm_datenbank_anmeldung.ShowDialog();
                 }
                 if (pr_dialog_result != DialogResult.OK)
                 {
@@ -153,25 +153,25 @@ namespace ns_gartaria
             }
             l_schritt_01 = 0X00;
 
-            if (l_frm_datenbank_anmeldung.IsDisposed == false)
+            if (pr_frm_datenbank_anmeldung.IsDisposed == false)
             {
                 try
                 {
                     l_zhl_dispose += 1;
 
-                    l_frm_datenbank_anmeldung.Close();
+                    pr_frm_datenbank_anmeldung.Close();
 
-                    l_frm_datenbank_anmeldung.Dispose();
+                    pr_frm_datenbank_anmeldung.Dispose();
                 }
                 catch (Exception l_ex)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_try.p_f_err(l_ex, false, true, false, string.Format("{0}", l_zhl_dispose));
                 }
             }
-            l_frm_datenbank_anmeldung = null;
+            pr_frm_datenbank_anmeldung = null;
         }
 
-        private frm_datenbank_anmeldung l_frm_datenbank_anmeldung { get; set; } = null;
+        private frm_datenbank_anmeldung pr_frm_datenbank_anmeldung { get; set; } = null;
 
         private cls_fb_datenbank pr_fb_datenbank { get; set; } = null;
 
