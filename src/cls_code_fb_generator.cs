@@ -57,10 +57,10 @@ namespace ns_gartaria
 
             cls_liste_fb_generatoren rueckgabe = null;
 
-            int l_bs = 0;
+            int l_index_generator = 0;
             int l_z_zaehler = 0;
-            int fb_fr_art = 0;
-            int fb_fr_num = 0;
+            int l_index_trigger = 0;
+            int l_anzahl_trigger = 0;
             int anzahl_array_elemente = 0;
 
             // Sprungverteiler.
@@ -118,13 +118,13 @@ namespace ns_gartaria
                 liste_fb_generatoren = null;
                 liste_fb_generatoren = new cls_liste_fb_generatoren();
 
-                fb_fr_num = 0;
-                fb_fr_num = l_fb_triggers.Count;
+                l_anzahl_trigger = 0;
+                l_anzahl_trigger = l_fb_triggers.Count;
 
-                for (fb_fr_art = 0; fb_fr_art < fb_fr_num; fb_fr_art = unchecked(fb_fr_art + 1))
+                for (l_index_trigger = 0; l_index_trigger < l_anzahl_trigger; l_index_trigger = unchecked(l_index_trigger + 1))
                 {
                     cls_fb_trigger = null;
-                    cls_fb_trigger = l_fb_triggers[fb_fr_art];
+                    cls_fb_trigger = l_fb_triggers[l_index_trigger];
 
                     fb_generator_name = string.Empty;
                     fb_generator_name = cls_fb_trigger.p_fb_generator_name;
@@ -166,10 +166,10 @@ namespace ns_gartaria
                     anzahl_array_elemente = 0;
                     anzahl_array_elemente = dt_fb_generatoren.Rows.Count;
 
-                    for (l_bs = 0; l_bs < anzahl_array_elemente; l_bs = unchecked(l_bs + 1))
+                    for (l_index_generator = 0; l_index_generator < anzahl_array_elemente; l_index_generator = unchecked(l_index_generator + 1))
                     {
                         dr_fb_generator = null;
-                        dr_fb_generator = dt_fb_generatoren.Rows[l_bs];
+                        dr_fb_generator = dt_fb_generatoren.Rows[l_index_generator];
 
                         db_generator_name = string.Empty;
                         db_generator_name = System.Convert.ToString(dr_fb_generator["RDB$GENERATOR_NAME"]);
@@ -194,13 +194,13 @@ namespace ns_gartaria
 
                         liste_fb_generatoren.Add(cls_fb_generator);
                     }
-                    l_bs = 0;
+                    l_index_generator = 0;
                     if (cls_statics.p_eigenschaften.p_stop == true)
                     {
                         break;
                     }
                 }
-                fb_fr_art = 0;
+                l_index_trigger = 0;
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
                     break;
@@ -267,10 +267,10 @@ namespace ns_gartaria
             bool erfolg = false;
             bool rueckgabe = false;
 
-            int l_bl = 0;
+            int l_anzahl = 0;
             int l_z_zaehler = 0;
-            int fb_fr_art = 0;
-            int fb_fr_num = 0;
+            int l_index_zeile = 0;
+            int l_anzahl_zeilen = 0;
 
             // Sprungverteiler.
             byte sv1 = 0;
@@ -327,10 +327,10 @@ namespace ns_gartaria
                     l_fb_datenbank.p_fb_generatoren.Clear();
                 }
 
-                l_bl = 0;
-                l_bl = l_fb_datenbank.p_fb_generatoren.Count;
+                l_anzahl = 0;
+                l_anzahl = l_fb_datenbank.p_fb_generatoren.Count;
 
-                if (l_bl != 0)
+                if (l_anzahl != 0)
                 {
                     rueckgabe = true;
                     break;
@@ -352,16 +352,16 @@ namespace ns_gartaria
                     break;
                 }
 
-                l_bl = 0;
-                l_bl = dt_fb_generatoren.Rows.Count;
+                l_anzahl = 0;
+                l_anzahl = dt_fb_generatoren.Rows.Count;
 
-                fb_fr_num = 0;
-                fb_fr_num = dt_fb_generatoren.Rows.Count;
+                l_anzahl_zeilen = 0;
+                l_anzahl_zeilen = dt_fb_generatoren.Rows.Count;
 
-                for (fb_fr_art = 0; fb_fr_art < fb_fr_num; fb_fr_art = unchecked(fb_fr_art + 1))
+                for (l_index_zeile = 0; l_index_zeile < l_anzahl_zeilen; l_index_zeile = unchecked(l_index_zeile + 1))
                 {
                     dr_fb_generator = null;
-                    dr_fb_generator = dt_fb_generatoren.Rows[fb_fr_art];
+                    dr_fb_generator = dt_fb_generatoren.Rows[l_index_zeile];
 
                     fb_generator_name = string.Empty;
                     fb_generator_name = System.Convert.ToString(dr_fb_generator["RDB$GENERATOR_NAME"]);
@@ -387,9 +387,9 @@ namespace ns_gartaria
                     arr_fb_generator = null;
                     arr_fb_generator = fb_generator_name.Split('_');
 
-                    l_bl = 0;
-                    l_bl = arr_fb_generator.Length;
-                    if (l_bl == 3)
+                    l_anzahl = 0;
+                    l_anzahl = arr_fb_generator.Length;
+                    if (l_anzahl == 3)
                     {
                         fb_tabellen_name = string.Empty;
                         fb_tabellen_name = arr_fb_generator[0];
@@ -405,7 +405,7 @@ namespace ns_gartaria
 
                     l_fb_datenbank.p_fb_generatoren.Add(cls_fb_generator);
                 }
-                fb_fr_art = 0;
+                l_index_zeile = 0;
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
                     break;
@@ -1112,7 +1112,7 @@ namespace ns_gartaria
             string sql_abhaengig = null;
             string sql_ausfuehren = null;
 
-            int fb_fr_num = 0;
+            int l_anzahl_abhaengigkeiten = 0;
             bool rueckgabe_fb_objekt_metadata_loeschen = false;
             bool rueckgabe = false;
 
@@ -1187,10 +1187,10 @@ namespace ns_gartaria
                     break;
                 }
 
-                fb_fr_num = 0;
-                fb_fr_num = dt_fb_abhaengigkeiten.Rows.Count;
+                l_anzahl_abhaengigkeiten = 0;
+                l_anzahl_abhaengigkeiten = dt_fb_abhaengigkeiten.Rows.Count;
 
-                if (fb_fr_num > 0)
+                if (l_anzahl_abhaengigkeiten > 0)
                 {
                     interner_text = null;
                     interner_text = new StringBuilder();
@@ -1199,7 +1199,7 @@ namespace ns_gartaria
                     interner_text.Append(string.Format("{0} {1} kann nicht gelöscht werden.", "Der", "Generator"));
                     cls_msgbox.p_f_frm_msgbox_warnung_ok(interner_text.ToString(), true, null);
                 }
-                if (fb_fr_num > 0)
+                if (l_anzahl_abhaengigkeiten > 0)
                 {
                     break;
                 }
