@@ -20,7 +20,7 @@ namespace ns_gartaria
             String[] v_liste_gsec = null;
             String v_gsec = null;
             String v_gsec_exe = null;
-            String v_fb_ods_version = null;
+            String v_gsec_ausgabe = null;
             String v_fb_client_library_os = null;
             Decimal? v_fb_db_element_stufe = null;
             Boolean v_aktion_ausfuehren = false;
@@ -192,14 +192,14 @@ namespace ns_gartaria
                         break;
                     }
 
-                    v_fb_ods_version = String.Empty;
-                    v_fb_ods_version = v_process_exe.StandardOutput.ReadToEnd();
+                    v_gsec_ausgabe = String.Empty;
+                    v_gsec_ausgabe = v_process_exe.StandardOutput.ReadToEnd();
                     v_process_exe.WaitForExit();
                     v_exit_code = -1;
                     v_exit_code = v_process_exe.ExitCode;
 
                     v_liste_gsec = null;
-                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r?\n");
+                    v_liste_gsec = Regex.Split(v_gsec_ausgabe, "\r?\n");
 
                     v_anwender_vorhanden = false;
                     foreach (String v_inh in v_liste_gsec)
@@ -286,15 +286,15 @@ namespace ns_gartaria
                         break;
                     }
 
-                    v_fb_ods_version = String.Empty;
-                    v_fb_ods_version = v_process_exe.StandardOutput.ReadToEnd();
+                    v_gsec_ausgabe = String.Empty;
+                    v_gsec_ausgabe = v_process_exe.StandardOutput.ReadToEnd();
                     v_process_exe.WaitForExit();
                     v_exit_code = -1;
                     v_exit_code = v_process_exe.ExitCode;
                     v_process_exe.Dispose();
 
                     v_liste_gsec = null;
-                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r\n");
+                    v_liste_gsec = Regex.Split(v_gsec_ausgabe, "\r\n");
 
                     v_gsec = String.Empty;
                     v_gsec = v_gsec + v_fb_client_library.DirectoryName + @"\";
@@ -346,14 +346,14 @@ namespace ns_gartaria
                         break;
                     }
 
-                    v_fb_ods_version = String.Empty;
-                    v_fb_ods_version = v_process_exe.StandardOutput.ReadToEnd();
+                    v_gsec_ausgabe = String.Empty;
+                    v_gsec_ausgabe = v_process_exe.StandardOutput.ReadToEnd();
                     v_process_exe.WaitForExit();
                     v_exit_code = -1;
                     v_exit_code = v_process_exe.ExitCode;
 
                     v_liste_gsec = null;
-                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r?\n");
+                    v_liste_gsec = Regex.Split(v_gsec_ausgabe, "\r?\n");
 
                     v_anwender_vorhanden = false;
                     foreach (String v_inh in v_liste_gsec)
@@ -424,7 +424,7 @@ namespace ns_gartaria
             String[] v_liste_gsec = null;
             String v_gsec = null;
             String v_gsec_exe = null;
-            String v_fb_ods_version = null;
+            String v_gsec_ausgabe = null;
             String v_fb_client_library_os = null;
             Decimal? v_fb_db_element_stufe = null;
             Boolean v_aktion_ausfuehren = false;
@@ -572,14 +572,14 @@ namespace ns_gartaria
                         break;
                     }
 
-                    v_fb_ods_version = String.Empty;
-                    v_fb_ods_version = v_process_exe.StandardOutput.ReadToEnd();
+                    v_gsec_ausgabe = String.Empty;
+                    v_gsec_ausgabe = v_process_exe.StandardOutput.ReadToEnd();
                     v_process_exe.WaitForExit();
                     v_exit_code = -1;
                     v_exit_code = v_process_exe.ExitCode;
 
                     v_liste_gsec = null;
-                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r?\n");
+                    v_liste_gsec = Regex.Split(v_gsec_ausgabe, "\r?\n");
 
                     v_anwender_vorhanden = false;
                     foreach (String v_inh in v_liste_gsec)
@@ -665,14 +665,14 @@ namespace ns_gartaria
                         break;
                     }
 
-                    v_fb_ods_version = String.Empty;
-                    v_fb_ods_version = v_process_exe.StandardOutput.ReadToEnd();
+                    v_gsec_ausgabe = String.Empty;
+                    v_gsec_ausgabe = v_process_exe.StandardOutput.ReadToEnd();
                     v_process_exe.WaitForExit();
                     v_exit_code = -1;
                     v_exit_code = v_process_exe.ExitCode;
 
                     v_liste_gsec = null;
-                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r\n");
+                    v_liste_gsec = Regex.Split(v_gsec_ausgabe, "\r\n");
 
                     v_gsec = String.Empty;
                     v_gsec = v_gsec + v_fb_client_library.DirectoryName + @"\";
@@ -725,14 +725,14 @@ namespace ns_gartaria
                         break;
                     }
 
-                    v_fb_ods_version = String.Empty;
-                    v_fb_ods_version = v_process_exe.StandardOutput.ReadToEnd();
+                    v_gsec_ausgabe = String.Empty;
+                    v_gsec_ausgabe = v_process_exe.StandardOutput.ReadToEnd();
                     v_process_exe.WaitForExit();
                     v_exit_code = -1;
                     v_exit_code = v_process_exe.ExitCode;
 
                     v_liste_gsec = null;
-                    v_liste_gsec = Regex.Split(v_fb_ods_version, "\r?\n");
+                    v_liste_gsec = Regex.Split(v_gsec_ausgabe, "\r?\n");
 
                     v_anwender_vorhanden = false;
                     foreach (String v_inh in v_liste_gsec)
