@@ -13,14 +13,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -28,10 +28,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.filtern_ist_null, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
@@ -56,7 +56,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_tabelle_basis?.p_fb_datenbank);
             return b_return;
         }
@@ -67,14 +67,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -82,10 +82,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.filtern_ist_nicht_null, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
@@ -110,7 +110,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_tabelle_basis?.p_fb_datenbank);
             return b_return;
         }
@@ -121,14 +121,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -136,10 +136,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.filtern_ist_gleich, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
@@ -164,7 +164,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_tabelle_basis?.p_fb_datenbank);
             return b_return;
         }
@@ -175,14 +175,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -190,10 +190,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.filtern_enthaelt_joker, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
@@ -218,7 +218,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_tabelle_basis?.p_fb_datenbank);
             return b_return;
         }
@@ -229,14 +229,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -244,10 +244,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.filtern_ist_ungleich, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
@@ -272,7 +272,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_tabelle_basis?.p_fb_datenbank);
             return b_return;
         }
@@ -287,14 +287,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -302,10 +302,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.anzahl_angezeigte, pc_enum.sub_funktion.none, l_frm_dgv.p_fb_tabelle_basis.p_fb_datenbank);
@@ -317,7 +317,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_frm_dgv?.p_fb_tabelle_basis.p_fb_datenbank);
             return b_return;
         }
@@ -328,14 +328,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -343,10 +343,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.anzahl_selektierte, pc_enum.sub_funktion.none, l_frm_dgv.p_fb_tabelle_basis.p_fb_datenbank);
@@ -358,7 +358,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_frm_dgv?.p_fb_tabelle_basis.p_fb_datenbank);
             return b_return;
         }
@@ -369,14 +369,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -384,10 +384,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.summe_angezeigte, pc_enum.sub_funktion.none, l_frm_dgv.p_fb_tabelle_basis.p_fb_datenbank);
@@ -399,7 +399,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_frm_dgv?.p_fb_tabelle_basis.p_fb_datenbank);
             return b_return;
         }
@@ -410,14 +410,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -425,10 +425,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.summe_selektierte, pc_enum.sub_funktion.none, l_frm_dgv.p_fb_tabelle_basis.p_fb_datenbank);
@@ -440,7 +440,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_frm_dgv?.p_fb_tabelle_basis.p_fb_datenbank);
             return b_return;
         }
@@ -451,14 +451,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -466,10 +466,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.spalte_reihenfolge_aendern, pc_enum.sub_funktion.none, null);
@@ -483,7 +483,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_frm_dgv?.p_fb_tabelle_basis.p_fb_datenbank);
             return b_return;
         }
@@ -494,14 +494,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -509,10 +509,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.spalte_reihenfolge_aendern, pc_enum.sub_funktion.none, null);
@@ -526,7 +526,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_frm_dgv?.p_fb_tabelle_basis.p_fb_datenbank);
             return b_return;
         }
@@ -537,14 +537,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -552,10 +552,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.feldgroessen_optimieren, pc_enum.sub_funktion.none, l_frm_import.p_fb_datenbank);
@@ -567,7 +567,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_frm_import?.p_fb_datenbank);
             return b_return;
         }
@@ -578,14 +578,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -593,10 +593,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.abfrage_anlegen, pc_enum.sub_funktion.none, l_fb_datenbank);
@@ -608,7 +608,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank);
             return b_return;
         }
@@ -621,14 +621,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -636,10 +636,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     s_cs = string.Empty;
@@ -650,7 +650,7 @@ namespace ns_gartaria
                     if (en_dialogresult != DialogResult.OK)
                     {
                         cls_statics.p_eigenschaften.p_abbruch = true;
-                        by_pub001 = 0;
+                        by_ausfuehren = 0;
                         b_return = true;
                         break;
                     }
@@ -663,7 +663,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_tabelle_basis?.p_fb_datenbank);
             return b_return;
         }
@@ -674,14 +674,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -689,10 +689,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.abfrage_aendern, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
@@ -704,7 +704,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_tabelle_basis?.p_fb_datenbank);
             return b_return;
         }
@@ -715,14 +715,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -730,10 +730,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.csv_import_spalten_einstellen, pc_enum.sub_funktion.none, l_fb_datenbank);
@@ -745,7 +745,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_fb_datenbank);
             return b_return;
         }
@@ -756,14 +756,14 @@ namespace ns_gartaria
             bool b_return = false;
             bool b_code = false;
             int i_err = 0;
-            byte by_pub001 = 0;
-            byte by_pub002 = 0;
-            byte by_pub003 = 0;
+            byte by_ausfuehren = 0;
+            byte by_schritt_01 = 0;
+            byte by_schritt_02 = 0;
 
             b_return = false;
-            by_pub001 = 1;
-            by_pub002 = 1;
-            for (; by_pub002 == by_pub001; by_pub002++)
+            by_ausfuehren = 1;
+            by_schritt_01 = 1;
+            for (; by_schritt_01 == by_ausfuehren; by_schritt_01++)
             {
                 #region IN
                     i_err = i_err + 1;
@@ -771,10 +771,10 @@ namespace ns_gartaria
                 #endregion IN
                 if (cls_statics.p_eigenschaften.p_stop){break;}
             }
-            by_pub002 = 0;
-            if (cls_statics.p_eigenschaften.p_stop){by_pub001 = 0;}
-            by_pub003 = 1;
-            for (; by_pub003 == by_pub001; by_pub003++)
+            by_schritt_01 = 0;
+            if (cls_statics.p_eigenschaften.p_stop){by_ausfuehren = 0;}
+            by_schritt_02 = 1;
+            for (; by_schritt_02 == by_ausfuehren; by_schritt_02++)
             {
                 #region OUT
                     cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.daten_kopieren, pc_enum.sub_funktion.none, l_frm_import.p_fb_datenbank);
@@ -786,7 +786,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop){break;}
                 b_return = true;
             }
-            by_pub003 = 0;
+            by_schritt_02 = 0;
             cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.none, pc_enum.sub_funktion.datenbank_schliessen, l_frm_import?.p_fb_datenbank);
             return b_return;
         }
