@@ -44,7 +44,7 @@ namespace ns_gartaria
         {
             cls_startwerte.p_v_default();
             string l_erg;
-            bool l_0;
+            bool l_erfolg;
             int nr;
             int nr1;
 
@@ -56,14 +56,14 @@ namespace ns_gartaria
             }
 
             nr = 0;
-            l_0 = false;
+            l_erfolg = false;
             try
             {
                 nr++;
-                l_0 = false;
+                l_erfolg = false;
 
                 l_erg = Convert.ToString(l_objekt);
-                l_0 = true;
+                l_erfolg = true;
 
             }
             catch (Exception ex)
@@ -73,7 +73,7 @@ namespace ns_gartaria
 
             nr1 = 0;
             nr1++;
-            if (!l_0)
+            if (!l_erfolg)
             {
                 cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", nr1));
             }
@@ -293,7 +293,7 @@ namespace ns_gartaria
             string l_wert;
             string l_enum_wert;
             int l_ub;
-            bool l_0;
+            bool l_erfolg;
             Type l_rueckgabe;
             int nr;
             int nr3;
@@ -304,7 +304,7 @@ namespace ns_gartaria
                 return null;
             }
             l_erg = null;
-            l_0 = false;
+            l_erfolg = false;
             nr = 0;
             try
             {
@@ -343,7 +343,7 @@ namespace ns_gartaria
                 try
                 {
                     nr++;
-                    l_0 = false;
+                    l_erfolg = false;
 
                     l_wert = String.Empty;
                     l_wert = Convert.ToString(l_objekt);
@@ -364,7 +364,7 @@ namespace ns_gartaria
                         }
                     }
                     l_index = 0;
-                    l_0 = true;
+                    l_erfolg = true;
 
                 }
                 catch (Exception ex)
@@ -373,7 +373,7 @@ namespace ns_gartaria
                 }
                 nr3 = 0;
                 nr3++;
-                if (!l_0)
+                if (!l_erfolg)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", nr3));
                 }
