@@ -41,10 +41,10 @@ namespace ns_gartaria
             bool a_eof = false;
             bool b_result = false;
             int a_stop_anzahl = 0;
-            byte l_0 = 0, l_1 = 0;
+            byte a_ausfuehren = 0, a_schritt_01 = 0;
 
             a_eof = false;
-            for (l_0 = 1, l_1 = 1; l_1 == l_0; l_1++)
+            for (a_ausfuehren = 1, a_schritt_01 = 1; a_schritt_01 == a_ausfuehren; a_schritt_01++)
             {
 
 
@@ -80,12 +80,12 @@ namespace ns_gartaria
                 //
 
             }
-            l_1 = 0;
+            a_schritt_01 = 0;
             //---------- abbrechen, weil ein kritischer Fehler
             //           ist im Initialisierungsblock aufgetreten
-            if (cls_statics.p_eigenschaften.p_stop) l_0 = 0;
+            if (cls_statics.p_eigenschaften.p_stop) a_ausfuehren = 0;
             //---------- ok
-            for (l_1 = 1; l_1 == l_0; l_1++)
+            for (a_schritt_01 = 1; a_schritt_01 == a_ausfuehren; a_schritt_01++)
             {
 
 
@@ -248,7 +248,7 @@ namespace ns_gartaria
                 a_eof = true;
 
             }
-            l_1 = 0;
+            a_schritt_01 = 0;
 
 
 
@@ -284,19 +284,19 @@ namespace ns_gartaria
             string a_name = null;
             bool a_eof = false;
             bool b_result = false;
-            byte l_0 = 0, l_1 = 0;
-            int l_2 = 0, l_3 = 0;
+            byte a_ausfuehren = 0, a_schritt_01 = 0;
+            int a_try_anzahl = 0, a_stop_anzahl = 0;
 
             a_eof = false;
-            for (l_0 = 1, l_1 = 1; l_1 == l_0; l_1++)
+            for (a_ausfuehren = 1, a_schritt_01 = 1; a_schritt_01 == a_ausfuehren; a_schritt_01++)
             {
 
 
 
-                l_3 = l_3 + 1;
+                a_stop_anzahl = a_stop_anzahl + 1;
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_3));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", a_stop_anzahl));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
@@ -311,10 +311,10 @@ namespace ns_gartaria
                 //---------- den Namen für die Zwischenablage holen
                 a_name = string.Empty;
                 a_name = l_fb_tabelle_basis.p_name;
-                l_3 = l_3 + 1;
+                a_stop_anzahl = a_stop_anzahl + 1;
                 if (string.IsNullOrEmpty(a_name))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_3));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", a_stop_anzahl));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
                 //
@@ -327,7 +327,7 @@ namespace ns_gartaria
                 //---------- den Namen in die Zwischenablage kopieren
                 try
                 {
-                    l_2 = checked(l_2 + 1);
+                    a_try_anzahl = checked(a_try_anzahl + 1);
                     //
                     b_result = false;
                     Clipboard.SetText(a_name);
@@ -336,19 +336,19 @@ namespace ns_gartaria
                 }
                 catch (Exception l_ex)
                 {
-                    cls_try.p_f_err(l_ex, true, true, false, string.Format("{0}", l_2));
+                    cls_try.p_f_err(l_ex, true, true, false, string.Format("{0}", a_try_anzahl));
                 }
-                l_3 = l_3 + 1;
+                a_stop_anzahl = a_stop_anzahl + 1;
                 if (!b_result)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_3));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", a_stop_anzahl));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
                 //
                 a_eof = true;
 
             }
-            l_0 = 0;
+            a_ausfuehren = 0;
 
 
 
@@ -371,10 +371,10 @@ namespace ns_gartaria
             bool a_eof = false;
             bool b_result = false;
             int a_stop_anzahl = 0;
-            byte l_0 = 0, l_1 = 0;
+            byte a_ausfuehren = 0, a_schritt_01 = 0;
 
             a_eof = false;
-            for (l_0 = 1, l_1 = 1; l_1 == l_0; l_1++)
+            for (a_ausfuehren = 1, a_schritt_01 = 1; a_schritt_01 == a_ausfuehren; a_schritt_01++)
             {
 
 
@@ -409,7 +409,7 @@ namespace ns_gartaria
 
 
             }
-            l_0 = 0;
+            a_ausfuehren = 0;
 
 
 
@@ -429,10 +429,10 @@ namespace ns_gartaria
             bool a_eof = false;
             bool b_result = false;
             int a_stop_anzahl = 0;
-            byte l_0 = 0, l_1 = 0, l_3 = 0;
+            byte a_ausfuehren = 0, a_schritt_01 = 0, a_schritt_02 = 0;
 
             a_eof = false;
-            for (l_0 = 1, l_1 = 1; l_1 == l_0; l_1++)
+            for (a_ausfuehren = 1, a_schritt_01 = 1; a_schritt_01 == a_ausfuehren; a_schritt_01++)
             {
 
 
@@ -456,12 +456,12 @@ namespace ns_gartaria
                 //
 
             }
-            l_1 = 0;
+            a_schritt_01 = 0;
             //---------- abbrechen, weil ein kritischer Fehler
             //           ist im Initialisierungsblock aufgetreten
-            if (cls_statics.p_eigenschaften.p_stop) l_0 = 0;
+            if (cls_statics.p_eigenschaften.p_stop) a_ausfuehren = 0;
             //---------- ok
-            for (l_3 = 1; l_3 == l_0; l_3++)
+            for (a_schritt_02 = 1; a_schritt_02 == a_ausfuehren; a_schritt_02++)
             {
 
 
@@ -506,7 +506,7 @@ namespace ns_gartaria
                 a_eof = true;
 
             }
-            l_3 = 0;
+            a_schritt_02 = 0;
 
 
 
@@ -524,52 +524,52 @@ namespace ns_gartaria
             
             cls_fb_spalte a_fb_spalte = null;
             System.Type a_type_bck = null;
-            int l_2 = 0;
+            int a_spalten_anzahl = 0;
             bool a_eof = false;
             bool b_result = false;
-            int l_6 = 0, l_7 = 0;
-            byte l_0 = 0, l_1 = 0, l_9 = 0;
+            int a_index = 0, a_stop_anzahl = 0;
+            byte a_ausfuehren = 0, a_schritt_01 = 0, a_schritt_02 = 0;
 
             a_eof = false;
-            for (l_0 = 1, l_1 = 1; l_1 == l_0; l_1++)
+            for (a_ausfuehren = 1, a_schritt_01 = 1; a_schritt_01 == a_ausfuehren; a_schritt_01++)
             {
 
 
 
-                l_7 = l_7 + 1;
+                a_stop_anzahl = a_stop_anzahl + 1;
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_7));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", a_stop_anzahl));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 //
 
-                l_7 = l_7 + 1;
+                a_stop_anzahl = a_stop_anzahl + 1;
                 if (l_fb_spalte == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_7));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", a_stop_anzahl));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 //
 
                 cls_statics.p_eigenschaften.p_dummy = "hier nicht";
-                l_7 = l_7 + 1;
+                a_stop_anzahl = a_stop_anzahl + 1;
                 if (l_fb_spalte_bck == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, false, false, string.Format("{0}", l_7));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, false, false, string.Format("{0}", a_stop_anzahl));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
                 //
             }
-            l_1 = 0;
+            a_schritt_01 = 0;
             //---------- abbrechen, weil ein kritischer Fehler
             //           ist im Initialisierungsblock aufgetreten
-            if (cls_statics.p_eigenschaften.p_stop) l_0 = 0;
+            if (cls_statics.p_eigenschaften.p_stop) a_ausfuehren = 0;
             //---------- ok
-            for (l_9 = 1; l_9 == l_0; l_9++)
+            for (a_schritt_02 = 1; a_schritt_02 == a_ausfuehren; a_schritt_02++)
             {
 
 
@@ -584,10 +584,10 @@ namespace ns_gartaria
                     //
                     a_fb_spalte = null;
                     a_fb_spalte = cls_konvertierung.p_f_object_als_fb_spalte(l_fb_spalte);
-                    l_7 = l_7 + 1;
+                    a_stop_anzahl = a_stop_anzahl + 1;
                     if (a_fb_spalte == null)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_7));
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", a_stop_anzahl));
                     }
                     if (cls_statics.p_eigenschaften.p_stop) break;
                     //
@@ -611,11 +611,11 @@ namespace ns_gartaria
                                 l_fb_spalte.p_DataType = a_type_bck;
                                 l_fb_tabelle_basis.p_fb_datenbank.p_csv_import.p_frm_import_spalten_einstellen.p_v_dgv_aktualisieren();
                             }
-                            l_7 = l_7 + 1;
+                            a_stop_anzahl = a_stop_anzahl + 1;
                             if (!b_result)
                             {
                                 cls_statics.p_eigenschaften.p_stop
-                                    = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_7));
+                                    = cls_stop.p_f_err(true, true, false, string.Format("{0}", a_stop_anzahl));
                             }
                             if (cls_statics.p_eigenschaften.p_stop) break;
                             //
@@ -664,14 +664,14 @@ namespace ns_gartaria
                         if (l_fb_spalte_bck != null)
                         {
                             //
-                            l_2 = 0;
-                            l_2 = l_fb_tabelle_basis.p_liste_fb_spalten.Count;
+                            a_spalten_anzahl = 0;
+                            a_spalten_anzahl = l_fb_tabelle_basis.p_liste_fb_spalten.Count;
                             //
-                            for (l_6 = 0; (l_6 < l_2); l_6++)
+                            for (a_index = 0; (a_index < a_spalten_anzahl); a_index++)
                             {
                                 //
                                 a_fb_spalte = null;
-                                a_fb_spalte = l_fb_tabelle_basis.p_liste_fb_spalten[l_6];
+                                a_fb_spalte = l_fb_tabelle_basis.p_liste_fb_spalten[a_index];
                                 if (a_fb_spalte.p_ColumnName != l_fb_spalte.p_ColumnName)
                                 {
                                 }
@@ -679,14 +679,14 @@ namespace ns_gartaria
                                 {
                                     //
                                     l_fb_tabelle_basis.p_liste_fb_spalten.Remove(a_fb_spalte);
-                                    l_fb_tabelle_basis.p_liste_fb_spalten.Insert(l_6, l_fb_spalte);
+                                    l_fb_tabelle_basis.p_liste_fb_spalten.Insert(a_index, l_fb_spalte);
                                     //
                                     break;
                                     //
                                 }
                             }
                             //
-                            l_6 = 0;
+                            a_index = 0;
                             l_fb_tabelle_basis.p_fb_datenbank.p_csv_import.p_frm_import_spalten_einstellen.p_v_dgv_aktualisieren();
                             //
                             if (cls_statics.p_eigenschaften.p_stop)
@@ -736,17 +736,17 @@ namespace ns_gartaria
                 a_eof = false;
                 a_eof
                     = cls_code_fb_spalte.p_f_fb_spalte_aendern_ausfuehren_v2(l_fb_tabelle_basis, l_fb_spalte_bck, l_fb_spalte);
-                l_7 = l_7 + 1;
+                a_stop_anzahl = a_stop_anzahl + 1;
                 if (!a_eof)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_7));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", a_stop_anzahl));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
                 //
                 a_eof = true;
 
             }
-            l_9 = 0;
+            a_schritt_02 = 0;
 
 
 
@@ -764,10 +764,10 @@ namespace ns_gartaria
             bool a_eof = false;
             bool b_result = false;
             int a_stop_anzahl = 0;
-            byte l_0 = 0, l_1 = 0;
+            byte a_ausfuehren = 0, a_schritt_01 = 0;
 
             a_eof = false;
-            for (l_0 = 1, l_1 = 1; l_1 == l_0; l_1++)
+            for (a_ausfuehren = 1, a_schritt_01 = 1; a_schritt_01 == a_ausfuehren; a_schritt_01++)
             {
 
 
@@ -800,7 +800,7 @@ namespace ns_gartaria
 
 
             }
-            l_0 = 0;
+            a_ausfuehren = 0;
 
 
 
@@ -836,10 +836,10 @@ namespace ns_gartaria
             bool a_eof = false;
             bool b_result = false;
             int a_stop_anzahl = 0;
-            byte l_0 = 0, l_1 = 0, l_3 = 0;
+            byte a_ausfuehren = 0, a_schritt_01 = 0, a_schritt_02 = 0;
 
             a_eof = false;
-            for (l_0 = 1, l_1 = 1; l_1 == l_0; l_1++)
+            for (a_ausfuehren = 1, a_schritt_01 = 1; a_schritt_01 == a_ausfuehren; a_schritt_01++)
             {
 
 
@@ -863,12 +863,12 @@ namespace ns_gartaria
                 //
 
             }
-            l_1 = 0;
+            a_schritt_01 = 0;
             //---------- abbrechen, weil ein kritischer Fehler
             //           ist im Initialisierungsblock aufgetreten
-            if (cls_statics.p_eigenschaften.p_stop) l_0 = 0;
+            if (cls_statics.p_eigenschaften.p_stop) a_ausfuehren = 0;
             //---------- ok
-            for (l_3 = 1; l_3 == l_0; l_3++)
+            for (a_schritt_02 = 1; a_schritt_02 == a_ausfuehren; a_schritt_02++)
             {
 
 
@@ -983,7 +983,7 @@ namespace ns_gartaria
                 a_eof = true;
 
             }
-            l_3 = 0;
+            a_schritt_02 = 0;
 
 
 
@@ -1003,10 +1003,10 @@ namespace ns_gartaria
             bool a_eof = false;
             bool b_result = false;
             int a_stop_anzahl = 0;
-            byte l_0 = 0, l_1 = 0, l_3 = 0;
+            byte a_ausfuehren = 0, a_schritt_01 = 0, a_schritt_02 = 0;
 
             a_eof = false;
-            for (l_0 = 1, l_1 = 1; l_1 == l_0; l_1++)
+            for (a_ausfuehren = 1, a_schritt_01 = 1; a_schritt_01 == a_ausfuehren; a_schritt_01++)
             {
 
 
@@ -1020,12 +1020,12 @@ namespace ns_gartaria
                 //
 
             }
-            l_1 = 0;
+            a_schritt_01 = 0;
             //---------- abbrechen, weil ein kritischer Fehler
             //           ist im Initialisierungsblock aufgetreten
-            if (cls_statics.p_eigenschaften.p_stop) l_0 = 0;
+            if (cls_statics.p_eigenschaften.p_stop) a_ausfuehren = 0;
             //---------- ok
-            for (l_3 = 1; l_3 == l_0; l_3++)
+            for (a_schritt_02 = 1; a_schritt_02 == a_ausfuehren; a_schritt_02++)
             {
 
 
@@ -1125,7 +1125,7 @@ namespace ns_gartaria
                 a_eof = true;
 
             }
-            l_3 = 0;
+            a_schritt_02 = 0;
 
 
 
