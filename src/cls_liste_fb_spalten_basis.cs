@@ -37,10 +37,10 @@ namespace ns_gartaria
             cls_fb_spalte _erg = null;
             cls_fb_spalte _fb_spalte = null;
 
-            int _b = 0;
-            int _a = 0;
+            int _anzahl = 0;
+            int _index = 0;
 
-            int _at = 0;
+            int _try_nr = 0;
 
 
             if (string.IsNullOrEmpty(l_name))
@@ -56,22 +56,22 @@ namespace ns_gartaria
 
             try
             {
-                _at = checked(_at + 1);
+                _try_nr = checked(_try_nr + 1);
 
                 _erg = null;
 
-                _b = 0;
+                _anzahl = 0;
 
-                _b = this.Count;
+                _anzahl = this.Count;
 
-                _a = 0;
+                _index = 0;
 
                 // ReSharper disable once AssignNullToNotNullAttribute
-                for (_a = 0; _a <= checked(_b - 1); _a = checked(_a + 1))
+                for (_index = 0; _index <= checked(_anzahl - 1); _index = checked(_index + 1))
                 {
                     _fb_spalte = null;
 
-                    _fb_spalte = base[_a];
+                    _fb_spalte = base[_index];
 
                     if (_fb_spalte.p_ColumnName == l_name)
                     {
@@ -83,7 +83,7 @@ namespace ns_gartaria
                     }
                 }
 
-                _a = 0;
+                _index = 0;
                 
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -91,7 +91,7 @@ namespace ns_gartaria
             }
             catch (Exception _ex)
             {
-                cls_try.p_f_err(_ex, true, true, false, string.Format("{0}", _at));
+                cls_try.p_f_err(_ex, true, true, false, string.Format("{0}", _try_nr));
 
                 _erg = null;
             }
@@ -118,13 +118,13 @@ namespace ns_gartaria
         {
             cls_startwerte.p_v_default();
 
-            int _x = 0;
+            int _letzter_index = 0;
 
-            _x = 0;
+            _letzter_index = 0;
 
-            _x = checked(this.Count - 1);
+            _letzter_index = checked(this.Count - 1);
 
-            if (l_index > _x)
+            if (l_index > _letzter_index)
             {
                 return null;
             }
@@ -154,10 +154,10 @@ namespace ns_gartaria
             cls_fb_spalte _erg = null;
             cls_fb_spalte _fb_spalte = null;
 
-            int _c = 0;
-            int _a = 0;
+            int _anzahl = 0;
+            int _index = 0;
 
-            int _at = 0;
+            int _try_nr = 0;
 
 
             if (this.Count == 0)
@@ -168,20 +168,20 @@ namespace ns_gartaria
 
             try
             {
-                _at = checked(_at + 1);
+                _try_nr = checked(_try_nr + 1);
 
-                _c = 0;
+                _anzahl = 0;
 
-                _c = this.Count;
+                _anzahl = this.Count;
 
-                _a = 0;
+                _index = 0;
 
                 // ReSharper disable once AssignNullToNotNullAttribute
-                for (_a = 0; _a <= checked(_c - 1); _a = checked(_a + 1))
+                for (_index = 0; _index <= checked(_anzahl - 1); _index = checked(_index + 1))
                 {
                     _fb_spalte = null;
 
-                    _fb_spalte = base[_a];
+                    _fb_spalte = base[_index];
 
                     if (_fb_spalte.p_FbDbType == l_FbDbType)
                     {
@@ -193,7 +193,7 @@ namespace ns_gartaria
                     }
                 }
 
-                _a = 0;
+                _index = 0;
                 
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -201,7 +201,7 @@ namespace ns_gartaria
             }
             catch (Exception _ex)
             {
-                cls_try.p_f_err(_ex, true, true, false, string.Format("{0}", _at));
+                cls_try.p_f_err(_ex, true, true, false, string.Format("{0}", _try_nr));
 
                 _erg = null;
             }
