@@ -25,7 +25,7 @@ namespace ns_gartaria
             cls_startwerte.p_v_default();
             cls_fb_generator l_fb_generator = null;
             cls_fb_generator l_fb_generator2 = null;
-            int l_uu = 0;
+            int l_anzahl = 0;
             int l_ii = 0;
             //
             //--  Vorbelegungen --  pflicht  ---------------
@@ -40,14 +40,14 @@ namespace ns_gartaria
             }
 
 
-            l_uu = 0;
-            l_uu = Count;
+            l_anzahl = 0;
+            l_anzahl = Count;
 
 
             //
             //--  Rest  ----------------------------------------- *
             l_ii = 0;
-            for (; l_ii < l_uu; l_ii = l_ii + 1)
+            for (; l_ii < l_anzahl; l_ii = l_ii + 1)
             {
                 l_fb_generator2 = null;
                 l_fb_generator2 = this[l_ii];

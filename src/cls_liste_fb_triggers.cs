@@ -108,7 +108,7 @@ namespace ns_gartaria
             cls_startwerte.p_v_default();
             cls_fb_trigger l_fb_trigger = null;
             cls_fb_trigger l_fb_trigger2 = null;
-            int l_uu = 0;
+            int l_anzahl = 0;
             int l_ii = 0;
             //
             //--  Vorbelegungen --  pflicht  ---------------
@@ -123,14 +123,14 @@ namespace ns_gartaria
             }
 
 
-            l_uu = 0;
-            l_uu = Count;
+            l_anzahl = 0;
+            l_anzahl = Count;
 
 
             //
             //--  Rest  ----------------------------------------- *
             l_ii = 0;
-            for (; l_ii < l_uu; l_ii = l_ii + 1)
+            for (; l_ii < l_anzahl; l_ii = l_ii + 1)
             {
                 l_fb_trigger2 = null;
                 l_fb_trigger2 = this[l_ii];
