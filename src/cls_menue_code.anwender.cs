@@ -39,7 +39,7 @@ namespace ns_gartaria
             }
             i = 0;  //counter reset
             if (p_eigenschaften.p_stop == true)
-            { l_limit_wiederholung = (byte)(0); }
+            { l_limit_wiederholung = 0; }
             for (j = 1; j == l_limit_wiederholung; j++)
             {
                 cls_code.p_v_funktion_setzen(
@@ -52,7 +52,7 @@ namespace ns_gartaria
                 l_psi.UseShellExecute = true;
                 try
                 {
-                    l_ausfuehrungenzaehler = (int)(l_ausfuehrungenzaehler + 1);
+                    l_ausfuehrungenzaehler = l_ausfuehrungenzaehler + 1;
                     l_ok = false;
                     Process.Start(l_psi);
                     l_ok = true;
@@ -66,7 +66,7 @@ namespace ns_gartaria
                     , false
                     , string.Format("{0}", l_ausfuehrungenzaehler));
                 }
-                l_fehlerzaehler_ok = (int)(l_fehlerzaehler_ok + 1);
+                l_fehlerzaehler_ok = l_fehlerzaehler_ok + 1;
                 if (l_ok == false)
                 { p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_fehlerzaehler_ok)); }
                 if (p_eigenschaften.p_stop == true)
@@ -96,7 +96,7 @@ namespace ns_gartaria
             }
             i = 0;  //counter reset
             if (p_eigenschaften.p_stop == true)
-            { l_limit_wiederholung = (byte)(0); }
+            { l_limit_wiederholung = 0; }
             for (j = 1; j == l_limit_wiederholung; j++)
             {
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.anwender_anlegen, pc_enum.sub_funktion.none, null);
@@ -129,7 +129,7 @@ namespace ns_gartaria
             }
             i = 0;  //counter reset
             if (p_eigenschaften.p_stop == true)
-            { l_limit_wiederholung = (byte)(0); }
+            { l_limit_wiederholung = 0; }
             for (j = 1; j == l_limit_wiederholung; j++)
             {
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.anwender_loeschen, pc_enum.sub_funktion.none, null);

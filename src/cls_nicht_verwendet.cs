@@ -23,7 +23,7 @@ namespace ns_gartaria
             int l_block = 0;
             // Runs exactly once, because the byte goes from 1 to 2 and the condition then fails.
             // Each break acts as an early exit to the shared return.
-            for (byte l_schleife = 1; l_schleife == (byte)1; l_schleife = checked((byte)(l_schleife + 1)))
+            for (byte l_schleife = 1; l_schleife == 1; l_schleife = checked((byte)(l_schleife + 1)))
             {
                 l_block = checked(l_block + 1);
                 if (string.IsNullOrEmpty(l_text_uebergabe))
@@ -76,7 +76,7 @@ namespace ns_gartaria
             r_dateiname_ohne_endung = string.Empty;
 
             int l_block = 0;
-            for (byte l_schleife = 1; l_schleife == (byte)1; l_schleife = checked((byte)(l_schleife + 1)))
+            for (byte l_schleife = 1; l_schleife == 1; l_schleife = checked((byte)(l_schleife + 1)))
             {
                 l_block = checked(l_block + 1);
                 if (string.IsNullOrEmpty(l_datei_pfad))

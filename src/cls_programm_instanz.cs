@@ -47,7 +47,7 @@ namespace ns_gartaria
 				l_schleife_rekursiv = 0;
 				l_schleife_rekursiv = l_lstPren.Length;
 
-				for (l_zhl_blaettern = 0; l_zhl_blaettern < l_schleife_rekursiv; l_zhl_blaettern = checked(l_zhl_blaettern + (int)1))
+				for (l_zhl_blaettern = 0; l_zhl_blaettern < l_schleife_rekursiv; l_zhl_blaettern = checked(l_zhl_blaettern + 1))
 				{
 					proc = null;
 					proc = l_lstPren[l_zhl_blaettern];
