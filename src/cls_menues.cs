@@ -242,17 +242,17 @@ namespace ns_gartaria
 
             bool _rt = false;
 
-            int _at = 0;
+            int _stop_nr = 0;
 
             _rt = false;
 
             _rt = cls_menue_code.p_f_blob_editor(l_frm_dgv.p_dgv_daten);
 
-            _at = checked(_at + 1);
+            _stop_nr = checked(_stop_nr + 1);
 
             if (_rt == false)
             {
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", _at));
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", _stop_nr));
             }
 
             if (cls_statics.p_eigenschaften.p_stop)
@@ -288,17 +288,17 @@ namespace ns_gartaria
 
             bool _rt = false;
 
-            int _at = 0;
+            int _stop_nr = 0;
 
             _rt = false;
 
             _rt = cls_menue_code.p_f_km_basis_funktionen_aktivieren_v4(l_fb_tabelle_basis, l_cms, pc_enum.dgv_modus.daten);
 
-            _at = checked(_at + 1);
+            _stop_nr = checked(_stop_nr + 1);
 
             if (_rt == false)
             {
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", _at));
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", _stop_nr));
             }
 
             if (cls_statics.p_eigenschaften.p_stop)
@@ -310,11 +310,11 @@ namespace ns_gartaria
 
             _rt = cls_menue_code.p_f_km_basis_funktionen_aktivieren_v4(l_fb_tabelle_basis, l_cms, pc_enum.dgv_modus.spalten);
 
-            _at = checked(_at + 1);
+            _stop_nr = checked(_stop_nr + 1);
 
             if (_rt == false)
             {
-                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", _at));
+                cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", _stop_nr));
             }
 
             if (cls_statics.p_eigenschaften.p_stop)
