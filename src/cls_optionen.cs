@@ -18,7 +18,7 @@ namespace ns_gartaria
             string[] l_temp1 = null;
             string[] l_temp2 = null;
             string l_option;
-            string l_temp;
+            string l_unbekannte_option;
             string l_meldung;
             int l_anzahl_sp;
             bool l_boolean;
@@ -27,7 +27,7 @@ namespace ns_gartaria
             int l_err;
 
             l_option = default;
-            l_temp = default;
+            l_unbekannte_option = default;
             l_meldung = default;
             l_temp1 = default;
             l_temp2 = default;
@@ -64,8 +64,8 @@ namespace ns_gartaria
                         l_anzahl_sp = 0;
                         l_anzahl_sp = l_temp2.Length;
                         if (l_anzahl_sp > 1) {
-                            l_temp = string.Empty;
-                            l_temp = l_arg_temp1;
+                            l_unbekannte_option = string.Empty;
+                            l_unbekannte_option = l_arg_temp1;
                             break;
                         }
                         l_option = string.Empty;
@@ -73,8 +73,8 @@ namespace ns_gartaria
                         l_option = l_option.Trim();
                         if (string.IsNullOrEmpty(l_option)) { continue; }
                         if (!l_liste_programm_optionen.Contains(l_option)) {
-                            l_temp = string.Empty;
-                            l_temp = l_option;
+                            l_unbekannte_option = string.Empty;
+                            l_unbekannte_option = l_option;
                             break;
                         }
                         pr_liste_args.Add(l_option);
@@ -82,14 +82,14 @@ namespace ns_gartaria
                     if (cls_statics.p_eigenschaften.p_stop) {
                         break;
                     }
-                    if (!string.IsNullOrEmpty(l_temp)) {
+                    if (!string.IsNullOrEmpty(l_unbekannte_option)) {
                         l_meldung = string.Empty;
                         l_meldung = l_meldung + "Unbekannte Option : ";
-                        l_meldung = l_meldung + l_temp;
+                        l_meldung = l_meldung + l_unbekannte_option;
                         cls_msgbox.p_f_frm_msgbox_warnung_ok(l_meldung, true);
                     }
                     l_err = l_err + 1;
-                    if (!string.IsNullOrEmpty(l_temp)) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, l_err+""); }
+                    if (!string.IsNullOrEmpty(l_unbekannte_option)) { cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, l_err+""); }
                     if (cls_statics.p_eigenschaften.p_stop) {
                         break;
                     }
