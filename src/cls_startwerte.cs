@@ -17,33 +17,33 @@ namespace ns_gartaria
             if (!cls_statics.p_eigenschaften.p_ini_debug_mode) { return; }
             if (!cls_statics.p_eigenschaften.p_startwerte_log_schreiben) { return; }
             {
-                System.Diagnostics.StackTrace l_stac;
-                l_stac = null;
-                l_stac = new System.Diagnostics.StackTrace();
-                if (l_stac.FrameCount > 1) {
-                    System.Diagnostics.StackFrame l_stac_frame;
-                    System.Reflection.MethodBase l_stac_metho;
-                    string l_meldu;
-                    int l_anfan;
+                System.Diagnostics.StackTrace l_stack_trace;
+                l_stack_trace = null;
+                l_stack_trace = new System.Diagnostics.StackTrace();
+                if (l_stack_trace.FrameCount > 1) {
+                    System.Diagnostics.StackFrame l_stack_frame;
+                    System.Reflection.MethodBase l_stack_methode;
+                    string l_meldung;
+                    int l_anfang;
                     bool l_b;
-                    l_meldu = default;
-                    l_stac_frame = default;
-                    l_stac_metho = default;
-                    for (l_anfan = 1, l_b = true; l_b != false; l_anfan++, l_b = l_anfan <= 1 - 1) {
-                        l_stac_frame = null;
-                        l_stac_frame = l_stac.GetFrame(1);
-                        l_stac_metho = null;
-                        l_stac_metho = l_stac_frame.GetMethod();
-                        l_meldu = string.Empty;
-                        l_meldu = l_meldu + l_stac_metho.ReflectedType.Name;
-                        l_meldu = l_meldu + " - ";
-                        l_meldu = l_meldu + l_stac_metho.Name;
-                        cls_loggen.p_v_meldung_loggen(l_meldu);
+                    l_meldung = default;
+                    l_stack_frame = default;
+                    l_stack_methode = default;
+                    for (l_anfang = 1, l_b = true; l_b != false; l_anfang++, l_b = l_anfang <= 1 - 1) {
+                        l_stack_frame = null;
+                        l_stack_frame = l_stack_trace.GetFrame(1);
+                        l_stack_methode = null;
+                        l_stack_methode = l_stack_frame.GetMethod();
+                        l_meldung = string.Empty;
+                        l_meldung = l_meldung + l_stack_methode.ReflectedType.Name;
+                        l_meldung = l_meldung + " - ";
+                        l_meldung = l_meldung + l_stack_methode.Name;
+                        cls_loggen.p_v_meldung_loggen(l_meldung);
                     }l_b = false;
-                    l_stac_frame = null;
-                    l_stac_metho = null;
+                    l_stack_frame = null;
+                    l_stack_methode = null;
                 }
-                l_stac = null;
+                l_stack_trace = null;
             }
         }
 
