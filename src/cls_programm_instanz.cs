@@ -10,17 +10,17 @@ namespace ns_gartaria
 		internal static int p_f_laufende_programm_instanz_pruefen()
 		{
 			cls_startwerte.p_v_default();
-			List<Process> l_lstPro = null;
-			Process[] l_lstPren = null;
+			List<Process> l_programm_prozesse = null;
+			Process[] l_prozesse = null;
 			Process proc = null;
 			System.IntPtr l_handle_fenster = IntPtr.Zero;
 			System.IntPtr l_fenster_handle = System.IntPtr.Zero;
 			string l_name_prozess = null;
-			string l_cod_programm = null;
-			int l_cod_rc = 0;
+			string l_name_laufender_prozess = null;
+			int l_anzahl_gefunden = 0;
 			int l_anzahl_instanzen = 0;
 			int l_zhl_blaettern = 0;
-			int l_schleife_rekursiv = 0;
+			int l_anzahl_prozesse = 0;
 			l_anzahl_instanzen = 0;
 			byte l_ausfuehren = 0;
 			byte l_schleife = 0;
@@ -42,35 +42,35 @@ namespace ns_gartaria
 				// ermittelt laufenden Prozesse
 				l_name_prozess = string.Empty;
 				l_name_prozess = cls_statics.p_eigenschaften.p_programm_name.ToLower();
-				l_lstPro = new List<Process>();
-				l_lstPren = Process.GetProcesses();
-				l_schleife_rekursiv = 0;
-				l_schleife_rekursiv = l_lstPren.Length;
+				l_programm_prozesse = new List<Process>();
+				l_prozesse = Process.GetProcesses();
+				l_anzahl_prozesse = 0;
+				l_anzahl_prozesse = l_prozesse.Length;
 
-				for (l_zhl_blaettern = 0; l_zhl_blaettern < l_schleife_rekursiv; l_zhl_blaettern = checked(l_zhl_blaettern + 1))
+				for (l_zhl_blaettern = 0; l_zhl_blaettern < l_anzahl_prozesse; l_zhl_blaettern = checked(l_zhl_blaettern + 1))
 				{
 					proc = null;
-					proc = l_lstPren[l_zhl_blaettern];
-					l_cod_programm = string.Empty;
-					l_cod_programm = proc.ProcessName;
-					l_cod_programm = l_cod_programm.ToLower();
-					if (!l_cod_programm.Contains(l_name_prozess))
+					proc = l_prozesse[l_zhl_blaettern];
+					l_name_laufender_prozess = string.Empty;
+					l_name_laufender_prozess = proc.ProcessName;
+					l_name_laufender_prozess = l_name_laufender_prozess.ToLower();
+					if (!l_name_laufender_prozess.Contains(l_name_prozess))
 					{
 						continue;
 					}
-					l_lstPro.Add(proc);
-					l_cod_rc = 0;
-					l_cod_rc = l_lstPro.Count;
+					l_programm_prozesse.Add(proc);
+					l_anzahl_gefunden = 0;
+					l_anzahl_gefunden = l_programm_prozesse.Count;
 				}
 				l_zhl_blaettern = 0;
-				l_cod_rc = 0;
-				l_cod_rc = l_lstPro.Count;
-				l_anzahl_instanzen = l_cod_rc;
+				l_anzahl_gefunden = 0;
+				l_anzahl_gefunden = l_programm_prozesse.Count;
+				l_anzahl_instanzen = l_anzahl_gefunden;
 				break;
 			}
 			l_schritt_01 = 0;
-			l_lstPro = null;
-			l_lstPren = null;
+			l_programm_prozesse = null;
+			l_prozesse = null;
 			proc = null;
 			return l_anzahl_instanzen;
 		}
