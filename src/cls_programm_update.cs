@@ -24,10 +24,10 @@ namespace ns_gartaria {
             string[] l_versions_nummern_client = null;
             string[] l_versions_nummern_text = null;
 
-            UInt32 l_vergleichs_zaehler = 0;
+            UInt32 l_ping_timeout = 0;
             Int32[] l_versions_nummern_int_clint = null;
             Int32[] l_versions_nummern_int_text = null;
-            UInt16 l_vlaue_length = 4;
+            UInt16 l_anzahl_versionsteile = 4;
 
 
             string l_text = null;
@@ -105,13 +105,13 @@ namespace ns_gartaria {
                 l_adresse = string.Empty;
                 l_adresse = new Uri(cls_statics.p_eigenschaften.p_ini_update_adresse).Host;
                 l_buffer = new byte[32];
-                l_vergleichs_zaehler = 1000;
+                l_ping_timeout = 1000;
 
                 l_inet_verbindung_vorhanden = false;
                 try {
                     l_try_zaehler++;
                     l_ping_reply = null;
-                    l_ping_reply = l_ping.Send(l_adresse, (Int32)l_vergleichs_zaehler, l_buffer, l_ping_options);
+                    l_ping_reply = l_ping.Send(l_adresse, (Int32)l_ping_timeout, l_buffer, l_ping_options);
 
                     l_ip_status = System.Net.NetworkInformation.IPStatus.Success;
                     l_ip_status = l_ping_reply.Status;
@@ -226,13 +226,13 @@ namespace ns_gartaria {
                 l_versions_nummern_client = l_text_version.Split('.');
                 l_versions_nummern_text = cls_statics.p_eigenschaften.p_programm_version_nummer.Split('.');
 
-                l_vlaue_length = 4;
-                l_versions_nummern_int_clint = new Int32[l_vlaue_length];
-                l_versions_nummern_int_text = new Int32[l_vlaue_length];
+                l_anzahl_versionsteile = 4;
+                l_versions_nummern_int_clint = new Int32[l_anzahl_versionsteile];
+                l_versions_nummern_int_text = new Int32[l_anzahl_versionsteile];
                
                 l_ret_conv = false;
 
-                for(Int32 i =0; i < l_vlaue_length; i++)
+                for(Int32 i =0; i < l_anzahl_versionsteile; i++)
                 {
                     l_ret_conv = false;
                     if (i >= l_versions_nummern_client.Length || i >= l_versions_nummern_text.Length)
@@ -265,10 +265,10 @@ namespace ns_gartaria {
                 if (!l_ret_conv)
                     break;
 
-                l_vlaue_length = 4;
+                l_anzahl_versionsteile = 4;
                 l_ret_bool = false;
 
-                for (Int32 i = 0; i < l_vlaue_length; i++)
+                for (Int32 i = 0; i < l_anzahl_versionsteile; i++)
                 {
                     if (l_versions_nummern_int_text[0] > l_versions_nummern_int_clint[0])
                     {
