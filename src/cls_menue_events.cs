@@ -1014,7 +1014,7 @@ namespace ns_gartaria
                 #endregion Cast Sender zu Param
 
                 #region Prüfen, ob Datenbank bereits höchstmögliche von Software unterstützte ODS ist
-                if (l_fb_datenbank.p_fb_ods_version == 13.1m)
+                if (l_fb_datenbank.p_fb_ods_version == pc_txt.fb_ods_13_1)
                 {
                     cls_msgbox.p_f_frm_msgbox_information_ok
                         ("Die Datenbank hat bereits die zur Zeit\r\nmit dieser Software höchste mögliche ODS Version 13.1.", true, null, false);
