@@ -959,13 +959,13 @@ namespace ns_gartaria
             l_liste.Add( l_page_size );
 
             //ODS 13.0
-            if ( l_fb_ods_version == 13.0M )
+            if ( l_fb_ods_version == pc_txt.fb_ods_13_0 )
             {
                 l_page_size *= 2;
                 l_liste.Add( l_page_size );
             }
             //ODS 13.1
-            else if ( l_fb_ods_version == 13.1M )
+            else if ( l_fb_ods_version == pc_txt.fb_ods_13_1 )
             {
                 l_page_size *= 2;
                 l_liste.Add( l_page_size );
