@@ -49,7 +49,7 @@ namespace ns_gartaria
             //rückgabewert
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -64,13 +64,13 @@ namespace ns_gartaria
             {
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_anlegen, pc_enum.sub_funktion.none, null);
 
-                f_gf = false;
+                f_ergebnis = false;
 
                 //gui anlegen
-                f_gf = cls_code_fb_datenbank.p_f_fb_db_anlegen();
+                f_ergebnis = cls_code_fb_datenbank.p_f_fb_db_anlegen();
               
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -93,7 +93,7 @@ namespace ns_gartaria
 
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -108,13 +108,13 @@ namespace ns_gartaria
             {
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_registrieren, pc_enum.sub_funktion.none, null);
 
-                f_gf = false;
+                f_ergebnis = false;
 
                 //einfache registrierung
-                f_gf = cls_code_fb_datenbank.p_f_fb_db_registrieren();                
+                f_ergebnis = cls_code_fb_datenbank.p_f_fb_db_registrieren();                
                
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -137,7 +137,7 @@ namespace ns_gartaria
 
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -152,13 +152,13 @@ namespace ns_gartaria
             {
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_verbindung_definieren, pc_enum.sub_funktion.none, null);
 
-                f_gf = false;
+                f_ergebnis = false;
 
                 //gui ändern ,registrieren
-                f_gf = cls_code_fb_datenbank.p_f_fb_db_verbindung_definieren();                
+                f_ergebnis = cls_code_fb_datenbank.p_f_fb_db_verbindung_definieren();                
 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -181,7 +181,7 @@ namespace ns_gartaria
 
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -196,13 +196,13 @@ namespace ns_gartaria
             {
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_verbindung_aendern, pc_enum.sub_funktion.none, null);
 
-                f_gf = false;
+                f_ergebnis = false;
 
                 //gui ändern
-                f_gf = cls_code_fb_datenbank.p_f_fb_db_verbindung_aendern(l_fb_datenbank);                
+                f_ergebnis = cls_code_fb_datenbank.p_f_fb_db_verbindung_aendern(l_fb_datenbank);                
 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -225,7 +225,7 @@ namespace ns_gartaria
 
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -259,12 +259,12 @@ namespace ns_gartaria
             {
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_aktualisieren, pc_enum.sub_funktion.none, null);
 
-                f_gf = false;
+                f_ergebnis = false;
 
-                f_gf = l_fb_datenbank.p_f_fb_datenbank_aktualisieren();
+                f_ergebnis = l_fb_datenbank.p_f_fb_datenbank_aktualisieren();
 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -289,7 +289,7 @@ namespace ns_gartaria
 
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -323,13 +323,13 @@ namespace ns_gartaria
             {
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_verbinden_und_anzeigen, pc_enum.sub_funktion.none, null);
 
-                f_gf = false;
+                f_ergebnis = false;
 
                 //verbindung zur datenbank erstmalig öffnen
-                f_gf = l_fb_datenbank.p_f_fb_db_connection_open_first();
+                f_ergebnis = l_fb_datenbank.p_f_fb_db_connection_open_first();
                 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -356,7 +356,7 @@ namespace ns_gartaria
 
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -390,12 +390,12 @@ namespace ns_gartaria
             {
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_anmelden_als, pc_enum.sub_funktion.none, null);
 
-                f_gf = false;
+                f_ergebnis = false;
 
-                f_gf = l_fb_datenbank.p_f_fb_db_anmelden_als();                
+                f_ergebnis = l_fb_datenbank.p_f_fb_db_anmelden_als();                
 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -420,7 +420,7 @@ namespace ns_gartaria
             //rückgabewert
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -447,12 +447,12 @@ namespace ns_gartaria
 
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_trennen_komplett, pc_enum.sub_funktion.none, l_fb_datenbank);
 
-                f_gf = false;
+                f_ergebnis = false;
 
-                f_gf = l_fb_datenbank.p_f_fb_db_trennen_komplett();
+                f_ergebnis = l_fb_datenbank.p_f_fb_db_trennen_komplett();
 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -475,7 +475,7 @@ namespace ns_gartaria
 
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -502,12 +502,12 @@ namespace ns_gartaria
 
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_registrierung_entfernen, pc_enum.sub_funktion.none, l_fb_datenbank);
 
-                f_gf = false;
+                f_ergebnis = false;
 
-                f_gf = l_fb_datenbank.p_f_fb_db_registrierung_entfernen();
+                f_ergebnis = l_fb_datenbank.p_f_fb_db_registrierung_entfernen();
 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -534,7 +534,7 @@ namespace ns_gartaria
             //rückgabewert
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -574,10 +574,10 @@ namespace ns_gartaria
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.datenbank_backup_erstellen, pc_enum.sub_funktion.none, l_fb_datenbank);
 
                 //backup erstellen
-                f_gf = false;
-                f_gf = l_fb_datenbank.p_f_fb_db_backup_erstellen_neu();
+                f_ergebnis = false;
+                f_ergebnis = l_fb_datenbank.p_f_fb_db_backup_erstellen_neu();
 
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     l_msg = string.Empty;
                     l_msg = "Es wurde kein Backup erstellt.";
@@ -586,7 +586,7 @@ namespace ns_gartaria
                 }
                 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -614,7 +614,7 @@ namespace ns_gartaria
             //rückgabewert
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -651,11 +651,11 @@ namespace ns_gartaria
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.schnellansicht, pc_enum.sub_funktion.none, l_fb_datenbank);
 
                 //ansicht
-                f_gf = false;
-                f_gf = cls_code_schnellansicht.p_f_schnellansicht(l_fb_datenbank: l_fb_datenbank, l_tabelle_name: l_tabelle_name);                
+                f_ergebnis = false;
+                f_ergebnis = cls_code_schnellansicht.p_f_schnellansicht(l_fb_datenbank: l_fb_datenbank, l_tabelle_name: l_tabelle_name);                
 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -682,7 +682,7 @@ namespace ns_gartaria
             //rückgabewert
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -719,13 +719,13 @@ namespace ns_gartaria
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.tabelle_anlegen, pc_enum.sub_funktion.none, l_fb_datenbank);
 
                 //tabelle anlegen
-                f_gf = false;
-                f_gf = cls_code_fb_tabelle_anlegen.p_f_fb_tabelle_anlegen(l_fb_datenbank, null, pc_enum.programm_funktion.tabelle_anlegen);
+                f_ergebnis = false;
+                f_ergebnis = cls_code_fb_tabelle_anlegen.p_f_fb_tabelle_anlegen(l_fb_datenbank, null, pc_enum.programm_funktion.tabelle_anlegen);
 
                 if (cls_statics.p_eigenschaften.p_abbruch == false)
                 {
                     l_z++;
-                    if (f_gf == false)
+                    if (f_ergebnis == false)
                     {
                         cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                     }
@@ -751,7 +751,7 @@ namespace ns_gartaria
             //rückgabewert
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -795,11 +795,11 @@ namespace ns_gartaria
                     l_fb_datenbank.p_csv_import = new cls_csv_import();
 
 
-                    f_gf = false;
-                    f_gf = l_fb_datenbank.p_csv_import.p_f_initialisieren(l_fb_datenbank);
+                    f_ergebnis = false;
+                    f_ergebnis = l_fb_datenbank.p_csv_import.p_f_initialisieren(l_fb_datenbank);
 
                     l_z++;
-                    if (f_gf == false)
+                    if (f_ergebnis == false)
                     {
                         cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                     }
@@ -826,11 +826,11 @@ namespace ns_gartaria
                
 
                 //tabelle aus csv datei anlegen
-                f_gf = false;
-                f_gf = l_fb_datenbank.p_csv_import.p_f_csv_import_neue_tabelle(pc_enum.programm_funktion.tabelle_aus_csv_datei);
+                f_ergebnis = false;
+                f_ergebnis = l_fb_datenbank.p_csv_import.p_f_csv_import_neue_tabelle(pc_enum.programm_funktion.tabelle_aus_csv_datei);
 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -856,7 +856,7 @@ namespace ns_gartaria
             //rückgabewert
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -896,11 +896,11 @@ namespace ns_gartaria
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.tabelle_export_nach_csv_datei, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
 
                 //tabellendaten exportieren nach csv
-                f_gf = false;
-                f_gf = cls_code_export.p_f_tabelle_export(l_fb_tabelle_basis: l_fb_tabelle_basis, l_form: l_form);
+                f_ergebnis = false;
+                f_ergebnis = cls_code_export.p_f_tabelle_export(l_fb_tabelle_basis: l_fb_tabelle_basis, l_form: l_form);
 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -929,7 +929,7 @@ namespace ns_gartaria
             //rückgabewert
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -989,11 +989,11 @@ namespace ns_gartaria
                 //tabelle löschen
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.tabelle_loeschen, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
                 //tabelle löschen
-                f_gf = false;
-                f_gf = cls_code_fb.p_f_fb_tabelle_view_loeschen(l_fb_tabelle_basis, pc_enum.programm_funktion.tabelle_loeschen);                
+                f_ergebnis = false;
+                f_ergebnis = cls_code_fb.p_f_fb_tabelle_view_loeschen(l_fb_tabelle_basis, pc_enum.programm_funktion.tabelle_loeschen);                
 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -1020,7 +1020,7 @@ namespace ns_gartaria
             //rückgabewert
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
             int l_z = 0;
 
@@ -1062,11 +1062,11 @@ namespace ns_gartaria
             {
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.tabelle_daten_anzeigen, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
 
-                f_gf = false;
-                f_gf = cls_code_fb_tabelle.p_f_fb_tabelle_daten_anzeigen_v2(l_fb_tabelle_basis: l_fb_tabelle_basis, l_form: l_form);
+                f_ergebnis = false;
+                f_ergebnis = cls_code_fb_tabelle.p_f_fb_tabelle_daten_anzeigen_v2(l_fb_tabelle_basis: l_fb_tabelle_basis, l_form: l_form);
                 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
@@ -1097,7 +1097,7 @@ namespace ns_gartaria
             //rückgabewert
             bool l_gesendet = false;
 
-            bool f_gf = false;
+            bool f_ergebnis = false;
 
 
 
@@ -1138,11 +1138,11 @@ namespace ns_gartaria
             {
                 cls_code.p_v_funktion_setzen(pc_enum.programm_funktion.tabelle_spalten_anzeigen, pc_enum.sub_funktion.none, l_fb_tabelle_basis.p_fb_datenbank);
 
-                f_gf = false;
-                f_gf = cls_code_fb_spalte.p_f_tabelle_fb_spalten_anzeigen_v2(l_fb_tabelle_basis: l_fb_tabelle_basis);                
+                f_ergebnis = false;
+                f_ergebnis = cls_code_fb_spalte.p_f_tabelle_fb_spalten_anzeigen_v2(l_fb_tabelle_basis: l_fb_tabelle_basis);                
 
                 l_z++;
-                if (f_gf == false)
+                if (f_ergebnis == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, $"{l_z}");
                 }
