@@ -42,7 +42,7 @@ namespace ns_gartaria
 
             l_frm_datenbank_anlegen_neu.p_tb_fb_rolle.Text = "ADMIN";
             l_frm_datenbank_anlegen_neu.p_tb_fb_dialect.Text = 3.ToString();
-            l_frm_datenbank_anlegen_neu.p_tb_fb_charset.Text = System.Enum.GetName(typeof(FbCharset), (FbCharset)21).ToUpper();
+            l_frm_datenbank_anlegen_neu.p_tb_fb_charset.Text = System.Enum.GetName(typeof(FbCharset), FbCharset.Iso8859_1).ToUpper();
 
             if (cls_statics.p_eigenschaften.p_lite_version == false)
             {
