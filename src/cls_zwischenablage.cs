@@ -3163,7 +3163,7 @@ namespace ns_gartaria
                         l_verhaeltnis = l_tab_anzahl / l_max_tab_zeile;
 
                         l_verhaeltnis_gerundet = 0.0d;
-                        l_verhaeltnis_gerundet = Math.Round((double)l_verhaeltnis, 1);
+                        l_verhaeltnis_gerundet = Math.Round(l_verhaeltnis, 1);
                     }
                 }
 

@@ -2235,7 +2235,7 @@ namespace ns_gartaria
                     p_fb_tabelle_basis.p_fb_datenbank.p_liste_fenster.Remove(this);
                 }
             }
-            cls_statics.p_eigenschaften.p_liste_aller_fenster.Remove((Form)this);
+            cls_statics.p_eigenschaften.p_liste_aller_fenster.Remove(this);
         }
 
         private void pr_v_dgv_spalten_formatieren()

@@ -1017,7 +1017,7 @@ namespace ns_gartaria
             // with the warning.
             while (true)
             {
-                i = checked((int)p_fb_datenbank.p_liste_fenster.Count);
+                i = p_fb_datenbank.p_liste_fenster.Count;
                 if (i == 0)
                 {
                     break;
@@ -1051,7 +1051,7 @@ namespace ns_gartaria
                         {
                             p_fb_datenbank.p_liste_fenster.Remove(l_frm);
                         }
-                        i = checked((int)p_fb_datenbank.p_liste_fenster.Count);
+                        i = p_fb_datenbank.p_liste_fenster.Count;
                         continue;
                     }
                 }
@@ -1078,7 +1078,7 @@ namespace ns_gartaria
                     {
                         p_fb_datenbank.p_liste_fenster.Remove(l_frm);
                     }
-                    i = checked((int)p_fb_datenbank.p_liste_fenster.Count);
+                    i = p_fb_datenbank.p_liste_fenster.Count;
                     // On the first pass t2 is still 0, so the check can only trigger from the
                     // second pass on.
                     if (i == t2 && i != 0)
@@ -1088,7 +1088,7 @@ namespace ns_gartaria
                         cls_msgbox.p_f_frm_msgbox_warnung_ok(l_msg, true, null);
                         break;
                     }
-                    t2 = checked((int)p_fb_datenbank.p_liste_fenster.Count);
+                    t2 = p_fb_datenbank.p_liste_fenster.Count;
                     continue;
                 }
             }
