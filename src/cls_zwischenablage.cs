@@ -1957,10 +1957,10 @@ namespace ns_gartaria
             int l_c_r_null_length = 0;
             //--
             bool l_booleantext = false;
-            bool l_boolean_replace2 = false;
-            bool l_boolean_first = false;
-            bool l_boolean_k = false;
-            bool l_boolean_replace = false;
+            bool l_zeilenumbrueche_konvertieren = false;
+            bool l_anfuehrungszeichen_konvertieren = false;
+            bool l_letzte_zeile_entfernen = false;
+            bool l_erste_zeile_entfernen = false;
             //--
             cls_datatable l_datatable_results = null;
             //--
@@ -2013,17 +2013,17 @@ namespace ns_gartaria
                 l_data_object = null;
                 l_data_object = l_frm_einfuegen.p_data_object;
 
-                l_boolean_replace2 = false;
-                l_boolean_replace2 = l_frm_einfuegen.p_zeilenumbrueche_konvertieren;
+                l_zeilenumbrueche_konvertieren = false;
+                l_zeilenumbrueche_konvertieren = l_frm_einfuegen.p_zeilenumbrueche_konvertieren;
 
-                l_boolean_first = false;
-                l_boolean_first = l_frm_einfuegen.p_anfuehrungszeichen_konvertieren;
+                l_anfuehrungszeichen_konvertieren = false;
+                l_anfuehrungszeichen_konvertieren = l_frm_einfuegen.p_anfuehrungszeichen_konvertieren;
 
-                l_boolean_k = false;
-                l_boolean_k = l_frm_einfuegen.p_letzte_zeile_entfernen;
+                l_letzte_zeile_entfernen = false;
+                l_letzte_zeile_entfernen = l_frm_einfuegen.p_letzte_zeile_entfernen;
 
-                l_boolean_replace = false;
-                l_boolean_replace = l_frm_einfuegen.p_erste_zeile_entfernen;
+                l_erste_zeile_entfernen = false;
+                l_erste_zeile_entfernen = l_frm_einfuegen.p_erste_zeile_entfernen;
 
                 l_data_text = string.Empty;
                 l_data_text = l_frm_einfuegen.p_text;
@@ -2046,7 +2046,7 @@ namespace ns_gartaria
 
                 //--
 
-                if (l_boolean_k == true)
+                if (l_letzte_zeile_entfernen == true)
                 {
                     if (l_text_orig.EndsWith("\r\n"))
                     {
@@ -2069,7 +2069,7 @@ namespace ns_gartaria
 
                 for (l_z2 = 0; l_z2 < l_val; l_z2 = unchecked(l_z2 + 1))
                 {
-                    if (l_boolean_replace2 == true)
+                    if (l_zeilenumbrueche_konvertieren == true)
                     {
                         if (l_c_r[l_z2].Contains("\r\n"))
                         {
@@ -2100,7 +2100,7 @@ namespace ns_gartaria
                         }
                     }
 
-                    if (l_boolean_first == true)
+                    if (l_anfuehrungszeichen_konvertieren == true)
                     {
                         if (l_c_r[l_z2].Contains("\""))
                         {
@@ -2318,7 +2318,7 @@ namespace ns_gartaria
                                 l_wert = string.Empty;
                                 l_wert = l_zeile_list[l_z2];
 
-                                if (l_boolean_replace2 == true)
+                                if (l_zeilenumbrueche_konvertieren == true)
                                 {
                                     if (l_wert.Contains(pc_txt.csv_zeilenumbruch))
                                     {
@@ -2334,7 +2334,7 @@ namespace ns_gartaria
                                     }
                                 }
 
-                                if (l_boolean_first == true)
+                                if (l_anfuehrungszeichen_konvertieren == true)
                                 {
                                     l_wert = l_wert.Replace(pc_txt.csv_anfuehrungszeichen, "\"");
                                 }
