@@ -1970,11 +1970,11 @@ namespace ns_gartaria
             int l_z5 = 0;
             int l_z6 = 0;
             int l_z7 = 0;
-            int l_z8 = 0;
-            int l_z9 = 0;
-            int l_z10 = 0;
+            int l_z5_max = 0;
+            int l_z6_max = 0;
+            int l_z7_max = 0;
             int l_z = 0;
-            int l_z11 = 0;
+            int l_z_stop = 0;
             //--
             byte l_byte_in_start_naechster = 0;
             byte l_byte_sicherung_naechster = 0;
@@ -1987,10 +1987,10 @@ namespace ns_gartaria
 
             for (; l_byte_sicherung_naechster == l_byte_in_start_naechster; l_byte_sicherung_naechster = unchecked((byte)(l_byte_sicherung_naechster + 1)))
             {
-                l_z11 = unchecked(l_z11 + 1);
+                l_z_stop = unchecked(l_z_stop + 1);
                 if (l_frm_einfuegen == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z11));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z_stop));
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true) { break; }
             }
@@ -2028,10 +2028,10 @@ namespace ns_gartaria
                 l_data_text = string.Empty;
                 l_data_text = l_frm_einfuegen.p_text;
 
-                l_z11 = unchecked(l_z11 + 1);
+                l_z_stop = unchecked(l_z_stop + 1);
                 if (l_data_object == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z11));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z_stop));
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true) { break; }
 
@@ -2218,10 +2218,10 @@ namespace ns_gartaria
 
                 l_col = 0;
 
-                l_z10 = 0;
-                l_z10 = l_c_r_null.Length;
+                l_z7_max = 0;
+                l_z7_max = l_c_r_null.Length;
 
-                for (l_z7 = 0; l_z7 < l_z10; l_z7 = unchecked(l_z7 + 1))
+                for (l_z7 = 0; l_z7 < l_z7_max; l_z7 = unchecked(l_z7 + 1))
                 {
                     l_zeile = null;
                     l_zeile = l_c_r_null[l_z7];
@@ -2239,10 +2239,10 @@ namespace ns_gartaria
 
                     //--
 
-                    l_z9 = 0;
-                    l_z9 = l_r.Length;
+                    l_z6_max = 0;
+                    l_z6_max = l_r.Length;
 
-                    for (l_z6 = 0; l_z6 < l_z9; l_z6 = unchecked(l_z6 + 1))
+                    for (l_z6 = 0; l_z6 < l_z6_max; l_z6 = unchecked(l_z6 + 1))
                     {
                         l_s_row_null = null;
                         l_s_row_null = l_r[l_z6];
@@ -2293,10 +2293,10 @@ namespace ns_gartaria
 
                     l_list_string = null;
 
-                    l_z8 = 0;
-                    l_z8 = l_list_list_string.Count;
+                    l_z5_max = 0;
+                    l_z5_max = l_list_list_string.Count;
 
-                    for (l_z5 = 0; l_z5 < l_z8; l_z5 = unchecked(l_z5 + 1))
+                    for (l_z5 = 0; l_z5 < l_z5_max; l_z5 = unchecked(l_z5 + 1))
                     {
                         l_zeile_list = null;
                         l_zeile_list = l_list_list_string[l_z5];
@@ -2352,10 +2352,10 @@ namespace ns_gartaria
                             cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_z));
                         }
 
-                        l_z11 = unchecked(l_z11 + 1);
+                        l_z_stop = unchecked(l_z_stop + 1);
                         if (l_booleantext == false)
                         {
-                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z11));
+                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z_stop));
                         }
                         if (cls_statics.p_eigenschaften.p_stop == true) { break; }
 
@@ -2377,10 +2377,10 @@ namespace ns_gartaria
                             cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_z));
                         }
 
-                        l_z11 = unchecked(l_z11 + 1);
+                        l_z_stop = unchecked(l_z_stop + 1);
                         if (l_booleantext == false)
                         {
-                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z11));
+                            cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z_stop));
                         }
                         if (cls_statics.p_eigenschaften.p_stop == true) { break; }
                     }
@@ -2877,7 +2877,7 @@ namespace ns_gartaria
             int l_z4_max = 0;
             int l_z5_max = 0;
             int l_z = 0;
-            int l_z9 = 0;
+            int l_z_stop = 0;
             //--
             byte l_byte_in_start_naechster = 0;
             byte l_byte_sicherung_naechster = 0;
@@ -2890,10 +2890,10 @@ namespace ns_gartaria
 
             for (; l_byte_sicherung_naechster == l_byte_in_start_naechster; l_byte_sicherung_naechster = unchecked((byte)(l_byte_sicherung_naechster + 1)))
             {
-                l_z9 = unchecked(l_z9 + 1);
+                l_z_stop = unchecked(l_z_stop + 1);
                 if (l_frm_einfuegen == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z9));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z_stop));
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true) { break; }
             }
@@ -2912,10 +2912,10 @@ namespace ns_gartaria
                 l_data_object = null;
                 l_data_object = l_frm_einfuegen.p_data_object;
 
-                l_z9 = unchecked(l_z9 + 1);
+                l_z_stop = unchecked(l_z_stop + 1);
                 if (l_data_object == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z9));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z_stop));
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true) { break; }
 
@@ -2924,10 +2924,10 @@ namespace ns_gartaria
                 l_clipboard_text = string.Empty;
                 l_clipboard_text = cls_zwischenablage.p_f_clipboard_text_format(l_data_object, DataFormats.UnicodeText);
 
-                l_z9 = unchecked(l_z9 + 1);
+                l_z_stop = unchecked(l_z_stop + 1);
                 if (string.IsNullOrEmpty(l_clipboard_text) == true)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z9));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z_stop));
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true) { break; }
 
@@ -2966,10 +2966,10 @@ namespace ns_gartaria
                     cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_z));
                 }
 
-                l_z9 = unchecked(l_z9 + 1);
+                l_z_stop = unchecked(l_z_stop + 1);
                 if (l_booleantext == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z9));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z_stop));
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true) { break; }
 
@@ -3000,10 +3000,10 @@ namespace ns_gartaria
                     cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_z));
                 }
 
-                l_z9 = unchecked(l_z9 + 1);
+                l_z_stop = unchecked(l_z_stop + 1);
                 if (l_booleantext == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z9));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z_stop));
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true) { break; }
 
@@ -3046,10 +3046,10 @@ namespace ns_gartaria
                         cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_z));
                     }
 
-                    l_z9 = unchecked(l_z9 + 1);
+                    l_z_stop = unchecked(l_z_stop + 1);
                     if (l_booleantext == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z9));
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z_stop));
                     }
                     if (cls_statics.p_eigenschaften.p_stop == true) { break; }
 
@@ -3105,10 +3105,10 @@ namespace ns_gartaria
                         cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_z));
                     }
 
-                    l_z9 = unchecked(l_z9 + 1);
+                    l_z_stop = unchecked(l_z_stop + 1);
                     if (l_booleantext == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z9));
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z_stop));
                     }
                     if (cls_statics.p_eigenschaften.p_stop == true) { break; }
 
@@ -3373,10 +3373,10 @@ namespace ns_gartaria
                     cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_z));
                 }
 
-                l_z9 = unchecked(l_z9 + 1);
+                l_z_stop = unchecked(l_z_stop + 1);
                 if (l_booleantext == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z9));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z_stop));
                 }
                 if (cls_statics.p_eigenschaften.p_stop == true) { break; }
 
@@ -3441,10 +3441,10 @@ namespace ns_gartaria
                         cls_try.p_f_err(ex, true, true, false, string.Format("{0}", l_z));
                     }
 
-                    l_z9 = unchecked(l_z9 + 1);
+                    l_z_stop = unchecked(l_z_stop + 1);
                     if (l_booleantext == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z9));
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_z_stop));
                     }
                     if (cls_statics.p_eigenschaften.p_stop == true) { break; }
 
