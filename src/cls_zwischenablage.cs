@@ -236,7 +236,7 @@ namespace ns_gartaria
             //--
             string l_code = null;
             //--
-            string l_p1_export_clipboard_text_1 = null;
+            string l_clipboard_inhalt = null;
             string l_wert = null;
             string l_erste_zeile = null;
             string l_wert_erstes_zeichen = null;
@@ -400,8 +400,8 @@ namespace ns_gartaria
                     l_z = unchecked(l_z + 1);
                     //--
                     l_booleantext = false;
-                    l_p1_export_clipboard_text_1 = string.Empty;
-                    l_p1_export_clipboard_text_1 = Clipboard.GetText();
+                    l_clipboard_inhalt = string.Empty;
+                    l_clipboard_inhalt = Clipboard.GetText();
                     //--
                     l_booleantext = true;
 
@@ -425,7 +425,7 @@ namespace ns_gartaria
                     l_z = unchecked(l_z + 1);
                     //--
                     l_wertearray = null;
-                    l_wertearray = l_p1_export_clipboard_text_1.Split(new char[] { '\n' });
+                    l_wertearray = l_clipboard_inhalt.Split(new char[] { '\n' });
                 }
                 catch (Exception ex)
                 {
@@ -1953,7 +1953,7 @@ namespace ns_gartaria
             int l_col = 0;
             int l_val = 0;
             int l_row_max_count = 0;
-            int l_r_n_split0_length = 0;
+            int l_r_n_split_length = 0;
             int l_c_r_null_length = 0;
             //--
             bool l_booleantext = false;
@@ -2194,8 +2194,8 @@ namespace ns_gartaria
                 l_r_n_split = null;
                 l_r_n_split = l_text_orig.Split(l_c, StringSplitOptions.None);
 
-                l_r_n_split0_length = 0;
-                l_r_n_split0_length = l_r_n_split.Length;
+                l_r_n_split_length = 0;
+                l_r_n_split_length = l_r_n_split.Length;
 
                 l_c = null;
                 l_c = new string[] { "\r\n" };
@@ -2866,7 +2866,7 @@ namespace ns_gartaria
             float l_verhaeltnis = 0f;
             //--
             bool l_booleantext = false;
-            bool l_boolean_e = false;
+            bool l_tab_vorhanden = false;
             //--
             cls_datatable l_datatable_results = null;
             //--
@@ -2977,7 +2977,7 @@ namespace ns_gartaria
 
                 if (l_tab_anzahl > 0)
                 {
-                    l_boolean_e = true;
+                    l_tab_vorhanden = true;
                 }
 
                 l_r_c = null;
