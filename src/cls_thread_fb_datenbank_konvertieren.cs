@@ -58,8 +58,8 @@ using System.Windows.Forms;
             string fb_db_datei = null;
             string str_kommandozeile_backup = null;
             string str_kommandozeile_restore = null;
-            string text = null;
-            string str_fb_datenbank_name = null;
+            string log_restore_cmd = null;
+            string str_text = null;
             string str_fb_datenbank_neu_name = null;
             string backup = null;
             string restore = null;
@@ -109,9 +109,9 @@ using System.Windows.Forms;
 
                 if (!pr_fb_datenbank.p_db_ist_aufgeraeumt)
                 {
-                    str_fb_datenbank_name = string.Empty;
-                    str_fb_datenbank_name += "Die Datenbank ist noch geöffnet.";
-                    cls_msgbox.p_f_frm_msgbox_warnung_ok(str_fb_datenbank_name); // MsgBox
+                    str_text = string.Empty;
+                    str_text += "Die Datenbank ist noch geöffnet.";
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok(str_text); // MsgBox
                 }
 
                 ZeilenNr = checked(ZeilenNr + 1); if (!pr_fb_datenbank.p_db_ist_aufgeraeumt)
@@ -130,9 +130,9 @@ using System.Windows.Forms;
                 {
                     if (pr_fb_datenbank.p_fb_ods_version != null)
                     {
-                        str_fb_datenbank_name = string.Empty;
-                        str_fb_datenbank_name = cls_code_fb_ods_version.p_f_client_library_zu_ods_version(pr_fb_datenbank.p_fb_ods_version);
-                        if (!string.IsNullOrEmpty(str_fb_datenbank_name)) { pr_fb_datenbank.p_fb_client_library_ordner = new FileInfo(str_fb_datenbank_name).DirectoryName; }
+                        str_text = string.Empty;
+                        str_text = cls_code_fb_ods_version.p_f_client_library_zu_ods_version(pr_fb_datenbank.p_fb_ods_version);
+                        if (!string.IsNullOrEmpty(str_text)) { pr_fb_datenbank.p_fb_client_library_ordner = new FileInfo(str_text).DirectoryName; }
                     }
                 }
 
@@ -240,10 +240,10 @@ using System.Windows.Forms;
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
-                str_fb_datenbank_name = string.Empty;
-                str_fb_datenbank_name += "Es angegebene 'Client Library' konnte nicht gefunden werden.";
+                str_text = string.Empty;
+                str_text += "Es angegebene 'Client Library' konnte nicht gefunden werden.";
                 b = false;
-                b = cls_dateisystem.p_f_datei_existenz_pruefung(fb_datenbank_neu.p_fb_connection_string_builder.ClientLibrary, str_fb_datenbank_name); // MSGBOX
+                b = cls_dateisystem.p_f_datei_existenz_pruefung(fb_datenbank_neu.p_fb_connection_string_builder.ClientLibrary, str_text); // MSGBOX
                 ZeilenNr = checked(ZeilenNr + 1); if (!b)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
@@ -305,103 +305,103 @@ using System.Windows.Forms;
                 str_kommandozeile_restore = string.Empty;
                 str_kommandozeile_restore = cls_allgemeine.p_f_dateiname_aus_pfad_v3(fb_datenbank_neu.p_db_datei_info.FullName);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
-                str_fb_datenbank_name = string.Empty;
-                str_fb_datenbank_name += pr_fb_datenbank.p_fb_client_library_ordner;
-                str_fb_datenbank_name += @"\"; // Backslash
-                str_fb_datenbank_name += "gbak.exe";
+                str_text = string.Empty;
+                str_text += pr_fb_datenbank.p_fb_client_library_ordner;
+                str_text += @"\"; // Backslash
+                str_text += "gbak.exe";
                 str_clientlibrary = string.Empty;
-                str_clientlibrary = str_fb_datenbank_name;
-                str_fb_datenbank_name = string.Empty;
-                str_fb_datenbank_name = str_fb_datenbank_name + "Diese Datei konnte nicht gefunden werden:" + Environment.NewLine;
-                str_fb_datenbank_name += str_clientlibrary;
+                str_clientlibrary = str_text;
+                str_text = string.Empty;
+                str_text = str_text + "Diese Datei konnte nicht gefunden werden:" + Environment.NewLine;
+                str_text += str_clientlibrary;
                 b = false;
-                b = cls_dateisystem.p_f_datei_existenz_pruefung(str_clientlibrary, str_fb_datenbank_name); // MSGBOX
+                b = cls_dateisystem.p_f_datei_existenz_pruefung(str_clientlibrary, str_text); // MSGBOX
                 ZeilenNr = checked(ZeilenNr + 1); if (!b)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
-                str_fb_datenbank_name = string.Empty;
-                str_fb_datenbank_name += fb_datenbank_neu.p_fb_client_library_ordner;
-                str_fb_datenbank_name += @"\"; // Backslash
-                str_fb_datenbank_name += "gbak.exe";
+                str_text = string.Empty;
+                str_text += fb_datenbank_neu.p_fb_client_library_ordner;
+                str_text += @"\"; // Backslash
+                str_text += "gbak.exe";
                 str_fb_datenbank_neu_name = string.Empty;
-                str_fb_datenbank_neu_name = str_fb_datenbank_name;
-                str_fb_datenbank_name = string.Empty;
-                str_fb_datenbank_name = str_fb_datenbank_name + "Diese Datei konnte nicht gefunden werden:" + Environment.NewLine;
-                str_fb_datenbank_name += str_fb_datenbank_neu_name;
+                str_fb_datenbank_neu_name = str_text;
+                str_text = string.Empty;
+                str_text = str_text + "Diese Datei konnte nicht gefunden werden:" + Environment.NewLine;
+                str_text += str_fb_datenbank_neu_name;
                 b = false;
-                b = cls_dateisystem.p_f_datei_existenz_pruefung(str_fb_datenbank_neu_name, str_fb_datenbank_name); // MSGBOX
+                b = cls_dateisystem.p_f_datei_existenz_pruefung(str_fb_datenbank_neu_name, str_text); // MSGBOX
                 ZeilenNr = checked(ZeilenNr + 1); if (!b)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
-                str_fb_datenbank_name = string.Empty;
-                str_fb_datenbank_name += cls_texte.p_f_substring_li(pr_fb_datenbank.p_db_datei_info.FullName, 0, -4);
-                str_fb_datenbank_name += ".FBK"; // Dateiname Backup
+                str_text = string.Empty;
+                str_text += cls_texte.p_f_substring_li(pr_fb_datenbank.p_db_datei_info.FullName, 0, -4);
+                str_text += ".FBK"; // Dateiname Backup
                 fbk_datei = string.Empty;
-                fbk_datei = str_fb_datenbank_name;
+                fbk_datei = str_text;
                 b = false;
                 b = cls_dateisystem.p_f_datei_existiert_bereits(fbk_datei, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (b)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
-                str_fb_datenbank_name = string.Empty; // Logdatei gbak - Backup
-                str_fb_datenbank_name += file_info.DirectoryName;
-                str_fb_datenbank_name += @"\"; // Backslash
-                str_fb_datenbank_name += str_kommandozeile_backup;
-                str_fb_datenbank_name += "_" + "backup" + "_";
-                str_fb_datenbank_name += datum_zeit;
-                str_fb_datenbank_name += ".txt";
+                str_text = string.Empty; // Logdatei gbak - Backup
+                str_text += file_info.DirectoryName;
+                str_text += @"\"; // Backslash
+                str_text += str_kommandozeile_backup;
+                str_text += "_" + "backup" + "_";
+                str_text += datum_zeit;
+                str_text += ".txt";
                 ausgabe_cmd = string.Empty;
-                ausgabe_cmd = str_fb_datenbank_name;
+                ausgabe_cmd = str_text;
                 b = false;
                 b = cls_dateisystem.p_f_datei_existiert_bereits(ausgabe_cmd, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (b)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
-                str_fb_datenbank_name = string.Empty; // Logdatei gbak - Restore
-                str_fb_datenbank_name += file_info.DirectoryName;
-                str_fb_datenbank_name += @"\"; // Backslash
-                str_fb_datenbank_name += str_kommandozeile_restore;
-                str_fb_datenbank_name += "_" + "restore" + "_";
-                str_fb_datenbank_name += datum_zeit;
-                str_fb_datenbank_name += ".txt";
+                str_text = string.Empty; // Logdatei gbak - Restore
+                str_text += file_info.DirectoryName;
+                str_text += @"\"; // Backslash
+                str_text += str_kommandozeile_restore;
+                str_text += "_" + "restore" + "_";
+                str_text += datum_zeit;
+                str_text += ".txt";
                 ausgabe_restore = string.Empty;
-                ausgabe_restore = str_fb_datenbank_name;
+                ausgabe_restore = str_text;
                 b = false;
                 b = cls_dateisystem.p_f_datei_existiert_bereits(ausgabe_restore, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (b)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
-                str_fb_datenbank_name = string.Empty; // Logdatei cmd - Backup
-                str_fb_datenbank_name += file_info.DirectoryName;
-                str_fb_datenbank_name += @"\"; // Backslash
-                str_fb_datenbank_name += str_kommandozeile_backup;
-                str_fb_datenbank_name += "_" + "backup" + "_" + "cmd" + "_";
-                str_fb_datenbank_name += datum_zeit;
-                str_fb_datenbank_name += ".txt";
+                str_text = string.Empty; // Logdatei cmd - Backup
+                str_text += file_info.DirectoryName;
+                str_text += @"\"; // Backslash
+                str_text += str_kommandozeile_backup;
+                str_text += "_" + "backup" + "_" + "cmd" + "_";
+                str_text += datum_zeit;
+                str_text += ".txt";
                 log_backup_cmd = string.Empty;
-                log_backup_cmd = str_fb_datenbank_name;
+                log_backup_cmd = str_text;
                 b = false;
                 b = cls_dateisystem.p_f_datei_existiert_bereits(log_backup_cmd, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (b)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
-                str_fb_datenbank_name = string.Empty; // Logdatei cmd - Restore
-                str_fb_datenbank_name += file_info.DirectoryName;
-                str_fb_datenbank_name += @"\"; // Backslash
-                str_fb_datenbank_name += str_kommandozeile_restore;
-                str_fb_datenbank_name += "_" + "restore" + "_" + "cmd" + "_";
-                str_fb_datenbank_name += datum_zeit;
-                str_fb_datenbank_name += ".txt";
-                text = string.Empty;
-                text = str_fb_datenbank_name;
+                str_text = string.Empty; // Logdatei cmd - Restore
+                str_text += file_info.DirectoryName;
+                str_text += @"\"; // Backslash
+                str_text += str_kommandozeile_restore;
+                str_text += "_" + "restore" + "_" + "cmd" + "_";
+                str_text += datum_zeit;
+                str_text += ".txt";
+                log_restore_cmd = string.Empty;
+                log_restore_cmd = str_text;
                 b = false;
-                b = cls_dateisystem.p_f_datei_existiert_bereits(text, true);
+                b = cls_dateisystem.p_f_datei_existiert_bereits(log_restore_cmd, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (b)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
@@ -434,22 +434,22 @@ using System.Windows.Forms;
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 //  Backup der Datenbank
-                str_fb_datenbank_name = string.Empty;
-                str_fb_datenbank_name += backup;
-                str_fb_datenbank_name += " -" + "user" + " ";
-                str_fb_datenbank_name += "\"" + "SYSDBA" + "\"";
-                str_fb_datenbank_name += " -" + "password" + " ";
-                str_fb_datenbank_name += "\"" + "masterkey" + "\"";
-                str_fb_datenbank_name += " ";
-                str_fb_datenbank_name += "\"" + pr_fb_datenbank.p_db_datei_info.FullName + "\"";
-                str_fb_datenbank_name += " ";
-                str_fb_datenbank_name += "\"" + fbk_datei + "\"";
-                str_fb_datenbank_name += " -y ";
-                str_fb_datenbank_name += "\"" + ausgabe_cmd + "\"";
+                str_text = string.Empty;
+                str_text += backup;
+                str_text += " -" + "user" + " ";
+                str_text += "\"" + "SYSDBA" + "\"";
+                str_text += " -" + "password" + " ";
+                str_text += "\"" + "masterkey" + "\"";
+                str_text += " ";
+                str_text += "\"" + pr_fb_datenbank.p_db_datei_info.FullName + "\"";
+                str_text += " ";
+                str_text += "\"" + fbk_datei + "\"";
+                str_text += " -y ";
+                str_text += "\"" + ausgabe_cmd + "\"";
                 process = null;
                 process = new System.Diagnostics.Process();
                 process.StartInfo.FileName = str_clientlibrary;
-                process.StartInfo.Arguments = str_fb_datenbank_name;
+                process.StartInfo.Arguments = str_text;
                 process.StartInfo.RedirectStandardOutput = true;
                 process.StartInfo.CreateNoWindow = true;
                 process.StartInfo.UseShellExecute = false;
@@ -502,23 +502,23 @@ using System.Windows.Forms;
                 if (!b) { break; }
                 if (exit_code != 0) { break; }
                 //  Erstellen der Datenbank
-                str_fb_datenbank_name = string.Empty;
-                str_fb_datenbank_name += restore;
-                str_fb_datenbank_name += " -" + "user" + " ";
-                str_fb_datenbank_name += "\"" + "SYSDBA" + "\"";
-                str_fb_datenbank_name += " -" + "password" + " ";
-                str_fb_datenbank_name += "\"" + "masterkey" + "\"";
-                str_fb_datenbank_name += " -P " + fb_datenbank_neu.p_fb_page_size;
-                str_fb_datenbank_name += " ";
-                str_fb_datenbank_name += "\"" + fbk_datei + "\"";
-                str_fb_datenbank_name += " ";
-                str_fb_datenbank_name += "\"" + fb_datenbank_neu.p_db_datei_info.FullName + "\"";
-                str_fb_datenbank_name += " -y ";
-                str_fb_datenbank_name += "\"" + ausgabe_restore + "\"";
+                str_text = string.Empty;
+                str_text += restore;
+                str_text += " -" + "user" + " ";
+                str_text += "\"" + "SYSDBA" + "\"";
+                str_text += " -" + "password" + " ";
+                str_text += "\"" + "masterkey" + "\"";
+                str_text += " -P " + fb_datenbank_neu.p_fb_page_size;
+                str_text += " ";
+                str_text += "\"" + fbk_datei + "\"";
+                str_text += " ";
+                str_text += "\"" + fb_datenbank_neu.p_db_datei_info.FullName + "\"";
+                str_text += " -y ";
+                str_text += "\"" + ausgabe_restore + "\"";
                 process = null;
                 process = new System.Diagnostics.Process();
                 process.StartInfo.FileName = str_fb_datenbank_neu_name;
-                process.StartInfo.Arguments = str_fb_datenbank_name;
+                process.StartInfo.Arguments = str_text;
                 process.StartInfo.RedirectStandardOutput = true;
                 process.StartInfo.CreateNoWindow = true;
                 process.StartInfo.UseShellExecute = false;
@@ -544,7 +544,7 @@ using System.Windows.Forms;
                 {
                     if (cls_statics.p_eigenschaften.p_ini_admin_mode)
                     {
-                        using (stream_writer = new System.IO.StreamWriter(text, false, cls_statics.p_encoding_utf8))
+                        using (stream_writer = new System.IO.StreamWriter(log_restore_cmd, false, cls_statics.p_encoding_utf8))
                         {
                             stream_writer.WriteLine(Enum.GetName(typeof(pc_enum.en_encoding), pc_enum.en_encoding.utf8));
                             stream_writer.WriteLine(" ");
@@ -590,9 +590,9 @@ using System.Windows.Forms;
                     cls_statics.p_eigenschaften.p_progress_bar = null;
                 }
                 //  MsgBox
-                str_fb_datenbank_name = string.Empty;
-                str_fb_datenbank_name += "Die Datenbank wurde erfolgreich konvertiert.";
-                cls_msgbox.p_f_frm_msgbox_information_ok(l_meldung: str_fb_datenbank_name); // MsgBox
+                str_text = string.Empty;
+                str_text += "Die Datenbank wurde erfolgreich konvertiert.";
+                cls_msgbox.p_f_frm_msgbox_information_ok(l_meldung: str_text); // MsgBox
                 b = true;
             }
 
