@@ -54,18 +54,18 @@ using System.Windows.Forms;
             System.IO.FileInfo file_info = null;
             System.IO.StreamWriter stream_writer = null;
             object o = null;
-            string str_clientlibrary = null;
+            string str_gbak_exe = null;
             string fb_db_datei = null;
-            string str_kommandozeile_backup = null;
-            string str_kommandozeile_restore = null;
+            string str_fb_datenbank_dateiname = null;
+            string str_fb_datenbank_neu_dateiname = null;
             string log_restore_cmd = null;
             string str_text = null;
-            string str_fb_datenbank_neu_name = null;
+            string str_gbak_exe_neu = null;
             string backup = null;
             string restore = null;
             string backup_cmd = null;
             string restore_cmd = null;
-            string ausgabe_cmd = null;
+            string ausgabe_backup = null;
             string ausgabe_restore = null;
             string log_backup_cmd = null;
             string fbk_datei = null;
@@ -283,8 +283,8 @@ using System.Windows.Forms;
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
-                str_kommandozeile_backup = string.Empty;
-                str_kommandozeile_backup = cls_allgemeine.p_f_dateiname_aus_pfad_v3(pr_fb_datenbank.p_db_datei_info.FullName);
+                str_fb_datenbank_dateiname = string.Empty;
+                str_fb_datenbank_dateiname = cls_allgemeine.p_f_dateiname_aus_pfad_v3(pr_fb_datenbank.p_db_datei_info.FullName);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 fb_db_datei = string.Empty;
                 fb_db_datei = cls_code_fb_datenbank.p_f_fb_db_datei_auslesen(fb_datenbank_neu);
@@ -302,20 +302,20 @@ using System.Windows.Forms;
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 }
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
-                str_kommandozeile_restore = string.Empty;
-                str_kommandozeile_restore = cls_allgemeine.p_f_dateiname_aus_pfad_v3(fb_datenbank_neu.p_db_datei_info.FullName);
+                str_fb_datenbank_neu_dateiname = string.Empty;
+                str_fb_datenbank_neu_dateiname = cls_allgemeine.p_f_dateiname_aus_pfad_v3(fb_datenbank_neu.p_db_datei_info.FullName);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
                 str_text = string.Empty;
                 str_text += pr_fb_datenbank.p_fb_client_library_ordner;
                 str_text += @"\"; // Backslash
                 str_text += "gbak.exe";
-                str_clientlibrary = string.Empty;
-                str_clientlibrary = str_text;
+                str_gbak_exe = string.Empty;
+                str_gbak_exe = str_text;
                 str_text = string.Empty;
                 str_text = str_text + "Diese Datei konnte nicht gefunden werden:" + Environment.NewLine;
-                str_text += str_clientlibrary;
+                str_text += str_gbak_exe;
                 b = false;
-                b = cls_dateisystem.p_f_datei_existenz_pruefung(str_clientlibrary, str_text); // MSGBOX
+                b = cls_dateisystem.p_f_datei_existenz_pruefung(str_gbak_exe, str_text); // MSGBOX
                 ZeilenNr = checked(ZeilenNr + 1); if (!b)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
@@ -324,13 +324,13 @@ using System.Windows.Forms;
                 str_text += fb_datenbank_neu.p_fb_client_library_ordner;
                 str_text += @"\"; // Backslash
                 str_text += "gbak.exe";
-                str_fb_datenbank_neu_name = string.Empty;
-                str_fb_datenbank_neu_name = str_text;
+                str_gbak_exe_neu = string.Empty;
+                str_gbak_exe_neu = str_text;
                 str_text = string.Empty;
                 str_text = str_text + "Diese Datei konnte nicht gefunden werden:" + Environment.NewLine;
-                str_text += str_fb_datenbank_neu_name;
+                str_text += str_gbak_exe_neu;
                 b = false;
-                b = cls_dateisystem.p_f_datei_existenz_pruefung(str_fb_datenbank_neu_name, str_text); // MSGBOX
+                b = cls_dateisystem.p_f_datei_existenz_pruefung(str_gbak_exe_neu, str_text); // MSGBOX
                 ZeilenNr = checked(ZeilenNr + 1); if (!b)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
@@ -349,14 +349,14 @@ using System.Windows.Forms;
                 str_text = string.Empty; // Logdatei gbak - Backup
                 str_text += file_info.DirectoryName;
                 str_text += @"\"; // Backslash
-                str_text += str_kommandozeile_backup;
+                str_text += str_fb_datenbank_dateiname;
                 str_text += "_" + "backup" + "_";
                 str_text += datum_zeit;
                 str_text += ".txt";
-                ausgabe_cmd = string.Empty;
-                ausgabe_cmd = str_text;
+                ausgabe_backup = string.Empty;
+                ausgabe_backup = str_text;
                 b = false;
-                b = cls_dateisystem.p_f_datei_existiert_bereits(ausgabe_cmd, true);
+                b = cls_dateisystem.p_f_datei_existiert_bereits(ausgabe_backup, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (b)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
@@ -364,7 +364,7 @@ using System.Windows.Forms;
                 str_text = string.Empty; // Logdatei gbak - Restore
                 str_text += file_info.DirectoryName;
                 str_text += @"\"; // Backslash
-                str_text += str_kommandozeile_restore;
+                str_text += str_fb_datenbank_neu_dateiname;
                 str_text += "_" + "restore" + "_";
                 str_text += datum_zeit;
                 str_text += ".txt";
@@ -379,7 +379,7 @@ using System.Windows.Forms;
                 str_text = string.Empty; // Logdatei cmd - Backup
                 str_text += file_info.DirectoryName;
                 str_text += @"\"; // Backslash
-                str_text += str_kommandozeile_backup;
+                str_text += str_fb_datenbank_dateiname;
                 str_text += "_" + "backup" + "_" + "cmd" + "_";
                 str_text += datum_zeit;
                 str_text += ".txt";
@@ -394,7 +394,7 @@ using System.Windows.Forms;
                 str_text = string.Empty; // Logdatei cmd - Restore
                 str_text += file_info.DirectoryName;
                 str_text += @"\"; // Backslash
-                str_text += str_kommandozeile_restore;
+                str_text += str_fb_datenbank_neu_dateiname;
                 str_text += "_" + "restore" + "_" + "cmd" + "_";
                 str_text += datum_zeit;
                 str_text += ".txt";
@@ -407,13 +407,13 @@ using System.Windows.Forms;
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 b_rnr = false;
-                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(str_clientlibrary, pc_enum.dateisystem_modus.datei, true);
+                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(str_gbak_exe, pc_enum.dateisystem_modus.datei, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (!b_rnr)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
                 b_rnr = false;
-                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(str_fb_datenbank_neu_name, pc_enum.dateisystem_modus.datei, true);
+                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(str_gbak_exe_neu, pc_enum.dateisystem_modus.datei, true);
                 ZeilenNr = checked(ZeilenNr + 1); if (!b_rnr)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
@@ -445,10 +445,10 @@ using System.Windows.Forms;
                 str_text += " ";
                 str_text += "\"" + fbk_datei + "\"";
                 str_text += " -y ";
-                str_text += "\"" + ausgabe_cmd + "\"";
+                str_text += "\"" + ausgabe_backup + "\"";
                 process = null;
                 process = new System.Diagnostics.Process();
-                process.StartInfo.FileName = str_clientlibrary;
+                process.StartInfo.FileName = str_gbak_exe;
                 process.StartInfo.Arguments = str_text;
                 process.StartInfo.RedirectStandardOutput = true;
                 process.StartInfo.CreateNoWindow = true;
@@ -517,7 +517,7 @@ using System.Windows.Forms;
                 str_text += "\"" + ausgabe_restore + "\"";
                 process = null;
                 process = new System.Diagnostics.Process();
-                process.StartInfo.FileName = str_fb_datenbank_neu_name;
+                process.StartInfo.FileName = str_gbak_exe_neu;
                 process.StartInfo.Arguments = str_text;
                 process.StartInfo.RedirectStandardOutput = true;
                 process.StartInfo.CreateNoWindow = true;
