@@ -74,8 +74,8 @@ using System.Windows.Forms;
             int exit_code = 0;
             bool b = false;
             bool b_check = false;
-            bool ist_set_datenbank_info = false;
-            bool b_rnr = false;
+            bool aktion_ok = false;
+            bool b_existiert = false;
             int FehlerNr = 0;
             int ZeilenNr = 0;
             byte x = 0;
@@ -406,15 +406,15 @@ using System.Windows.Forms;
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
-                b_rnr = false;
-                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(str_gbak_exe, pc_enum.dateisystem_modus.datei, true);
-                ZeilenNr = checked(ZeilenNr + 1); if (!b_rnr)
+                b_existiert = false;
+                b_existiert = cls_dateisystem.p_f_datei_ordner_existiert(str_gbak_exe, pc_enum.dateisystem_modus.datei, true);
+                ZeilenNr = checked(ZeilenNr + 1); if (!b_existiert)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
-                b_rnr = false;
-                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(str_gbak_exe_neu, pc_enum.dateisystem_modus.datei, true);
-                ZeilenNr = checked(ZeilenNr + 1); if (!b_rnr)
+                b_existiert = false;
+                b_existiert = cls_dateisystem.p_f_datei_ordner_existiert(str_gbak_exe_neu, pc_enum.dateisystem_modus.datei, true);
+                ZeilenNr = checked(ZeilenNr + 1); if (!b_existiert)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -456,12 +456,12 @@ using System.Windows.Forms;
                 try
                 {
                     FehlerNr = checked(FehlerNr + 1);
-                    ist_set_datenbank_info = false;
+                    aktion_ok = false;
                     process.Start();
-                    ist_set_datenbank_info = true;
+                    aktion_ok = true;
                 }
                 catch (Exception Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
-                ZeilenNr = checked(ZeilenNr + 1); if (!ist_set_datenbank_info)
+                ZeilenNr = checked(ZeilenNr + 1); if (!aktion_ok)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -486,13 +486,13 @@ using System.Windows.Forms;
                 try
                 {
                     FehlerNr = checked(FehlerNr + 1);
-                    ist_set_datenbank_info = false;
+                    aktion_ok = false;
                     process.Dispose();
-                    ist_set_datenbank_info = true;
+                    aktion_ok = true;
                 }
                 catch (ObjectDisposedException Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
                 catch (Exception Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
-                ZeilenNr = checked(ZeilenNr + 1); if (!ist_set_datenbank_info)
+                ZeilenNr = checked(ZeilenNr + 1); if (!aktion_ok)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -525,12 +525,12 @@ using System.Windows.Forms;
                 try
                 {
                     FehlerNr = checked(FehlerNr + 1);
-                    ist_set_datenbank_info = false;
+                    aktion_ok = false;
                     process.Start();
-                    ist_set_datenbank_info = true;
+                    aktion_ok = true;
                 }
                 catch (Exception Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
-                ZeilenNr = checked(ZeilenNr + 1); if (!ist_set_datenbank_info)
+                ZeilenNr = checked(ZeilenNr + 1); if (!aktion_ok)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
@@ -555,31 +555,31 @@ using System.Windows.Forms;
                 try
                 {
                     FehlerNr = checked(FehlerNr + 1);
-                    ist_set_datenbank_info = false;
+                    aktion_ok = false;
                     process.Dispose();
-                    ist_set_datenbank_info = true;
+                    aktion_ok = true;
                 }
                 catch (ObjectDisposedException Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
                 catch (Exception Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
-                ZeilenNr = checked(ZeilenNr + 1); if (!ist_set_datenbank_info)
+                ZeilenNr = checked(ZeilenNr + 1); if (!aktion_ok)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
-                b_rnr = false;
-                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(fbk_datei, pc_enum.dateisystem_modus.datei, true);
-                ZeilenNr = checked(ZeilenNr + 1); if (!b_rnr)
+                b_existiert = false;
+                b_existiert = cls_dateisystem.p_f_datei_ordner_existiert(fbk_datei, pc_enum.dateisystem_modus.datei, true);
+                ZeilenNr = checked(ZeilenNr + 1); if (!b_existiert)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
-                b_rnr = false;
-                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(fb_datenbank_neu.p_db_datei_info.FullName, pc_enum.dateisystem_modus.datei, true);
-                ZeilenNr = checked(ZeilenNr + 1); if (!b_rnr)
+                b_existiert = false;
+                b_existiert = cls_dateisystem.p_f_datei_ordner_existiert(fb_datenbank_neu.p_db_datei_info.FullName, pc_enum.dateisystem_modus.datei, true);
+                ZeilenNr = checked(ZeilenNr + 1); if (!b_existiert)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
-                b_rnr = false;
-                b_rnr = cls_dateisystem.p_f_datei_ordner_existiert(pr_fb_datenbank.p_db_datei_info.FullName, pc_enum.dateisystem_modus.datei, true);
-                ZeilenNr = checked(ZeilenNr + 1); if (!b_rnr)
+                b_existiert = false;
+                b_existiert = cls_dateisystem.p_f_datei_ordner_existiert(pr_fb_datenbank.p_db_datei_info.FullName, pc_enum.dateisystem_modus.datei, true);
+                ZeilenNr = checked(ZeilenNr + 1); if (!b_existiert)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }
