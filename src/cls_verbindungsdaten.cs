@@ -94,7 +94,7 @@ namespace ns_gartaria
 
 
 
-            string l_database_01 = null;
+            string l_host_praefix = null;
 
 
 
@@ -184,15 +184,15 @@ namespace ns_gartaria
 
             p_host = l_fb_datenbank.p_fb_connection_string_builder.DataSource;
 
-            l_database_01 = string.Empty;
+            l_host_praefix = string.Empty;
 
-            l_database_01 = p_host + ":";
+            l_host_praefix = p_host + ":";
 
-            if (l_fb_datenbank.p_fb_connection_string_builder.Database.StartsWith(l_database_01))
+            if (l_fb_datenbank.p_fb_connection_string_builder.Database.StartsWith(l_host_praefix))
 
             {
 
-                l_fb_datenbank.p_fb_connection_string_builder.Database = l_fb_datenbank.p_fb_connection_string_builder.Database.Substring(l_database_01.Length);
+                l_fb_datenbank.p_fb_connection_string_builder.Database = l_fb_datenbank.p_fb_connection_string_builder.Database.Substring(l_host_praefix.Length);
 
             }
 
