@@ -156,13 +156,13 @@ namespace ns_gartaria
         {
             cls_startwerte.p_v_default();
 
-            var l_max = default(DataGridViewColumn);
+            var l_spalte = default(DataGridViewColumn);
             var l_spalte_name = default(string);
 
             var l_ges_width = 0;
 
-            var l_durchlauf_7 = 0;
-            var l_durchlauf_8 = 0;
+            var l_while_zaehler = 0;
+            var l_try_zaehler = 0;
 
             byte l_exit_ebene_2 = 1;
             var l_while_wdh = 1;
@@ -184,13 +184,13 @@ namespace ns_gartaria
                 // Durchlauf Anfang
                 for (var i = 0; i < l_col_count; i++)
                 {
-                    l_max = null;
+                    l_spalte = null;
 
-                    l_max = dgv_daten.Columns[i];
+                    l_spalte = dgv_daten.Columns[i];
 
-                    if (!l_max.Visible) continue;
+                    if (!l_spalte.Visible) continue;
 
-                    l_ges_width = l_ges_width + l_max.Width;
+                    l_ges_width = l_ges_width + l_spalte.Width;
                     //DurchlaufEnde
 
                 }
@@ -209,10 +209,10 @@ namespace ns_gartaria
 
                 l_spalte_name = pr_f_letzte_sichtbare_spalte(dgv_daten);
 
-                l_durchlauf_7 = l_durchlauf_7 + 1;
+                l_while_zaehler = l_while_zaehler + 1;
                 if (string.IsNullOrEmpty(l_spalte_name))
                 {
-                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_durchlauf_7);
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_while_zaehler);
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
@@ -220,7 +220,7 @@ namespace ns_gartaria
                 {
                     try
                     {
-                        l_durchlauf_8 = l_durchlauf_8 + 1;
+                        l_try_zaehler = l_try_zaehler + 1;
 
 
                         dgv_filter.Columns[l_spalte_name].MinimumWidth = dgv_daten.Columns[l_spalte_name].Width;
@@ -228,14 +228,14 @@ namespace ns_gartaria
                     }
                     catch (Exception f_err)
                     {
-                        cls_try.p_f_err(f_err, true, true, false, string.Format("{0}", l_durchlauf_8));
+                        cls_try.p_f_err(f_err, true, true, false, string.Format("{0}", l_try_zaehler));
                     }
                 }
                 if (dgv_daten.p_vscoll.Visible)
                 {
                     try
                     {
-                        l_durchlauf_8 = l_durchlauf_8 + 1;
+                        l_try_zaehler = l_try_zaehler + 1;
 
 
                         dgv_filter.Columns[l_spalte_name].MinimumWidth = dgv_daten.Columns[l_spalte_name].Width + dgv_daten.p_vscoll.Width;
@@ -245,7 +245,7 @@ namespace ns_gartaria
                     }
                     catch (Exception f_err)
                     {
-                        cls_try.p_f_err(f_err, true, true, false, string.Format("{0}", l_durchlauf_8));
+                        cls_try.p_f_err(f_err, true, true, false, string.Format("{0}", l_try_zaehler));
                     }
                 }
 
