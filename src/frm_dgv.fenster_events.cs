@@ -386,7 +386,7 @@ namespace ns_gartaria
                     // milliseconds.
                     DateTime var_Zeit_1 = new DateTime();
                     DateTime var_Zeit_2 = new DateTime();
-                    double var_Zeit_Sekunden = 0;
+                    double var_Zeit_Millisekunden = 0;
 
                     var_Zeit_1 = DateTime.Now; // Startzeit einlesen.
                     #endregion  #region
@@ -551,8 +551,7 @@ namespace ns_gartaria
 
                     #region Zeit Berechnen
                     var_Zeit_2 = DateTime.Now; //Endzeit einlesen.
-                    // The value is in milliseconds, despite the variable name.
-                    var_Zeit_Sekunden = (var_Zeit_2 - var_Zeit_1).TotalMilliseconds;
+                    var_Zeit_Millisekunden = (var_Zeit_2 - var_Zeit_1).TotalMilliseconds;
                     #endregion  #region Zeit Berechnen
 
                     #region
@@ -849,8 +848,8 @@ namespace ns_gartaria
             if (p_startzeit != new DateTime())
             {
                 DateTime var_Endzeit = DateTime.Now;
-                double var_differenz_sekunden = (var_Endzeit - p_startzeit).TotalMilliseconds;
-                lbl_infos.Text = lbl_infos.Text + " (" + Math.Round(var_differenz_sekunden, 0) + " ms)";
+                double var_differenz_millisekunden = (var_Endzeit - p_startzeit).TotalMilliseconds;
+                lbl_infos.Text = lbl_infos.Text + " (" + Math.Round(var_differenz_millisekunden, 0) + " ms)";
             }
 
             #endregion  #region lbl_infos
