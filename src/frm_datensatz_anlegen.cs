@@ -232,17 +232,17 @@ namespace ns_gartaria
         private void pr_v_tb_eingabe_text_changed(object sender, EventArgs e)
         {
             cls_startwerte.p_v_default();
-            String l_z = null;
+            String l_text = null;
 
-            l_z = String.Empty;
-            l_z = tb_eingabe.Text.ToString();
+            l_text = String.Empty;
+            l_text = tb_eingabe.Text.ToString();
             // An empty box is left alone, so p_eingabe keeps its last value.
-            if (String.IsNullOrEmpty(l_z)) { return; }
+            if (String.IsNullOrEmpty(l_text)) { return; }
             // The handler is unhooked while p_eingabe writes the filtered text back into
             // tb_eingabe, because that write raises TextChanged again and would re-enter this
             // handler. It is hooked again right after, so the next keystroke is filtered as usual.
             tb_eingabe.TextChanged -= pr_v_tb_eingabe_text_changed;                   
-            p_eingabe = cls_texte.p_f_text_nur_zahlen(l_z, false);
+            p_eingabe = cls_texte.p_f_text_nur_zahlen(l_text, false);
             tb_eingabe.TextChanged += pr_v_tb_eingabe_text_changed;
             return;
         }
