@@ -576,11 +576,11 @@ namespace ns_gartaria {
       {
         string f_text = null;
         bool f_ok = false;
-        bool f_3_visible = false;
+        bool f_db_fenster_visible = false;
 
         // eine Datenbank muss noch angezeigt werden
         f_ok = false;
-        f_3_visible = false;
+        f_db_fenster_visible = false;
         // The loop stops at the first visible window found, so one visible window is enough to
         // block the close.
         foreach (cls_fb_datenbank fb_datenbank in cls_statics.p_eigenschaften.p_fb_datenbanken) {
@@ -588,11 +588,11 @@ namespace ns_gartaria {
             continue;
           }
           if (fb_datenbank.p_frm_datenbank.Visible) {
-            f_3_visible = true;
+            f_db_fenster_visible = true;
             break;
           }
         }
-        if (f_3_visible) {
+        if (f_db_fenster_visible) {
           f_text = string.Empty;
           f_text += "Es sind noch Datenbank Verbindungen geöffnet." + Environment.NewLine;
           f_text += "Alle Datenbank Verbindungen müssen geschlossen sein.";
