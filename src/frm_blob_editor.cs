@@ -937,14 +937,14 @@ namespace ns_gartaria
             string l_text1 = null;
             string l_text2 = null;
             string l_text3 = null;
-            string l_text4 = null;
-            string l_text5 = null;
-            string l_text6 = null;
+            string l_html_text = null;
+            string l_hex_text = null;
+            string l_ascii_text = null;
 
             double l_dummy_a_double = 0;
             double l_dummy_b_double = 0;
 
-            Int32 l_dummy_int32 = 0;
+            Int32 l_ascii_laenge = 0;
             Int32 l_dummy_count_left = 0;
             Int32 l_dummy_count_right = 0;
             Int32 l_dummy_count_adresse = 0;
@@ -1102,10 +1102,10 @@ namespace ns_gartaria
                     double l_diff = 0;
                     l_dtystart = DateTime.Now;
 
-                    l_text6 = string.Empty; l_text6 = Encoding.Default.GetString(p_binary_buffer);
+                    l_ascii_text = string.Empty; l_ascii_text = Encoding.Default.GetString(p_binary_buffer);
 
-                    l_text5 = string.Empty; l_text5 = BitConverter.ToString(p_binary_buffer);
-                    l_text5 = l_text5.Replace("-", " ");
+                    l_hex_text = string.Empty; l_hex_text = BitConverter.ToString(p_binary_buffer);
+                    l_hex_text = l_hex_text.Replace("-", " ");
 
                     l_dummy_a_double = 0; l_dummy_a_double = Decimal.ToDouble(p_binary_buffer.Length / 16);
 
@@ -1117,7 +1117,7 @@ namespace ns_gartaria
 
                     if (!pr_steuerzeichen_anzeigen)
                     {
-                        l_chars = null; l_chars = l_text6.ToCharArray();
+                        l_chars = null; l_chars = l_ascii_text.ToCharArray();
                         sb = null; sb = new StringBuilder();
                         foreach (char c in l_chars)
                         {
@@ -1131,7 +1131,7 @@ namespace ns_gartaria
                                 sb.Append('.');
                             }
                         }
-                        l_text6 = sb.ToString();
+                        l_ascii_text = sb.ToString();
                     }
 
                     l_dummy_count_left = 48;
@@ -1143,10 +1143,10 @@ namespace ns_gartaria
                     l_dummy_ziel = 0;
 
 
-                    l_dummy_ziel = l_text5.Length;
+                    l_dummy_ziel = l_hex_text.Length;
 
-                    l_dummy_int32 = 0;
-                    l_dummy_int32 = l_text6.Length;
+                    l_ascii_laenge = 0;
+                    l_ascii_laenge = l_ascii_text.Length;
 
                     list_left = null; list_left = new List<string>();
                     list_right = null; list_right = new List<string>();
@@ -1175,8 +1175,8 @@ namespace ns_gartaria
                             { break; }
                         }
 
-                        l_text = string.Empty; l_text = l_text5.Substring(l_dummy_model, l_dummy_count_right);
-                        l_text1 = string.Empty; l_text1 = l_text5.Substring((l_dummy_model + l_dummy_count_right), l_dummy_count_left_end);
+                        l_text = string.Empty; l_text = l_hex_text.Substring(l_dummy_model, l_dummy_count_right);
+                        l_text1 = string.Empty; l_text1 = l_hex_text.Substring((l_dummy_model + l_dummy_count_right), l_dummy_count_left_end);
                         l_text2 = string.Empty; l_text2 = l_text + " " + l_text1;
 
                         list_left.Add(l_text2);
@@ -1200,18 +1200,18 @@ namespace ns_gartaria
 
 
                         l_text3 = string.Empty;
-                        if ((l_dummy_max_row + 16) > l_dummy_int32)
+                        if ((l_dummy_max_row + 16) > l_ascii_laenge)
                         {
                             l_dummy_count_right_end = 0;
-                            l_dummy_count_right_end = l_dummy_int32 - l_dummy_max_row;
+                            l_dummy_count_right_end = l_ascii_laenge - l_dummy_max_row;
                             if (l_dummy_count_right_end < 1)
                             { break; }
 
-                            l_text3 = l_text6.Substring(l_dummy_model, l_dummy_count_right_end);
+                            l_text3 = l_ascii_text.Substring(l_dummy_model, l_dummy_count_right_end);
                         }
                         else
                         {
-                            l_text3 = l_text6.Substring(l_dummy_model, l_dummy_count_right_end);
+                            l_text3 = l_ascii_text.Substring(l_dummy_model, l_dummy_count_right_end);
                         }
 
                         list_right.Add(l_text3);
@@ -1462,7 +1462,7 @@ namespace ns_gartaria
                     { break; }
 
 
-                    l_text4 = string.Empty;
+                    l_html_text = string.Empty;
 
                     try
                     {
@@ -1470,12 +1470,12 @@ namespace ns_gartaria
                         l_erfolg = false;
 
                         wb_html.ScriptErrorsSuppressed = true;
-                        l_text4 = Encoding.UTF8.GetString(p_binary_buffer);
+                        l_html_text = Encoding.UTF8.GetString(p_binary_buffer);
                         wb_html.Navigate("about:blank");
                         wb_html.DocumentText = "0";
                         wb_html.Document.OpenNew(true);
                         Application.DoEvents();
-                        wb_html.Document.Write(l_text4);
+                        wb_html.Document.Write(l_html_text);
                         Application.DoEvents();
                         p_objekt_typ = pc_enum.blob_editor_objekt_typ.html;
 
@@ -1496,9 +1496,9 @@ namespace ns_gartaria
                     if (cls_statics.p_eigenschaften.p_stop)
                     { break; }
 
-                    if (!string.IsNullOrEmpty(l_text4))
+                    if (!string.IsNullOrEmpty(l_html_text))
                     {
-                        if (l_text4.Contains("<SCRIPT") || l_text4.Contains("</SCRIPT>"))
+                        if (l_html_text.Contains("<SCRIPT") || l_html_text.Contains("</SCRIPT>"))
                         {
                             p_meldung_rot = "Das html Dokument enthält vermutlich Skripte und kann in dieser Anzeige nicht dargestellt werden.";
                         }
