@@ -31,7 +31,7 @@ namespace ns_gartaria
 
             byte l_erg   = 0;
             byte l_erg_a = 0;
-            byte b_erg3  = 0;
+            byte l_erg_b = 0;
 
             l_return = false;
             l_erg    = 1;
@@ -63,8 +63,8 @@ namespace ns_gartaria
 
             //----------------------------------------------
 
-            b_erg3 = 1;
-            for (; b_erg3 == l_erg; b_erg3++)
+            l_erg_b = 1;
+            for (; l_erg_b == l_erg; l_erg_b++)
             {
                 //----- Pflichtspalten müssen befüllt sein -----
                 l_menge_neue_rows = 0;
@@ -121,7 +121,7 @@ namespace ns_gartaria
                 l_return = true;
                 break;
             }
-            b_erg3 = 0;
+            l_erg_b = 0;
 
             return l_return;
         }
@@ -232,7 +232,7 @@ namespace ns_gartaria
 
             byte l_erg = 0;
             byte l_erg_a = 0;
-            byte l_erg2 = 0;
+            byte l_erg_b = 0;
 
             //-----------------------------------------------------------------------------------------
 
@@ -251,8 +251,8 @@ namespace ns_gartaria
 
             //-----------------------------------------------------------------------------------------
 
-            l_erg2 = 1;
-            for (; l_erg2 == l_erg; l_erg2++)
+            l_erg_b = 1;
+            for (; l_erg_b == l_erg; l_erg_b++)
             {
                 if (p_dgv_modus == pc_enum.dgv_modus.primary_key) { }
                 else
@@ -387,8 +387,8 @@ namespace ns_gartaria
                 pr_v_dgv_daten_zell_wert_aenderung_events_aktivieren();
 
                 l_return = true;
-            }//++++++++++ end for --> for (; l_erg2 == l_erg; l_erg2++)
-            l_erg2 = 0;
+            }//++++++++++ end for --> for (; l_erg_b == l_erg; l_erg_b++)
+            l_erg_b = 0;
 
             //-----------------------------------------------------------------------------------------
 
