@@ -144,7 +144,7 @@ internal class frm_progress_bar : Form
         li_KeyData = e.KeyData;
         li_Modifiers = e.Modifiers;
         li_KeyValue = e.KeyValue;
-        if (li_KeyValue == 27) // Esc-Taste
+        if (li_KeyValue == (int)Keys.Escape) // Esc-Taste
         {
             this.p_v_frm_close();
         }
