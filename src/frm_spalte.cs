@@ -1480,7 +1480,7 @@ namespace ns_gartaria
 
 
             // ********************
-            if ((l_int_wert2 == 6) || (l_int_wert2 == 11))
+            if ((l_int_wert2 == (int)FbDbType.Decimal) || (l_int_wert2 == (int)FbDbType.Numeric))
             {
                 l_str_wert = string.Empty;
 
