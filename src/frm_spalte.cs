@@ -1400,8 +1400,8 @@ namespace ns_gartaria
             cls_startwerte.p_v_default();
 
             string l_str_wert = null;
-            string l_str_wert2 = null;
-            int l_int_wert2 = 0;
+            string l_str_provider_type = null;
+            int l_int_provider_type = 0;
             bool l_bo_erg = false;
 
             l_bo_erg = false;
@@ -1455,15 +1455,15 @@ namespace ns_gartaria
 
 
             // ********************
-            l_str_wert2 = string.Empty;
+            l_str_provider_type = string.Empty;
 
-            l_str_wert2 = tb_fb_provider_type.Text;
-            l_int_wert2 = 0;
+            l_str_provider_type = tb_fb_provider_type.Text;
+            l_int_provider_type = 0;
             // The provider type number decides further down whether precision and scale are
             // required.
-            l_int_wert2 = Convert.ToInt32(l_str_wert2);
+            l_int_provider_type = Convert.ToInt32(l_str_provider_type);
 
-            if (string.IsNullOrEmpty(l_str_wert2))
+            if (string.IsNullOrEmpty(l_str_provider_type))
             {
                 return l_bo_erg;
             }
@@ -1480,7 +1480,7 @@ namespace ns_gartaria
 
 
             // ********************
-            if ((l_int_wert2 == (int)FbDbType.Decimal) || (l_int_wert2 == (int)FbDbType.Numeric))
+            if ((l_int_provider_type == (int)FbDbType.Decimal) || (l_int_provider_type == (int)FbDbType.Numeric))
             {
                 l_str_wert = string.Empty;
 
