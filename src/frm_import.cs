@@ -1721,12 +1721,12 @@ namespace ns_gartaria
             DateTime v_dt1 = default;
             DateTime v_dt2 = default;
             List<string> v_liste = null;
-            String[] v_zeile1 = null;
-            String v_zeile2 = null;
+            String[] v_zeilen = null;
+            String v_zeile = null;
             String v_txt = null;
             double v_dur = 0;
             Int32 v_loop_cnt = 0;
-            Int32 v_zeizus = 0;
+            Int32 v_zeilen_anzahl = 0;
 
             Int32 v_var = 0;
 
@@ -1811,26 +1811,26 @@ namespace ns_gartaria
 
                 // einlesen
 
-                v_zeile1 = null;
+                v_zeilen = null;
                 // Splits on \r\n (Environment.NewLine on Windows; the text holds \r\n on every
                 // host). For example, "a;b\r\nc;d\r\n" yields "a;b", "c;d" and a trailing
                 // empty string, which is passed on with the rest.
-                v_zeile1 = System.Text.RegularExpressions.Regex.Split(this.p_fb_datenbank.p_csv_import.p_frm_import_tb_text, "\r\n");
+                v_zeilen = System.Text.RegularExpressions.Regex.Split(this.p_fb_datenbank.p_csv_import.p_frm_import_tb_text, "\r\n");
 
                 v_liste = null;
                 v_liste = new List<string>();
 
-                v_zeizus = 0;
-                v_zeizus = v_zeile1.Length;
+                v_zeilen_anzahl = 0;
+                v_zeilen_anzahl = v_zeilen.Length;
 
                 // Copies the array into a list, the shape p_dgv_daten_aus_text_liste_befuellen
                 // expects.
-                for (v_loop_cnt = 0; v_loop_cnt < v_zeizus; v_loop_cnt = v_loop_cnt + 1)
+                for (v_loop_cnt = 0; v_loop_cnt < v_zeilen_anzahl; v_loop_cnt = v_loop_cnt + 1)
                 {
-                    v_zeile2 = null;
-                    v_zeile2 = v_zeile1[v_loop_cnt];
+                    v_zeile = null;
+                    v_zeile = v_zeilen[v_loop_cnt];
 
-                    v_liste.Add(v_zeile2);
+                    v_liste.Add(v_zeile);
                 }
                 v_loop_cnt = 0;
 
@@ -1921,7 +1921,7 @@ namespace ns_gartaria
 
             v_liste = null;
 
-            v_zeile1 = null;
+            v_zeilen = null;
         }
 
         /// <summary>
@@ -1937,8 +1937,8 @@ namespace ns_gartaria
             DataGridViewColumn v_dc1 = null;
             DataGridViewColumn v_dc2 = null;
             string v_txt = null;
-            string v_spalten_name1 = null;
-            string v_spalten_name2 = null;
+            string v_reserviertes_wort = null;
+            string v_spalten_name = null;
 
             int v_var = 0;
 
@@ -2052,8 +2052,8 @@ namespace ns_gartaria
                         v_dc2 = null;
                         v_dc2 = this.dgv_daten.Columns[v_loop_cnt1];
 
-                        v_spalten_name2 = string.Empty;
-                        v_spalten_name2 = v_dc2.Name;
+                        v_spalten_name = string.Empty;
+                        v_spalten_name = v_dc2.Name;
 
                         v_anz_reservierte = 0;
                         v_anz_reservierte = ns_gartaria.cls_statics.p_eigenschaften.p_liste_reservierte_woerter.Count;
@@ -2063,15 +2063,15 @@ namespace ns_gartaria
                         // names give three warnings.
                         for (v_loop_cnt2 = 0; v_loop_cnt2 < v_anz_reservierte; v_loop_cnt2 = v_loop_cnt2 + 1)
                         {
-                            v_spalten_name1 = null;
-                            v_spalten_name1 = ns_gartaria.cls_statics.p_eigenschaften.p_liste_reservierte_woerter[v_loop_cnt2];
+                            v_reserviertes_wort = null;
+                            v_reserviertes_wort = ns_gartaria.cls_statics.p_eigenschaften.p_liste_reservierte_woerter[v_loop_cnt2];
 
-                            if (v_spalten_name1 == v_spalten_name2)
+                            if (v_reserviertes_wort == v_spalten_name)
                             {
                                 v_txt = string.Empty;
                                 v_txt += "Dieser Name ist ein reserviertes Firebird Wort.";
                                 v_txt += System.Environment.NewLine + "Der Spaltenname kann direkt in der Textliste geändert werden:";
-                                v_txt += System.Environment.NewLine + v_spalten_name2;
+                                v_txt += System.Environment.NewLine + v_spalten_name;
 
                                 cls_msgbox.p_f_frm_msgbox_warnung_ok(v_txt, true, null);
 
