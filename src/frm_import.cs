@@ -1534,8 +1534,8 @@ namespace ns_gartaria
 
             List<string> v_liste = null;
 
-            DateTime v_dt1 = default;
-            DateTime v_dt2 = default;
+            DateTime v_start = default;
+            DateTime v_ende = default;
             string v_txt = null;
             double v_dur = 0;
 
@@ -1584,7 +1584,7 @@ namespace ns_gartaria
                 // which would reparse the box text, stops early during the load.
                 this.p_einlesen = true;
 
-                v_dt1 = System.DateTime.Now;
+                v_start = System.DateTime.Now;
 
                 this.p_v_btn_spaltenbreite_optimieren_verbergen();
 
@@ -1635,11 +1635,11 @@ namespace ns_gartaria
 
             while (v_do == 1)
             {
-                v_dt2 = System.DateTime.Now;
+                v_ende = System.DateTime.Now;
                 // Elapsed milliseconds for the read and grid build. With format #,# a value of
                 // 1234.5 prints as 1,235 under a culture that groups with commas, and 0 prints as
                 // an empty string.
-                v_dur = (v_dt2 - v_dt1).TotalMilliseconds;
+                v_dur = (v_ende - v_start).TotalMilliseconds;
 
                 // The timing is appended to whatever p_meldung already says, and only when the
                 // visible box holds text.
@@ -1718,8 +1718,8 @@ namespace ns_gartaria
         {
             cls_startwerte.p_v_default();
 
-            DateTime v_dt1 = default;
-            DateTime v_dt2 = default;
+            DateTime v_start = default;
+            DateTime v_ende = default;
             List<string> v_liste = null;
             String[] v_zeilen = null;
             String v_zeile = null;
@@ -1797,7 +1797,7 @@ namespace ns_gartaria
                     break;
                 }
 
-                v_dt1 = System.DateTime.Now;
+                v_start = System.DateTime.Now;
 
                 // Layout is suspended while the grid's data source is swapped and resumed after
                 // the block.
@@ -1850,8 +1850,8 @@ namespace ns_gartaria
             }
             v_while1 = 0;
 
-            v_dt2 = System.DateTime.Now;
-            v_dur = (v_dt2 - v_dt1).TotalMilliseconds;
+            v_ende = System.DateTime.Now;
+            v_dur = (v_ende - v_start).TotalMilliseconds;
 
             // Same timing note as after the first read, shown only when the visible box has text
             // and no error occurred; not while a file load runs, as the refresh then stopped before
