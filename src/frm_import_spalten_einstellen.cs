@@ -80,17 +80,17 @@ namespace ns_gartaria
 
             bool f_return = false;
 
-            int i1 = 0;
+            int i_err = 0;
 
             //Übergabewerte prüfen
             for (byte b1 = 1; b1 == 1; b1++)
             {
-                i1++;
-                if (l_csv_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i1));
+                i_err++;
+                if (l_csv_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i_err));
                 if (cls_statics.p_eigenschaften.p_stop == true) break;
 
-                i1++;
-                if (l_csv_import.p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i1));
+                i_err++;
+                if (l_csv_import.p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i_err));
                 if (cls_statics.p_eigenschaften.p_stop == true) break;
             }
 
@@ -271,7 +271,7 @@ namespace ns_gartaria
 
             bool f_status = false;
 
-            int i1 = 0;
+            int i_err = 0;
             int i_fehler_pos = 0;
 
             //Prüft die Übergabewerte.
@@ -293,8 +293,8 @@ namespace ns_gartaria
                     cls_try.p_f_err(f_ex, true, true, false, this + " - " + i_fehler_pos);
                 }
 
-                i1++;
-                if (ocolumn == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i1));
+                i_err++;
+                if (ocolumn == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i_err));
                 if (cls_statics.p_eigenschaften.p_stop == true) break;
 
                 //Nur reagieren wenn es ein DataGridViewButtonColumn schalter ist.
@@ -307,8 +307,8 @@ namespace ns_gartaria
                 // The row's Tag holds the column object placed there by p_v_dgv_aktualisieren.
                 ocls_fb_spalte = cls_konvertierung.p_f_object_als_fb_spalte(dgv_spalten.Rows[e.RowIndex].Tag);
 
-                i1++;
-                if (ocls_fb_spalte == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i1));
+                i_err++;
+                if (ocls_fb_spalte == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i_err));
                 if (cls_statics.p_eigenschaften.p_stop == true) break;
 
                 //Prüft die aktuelle Funktion prüfen
@@ -336,8 +336,8 @@ namespace ns_gartaria
                     cls_try.p_f_err(f_ex, true, true, false, this + " - " + i_fehler_pos);
                 }
 
-                i1++;
-                if (f_status == false) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i1));
+                i_err++;
+                if (f_status == false) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i_err));
                 if (cls_statics.p_eigenschaften.p_stop == true) break;
 
                 pr_dgv_erste_zelle_spalte = 0;
@@ -354,8 +354,8 @@ namespace ns_gartaria
                 f_status = false;
                 f_status = ofrm_spalte.p_f_initialisieren(ocls_fb_spalte.p_fb_tabelle_basis, pc_enum.programm_funktion.spalte_aendern);
 
-                i1++;
-                if (f_status == false) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i1));
+                i_err++;
+                if (f_status == false) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i_err));
                 if (cls_statics.p_eigenschaften.p_stop == true) break;
 
                 ofrm_spalte.p_frm_titel = "GartaRia - Spalte";
@@ -364,9 +364,9 @@ namespace ns_gartaria
                 /* Kopiert die Feldestruktur, */
                 ofrm_spalte.p_fb_spalte_bck = cls_fb_spalte_kopieren.p_f_fb_spalte_kopieren(ocls_fb_spalte);
 
-                i1++;
+                i_err++;
                 // If the copy fails, a warning box follows and the editor is never shown.
-                if (ofrm_spalte.p_fb_spalte_bck == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i1));
+                if (ofrm_spalte.p_fb_spalte_bck == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_err));
 
                 if (cls_statics.p_eigenschaften.p_stop == true)
                 {
@@ -413,7 +413,7 @@ namespace ns_gartaria
             int i_zeil_index = 0;
             int i_spalte_count = 0;
 
-            int i1 = 0;
+            int i_err = 0;
 
             int i_size_summe = 0;
 
@@ -423,12 +423,12 @@ namespace ns_gartaria
             for (byte b1 = 1; b1 == 1; b1++)
             {
                 //Punkt FSD_01
-                i1++;
-                if (pr_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i1));
+                i_err++;
+                if (pr_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i_err));
                 if (cls_statics.p_eigenschaften.p_stop == true) break;
 
-                i1++;
-                if (pr_fb_datenbank.p_csv_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i1));
+                i_err++;
+                if (pr_fb_datenbank.p_csv_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i_err));
                 if (cls_statics.p_eigenschaften.p_stop == true) break;
             }
 
@@ -494,8 +494,8 @@ namespace ns_gartaria
                     // error and skips the scroll restore below.
                     f_return = cls_code_import.p_f_csv_import_feldgroessen_optimieren(pr_fb_datenbank.p_csv_import.p_frm_import);
 
-                    i1++;
-                    if (f_return == false) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i1));
+                    i_err++;
+                    if (f_return == false) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", this + " - " + i_err));
                     if (cls_statics.p_eigenschaften.p_stop == true) break;
                 }
 
