@@ -74,9 +74,9 @@ namespace ns_gartaria
         {
             cls_startwerte.p_v_default();
 
-            Type ot = null;
-            PropertyInfo op = null;
-            object oo = null;
+            Type otype = null;
+            PropertyInfo oproperty = null;
+            object ovalue = null;
 
             bool f_return = false;
 
@@ -100,20 +100,20 @@ namespace ns_gartaria
                 pr_fb_datenbank = null;
                 pr_fb_datenbank = l_csv_import.p_fb_datenbank;
 
-                ot = null;
-                ot = dgv_spalten.GetType();
+                otype = null;
+                otype = dgv_spalten.GetType();
 
-                op = null;
+                oproperty = null;
                 // DoubleBuffered is protected on DataGridView, so it can only be switched on
                 // through reflection with NonPublic and Instance flags.
-                op = ot.GetProperty("DoubleBuffered", BindingFlags.NonPublic | BindingFlags.Instance);
+                oproperty = otype.GetProperty("DoubleBuffered", BindingFlags.NonPublic | BindingFlags.Instance);
 
-                oo = null;
-                oo = op.GetValue(dgv_spalten);
-                op.SetValue(dgv_spalten, true, null);
+                ovalue = null;
+                ovalue = oproperty.GetValue(dgv_spalten);
+                oproperty.SetValue(dgv_spalten, true, null);
 
-                oo = null;
-                oo = op.GetValue(dgv_spalten);
+                ovalue = null;
+                ovalue = oproperty.GetValue(dgv_spalten);
 
                 tb_meldung.ForeColor = cls_statics.p_text_farbe_blau;
                 tb_meldung.Font = cls_statics.p_font_ms_sans_serif_9;
