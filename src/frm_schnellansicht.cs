@@ -607,7 +607,7 @@ namespace ns_gartaria
         {
             cls_startwerte.p_v_default();
 
-            DataGridViewColumn l_gdv_col = null;
+            DataGridViewColumn l_dgv_col = null;
 
             int l_anz = 0;
             int l_width = 0, l_f_0, l_f_1, l_i = 0;
@@ -625,25 +625,25 @@ namespace ns_gartaria
                 l_i = l_lauf - 1;
 
                 // DataGridView-Column festlegen
-                l_gdv_col = null;
-                l_gdv_col = l_dgv.Columns[l_i];
+                l_dgv_col = null;
+                l_dgv_col = l_dgv.Columns[l_i];
 
                 // Zwischenspeichern
-                l_gdv_col.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.ColumnHeader;
+                l_dgv_col.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.ColumnHeader;
                 // In ColumnHeader mode the grid sizes the column to its header text; that width is
                 // captured here before the mode is switched off.
                 l_width = 0;
-                l_width = l_gdv_col.Width;
+                l_width = l_dgv_col.Width;
 
                 // Spaltenbreite kann kleiner gemacht werden
-                l_gdv_col.MinimumWidth = 50;
+                l_dgv_col.MinimumWidth = 50;
 
                 // dann wieder die ermittelte Spaltenbreite einstellen
-                l_gdv_col.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+                l_dgv_col.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
                 // With AutoSizeMode None, the measured width stays fixed, and the user can still
                 // resize the column. A header narrower than the minimum gives the minimum (Mono
                 // throws where .NET raises the width to MinimumWidth).
-                l_gdv_col.Width = Math.Max(l_width, l_gdv_col.MinimumWidth);
+                l_dgv_col.Width = Math.Max(l_width, l_dgv_col.MinimumWidth);
             } // for
 
             // Gesamten Bereich ausfüllen
@@ -652,7 +652,7 @@ namespace ns_gartaria
             // of three) starts at 100 and then stretches to fill what the others leave.
             l_dgv.Columns[l_anz].Width = 100;
             l_dgv.Columns[l_anz].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            l_gdv_col = null;
+            l_dgv_col = null;
 
         } // pr_v_spaltenbreite_einstellen
 
