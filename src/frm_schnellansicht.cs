@@ -610,17 +610,17 @@ namespace ns_gartaria
             DataGridViewColumn l_dgv_col = null;
 
             int l_anz = 0;
-            int l_width = 0, l_f_0, l_f_1, l_i = 0;
+            int l_width = 0, l_ende, l_start, l_i = 0;
 
             if (l_dgv == null) { return; }
 
             l_anz = 0; l_anz = l_dgv.Columns.Count;
             if (l_anz == 0) { return; }
 
-            l_f_0 = 0; l_f_1 = 1; l_f_0 = l_dgv.Columns.Count;
+            l_ende = 0; l_start = 1; l_ende = l_dgv.Columns.Count;
             // The loop counts from 1 to Count and indexes with l_lauf - 1, so three columns visit
             // indices 0, 1 and 2.
-            for (int l_lauf = l_f_1; l_lauf <= l_f_0; l_lauf = checked(l_lauf + 1))
+            for (int l_lauf = l_start; l_lauf <= l_ende; l_lauf = checked(l_lauf + 1))
             {
                 l_i = l_lauf - 1;
 
