@@ -460,19 +460,19 @@ namespace ns_gartaria
 
             Int32 v_vers = 0;
 
-            byte v_idx = 0;
+            byte v_while = 0;
 
             byte v_do = 0;
 
             v_ok = false;
 
-            v_idx = 1;
+            v_while = 1;
 
             // Single-pass block: the loop body runs once, and break serves as an early exit on the
             // first failed check; the same pattern recurs throughout the form. v_var counts the
             // checks so the error text names which one failed: 1 for a missing import object, 2
             // for a missing database, 3 for a failed options setup.
-            while (v_idx == 1)
+            while (v_while == 1)
             {
                 v_var = v_var + 1;
 
@@ -500,7 +500,7 @@ namespace ns_gartaria
                     break;
                 }
 
-                v_idx = 0;
+                v_while = 0;
             }
 
             // The setup block runs only if validation left p_stop unset.
@@ -792,7 +792,7 @@ namespace ns_gartaria
 
             Boolean v_erg = default;
 
-            byte v_idx = 0;
+            byte v_while = 0;
 
             int v_var = 0;
 
@@ -802,9 +802,9 @@ namespace ns_gartaria
 
             byte v_do = 0;
 
-            v_idx = 1;
+            v_while = 1;
 
-            while (v_idx == 1)
+            while (v_while == 1)
             {
                 // Validation applies to import mode only; in export mode this block exits at once
                 // and p_stop stays as it was.
@@ -851,9 +851,9 @@ namespace ns_gartaria
                     break;
                 }
 
-                v_idx = 0;
+                v_while = 0;
             }
-            v_idx = 0;
+            v_while = 0;
 
             if (ns_gartaria.cls_statics.p_eigenschaften.p_stop)
             {
@@ -1110,11 +1110,11 @@ namespace ns_gartaria
 
             int v_var = 0;
 
-            byte v_idx = 0;
+            byte v_while = 0;
 
-            v_idx = 1;
+            v_while = 1;
 
-            while (v_idx == 1)
+            while (v_while == 1)
             {
                 // Import mode opens a dialog for an existing file; export mode asks for a file to
                 // create.
@@ -1153,9 +1153,9 @@ namespace ns_gartaria
                 // file if it exists; a new export target that does not exist yet is ignored there.
                 this.tb_datei.Text = v_datei;
 
-                v_idx = 0;
+                v_while = 0;
             }
-            v_idx = 0;
+            v_while = 0;
         }
 
         private void pr_v_btn_aktualisieren_click(System.Object sender, System.EventArgs e)
