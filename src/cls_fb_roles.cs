@@ -11,17 +11,17 @@ internal class cls_fb_roles : List<cls_fb_role> {
 
         cls_startwerte.p_v_default();
 
-        cls_fb_role l_fb_generator = null;
-        cls_fb_role l_fb_generator1 = null;
+        cls_fb_role l_fb_role = null;
+        cls_fb_role l_fb_role1 = null;
 
         int l_from = 0;
         int l_index = 0;
 
         if (string.IsNullOrEmpty(l_name)) {
-            return l_fb_generator;
+            return l_fb_role;
         }
         else if (this.Count == 0) {
-            return l_fb_generator;
+            return l_fb_role;
         }
         else {
 
@@ -31,13 +31,13 @@ internal class cls_fb_roles : List<cls_fb_role> {
             l_index = 0;
             for (l_index = 0; l_index < l_from; l_index++) {
 
-                l_fb_generator1 = null;
-                l_fb_generator1 = this[l_index];
+                l_fb_role1 = null;
+                l_fb_role1 = this[l_index];
 
-                if (l_fb_generator1.p_name == l_name) {
+                if (l_fb_role1.p_name == l_name) {
 
-                    l_fb_generator = null;
-                    l_fb_generator = l_fb_generator1;
+                    l_fb_role = null;
+                    l_fb_role = l_fb_role1;
                     break;
 
                 }
@@ -50,19 +50,19 @@ internal class cls_fb_roles : List<cls_fb_role> {
 
             }
 
-            l_fb_generator1 = null;
+            l_fb_role1 = null;
 
-            return l_fb_generator;
+            return l_fb_role;
 
         }
 
     }
 
-    internal void p_v_add(cls_fb_role l_fb_generator) {
+    internal void p_v_add(cls_fb_role l_fb_role) {
 
         cls_startwerte.p_v_default();
 
-        this.Add(l_fb_generator);
+        this.Add(l_fb_role);
 
     }
 
