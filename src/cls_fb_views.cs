@@ -24,7 +24,7 @@ namespace ns_gartaria
 
             cls_fb_view l_item = null;
 
-            cls_fb_view l_cls_f_b_tabelle = null;
+            cls_fb_view l_fb_view = null;
 
             int l_anz = 0;
 
@@ -38,19 +38,19 @@ namespace ns_gartaria
             l_anz = 0; l_anz = this.Count;
             for (int l_lauf = 0; l_lauf < l_anz; l_lauf = checked(l_lauf + 1))
             {
-                l_cls_f_b_tabelle = null;
-                l_cls_f_b_tabelle = base[l_lauf];
+                l_fb_view = null;
+                l_fb_view = base[l_lauf];
 
                 // The first match wins, so when names repeat, later entries are never returned.
-                if (l_cls_f_b_tabelle.p_name == l_name)
+                if (l_fb_view.p_name == l_name)
                 {
                     l_item = null;
-                    l_item = l_cls_f_b_tabelle;
+                    l_item = l_fb_view;
                     break;
                 } // if
             } // for
 
-            l_cls_f_b_tabelle = null;
+            l_fb_view = null;
 
             return l_item;
         } // p_f_item
