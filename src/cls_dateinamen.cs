@@ -39,7 +39,7 @@ namespace ns_gartaria
 				{
 					l_dateiname = string.Empty;
 					l_dateiname = p_f_log_dateiname(Convert.ToBoolean(1));
-					l_zl_stop = checked(l_zl_stop + (int)1);
+					l_zl_stop = checked(l_zl_stop + 1);
 					if (string.IsNullOrEmpty(l_dateiname))
 					{
 						cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(Convert.ToBoolean(1), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zl_stop));
@@ -56,7 +56,7 @@ namespace ns_gartaria
 				{
 					l_dateiname = string.Empty;
 					l_dateiname = p_f_log_dateiname(Convert.ToBoolean(0));
-					l_zl_stop = checked(l_zl_stop + (int)1);
+					l_zl_stop = checked(l_zl_stop + 1);
 					if (string.IsNullOrEmpty(l_dateiname))
 					{
 						cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(Convert.ToBoolean(1), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zl_stop));
@@ -73,7 +73,7 @@ namespace ns_gartaria
                 {
                     l_dateiname = string.Empty;
                     l_dateiname = pr_f_ini_dateiname();
-                    l_zl_stop = checked(l_zl_stop + (int)1);
+                    l_zl_stop = checked(l_zl_stop + 1);
                     if (string.IsNullOrEmpty(l_dateiname))
                     {
                         cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(Convert.ToBoolean(1), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zl_stop));

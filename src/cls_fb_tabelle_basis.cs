@@ -85,7 +85,7 @@ namespace ns_gartaria
                 {
                     if (value.Columns.Count > 0)
                     {
-                        pr_dt_fb_daten = cls_fb_db_lesen.p_f_spaltennamen_korrektur(p_fb_datenbank, (FbTransaction) null, this, pr_dt_fb_daten, (string) null);
+                        pr_dt_fb_daten = cls_fb_db_lesen.p_f_spaltennamen_korrektur(p_fb_datenbank, null, this, pr_dt_fb_daten, null);
                     }
                 }
             }
