@@ -38,11 +38,11 @@ namespace ns_gartaria
 				if (string.IsNullOrEmpty(cls_statics.p_eigenschaften.p_err_log_datei))
 				{
 					l_dateiname = string.Empty;
-					l_dateiname = p_f_log_dateiname(Convert.ToBoolean(1));
+					l_dateiname = p_f_log_dateiname(true);
 					l_zl_stop = checked(l_zl_stop + 1);
 					if (string.IsNullOrEmpty(l_dateiname))
 					{
-						cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(Convert.ToBoolean(1), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zl_stop));
+						cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_zl_stop));
 					}
 					if (cls_statics.p_eigenschaften.p_stop)
 					{
@@ -55,11 +55,11 @@ namespace ns_gartaria
 				if (string.IsNullOrEmpty(cls_statics.p_eigenschaften.p_log_datei))
 				{
 					l_dateiname = string.Empty;
-					l_dateiname = p_f_log_dateiname(Convert.ToBoolean(0));
+					l_dateiname = p_f_log_dateiname(false);
 					l_zl_stop = checked(l_zl_stop + 1);
 					if (string.IsNullOrEmpty(l_dateiname))
 					{
-						cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(Convert.ToBoolean(1), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zl_stop));
+						cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_zl_stop));
 					}
 					if (cls_statics.p_eigenschaften.p_stop)
 					{
@@ -76,7 +76,7 @@ namespace ns_gartaria
                     l_zl_stop = checked(l_zl_stop + 1);
                     if (string.IsNullOrEmpty(l_dateiname))
                     {
-                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(Convert.ToBoolean(1), Convert.ToBoolean(1), Convert.ToBoolean(0), string.Format("{0}", l_zl_stop));
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_zl_stop));
                     }
                     if (cls_statics.p_eigenschaften.p_stop)
                     {
