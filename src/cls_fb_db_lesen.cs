@@ -3075,9 +3075,9 @@ using FirebirdSql.Data.FirebirdClient;
             string? l_string3 = null;
             string? l_name_alter = null;
 
-            int l_field_pos = 0;
+            int l_min_laenge = 0;
 
-            int l_psoition = 0;
+            int l_position = 0;
 
             int l_step = 0;
             int l_index = 0;
@@ -3158,8 +3158,8 @@ using FirebirdSql.Data.FirebirdClient;
                         break;
                     }
 
-                    l_field_pos = 0;
-                    l_field_pos = 30;
+                    l_min_laenge = 0;
+                    l_min_laenge = 30;
 
                     l_index = 0;
 
@@ -3174,13 +3174,13 @@ using FirebirdSql.Data.FirebirdClient;
                         l_string3 = Convert.ToString(l_datarow_bisher[1]);
                         l_string3 = l_string3.Trim();
 
-                        if (l_string3.Length <= l_field_pos)
+                        if (l_string3.Length <= l_min_laenge)
                         {
                             continue;
                         }
 
-                        l_psoition = 0;
-                        l_psoition = Convert.ToInt32(l_datarow_bisher[0]);
+                        l_position = 0;
+                        l_position = Convert.ToInt32(l_datarow_bisher[0]);
 
                         l_datarow_result = null;
                         l_datarow_result = l_tabelle.Rows[l_index];
@@ -3190,7 +3190,7 @@ using FirebirdSql.Data.FirebirdClient;
                         l_sql_string =
                             $"SELECT \"RDB$FIELD_NAME\" FROM \"RDB$RELATION_FIELDS\" WHERE " +
                             $"\"RDB$RELATION_NAME\" = '{p_f_sql_text_maskieren(l_base_table_name)}' " +
-                            $"AND \"RDB$FIELD_POSITION\" = {l_psoition};";
+                            $"AND \"RDB$FIELD_POSITION\" = {l_position};";
 
                         l_value = null;
 
