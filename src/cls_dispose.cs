@@ -392,7 +392,7 @@ namespace ns_gartaria {
             return l_geaenderter_datensatz;
         }
 
-        internal static cls_fb_view_basis_fb_tabelle_bzw_fb_view p_f_dispose_geaenderter_datensatz(cls_fb_view_basis_fb_tabelle_bzw_fb_view l_view_basis_tabelle_bzw_view) {
+        internal static cls_fb_view_basis_fb_tabelle_bzw_fb_view p_f_dispose_fb_view_basis_fb_tabelle_bzw_fb_view(cls_fb_view_basis_fb_tabelle_bzw_fb_view l_view_basis_tabelle_bzw_view) {
             // mit Standard vorbelegen
             cls_startwerte.p_v_default();
 

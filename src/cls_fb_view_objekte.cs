@@ -74,7 +74,7 @@ namespace ns_gartaria
 
                     l_basis_fb_tabelle_bzw_fb_view_objekt = p_liste_basis_fb_tabellen_bzw_fb_views[l_p];
 
-                    l_basis_fb_tabelle_bzw_fb_view_objekt = cls_dispose.p_f_dispose_geaenderter_datensatz(l_basis_fb_tabelle_bzw_fb_view_objekt);
+                    l_basis_fb_tabelle_bzw_fb_view_objekt = cls_dispose.p_f_dispose_fb_view_basis_fb_tabelle_bzw_fb_view(l_basis_fb_tabelle_bzw_fb_view_objekt);
 
                     l_basis_fb_tabelle_bzw_fb_view_objekt = null;
                 }
