@@ -411,7 +411,7 @@ namespace ns_gartaria {
             return l_view_basis_tabelle_bzw_view;
         }
 
-        internal static cls_fb_view_objekte p_f_dispose_geaenderter_datensatz(cls_fb_view_objekte l_view) {
+        internal static cls_fb_view_objekte p_f_dispose_fb_view_objekte(cls_fb_view_objekte l_view) {
             // mit Standard vorbelegen
             cls_startwerte.p_v_default();
 

@@ -102,7 +102,7 @@ namespace ns_gartaria
 
             if (p_view != null)
             {
-                p_view = cls_dispose.p_f_dispose_geaenderter_datensatz(p_view);
+                p_view = cls_dispose.p_f_dispose_fb_view_objekte(p_view);
             }
 
             pr_v_aktuelle_zelle();
