@@ -34,7 +34,7 @@ namespace ns_gartaria
             bool x_gelungen = false;
             bool x_hauptschleife = false;
 
-            bool x_fehler = false;
+            bool x_gelungen_2 = false;
 
             int x_i = 0;
             int x_i_c = 0;
@@ -188,7 +188,7 @@ namespace ns_gartaria
                 try
                 {
                     x_sql_try_c = x_sql_try_c + 1;
-                    x_fehler = false;
+                    x_gelungen_2 = false;
 
                     using (x_fb_command = new FbCommand())
                     {
@@ -259,7 +259,7 @@ namespace ns_gartaria
                     }
 
 
-                    x_fehler = true;
+                    x_gelungen_2 = true;
                 }
 
                 catch (Exception exc)
@@ -268,7 +268,7 @@ namespace ns_gartaria
                 }
 
                 x_i_m = x_i_m + 1;
-                if (!x_fehler)
+                if (!x_gelungen_2)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", x_i_m));
                 }
@@ -338,7 +338,7 @@ namespace ns_gartaria
             int x_y = 0;
             bool x_hauptschleife = false;
             bool x_gelungen = false;
-            bool x_schief_gegangen = false;
+            bool x_gelungen_2 = false;
 
             int x_sql_try_c = 0;
 
@@ -449,7 +449,7 @@ namespace ns_gartaria
                 try
                 {
                     x_sql_try_c = x_sql_try_c + 1;
-                    x_schief_gegangen = false;
+                    x_gelungen_2 = false;
 
                     using (x_fb_command = new FbCommand())
                     {
@@ -466,7 +466,7 @@ namespace ns_gartaria
                     }
 
 
-                    x_schief_gegangen = true;
+                    x_gelungen_2 = true;
                 }
 
                 catch (Exception exc)
@@ -475,7 +475,7 @@ namespace ns_gartaria
                 }
 
                 x_i_m = x_i_m + 1;
-                if (!x_schief_gegangen)
+                if (!x_gelungen_2)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", x_i_m));
                 }
@@ -516,15 +516,15 @@ namespace ns_gartaria
             string x_sql_string = null;
             string x_sql_string_trimmed = null;
             string x_test = null;
-            string x_test_1 = null;
+            string x_fehlermeldung_kommando = null;
             int x_liste_strings_c = 0;
 
             bool x_gelungen = false;
             bool x_rueckgabe = false;
 
-            bool x_fehler_2 = false;
-            bool x_fehler_3 = false;
-            bool x_fehler_4 = false;
+            bool x_gelungen_sql_kommando = false;
+            bool x_transaktion_beendet = false;
+            bool x_gelungen_2 = false;
 
             int x_rowsAffected = 0;
             int x_i = 0;
@@ -540,7 +540,7 @@ namespace ns_gartaria
             byte x_do_einmal_1 = 0;
 
             x_rueckgabe = false;
-            x_sender = x_fehler_4;
+            x_sender = x_gelungen_2;
 
             x_do_einmal = 1;
             x_do_einmal_1 = 1;
@@ -603,12 +603,12 @@ namespace ns_gartaria
             {
                 if (l_fb_datenbank.p_fb_connection.State != System.Data.ConnectionState.Open)
                 {
-                    x_fehler_4 = false;
+                    x_gelungen_2 = false;
 
-                    x_fehler_4 = cls_code_fb_verbindung.p_f_fb_connection_reopen(l_fb_datenbank);
+                    x_gelungen_2 = cls_code_fb_verbindung.p_f_fb_connection_reopen(l_fb_datenbank);
 
                     x_i_m = x_i_m + 1;
-                    if (!x_fehler_4)
+                    if (!x_gelungen_2)
                     {
                         cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", x_i_m));
                     }
@@ -705,9 +705,9 @@ namespace ns_gartaria
 
 
 
-                x_fehler_2 = false;
-                x_fehler_3 = false;
-                x_fehler_4 = false;
+                x_gelungen_sql_kommando = false;
+                x_transaktion_beendet = false;
+                x_gelungen_2 = false;
 
 
                 x_test = null;
@@ -734,54 +734,54 @@ namespace ns_gartaria
                     try
                     {
                         x_sql_try_c = x_sql_try_c + 1;
-                        x_fehler_4 = false;
+                        x_gelungen_2 = false;
                         x_rowsAffected = 0;
                         x_rowsAffected = x_fb_command.ExecuteNonQuery();
 
 
-                        x_fehler_4 = true;
+                        x_gelungen_2 = true;
                     }
                     catch (Exception Ex)
                     {
                         cls_exception.p_f_exception(Ex, true, string.Format("{0}", x_i_m));
                     }
 
-                    if (!x_fehler_4)
+                    if (!x_gelungen_2)
                     {
                         cls_fehler_loggen.p_v_meldung_loggen(x_sql_string);
                     }
 
-                    if (x_fehler_4)
+                    if (x_gelungen_2)
                     {
-                        x_fehler_2 = true;
+                        x_gelungen_sql_kommando = true;
                     }
 
-                    if (x_fehler_4)
+                    if (x_gelungen_2)
                     {
                         continue;
                     }
 
 
-                    if (!x_fehler_4)
+                    if (!x_gelungen_2)
                     {
-                        x_fehler_2 = false;
+                        x_gelungen_sql_kommando = false;
                     }
 
                     x_i_m = x_i_m + 1;
-                    if (!x_fehler_4)
+                    if (!x_gelungen_2)
                     {
                         cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", x_i_m));
                     }
 
-                    if (!x_fehler_4)
+                    if (!x_gelungen_2)
                     {
 
                         try
                         {
                             x_sql_try_c = x_sql_try_c + 1;
-                            x_fehler_4 = false;
+                            x_gelungen_2 = false;
                             x_fb_command.Transaction.Rollback();
-                            x_fehler_4 = true;
+                            x_gelungen_2 = true;
                         }
 
                         catch (Exception Ex)
@@ -792,14 +792,14 @@ namespace ns_gartaria
 
 
                         x_i_m = x_i_m + 1;
-                        if (!x_fehler_4)
+                        if (!x_gelungen_2)
                         {
                             cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", x_i_m));
                         }
 
-                        if (x_fehler_4)
+                        if (x_gelungen_2)
                         {
-                            x_fehler_3 = true;
+                            x_transaktion_beendet = true;
                         }
                     }
 
@@ -822,7 +822,7 @@ namespace ns_gartaria
 
             for (x_do_einmal_1 = 1; x_do_einmal_1 == x_do_einmal; x_do_einmal_1 = (byte)(x_do_einmal_1 + x_do_einmal))
             {
-                if (x_fehler_3)
+                if (x_transaktion_beendet)
                 {
                     break;
                 }
@@ -834,9 +834,9 @@ namespace ns_gartaria
                     try
                     {
                         x_sql_try_c = x_sql_try_c + 1;
-                        x_fehler_4 = false;
+                        x_gelungen_2 = false;
                         x_fb_command.Transaction.Rollback();
-                        x_fehler_4 = true;
+                        x_gelungen_2 = true;
                     }
 
                     catch (Exception Ex)
@@ -847,14 +847,14 @@ namespace ns_gartaria
 
 
                     x_i_m = x_i_m + 1;
-                    if (!x_fehler_4)
+                    if (!x_gelungen_2)
                     {
                         cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", x_i_m));
                     }
 
-                    if (x_fehler_4)
+                    if (x_gelungen_2)
                     {
-                        x_fehler_3 = true;
+                        x_transaktion_beendet = true;
                     }
 
 
@@ -862,7 +862,7 @@ namespace ns_gartaria
                 }
 
 
-                if (!x_fehler_2)
+                if (!x_gelungen_sql_kommando)
                 {
                     break;
                 }
@@ -871,14 +871,14 @@ namespace ns_gartaria
                 try
                 {
                     x_sql_try_c = x_sql_try_c + 1;
-                    x_fehler_4 = false;
+                    x_gelungen_2 = false;
 
                     if (x_fb_command.Transaction != null)
                     {
                         x_fb_command.Transaction.Commit();
                     }
 
-                    x_fehler_4 = true;
+                    x_gelungen_2 = true;
                 }
 
                 catch (Exception Ex)
@@ -889,44 +889,44 @@ namespace ns_gartaria
 
 
                 x_i_m = x_i_m + 1;
-                if (!x_fehler_4)
+                if (!x_gelungen_2)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", x_i_m));
                 }
 
-                if (x_fehler_4)
+                if (x_gelungen_2)
                 {
-                    x_fehler_3 = true;
+                    x_transaktion_beendet = true;
                 }
 
 
-                if (x_fehler_4)
+                if (x_gelungen_2)
                 {
                     break;
                 }
 
 
-                if (!x_fehler_4)
+                if (!x_gelungen_2)
                 {
-                    x_fehler_3 = false;
+                    x_transaktion_beendet = false;
                 }
 
 
 
 
-                if (!x_fehler_4)
+                if (!x_gelungen_2)
                 {
-                    x_test_1 = string.Empty;
-                    x_test_1 += pc_txt.fehler_beim_festschreiben_sql_string;
-                    cls_msgbox.p_f_frm_msgbox_warnung_ok(x_test_1, true);
+                    x_fehlermeldung_kommando = string.Empty;
+                    x_fehlermeldung_kommando += pc_txt.fehler_beim_festschreiben_sql_string;
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok(x_fehlermeldung_kommando, true);
 
 
                     try
                     {
                         x_sql_try_c = x_sql_try_c + 1;
-                        x_fehler_4 = false;
+                        x_gelungen_2 = false;
                         x_fb_command.Transaction.Rollback();
-                        x_fehler_4 = true;
+                        x_gelungen_2 = true;
                     }
 
                     catch (Exception Ex)
@@ -937,7 +937,7 @@ namespace ns_gartaria
 
 
                     x_i_m = x_i_m + 1;
-                    if (!x_fehler_4)
+                    if (!x_gelungen_2)
                     {
                         cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", x_i_m));
                     }
@@ -1564,7 +1564,7 @@ namespace ns_gartaria
             bool x_gelungen = false;
             bool x_gelungen_sql_kommando = false;
             bool x_gelungen_1 = false;
-            bool x_schief_gegangen_testmodus = false;
+            bool x_gelungen_testmodus = false;
 
             int x_sql_versuch_c = 0;
 
@@ -1680,8 +1680,8 @@ namespace ns_gartaria
 
                 if (l_testmodus)
                 {
-                    x_schief_gegangen_testmodus = false;
-                    x_schief_gegangen_testmodus = x_gelungen_sql_kommando;
+                    x_gelungen_testmodus = false;
+                    x_gelungen_testmodus = x_gelungen_sql_kommando;
 
                     try
                     {
@@ -1702,7 +1702,7 @@ namespace ns_gartaria
                         cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", x_i_m));
                     }
 
-                    if (x_schief_gegangen_testmodus && x_gelungen_sql_kommando)
+                    if (x_gelungen_testmodus && x_gelungen_sql_kommando)
                     {
                         x_gelungen = true;
                     }
