@@ -66,7 +66,7 @@ namespace ns_gartaria
             bool l_weitermachen = false;
             bool l_zeile_uebernommen = false;
             bool l_result = false;
-            int kzu = 0;
+            int l_fehlernr = 0;
             int l_i_sp = 0;
             int l_i_z = 0;
             int l_importiert_anz = 0;
@@ -82,27 +82,27 @@ namespace ns_gartaria
             byte by1 = 1;
             for (; by1 == io; by1++)
             {
-                // kzu counts the checks in order. Its value, added to the error text, shows which
+                // l_fehlernr counts the checks in order. Its value, added to the error text, shows which
                 // check failed. The checked arithmetic throws on overflow and never wraps.
-                kzu = checked(kzu + 1);
-                if (p_csv_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                l_fehlernr = checked(l_fehlernr + 1);
+                if (p_csv_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
-                kzu = checked(kzu + 1);
-                if (p_csv_import.p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                l_fehlernr = checked(l_fehlernr + 1);
+                if (p_csv_import.p_fb_datenbank == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
-                kzu = checked(kzu + 1);
-                if (p_csv_import.p_liste_eingelesene_zeilen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                l_fehlernr = checked(l_fehlernr + 1);
+                if (p_csv_import.p_liste_eingelesene_zeilen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 l_anz1 = 0;
                 l_anz1 = p_csv_import.p_liste_eingelesene_zeilen.Count;
 
-                kzu = checked(kzu + 1);
+                l_fehlernr = checked(l_fehlernr + 1);
                 // With no lines read there is nothing to import. The error sets p_stop, and every
                 // block after this is skipped.
-                if (l_anz1 == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                if (l_anz1 == 0) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 l_stringbuilder_text = null;
@@ -176,8 +176,8 @@ namespace ns_gartaria
                 // sets p_stop, and the check below then stops here too.
                 l_text_untersuchung = pr_f_kopfzeile_auswerten();
 
-                kzu = checked(kzu + 1);
-                if (string.IsNullOrEmpty(l_text_untersuchung)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                l_fehlernr = checked(l_fehlernr + 1);
+                if (string.IsNullOrEmpty(l_text_untersuchung)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 l_text_teile = null;
@@ -195,8 +195,8 @@ namespace ns_gartaria
                     // The count is still taken from the split of line 0, which is then a data row.
                     l_text_teile = pr_f_neutrale_kopfzeile(l_anz_spalten);
 
-                    kzu = checked(kzu + 1);
-                    if (l_text_teile == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                    l_fehlernr = checked(l_fehlernr + 1);
+                    if (l_text_teile == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                     if (cls_statics.p_eigenschaften.p_stop) { break; }
                 }
 
@@ -214,8 +214,8 @@ namespace ns_gartaria
                 // and A1.
                 l_tabelle = pr_f_tabellen_spalten_anlegen(l_tabelle, l_text_teile, l_anz_spalten);
 
-                kzu = checked(kzu + 1);
-                if (l_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                l_fehlernr = checked(l_fehlernr + 1);
+                if (l_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
             }
 
@@ -228,10 +228,10 @@ namespace ns_gartaria
             for (; by5 == io; by5++)
             {
                 cls_statics.p_eigenschaften.p_dummy = "hier nicht";
-                kzu = checked(kzu + 1);
+                l_fehlernr = checked(l_fehlernr + 1);
                 // The first argument here is false, unlike the other checks, but it still sets
                 // p_stop from its result.
-                if (l_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, true, false, this + " - " + kzu);
+                if (l_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 l_zeilen_in = null;
@@ -677,8 +677,8 @@ namespace ns_gartaria
                     // record that a line break split over several lines becomes one entry again.
                     p_csv_import.p_liste_eingelesene_zeilen = pr_f_liste_vollstaendige_zeilen(l_anz_spalten);
 
-                    kzu = checked(kzu + 1);
-                    if (p_csv_import.p_liste_eingelesene_zeilen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                    l_fehlernr = checked(l_fehlernr + 1);
+                    if (p_csv_import.p_liste_eingelesene_zeilen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                     if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                     l_zeilen_in = new List<string>();
@@ -690,8 +690,8 @@ namespace ns_gartaria
                     // the ID column at index 0. Numbering starts at the table's row count + 1.
                     p_csv_import.p_liste_eingelesene_zeilen = p_f_prim_key_zaehler(l_tabelle);
 
-                    kzu = checked(kzu + 1);
-                    if (p_csv_import.p_liste_eingelesene_zeilen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                    l_fehlernr = checked(l_fehlernr + 1);
+                    if (p_csv_import.p_liste_eingelesene_zeilen == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                     if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                     l_zeilen_in = new List<string>();
@@ -886,7 +886,7 @@ namespace ns_gartaria
             string ende = null;
             int anz = 0;
             string l_result = null;
-            int kzu = 0;
+            int l_fehlernr = 0;
 
             l_result = string.Empty;
 
@@ -894,16 +894,16 @@ namespace ns_gartaria
             byte by1 = 1;
             for (; by1 == io; by1++)
             {
-                kzu = checked(kzu + 1);
-                if (p_csv_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                l_fehlernr = checked(l_fehlernr + 1);
+                if (p_csv_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 ergebnisl_text_untersuchung = string.Empty;
                 // Element 0 is read with no check on the count. An empty list throws here.
                 ergebnisl_text_untersuchung = p_csv_import.p_liste_eingelesene_zeilen[0];
 
-                kzu = checked(kzu + 1);
-                if (string.IsNullOrEmpty(ergebnisl_text_untersuchung)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                l_fehlernr = checked(l_fehlernr + 1);
+                if (string.IsNullOrEmpty(ergebnisl_text_untersuchung)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 l_zeichenfolge = string.Empty;
@@ -948,10 +948,10 @@ namespace ns_gartaria
                 anz = 0;
                 anz = ergebnisl_text_untersuchung.Length;
 
-                kzu = checked(kzu + 1);
+                l_fehlernr = checked(l_fehlernr + 1);
                 // A header that was only "" or a single quote is empty after the quotes are
                 // removed.
-                if (anz < 1) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                if (anz < 1) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 anfang = string.Empty;
@@ -968,8 +968,8 @@ namespace ns_gartaria
                     cls_msgbox.p_f_frm_msgbox_warnung_ok(l_zeichenfolge, true, null);
                 }
 
-                kzu = checked(kzu + 1);
-                if (anfang == p_csv_import.p_trennzeichen) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                l_fehlernr = checked(l_fehlernr + 1);
+                if (anfang == p_csv_import.p_trennzeichen) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 ende = string.Empty;
@@ -984,8 +984,8 @@ namespace ns_gartaria
                     cls_msgbox.p_f_frm_msgbox_warnung_ok(l_zeichenfolge, true, null);
                 }
 
-                kzu = checked(kzu + 1);
-                if (ende == p_csv_import.p_trennzeichen) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+                l_fehlernr = checked(l_fehlernr + 1);
+                if (ende == p_csv_import.p_trennzeichen) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 l_result = ergebnisl_text_untersuchung;
@@ -1126,12 +1126,12 @@ namespace ns_gartaria
             int anz_spalten = 0;
             bool l_weiter = false;
             List<string> l_zwischen_liste = null;
-            int kzu = 0;
+            int l_fehlernr = 0;
 
             l_zwischen_liste = null;
 
-            kzu = checked(kzu + 1);
-            if (p_csv_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+            l_fehlernr = checked(l_fehlernr + 1);
+            if (p_csv_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
             if (cls_statics.p_eigenschaften.p_stop) return null;
 
             l_result = null;
@@ -1235,16 +1235,16 @@ namespace ns_gartaria
             int anz = 0;
             int max = 0;
             List<string> l_zwischen_liste = null;
-            int kzu = 0;
+            int l_fehlernr = 0;
 
             l_zwischen_liste = null;
 
-            kzu = checked(kzu + 1);
-            if (p_csv_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+            l_fehlernr = checked(l_fehlernr + 1);
+            if (p_csv_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
             if (cls_statics.p_eigenschaften.p_stop) return null;
 
-            kzu = checked(kzu + 1);
-            if (l_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + kzu);
+            l_fehlernr = checked(l_fehlernr + 1);
+            if (l_tabelle == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
             if (cls_statics.p_eigenschaften.p_stop) return null;
 
             l_result = null;
