@@ -881,7 +881,7 @@ namespace ns_gartaria
             cls_startwerte.p_v_default();
 
             string l_zeichenfolge = null;
-            string ergebnisl_text_untersuchung = null;
+            string l_text_untersuchung = null;
             string anfang = null;
             string ende = null;
             int anz = 0;
@@ -898,12 +898,12 @@ namespace ns_gartaria
                 if (p_csv_import == null) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
-                ergebnisl_text_untersuchung = string.Empty;
+                l_text_untersuchung = string.Empty;
                 // Element 0 is read with no check on the count. An empty list throws here.
-                ergebnisl_text_untersuchung = p_csv_import.p_liste_eingelesene_zeilen[0];
+                l_text_untersuchung = p_csv_import.p_liste_eingelesene_zeilen[0];
 
                 l_fehlernr = checked(l_fehlernr + 1);
-                if (string.IsNullOrEmpty(ergebnisl_text_untersuchung)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
+                if (string.IsNullOrEmpty(l_text_untersuchung)) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 l_zeichenfolge = string.Empty;
@@ -914,39 +914,39 @@ namespace ns_gartaria
                 // Quote-separator-quote is replaced first, then separator-quote, then
                 // quote-separator. In any other order the shorter patterns would take part of the
                 // longer one and leave a stray quote.
-                ergebnisl_text_untersuchung = ergebnisl_text_untersuchung.Replace(l_zeichenfolge, p_csv_import.p_trennzeichen);
+                l_text_untersuchung = l_text_untersuchung.Replace(l_zeichenfolge, p_csv_import.p_trennzeichen);
 
                 l_zeichenfolge = string.Empty;
                 l_zeichenfolge = l_zeichenfolge + p_csv_import.p_trennzeichen;
                 l_zeichenfolge = l_zeichenfolge + "\"";
 
-                ergebnisl_text_untersuchung = ergebnisl_text_untersuchung.Replace(l_zeichenfolge, p_csv_import.p_trennzeichen);
+                l_text_untersuchung = l_text_untersuchung.Replace(l_zeichenfolge, p_csv_import.p_trennzeichen);
 
                 l_zeichenfolge = string.Empty;
                 l_zeichenfolge = l_zeichenfolge + "\"";
                 l_zeichenfolge = l_zeichenfolge + p_csv_import.p_trennzeichen;
 
-                ergebnisl_text_untersuchung = ergebnisl_text_untersuchung.Replace(l_zeichenfolge, p_csv_import.p_trennzeichen);
+                l_text_untersuchung = l_text_untersuchung.Replace(l_zeichenfolge, p_csv_import.p_trennzeichen);
 
                 anfang = string.Empty;
                 // Substring(0, 1) throws when the Replace calls have left an empty string.
-                anfang = ergebnisl_text_untersuchung.Substring(0, 1);
+                anfang = l_text_untersuchung.Substring(0, 1);
 
                 if (anfang == "\"")
                 {
-                    ergebnisl_text_untersuchung = ergebnisl_text_untersuchung.Substring(1);
+                    l_text_untersuchung = l_text_untersuchung.Substring(1);
                 }
 
                 ende = string.Empty;
-                ende = ergebnisl_text_untersuchung.Substring(ergebnisl_text_untersuchung.Length - 1, 1);
+                ende = l_text_untersuchung.Substring(l_text_untersuchung.Length - 1, 1);
 
                 if (ende == "\"")
                 {
-                    ergebnisl_text_untersuchung = cls_texte.p_f_substring_li(ergebnisl_text_untersuchung, 0, -1);
+                    l_text_untersuchung = cls_texte.p_f_substring_li(l_text_untersuchung, 0, -1);
                 }
 
                 anz = 0;
-                anz = ergebnisl_text_untersuchung.Length;
+                anz = l_text_untersuchung.Length;
 
                 l_fehlernr = checked(l_fehlernr + 1);
                 // A header that was only "" or a single quote is empty after the quotes are
@@ -955,7 +955,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 anfang = string.Empty;
-                anfang = ergebnisl_text_untersuchung.Substring(0, 1);
+                anfang = l_text_untersuchung.Substring(0, 1);
 
                 // A separator at the start or end means a column with no name. A warning is shown,
                 // and the same check below sets p_stop.
@@ -973,7 +973,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
                 ende = string.Empty;
-                ende = ergebnisl_text_untersuchung.Substring(ergebnisl_text_untersuchung.Length - 1, 1);
+                ende = l_text_untersuchung.Substring(l_text_untersuchung.Length - 1, 1);
 
                 if (ende == p_csv_import.p_trennzeichen)
                 {
@@ -988,7 +988,7 @@ namespace ns_gartaria
                 if (ende == p_csv_import.p_trennzeichen) cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, this + " - " + l_fehlernr);
                 if (cls_statics.p_eigenschaften.p_stop) { break; }
 
-                l_result = ergebnisl_text_untersuchung;
+                l_result = l_text_untersuchung;
             }
             by1 = 0;
             return l_result;
