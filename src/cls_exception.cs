@@ -109,13 +109,13 @@ namespace ns_gartaria
         {
             cls_startwerte.p_v_default();
             System.Diagnostics.Process l_proc;
-            string l_outpu;
-            int l_outpu_exit_code;
+            string l_output;
+            int l_output_exit_code;
             int l_err;
 
             l_proc = null;
-            l_outpu = default;
-            l_outpu_exit_code = default;
+            l_output = default;
+            l_output_exit_code = default;
             l_err = default;
 
             l_proc = null;
@@ -135,7 +135,7 @@ namespace ns_gartaria
                 l_proc.Dispose();
                 return;
             }
-            l_outpu = string.Empty;
+            l_output = string.Empty;
             
             try {
                 l_err = l_err + 1;
@@ -144,10 +144,10 @@ namespace ns_gartaria
             } catch (Exception l_e) {
                 cls_try.p_f_err(l_e, true, true, false, l_err+"");
             }            
-            l_outpu = l_proc.StandardOutput.ReadToEnd();
+            l_output = l_proc.StandardOutput.ReadToEnd();
             l_proc.WaitForExit();
-            l_outpu_exit_code = -1;
-            l_outpu_exit_code = l_proc.ExitCode;
+            l_output_exit_code = -1;
+            l_output_exit_code = l_proc.ExitCode;
             l_proc.Dispose();
         }
 
