@@ -14,7 +14,7 @@ internal class cls_fb_exceptions : List<cls_fb_exception> {
         cls_fb_exception l_fb_exception = null;
         cls_fb_exception l_fb_exception1 = null;
 
-        int l_from = 0;
+        int l_anz = 0;
         int l_index = 0;
 
         if (string.IsNullOrEmpty(l_name)) {
@@ -25,11 +25,11 @@ internal class cls_fb_exceptions : List<cls_fb_exception> {
         }
         else {
 
-            l_from = 0;
-            l_from = this.Count;
+            l_anz = 0;
+            l_anz = this.Count;
 
             l_index = 0;
-            for (l_index = 0; l_index < l_from; l_index++) {
+            for (l_index = 0; l_index < l_anz; l_index++) {
 
                 l_fb_exception1 = null;
                 l_fb_exception1 = this[l_index];

@@ -14,7 +14,7 @@ internal class cls_fb_procedures : List<cls_fb_procedure> {
         cls_fb_procedure l_fb_procedure = null;
         cls_fb_procedure l_fb_procedure1 = null;
 
-        int l_from = 0;
+        int l_anz = 0;
         int l_index = 0;
 
         if (string.IsNullOrEmpty(l_name)) {
@@ -25,11 +25,11 @@ internal class cls_fb_procedures : List<cls_fb_procedure> {
         }
         else {
 
-            l_from = 0;
-            l_from = this.Count;
+            l_anz = 0;
+            l_anz = this.Count;
 
             l_index = 0;
-            for (l_index = 0; l_index < l_from; l_index++) {
+            for (l_index = 0; l_index < l_anz; l_index++) {
 
                 l_fb_procedure1 = null;
                 l_fb_procedure1 = this[l_index];
