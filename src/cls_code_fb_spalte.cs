@@ -421,7 +421,7 @@ namespace ns_gartaria
         L__boo_rueckgabe = false;
 
       bool
-        boo__local_1 = false;
+        aufruf_ok = false;
 
       bool
         try_erfolgreich_gelaufen = false;
@@ -494,8 +494,8 @@ namespace ns_gartaria
       {
         //=========
 
-        boo__local_1 = false;
-        boo__local_1 =
+        aufruf_ok = false;
+        aufruf_ok =
             pr_f_fb_tabelle_spalten_aktualisieren_ausfuehren_v2
                 (
                     l_fb_tabelle_basis
@@ -505,7 +505,7 @@ namespace ns_gartaria
 
         if
         (
-            boo__local_1 == false
+            aufruf_ok == false
         )
         {
           cls_statics.p_eigenschaften.p_stop =
@@ -545,8 +545,8 @@ namespace ns_gartaria
                 tabelle_spalten_count != fb_spalten_liste_count
             )
           {
-            boo__local_1 = false;
-            boo__local_1 =
+            aufruf_ok = false;
+            aufruf_ok =
                 pr_f_fb_spalten_aus_fb_tabelle_spalten
                     (
                         l_fb_tabelle_basis
@@ -556,7 +556,7 @@ namespace ns_gartaria
 
             if
             (
-                boo__local_1 == false
+                aufruf_ok == false
             )
             {
               cls_statics.p_eigenschaften.p_stop =
@@ -932,8 +932,8 @@ namespace ns_gartaria
                 continue;
               }
 
-              boo__local_1 = false;
-              boo__local_1 =
+              aufruf_ok = false;
+              aufruf_ok =
                   cls_code_fb_charset.p_f_blob_char_set_auslesen
                       (
                           l_fb_tabelle_basis // p_fb_tabelle_basis
@@ -945,7 +945,7 @@ namespace ns_gartaria
 
               if
               (
-                  boo__local_1 == false
+                  aufruf_ok == false
               )
               {
                 cls_statics.p_eigenschaften.p_stop =
@@ -1041,7 +1041,7 @@ namespace ns_gartaria
         L__boo_erfolgreich_gelaufen = false;
 
       bool
-        boo__local_1 = false;
+        aufruf_ok = false;
 
       bool
           geaendert = false;
@@ -1184,8 +1184,8 @@ namespace ns_gartaria
         /*
          * Aktualisieren der relations. (benötigt für den Spaltennamen).
          * */
-        boo__local_1 = false;
-        boo__local_1 =
+        aufruf_ok = false;
+        aufruf_ok =
           cls_code_fb.
             p_f_tabelle_relations_aktualisieren
                 (
@@ -1196,7 +1196,7 @@ namespace ns_gartaria
 
         if
         (
-            boo__local_1 == false
+            aufruf_ok == false
         )
         {
           cls_statics.p_eigenschaften.p_stop =
@@ -1713,7 +1713,7 @@ namespace ns_gartaria
         L__boo_rueckgabe = false;
 
       bool
-        boo__local_1 = false;
+        aufruf_ok = false;
 
       int
         try_code__long = 0;
@@ -1780,8 +1780,8 @@ namespace ns_gartaria
                 System.Data.ConnectionState.Open
         )
         {
-          boo__local_1 = false;
-          boo__local_1 =
+          aufruf_ok = false;
+          aufruf_ok =
               cls_code_fb_verbindung.
                 p_f_fb_connection_reopen
                     (
@@ -1792,7 +1792,7 @@ namespace ns_gartaria
 
       if
       (
-          boo__local_1 == false
+          aufruf_ok == false
       )
       {
         cls_statics.p_eigenschaften.p_stop =
@@ -1975,7 +1975,7 @@ namespace ns_gartaria
         L__boo_rueckgabe = false;
 
       bool
-        boo__local_1 = false;
+        aufruf_ok = false;
 
 
       int
@@ -2069,8 +2069,8 @@ namespace ns_gartaria
           /*
            * Information zur gdb - Datei.
            * */
-          boo__local_1 = false;
-          boo__local_1 =
+          aufruf_ok = false;
+          aufruf_ok =
             pr_f_fb_tabelle_spalten_aktualisieren_ausfuehren_v2
                 (
                     l_fb_tabelle_basis
@@ -2080,7 +2080,7 @@ namespace ns_gartaria
 
       if
       (
-          boo__local_1 == false
+          aufruf_ok == false
       )
       {
         cls_statics.p_eigenschaften.p_stop =
@@ -2099,8 +2099,8 @@ namespace ns_gartaria
        * Die ausgelesenen Tabellen-Spalten werden für die Anzeige
        * im Datenbankfenster (frm_dgv) angepasst (ergänzt).
        * */
-      boo__local_1 = false;
-      boo__local_1 =
+      aufruf_ok = false;
+      aufruf_ok =
         pr_f_fb_tabelle_spalten_zur_anzeige_aufbereiten
             (
                 l_fb_tabelle_basis
@@ -2111,7 +2111,7 @@ namespace ns_gartaria
 
       if
       (
-          boo__local_1 == false
+          aufruf_ok == false
       )
       {
         cls_statics.p_eigenschaften.p_stop =
@@ -2185,7 +2185,7 @@ namespace ns_gartaria
         L__boo_erfolgreich_gelaufen = false;
 
       bool
-        boo__local_1 = false;
+        aufruf_ok = false;
 
       int
         back_pos = 0;
@@ -2249,8 +2249,8 @@ namespace ns_gartaria
                 );
 
 
-        boo__local_1 = false;
-        boo__local_1 =
+        aufruf_ok = false;
+        aufruf_ok =
           pr_f_fb_tabelle_spalten_zur_anzeige_aufbereiten
               (
                   l_fb_tabelle_basis
@@ -2261,7 +2261,7 @@ namespace ns_gartaria
 
         if
         (
-            boo__local_1 == false
+            aufruf_ok == false
         )
         {
           cls_statics.p_eigenschaften.p_stop =
@@ -2282,8 +2282,8 @@ namespace ns_gartaria
         l_frm_dgv = null;
         l_frm_dgv = new frm_dgv();
 
-        boo__local_1 = false;
-        boo__local_1 = l_frm_dgv.p_f_initialisieren(
+        aufruf_ok = false;
+        aufruf_ok = l_frm_dgv.p_f_initialisieren(
             l_fb_tabelle_basis
           , pc_enum.dgv_modus.spalten
           );
@@ -2292,7 +2292,7 @@ namespace ns_gartaria
 
         if
         (
-            boo__local_1 == false
+            aufruf_ok == false
         )
         {
           cls_statics.p_eigenschaften.p_stop =
@@ -2388,7 +2388,7 @@ namespace ns_gartaria
         L__boo_erfolgreich_gelaufen = false;
 
       bool
-        L__boo_local_2 = false;
+        L__boo_erstes_zeichen_ziffer = false;
 
 
       int
@@ -2527,13 +2527,13 @@ namespace ns_gartaria
           teilstring = L_text_local.Substring(0, 1);
 
 
-          L__boo_local_2 = false;
-          L__boo_local_2 =
+          L__boo_erstes_zeichen_ziffer = false;
+          L__boo_erstes_zeichen_ziffer =
                 System.Text.RegularExpressions.Regex.IsMatch(teilstring, "^[0-9]*$");
 
           if
             (
-                L__boo_local_2 == true
+                L__boo_erstes_zeichen_ziffer == true
             )
           {
             L_text_local = "SP" + L_text_local;
@@ -2593,7 +2593,7 @@ namespace ns_gartaria
         L__boo_rueckgabe = false;
 
       bool
-        boo__local_1 = false;
+        aufruf_ok = false;
 
       int
           back_pos = 0;
@@ -2666,8 +2666,8 @@ namespace ns_gartaria
         /*
          * Spalten aktualieren.
          * */
-        boo__local_1 = false;
-        boo__local_1 =
+        aufruf_ok = false;
+        aufruf_ok =
           p_f_tabelle_fb_spalten_aktualisieren_v2
               (
                   l_fb_spalte.p_fb_tabelle_basis
@@ -2679,7 +2679,7 @@ namespace ns_gartaria
 
       if
       (
-          boo__local_1 == false
+          aufruf_ok == false
       )
       {
         cls_statics.p_eigenschaften.p_stop =
@@ -2780,8 +2780,8 @@ namespace ns_gartaria
       l_frm_spalte = null;
       l_frm_spalte = new frm_spalte();
 
-      boo__local_1 = false;
-      boo__local_1 = l_frm_spalte.p_f_initialisieren(
+      aufruf_ok = false;
+      aufruf_ok = l_frm_spalte.p_f_initialisieren(
           l_fb_spalte.p_fb_tabelle_basis
           , pc_enum.programm_funktion.spalte_aendern
       );
@@ -2790,7 +2790,7 @@ namespace ns_gartaria
 
       if
       (
-          boo__local_1 == false
+          aufruf_ok == false
       )
       {
         cls_statics.p_eigenschaften.p_stop =
@@ -2848,7 +2848,7 @@ namespace ns_gartaria
         kopiert = null;
 
       FbDbType
-        fbdbtype_local_0 = 0;
+        fbdbtype_neu = 0;
 
       FbDbType
         fbdbtype_bck = 0;
@@ -2987,31 +2987,31 @@ namespace ns_gartaria
         rueckgabe = false;
 
       bool
-        boo__local_1 = false;
+        try_erfolgreich_gelaufen = false;
 
       bool
-        boo__local_2 = false;
+        allow_dbnull_geaendert = false;
 
       bool
-        boo__local_3 = false;
+        allow_dbnull_neu = false;
 
       bool
-        boo__local_4 = false;
+        aufruf_ok = false;
 
       bool
-        boo__local_5 = false;
+        default_geaendert = false;
 
       bool
-        boo__local_6 = false;
+        spaltengroesse_geaendert = false;
 
       bool
-        boo__local_7 = false;
+        precision_scale_geaendert = false;
 
       bool
-        boo__local_8 = false;
+        datentyp_geaendert = false;
 
       bool
-        boo__local_9 = false;
+        segmentgroesse_geaendert = false;
 
       bool
         blob_set_geaendert = false;
@@ -3553,22 +3553,22 @@ namespace ns_gartaria
             ++f_err_c
           )
       {
-        boo__local_8 = false;
-        boo__local_5 = false;
+        datentyp_geaendert = false;
+        default_geaendert = false;
 
-        boo__local_6 = false;
-        boo__local_7 = false;
+        spaltengroesse_geaendert = false;
+        precision_scale_geaendert = false;
 
-        boo__local_2 = false;
+        allow_dbnull_geaendert = false;
         blob_set_geaendert = false;
-        boo__local_9 = false;
+        segmentgroesse_geaendert = false;
 
-        fbdbtype_local_0 = 0;
+        fbdbtype_neu = 0;
 
         sb_bck_ColumnSize = 0;
         sb_bck_NumericPrecision = 0;
         sb_bck_NumericScale = 0;
-        boo__local_3 = false;
+        allow_dbnull_neu = false;
 
 
         sb_bck_ColumnSize = l_fb_spalte_basis.p_ColumnSize;
@@ -3579,8 +3579,8 @@ namespace ns_gartaria
                 sb_bck_ColumnSize
         )
         {
-          boo__local_6 = true;
-          fbdbtype_local_0 = l_fb_spalte_basis.p_FbDbType;
+          spaltengroesse_geaendert = true;
+          fbdbtype_neu = l_fb_spalte_basis.p_FbDbType;
         }
 
 
@@ -3594,8 +3594,8 @@ namespace ns_gartaria
                 sb_bck_NumericScale
         )
         {
-          boo__local_7 = true;
-          fbdbtype_local_0 = l_fb_spalte_basis.p_FbDbType;
+          precision_scale_geaendert = true;
+          fbdbtype_neu = l_fb_spalte_basis.p_FbDbType;
         }
 
 
@@ -3614,7 +3614,7 @@ namespace ns_gartaria
               ) == false
           )
           {
-            boo__local_5 = true;
+            default_geaendert = true;
           }
         }
         else
@@ -3626,7 +3626,7 @@ namespace ns_gartaria
               ) == false
           )
           {
-            boo__local_5 = true;
+            default_geaendert = true;
           }
         }
 
@@ -3704,8 +3704,8 @@ namespace ns_gartaria
                 l_fb_spalte_basis.p_FbDbType
         )
         {
-          boo__local_8 = true;
-          fbdbtype_local_0 =
+          datentyp_geaendert = true;
+          fbdbtype_neu =
                 l_fb_spalte_basis.p_FbDbType;
         }
 
@@ -3715,14 +3715,14 @@ namespace ns_gartaria
                 l_fb_spalte_basis.p_AllowDBNull
         )
         {
-          boo__local_2 = true;
-          boo__local_3 = l_fb_spalte_basis.p_AllowDBNull;
+          allow_dbnull_geaendert = true;
+          allow_dbnull_neu = l_fb_spalte_basis.p_AllowDBNull;
         }
 
 
         if
             (
-                boo__local_8 == false
+                datentyp_geaendert == false
             )
         {
           if
@@ -3742,7 +3742,7 @@ namespace ns_gartaria
                           sb_bck_segment_size
                 )
             {
-              boo__local_9 = true;
+              segmentgroesse_geaendert = true;
             }
           }
 
@@ -3763,7 +3763,7 @@ namespace ns_gartaria
                         sb_bck_segment_size
                 )
             {
-              boo__local_9 = true;
+              segmentgroesse_geaendert = true;
             }
 
 
@@ -3822,7 +3822,7 @@ namespace ns_gartaria
          * */
         if
         (
-            boo__local_8 == true
+            datentyp_geaendert == true
         )
         {
           spalten_datentyp__platzhalter = string.Empty;
@@ -3830,7 +3830,7 @@ namespace ns_gartaria
           if
           (
               cls_statics.p_eigenschaften.p_fb_datentypen_char.Contains(
-                  fbdbtype_local_0
+                  fbdbtype_neu
               )
           )
           {
@@ -3840,7 +3840,7 @@ namespace ns_gartaria
           else if
           (
               cls_statics.p_eigenschaften.p_fb_datentypen_integer.Contains(
-                  fbdbtype_local_0
+                  fbdbtype_neu
               )
           )
           {
@@ -3849,7 +3849,7 @@ namespace ns_gartaria
           else if
           (
               cls_statics.p_eigenschaften.p_fb_datentypen_num_dec.Contains(
-                  fbdbtype_local_0
+                  fbdbtype_neu
               )
           )
           {
@@ -3859,7 +3859,7 @@ namespace ns_gartaria
           else if
           (
               cls_statics.p_eigenschaften.p_fb_datentypen_float_double.Contains(
-                  fbdbtype_local_0
+                  fbdbtype_neu
               )
           )
           {
@@ -3868,7 +3868,7 @@ namespace ns_gartaria
           else if
           (
               cls_statics.p_eigenschaften.p_fb_datentypen_date_time_timestamp.Contains(
-                  fbdbtype_local_0
+                  fbdbtype_neu
               )
           )
           {
@@ -3877,7 +3877,7 @@ namespace ns_gartaria
           else if
           (
               cls_statics.p_eigenschaften.p_fb_datentypen_bool.Contains(
-                  fbdbtype_local_0
+                  fbdbtype_neu
               )
           )
           {
@@ -3897,7 +3897,7 @@ namespace ns_gartaria
                 "ALTER TABLE \"{0}\" ALTER COLUMN \"{1}\" TYPE {2}{3};"
                 , fb_tabelle_name
                 , fb_spalte_name
-                , fbdbtype_local_0
+                , fbdbtype_neu
                 , spalten_datentyp__platzhalter
             });
 
@@ -3909,8 +3909,8 @@ namespace ns_gartaria
             break;
           }
 
-          boo__local_4 = false;
-          boo__local_4 = cls_fb_db_schreiben.p_f_sql_string_ausfuehren(
+          aufruf_ok = false;
+          aufruf_ok = cls_fb_db_schreiben.p_f_sql_string_ausfuehren(
                               l_fb_datenbank
                               , sql_string___string
                               , false // c_verbindung_db_ok_text_anzeigen
@@ -3921,7 +3921,7 @@ namespace ns_gartaria
 
           if
           (
-              boo__local_4 == false
+              aufruf_ok == false
           )
           {
             cls_statics.p_eigenschaften.p_stop =
@@ -3944,8 +3944,8 @@ namespace ns_gartaria
         }
         else if
         (
-            boo__local_6 == true &&
-            boo__local_8 == false
+            spaltengroesse_geaendert == true &&
+            datentyp_geaendert == false
         )
         {
           sql_alter = null;
@@ -3971,8 +3971,8 @@ namespace ns_gartaria
           sql_string___string = string.Empty;
           sql_string___string = sql_alter.ToString();
 
-          boo__local_4 = false;
-          boo__local_4 = cls_fb_db_schreiben.p_f_sql_string_ausfuehren(
+          aufruf_ok = false;
+          aufruf_ok = cls_fb_db_schreiben.p_f_sql_string_ausfuehren(
                           l_fb_datenbank
                           , sql_string___string
                           , false // c_verbindung_db_ok_text_anzeigen
@@ -3983,7 +3983,7 @@ namespace ns_gartaria
 
           if
           (
-              boo__local_4 == false
+              aufruf_ok == false
           )
           {
             cls_statics.p_eigenschaften.p_stop =
@@ -4007,8 +4007,8 @@ namespace ns_gartaria
 
         if
         (
-            boo__local_7 == true &&
-            boo__local_8 == false
+            precision_scale_geaendert == true &&
+            datentyp_geaendert == false
         )
         {
           if
@@ -4042,8 +4042,8 @@ namespace ns_gartaria
             sql_string___string = string.Empty;
             sql_string___string = sql_alter.ToString();
 
-            boo__local_4 = false;
-            boo__local_4 = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
+            aufruf_ok = false;
+            aufruf_ok = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
                               (
                                   l_fb_datenbank
                                   , sql_string___string
@@ -4055,7 +4055,7 @@ namespace ns_gartaria
 
             if
             (
-                boo__local_4 == false
+                aufruf_ok == false
             )
             {
               cls_statics.p_eigenschaften.p_stop =
@@ -4089,7 +4089,7 @@ namespace ns_gartaria
          * */
         if
         (
-            boo__local_5 == true
+            default_geaendert == true
         )
         {
           if
@@ -4115,8 +4115,8 @@ namespace ns_gartaria
               break;
             }
 
-            boo__local_4 = false;
-            boo__local_4 =
+            aufruf_ok = false;
+            aufruf_ok =
                 cls_fb_db_schreiben.p_f_sql_string_ausfuehren
                       (
                           l_fb_datenbank
@@ -4129,7 +4129,7 @@ namespace ns_gartaria
 
             if
             (
-                boo__local_4 == false
+                aufruf_ok == false
             )
             {
               cls_statics.p_eigenschaften.p_stop =
@@ -4166,8 +4166,8 @@ namespace ns_gartaria
               break;
             }
 
-            boo__local_4 = false;
-            boo__local_4 = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
+            aufruf_ok = false;
+            aufruf_ok = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
                           (
                               l_fb_datenbank
                               , sql_string___string
@@ -4179,7 +4179,7 @@ namespace ns_gartaria
 
             if
             (
-                boo__local_4 == false
+                aufruf_ok == false
             )
             {
               cls_statics.p_eigenschaften.p_stop =
@@ -4208,12 +4208,12 @@ namespace ns_gartaria
 
         if
         (
-            boo__local_2 == true
+            allow_dbnull_geaendert == true
         )
         {
           if
           (
-              boo__local_3 == false
+              allow_dbnull_neu == false
           )
           {
             /*
@@ -4254,8 +4254,8 @@ namespace ns_gartaria
               break;
             }
 
-            boo__local_4 = false;
-            boo__local_4 = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
+            aufruf_ok = false;
+            aufruf_ok = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
                               (
                                   l_fb_datenbank
                                   , sql_string___string
@@ -4267,7 +4267,7 @@ namespace ns_gartaria
 
             if
             (
-                boo__local_4 == false
+                aufruf_ok == false
             )
             {
               cls_statics.p_eigenschaften.p_stop =
@@ -4296,7 +4296,7 @@ namespace ns_gartaria
 
           if
           (
-              boo__local_3 == true
+              allow_dbnull_neu == true
           )
           {
             /*
@@ -4337,8 +4337,8 @@ namespace ns_gartaria
               break;
             }
 
-            boo__local_4 = false;
-            boo__local_4 = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
+            aufruf_ok = false;
+            aufruf_ok = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
                                 (
                                     l_fb_datenbank
                                     , sql_string___string
@@ -4350,7 +4350,7 @@ namespace ns_gartaria
 
             if
             (
-                boo__local_4 == false
+                aufruf_ok == false
             )
             {
               cls_statics.p_eigenschaften.p_stop =
@@ -4532,8 +4532,8 @@ namespace ns_gartaria
                   break;
                 }
 
-                boo__local_4 = false;
-                boo__local_4 =
+                aufruf_ok = false;
+                aufruf_ok =
                     cls_fb_db_schreiben.p_f_sql_string_ausfuehren
                             (
                                 l_fb_datenbank
@@ -4546,7 +4546,7 @@ namespace ns_gartaria
 
                 if
                 (
-                    boo__local_4 == false
+                    aufruf_ok == false
                 )
                 {
                   cls_statics.p_eigenschaften.p_stop =
@@ -4594,7 +4594,7 @@ namespace ns_gartaria
 
         if
         (
-              boo__local_9 == true
+              segmentgroesse_geaendert == true
         )
         {
           /*
@@ -4634,8 +4634,8 @@ namespace ns_gartaria
           sql_string___string = string.Empty;
           sql_string___string = sql_alter.ToString();
 
-          boo__local_4 = false;
-          boo__local_4 = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
+          aufruf_ok = false;
+          aufruf_ok = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
                             (
                                 l_fb_datenbank
                                 , sql_string___string
@@ -4647,7 +4647,7 @@ namespace ns_gartaria
 
           if
           (
-              boo__local_4 == false
+              aufruf_ok == false
           )
           {
             cls_statics.p_eigenschaften.p_stop =
@@ -4686,7 +4686,7 @@ namespace ns_gartaria
           {
             ++try_code__long;
 
-            boo__local_1 = false;
+            try_erfolgreich_gelaufen = false;
 
             fb_spalte_name = string.Empty;
             fb_spalte_name = l_fb_spalte_basis.p_ColumnName;
@@ -4759,8 +4759,8 @@ namespace ns_gartaria
 
             kopiert.p_ColumnName = clmn_name_tmp_new;
 
-            boo__local_4 = false;
-            boo__local_4 =
+            aufruf_ok = false;
+            aufruf_ok =
                 cls_code_fb_spalten_anlegen.p_f_fb_spalte_anlegen_ausfuehren_sql(
                     l_fb_tabelle_basis
                     , kopiert
@@ -4770,7 +4770,7 @@ namespace ns_gartaria
 
             if
             (
-                boo__local_4 == false
+                aufruf_ok == false
             )
             {
               cls_statics.p_eigenschaften.p_stop =
@@ -4801,8 +4801,8 @@ namespace ns_gartaria
               break;
             }
 
-            boo__local_4 = false;
-            boo__local_4 = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
+            aufruf_ok = false;
+            aufruf_ok = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
                                 (
                                     l_fb_datenbank
                                     , sql_string___string
@@ -4814,7 +4814,7 @@ namespace ns_gartaria
 
             if
             (
-                boo__local_4 == false
+                aufruf_ok == false
             )
             {
               cls_statics.p_eigenschaften.p_stop =
@@ -4844,8 +4844,8 @@ namespace ns_gartaria
               break;
             }
 
-            boo__local_4 = false;
-            boo__local_4 = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
+            aufruf_ok = false;
+            aufruf_ok = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
                                 (
                                     l_fb_datenbank
                                     , sql_string___string
@@ -4857,7 +4857,7 @@ namespace ns_gartaria
 
             if
             (
-                boo__local_4 == false
+                aufruf_ok == false
             )
             {
               cls_statics.p_eigenschaften.p_stop =
@@ -4888,8 +4888,8 @@ namespace ns_gartaria
               break;
             }
 
-            boo__local_4 = false;
-            boo__local_4 = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
+            aufruf_ok = false;
+            aufruf_ok = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
                                 (
                                     l_fb_datenbank
                                     , sql_string___string
@@ -4901,7 +4901,7 @@ namespace ns_gartaria
 
             if
             (
-                boo__local_4 == false
+                aufruf_ok == false
             )
             {
               cls_statics.p_eigenschaften.p_stop =
@@ -4932,8 +4932,8 @@ namespace ns_gartaria
               break;
             }
 
-            boo__local_4 = false;
-            boo__local_4 = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
+            aufruf_ok = false;
+            aufruf_ok = cls_fb_db_schreiben.p_f_sql_string_ausfuehren
                                 (
                                     l_fb_datenbank
                                     , sql_string___string
@@ -4945,7 +4945,7 @@ namespace ns_gartaria
 
             if
             (
-                boo__local_4 == false
+                aufruf_ok == false
             )
             {
               cls_statics.p_eigenschaften.p_stop =
@@ -4959,7 +4959,7 @@ namespace ns_gartaria
               break;
             }
 
-            boo__local_1 = true;
+            try_erfolgreich_gelaufen = true;
           }
           catch (Exception ex_local)
           {
@@ -4969,7 +4969,7 @@ namespace ns_gartaria
 
           if
           (
-              boo__local_1 == false
+              try_erfolgreich_gelaufen == false
           )
           {
             cls_statics.p_eigenschaften.p_stop =
@@ -4983,8 +4983,8 @@ namespace ns_gartaria
             break;
           }
 
-          boo__local_4 = false;
-          boo__local_4 = cls_code.p_f_fb_tabelle_aktualisieren(
+          aufruf_ok = false;
+          aufruf_ok = cls_code.p_f_fb_tabelle_aktualisieren(
               l_fb_tabelle_basis
           );
 
@@ -4992,7 +4992,7 @@ namespace ns_gartaria
 
           if
           (
-              boo__local_4 == false
+              aufruf_ok == false
           )
           {
             cls_statics.p_eigenschaften.p_stop =
@@ -5019,8 +5019,8 @@ namespace ns_gartaria
         }
 
 
-        boo__local_4 = false;
-        boo__local_4 =
+        aufruf_ok = false;
+        aufruf_ok =
           p_f_tabelle_fb_spalten_aktualisieren_v2(
               l_fb_tabelle_basis
               , true
@@ -5031,7 +5031,7 @@ namespace ns_gartaria
 
         if
         (
-            boo__local_4 == false
+            aufruf_ok == false
         )
         {
           cls_statics.p_eigenschaften.p_stop =
