@@ -12,7 +12,7 @@ namespace ns_gartaria
       bool ergebnis = false;
       //
       cls_fb_tabelle_basis _cls_fb_tabelle_basis = null;
-      cls_datatable __cls_datatable = null;
+      cls_datatable cls_datatable_daten = null;
       cls_datatable cls_datatable_spalten = null;
       string sql_string = null;
       //
@@ -119,11 +119,11 @@ namespace ns_gartaria
           break;
         }
         //
-        __cls_datatable = null;
-        __cls_datatable = cls_fb_db_lesen.p_f_fb_data_adapter_nach_data_table(l_fb_datenbank, _cls_fb_tabelle_basis, sql_string);
+        cls_datatable_daten = null;
+        cls_datatable_daten = cls_fb_db_lesen.p_f_fb_data_adapter_nach_data_table(l_fb_datenbank, _cls_fb_tabelle_basis, sql_string);
         //
         i_fehler_nr++;
-        if (__cls_datatable == null)
+        if (cls_datatable_daten == null)
         {
           cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", i_fehler_nr));
         }
@@ -180,7 +180,7 @@ namespace ns_gartaria
         l_fb_datenbank.p_frm_schnellansicht.p_binding_source_daten.RaiseListChangedEvents = false;
         l_fb_datenbank.p_frm_schnellansicht.p_binding_source_spalten.RaiseListChangedEvents = false;
         //
-        l_fb_datenbank.p_frm_schnellansicht.p_binding_source_daten.DataSource = __cls_datatable;
+        l_fb_datenbank.p_frm_schnellansicht.p_binding_source_daten.DataSource = cls_datatable_daten;
         l_fb_datenbank.p_frm_schnellansicht.p_binding_source_spalten.DataSource = cls_datatable_spalten;
         //
         l_fb_datenbank.p_frm_schnellansicht.p_binding_source_daten.RaiseListChangedEvents = true;
