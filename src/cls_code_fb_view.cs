@@ -195,13 +195,13 @@ namespace ns_gartaria
       string s_view_name = null;
       int i_count_column = 0;
       int i_count_row = 0;
-      string xdatabase = null;
+      string s_view_sql_string = null;
       int i_fehler_nr = 0;
       byte b_case = 0;
       byte b_input = 0;
       byte b = 0;
       //
-      xdatabase = string.Empty;
+      s_view_sql_string = string.Empty;
       //
       b_case = 1;
       //
@@ -318,7 +318,7 @@ namespace ns_gartaria
           break;
         }
         //
-        xdatabase = ergebnis;
+        s_view_sql_string = ergebnis;
         //
         break;
       }
@@ -327,7 +327,7 @@ namespace ns_gartaria
       _cls_datatable = cls_dispose.p_f_dispose_cls_datatable(_cls_datatable);
       _cls_datatable = null;
       //
-      return xdatabase;
+      return s_view_sql_string;
       //
     }
   }
