@@ -24,7 +24,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -34,7 +34,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -55,7 +55,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (b_result == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -93,7 +93,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -103,7 +103,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -113,7 +113,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_spalte_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -341,7 +341,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (b_result == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -375,7 +375,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -385,7 +385,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis.p_dt_fb_spalten == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -395,7 +395,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_row == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -414,7 +414,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (i_count < 20)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -426,7 +426,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (String.IsNullOrEmpty(s_provider))
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -440,7 +440,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (b_result == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -457,7 +457,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (fb_spalte == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -562,7 +562,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -572,7 +572,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis.p_dt_fb_spalten == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -582,7 +582,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (String.IsNullOrEmpty(l_col_name))
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -606,7 +606,7 @@ namespace ns_gartaria
                     i_err = unchecked(i_err + 1);
                     if (b_result == false)
                     {
-                        cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                        cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                     }
                     if (cls_statics.p_eigenschaften.p_stop)
                     {
@@ -619,7 +619,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (i_count == 0)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -651,7 +651,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (dr_rows == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -663,7 +663,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if ((i_count == 1) == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -684,7 +684,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (String.IsNullOrEmpty(s_provider))
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -697,7 +697,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (b_result_try == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -714,7 +714,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (fb_spalte == null)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
@@ -744,7 +744,7 @@ namespace ns_gartaria
                 i_err = unchecked(i_err + 1);
                 if (b_result_try == false)
                 {
-                    cls_statics.p_eigenschaften.p_stop = (bool)cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, String.Format("{0}", i_err));
                 }
                 if (cls_statics.p_eigenschaften.p_stop)
                 {
