@@ -19,7 +19,7 @@ namespace ns_gartaria
 
             b_return = false;
             max_durchlauf = 0x00000001;
-            for (i = 0x00000001; i == max_durchlauf; i = (byte)unchecked(i + (byte)0x00000001))
+            for (i = 0x00000001; i == max_durchlauf; i = (byte)unchecked(i + 0x00000001))
             {
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis == null)
@@ -46,7 +46,7 @@ namespace ns_gartaria
             {
                 max_durchlauf = 0x00000000;
             }
-            for (x = 0x00000001; x == max_durchlauf; x = (byte)unchecked(x + (byte)0x00000001))
+            for (x = 0x00000001; x == max_durchlauf; x = (byte)unchecked(x + 0x00000001))
             {
                 frm_fb_spalte_anlegen = null;
                 frm_fb_spalte_anlegen = new frm_spalte();
@@ -88,7 +88,7 @@ namespace ns_gartaria
 
             b_return = false;
             max_durchlauf = 0x00000001;
-            for (i = 0x00000001; i == max_durchlauf; i = (byte)unchecked(i + (byte)0x00000001))
+            for (i = 0x00000001; i == max_durchlauf; i = (byte)unchecked(i + 0x00000001))
             {
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis == null)
@@ -125,7 +125,7 @@ namespace ns_gartaria
             {
                 max_durchlauf = 0x00000000;
             }
-            for (x = 0x00000001; x == max_durchlauf; x = (byte)unchecked(x + (byte)0x00000001))
+            for (x = 0x00000001; x == max_durchlauf; x = (byte)unchecked(x + 0x00000001))
             {
                 if (cls_statics.p_eigenschaften.p_fb_datentypen_char.Contains(l_fb_spalte_basis.p_FbDbType))
                 {
@@ -370,7 +370,7 @@ namespace ns_gartaria
 
             fb_spalte_return = null;
             max_durchlauf = 0x00000001;
-            for (i = 0x00000001; i == max_durchlauf; i = (byte)unchecked(i + (byte)0x00000001))
+            for (i = 0x00000001; i == max_durchlauf; i = (byte)unchecked(i + 0x00000001))
             {
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis == null)
@@ -407,7 +407,7 @@ namespace ns_gartaria
             {
                 max_durchlauf = 0x00000000;
             }
-            for (x = 0x00000001; x == max_durchlauf; x = (byte)unchecked(x + (byte)0x00000001))
+            for (x = 0x00000001; x == max_durchlauf; x = (byte)unchecked(x + 0x00000001))
             {
                 i_count = 0;
                 i_count = l_row.ItemArray.Length;
@@ -557,7 +557,7 @@ namespace ns_gartaria
 
             fb_spalte_return = null;
             max_durchlauf = 0x00000001;
-            for (i = 0x00000001; i == max_durchlauf; i = (byte)unchecked(i + (byte)0x00000001))
+            for (i = 0x00000001; i == max_durchlauf; i = (byte)unchecked(i + 0x00000001))
             {
                 i_err = unchecked(i_err + 1);
                 if (l_fb_tabelle_basis == null)
@@ -594,7 +594,7 @@ namespace ns_gartaria
             {
                 max_durchlauf = 0x00000000;
             }
-            for (x = 0x00000001; x == max_durchlauf; x = (byte)unchecked(x + (byte)0x00000001))
+            for (x = 0x00000001; x == max_durchlauf; x = (byte)unchecked(x + 0x00000001))
             {
                 i_count = 0;
                 i_count = l_fb_tabelle_basis.p_dt_fb_spalten.Columns.Count;
