@@ -767,7 +767,7 @@ namespace ns_gartaria
 
                 if (cls_statics.p_eigenschaften.p_fb_datentypen_char_text.Contains(l_FbDbType) == false) { break; }
                 l_wert_string_object = null;
-                l_wert_string_object = (object)l_wert_string;
+                l_wert_string_object = l_wert_string;
                 l_wert_string_object = cls_texte.p_f_fb_spalte_default_wert_zur_anzeige_aufbereiten(l_wert_string_object);
                 if (l_wert_string_object != null)
                 {
@@ -825,7 +825,7 @@ namespace ns_gartaria
                 if (cls_statics.p_eigenschaften.p_fb_datentypen_date_time_timestamp.Contains(l_FbDbType) == false) { break; }
 
                 l_wert_string_object = null;
-                l_wert_string_object = (object)l_wert_string;
+                l_wert_string_object = l_wert_string;
                 l_wert_string_object = cls_texte.p_f_fb_spalte_default_wert_zur_anzeige_aufbereiten(l_wert_string_object);
                 if (l_wert_string_object != null)
                 {
@@ -944,7 +944,7 @@ namespace ns_gartaria
                 {
                     cls_meldungen.p_v_todo();
                     l_wert_string_object = null;
-                    l_wert_string_object = (object)l_wert_string;
+                    l_wert_string_object = l_wert_string;
                     l_wert_string_object = cls_texte.p_f_fb_spalte_default_wert_zur_anzeige_aufbereiten(l_wert_string_object);
                     if (l_wert_string_object != null)
                     {
