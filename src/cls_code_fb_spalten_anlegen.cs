@@ -359,7 +359,7 @@ namespace ns_gartaria
             cls_fb_spalte fb_spalte = default;
             string s_provider = default;
             int i_count = default;
-            int i_count2 = default;
+            int i_provider = default;
             bool b_result = default;
             cls_fb_spalte fb_spalte_return = default;
             int i_err = default;
@@ -433,9 +433,9 @@ namespace ns_gartaria
                     break;
                 }
 
-                i_count2 = 0;
+                i_provider = 0;
                 b_result = false;
-                b_result = Int32.TryParse(s_provider, out i_count2);
+                b_result = Int32.TryParse(s_provider, out i_provider);
 
                 i_err = unchecked(i_err + 1);
                 if (b_result == false)
@@ -447,11 +447,11 @@ namespace ns_gartaria
                     break;
                 }
                 b_result = false;
-                b_result = Enum.IsDefined(typeof(FirebirdSql.Data.FirebirdClient.FbDbType), i_count2);
+                b_result = Enum.IsDefined(typeof(FirebirdSql.Data.FirebirdClient.FbDbType), i_provider);
                 fb_spalte = null;
                 if (b_result == true)
                 {
-                    fb_spalte = cls_code_fb_spalte.p_f_fb_spalte_standard_belegung((FirebirdSql.Data.FirebirdClient.FbDbType)i_count2);
+                    fb_spalte = cls_code_fb_spalte.p_f_fb_spalte_standard_belegung((FirebirdSql.Data.FirebirdClient.FbDbType)i_provider);
                 }
 
                 i_err = unchecked(i_err + 1);
@@ -544,7 +544,7 @@ namespace ns_gartaria
             string s_provider = default;
             string s_query = default;
             int i_count = default;
-            int i_count2 = default;
+            int i_provider = default;
             bool b_result = default;
             bool b_result_try = default;
             bool b_result_ist_key = default;
@@ -690,9 +690,9 @@ namespace ns_gartaria
                 {
                     break;
                 }
-                i_count2 = 0;
+                i_provider = 0;
                 b_result_try = false;
-                b_result_try = Int32.TryParse(s_provider, out i_count2);
+                b_result_try = Int32.TryParse(s_provider, out i_provider);
 
                 i_err = unchecked(i_err + 1);
                 if (b_result_try == false)
@@ -704,11 +704,11 @@ namespace ns_gartaria
                     break;
                 }
                 b_result_try = false;
-                b_result_try = Enum.IsDefined(typeof(FirebirdSql.Data.FirebirdClient.FbDbType), i_count2);
+                b_result_try = Enum.IsDefined(typeof(FirebirdSql.Data.FirebirdClient.FbDbType), i_provider);
                 fb_spalte = null;
                 if (b_result_try == true)
                 {
-                    fb_spalte = cls_code_fb_spalte.p_f_fb_spalte_standard_belegung((FirebirdSql.Data.FirebirdClient.FbDbType)i_count2);
+                    fb_spalte = cls_code_fb_spalte.p_f_fb_spalte_standard_belegung((FirebirdSql.Data.FirebirdClient.FbDbType)i_provider);
                 }
 
                 i_err = unchecked(i_err + 1);
