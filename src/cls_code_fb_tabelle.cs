@@ -546,8 +546,8 @@ namespace ns_gartaria
             string l_string1;
             l_string1 = null;
 
-            long lw_long1;
-            lw_long1 = 0;
+            long l_generator_wert;
+            l_generator_wert = 0;
 
             int l_zeilen_anzahl;
             l_zeilen_anzahl = 0;
@@ -564,11 +564,11 @@ namespace ns_gartaria
             bool l_ergebnis;
             l_ergebnis = false;
 
-            bool l_fehler;
-            l_fehler = false;
+            bool l_zahl_ok;
+            l_zahl_ok = false;
 
-            bool l_fehler8;
-            l_fehler8 = false;
+            bool l_try_ok;
+            l_try_ok = false;
 
             int l_fehler_nr;
             l_fehler_nr = 0;
@@ -771,10 +771,10 @@ namespace ns_gartaria
                                         l_string1 = l_string.Substring(0, l_stelle);
 
                                         l_int1 = 0;
-                                        l_fehler = false;
-                                        l_fehler = int.TryParse(l_string1, out l_int1);
+                                        l_zahl_ok = false;
+                                        l_zahl_ok = int.TryParse(l_string1, out l_int1);
 
-                                        if (l_fehler == false)
+                                        if (l_zahl_ok == false)
                                         {
                                             continue;
                                         }
@@ -841,22 +841,22 @@ namespace ns_gartaria
                                 l_abfrage = string.Empty;
                                 l_abfrage = string.Format("SELECT GEN_ID(\"{0}\", 0) FROM RDB$DATABASE;", p_f_sql_bezeichner_maskieren(l_fb_generator.p_name));
 
-                                lw_long1 = 0;
+                                l_generator_wert = 0;
 
                                 l_fehlerstufe = (l_fehlerstufe + 1);
 
-                                l_fehler8 = false;
+                                l_try_ok = false;
 
                                 try
                                 {
-                                    l_fehler8 = false;
+                                    l_try_ok = false;
 
                                     if (l_fb_datenbank.p_fb_connection.State == ConnectionState.Closed)
                                     {
                                         l_fb_datenbank.p_fb_connection.Open();
                                     }
 
-                                    l_fehler8 = true;
+                                    l_try_ok = true;
                                 }
                                 catch (Exception exception1)
                                 {
@@ -865,7 +865,7 @@ namespace ns_gartaria
 
                                 l_fehler_nr = (l_fehler_nr + 1);
 
-                                if (l_fehler8 == false)
+                                if (l_try_ok == false)
                                 {
                                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_fehler_nr));
                                 }
@@ -879,14 +879,14 @@ namespace ns_gartaria
                                 {
                                     l_fehlerstufe = (l_fehlerstufe + 1);
 
-                                    l_fehler8 = false;
+                                    l_try_ok = false;
 
                                     using (FbCommand l_cmd_1 = new FbCommand(l_abfrage, l_fb_datenbank.p_fb_connection))
                                     {
-                                        lw_long1 = Convert.ToInt64(l_cmd_1.ExecuteScalar());
+                                        l_generator_wert = Convert.ToInt64(l_cmd_1.ExecuteScalar());
                                     }
 
-                                    l_fehler8 = true;
+                                    l_try_ok = true;
                                 }
                                 catch (Exception exception1)
                                 {
@@ -895,7 +895,7 @@ namespace ns_gartaria
 
                                 l_fehler_nr = (l_fehler_nr + 1);
 
-                                if (l_fehler8 == false)
+                                if (l_try_ok == false)
                                 {
                                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_fehler_nr));
                                 }
@@ -918,11 +918,11 @@ namespace ns_gartaria
                                 {
                                     l_fehlerstufe = (l_fehlerstufe + 1);
 
-                                    l_fehler8 = false;
+                                    l_try_ok = false;
 
                                     l_fb_datenbank.p_fb_connection.Close();
 
-                                    l_fehler8 = true;
+                                    l_try_ok = true;
                                 }
                                 catch (Exception exception1)
                                 {
@@ -931,7 +931,7 @@ namespace ns_gartaria
 
                                 l_fehler_nr = (l_fehler_nr + 1);
 
-                                if (l_fehler8 == false)
+                                if (l_try_ok == false)
                                 {
                                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_fehler_nr));
                                 }
@@ -941,9 +941,9 @@ namespace ns_gartaria
                                     break;
                                 }
 
-                                if (lw_long1 > l_fb_generator.p_initial_value)
+                                if (l_generator_wert > l_fb_generator.p_initial_value)
                                 {
-                                    l_fb_generator.p_initial_value = lw_long1;
+                                    l_fb_generator.p_initial_value = l_generator_wert;
                                 }
                             }
                         }
