@@ -985,9 +985,9 @@ namespace ns_gartaria
             TreeNode i_tn_tabelle_name_old    = null;
             string l_sql      = null;
             int    l_treecount = 0;
-            bool l_bool_0 = false;
-            bool l_bool_1 = false;
-            bool l_bool_2 = false;
+            bool l_return = false;
+            bool l_aufruf_ok = false;
+            bool l_try_ok = false;
             int           l_int32_i = 0;
             int i_int32_t = 0;
             byte          l_byte_e  = 0;
@@ -1028,16 +1028,16 @@ namespace ns_gartaria
             }
 
 
-            l_bool_0 = false;
+            l_return = false;
             l_byte_r = 1;
         	for (;l_byte_r == l_byte_e;l_byte_r++)
             {
                 l_sql = string.Empty;
                 l_sql = cls_texte.p_f_format("DROP TRIGGER \"{0}\";", pr_f_sql_name_maskieren(l_fb_trigger.p_name));
-                l_bool_1 = false;
-                l_bool_1 = cls_fb_db_schreiben.p_f_sql_string_ausfuehren(l_fb_trigger.p_fb_datenbank, l_sql, false, false);
+                l_aufruf_ok = false;
+                l_aufruf_ok = cls_fb_db_schreiben.p_f_sql_string_ausfuehren(l_fb_trigger.p_fb_datenbank, l_sql, false, false);
                 l_int32_i = checked(l_int32_i + 1);
-                if (!l_bool_1)
+                if (!l_aufruf_ok)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_int32_i));
                 }
@@ -1047,23 +1047,23 @@ namespace ns_gartaria
                     break;
                 }
 
-                l_bool_1 = false;
+                l_aufruf_ok = false;
                 if (l_fb_trigger.p_fb_tabelle_basis != null)
                 {
-                    l_bool_1 = cls_code.p_f_fb_objekt_loeschen(l_fb_trigger.p_fb_datenbank
+                    l_aufruf_ok = cls_code.p_f_fb_objekt_loeschen(l_fb_trigger.p_fb_datenbank
                                                               ,l_fb_trigger.p_fb_tabelle_basis
                                                               ,cls_fb_db_objekte.Trigger
                                                               ,l_fb_trigger.p_name);
                 }
                 else
                 {
-                    l_bool_1 = cls_code.p_f_fb_objekt_loeschen(l_fb_trigger.p_fb_datenbank
+                    l_aufruf_ok = cls_code.p_f_fb_objekt_loeschen(l_fb_trigger.p_fb_datenbank
                                                               ,null
                                                               ,cls_fb_db_objekte.Trigger
                                                               ,l_fb_trigger.p_name);
                 }
                 l_int32_i = checked(l_int32_i + 1);
-                if (!l_bool_1)
+                if (!l_aufruf_ok)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_int32_i));
                 }
@@ -1104,9 +1104,9 @@ namespace ns_gartaria
                         i_int32_t = checked(i_int32_t + 1);
                         try
                         {
-                            l_bool_2 = false;
+                            l_try_ok = false;
                             i_tn_tabelle_name_parent.Nodes.Remove(node: i_tn_tabelle_name_old);
-                            l_bool_2 = true;
+                            l_try_ok = true;
                         }
                         catch (Exception ex)
                         {
@@ -1114,7 +1114,7 @@ namespace ns_gartaria
                         }
 
                         l_int32_i = checked(l_int32_i + 1);
-                        if(!l_bool_2)
+                        if(!l_try_ok)
                         {
                             cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_int32_i));
                         }
@@ -1130,9 +1130,9 @@ namespace ns_gartaria
                         i_int32_t = checked(i_int32_t + 1);
                         try
                         {
-                            l_bool_2 = false;
+                            l_try_ok = false;
                             i_tn_tabelle_name_parent.Nodes.Remove(node: i_tn_tabelle_name_old);
-                            l_bool_2 = true;
+                            l_try_ok = true;
                         }
                         catch (Exception ex)
                         {
@@ -1140,7 +1140,7 @@ namespace ns_gartaria
                         }
 
                         l_int32_i = checked(l_int32_i + 1);
-                        if(!l_bool_2)
+                        if(!l_try_ok)
                         {
                             cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_int32_i));
                         }
@@ -1160,7 +1160,7 @@ namespace ns_gartaria
 
 				}
 
-                l_bool_0 = true;
+                l_return = true;
 			}
             l_byte_r = 0;
 
@@ -1169,7 +1169,7 @@ namespace ns_gartaria
             i_tn_tabelle_name        = null;
             i_tn_tabelle_name_parent = null;
             i_tn_tabelle_name_old    = null;
-            return l_bool_0;
+            return l_return;
         }
 
 
