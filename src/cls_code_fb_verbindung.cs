@@ -1141,7 +1141,7 @@ namespace ns_gartaria
             cls_startwerte.p_v_default();
 
             bool l_boo_result = false;
-            bool l_boo_trans2 = false;
+            bool l_boo_try_ok = false;
 
             int z = 0;
             int i_err = 0;
@@ -1189,9 +1189,9 @@ namespace ns_gartaria
                 try
                 {
                     i_err = i_err + 1;
-                    l_boo_trans2 = false;
+                    l_boo_try_ok = false;
                     l_fb_datenbank.p_fb_connection.Close();
-                    l_boo_trans2 = true;
+                    l_boo_try_ok = true;
                 }
                 catch (Exception ex)
                 {
@@ -1199,7 +1199,7 @@ namespace ns_gartaria
                 }
 
                 z = z + 1;
-                if (l_boo_trans2 == false)
+                if (l_boo_try_ok == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", z));
                 }
@@ -1232,9 +1232,9 @@ namespace ns_gartaria
                 try
                 {
                     i_err = i_err + 1;
-                    l_boo_trans2 = false;
+                    l_boo_try_ok = false;
                     FbConnection.ClearPool(l_fb_datenbank.p_fb_connection);
-                    l_boo_trans2 = true;
+                    l_boo_try_ok = true;
                 }
                 catch (Exception ex)
                 {
@@ -1242,7 +1242,7 @@ namespace ns_gartaria
                 }
 
                 z = z + 1;
-                if (l_boo_trans2 == false)
+                if (l_boo_try_ok == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", z));
                 }
@@ -1260,8 +1260,8 @@ namespace ns_gartaria
 
             bool l_boo_result = false;
             bool l_du_schliessen = false;
-            bool l_boo_trans2 = false;
-            bool l_boo_trans3 = false;
+            bool l_boo_try_ok = false;
+            bool l_boo_dispose_ok = false;
 
             int z = 0;
             int i_err = 0;
@@ -1333,22 +1333,22 @@ namespace ns_gartaria
                     try
                     {
                         i_err = i_err + 1;
-                        l_boo_trans2 = false;
+                        l_boo_try_ok = false;
                         l_fb_datenbank.p_fb_connection_string_builder.Clear();
-                        l_boo_trans2 = true;
+                        l_boo_try_ok = true;
                     }
                     catch (Exception ex)
                     {
                         cls_try.p_f_err(ex, true, true, false, string.Format("{0}", i_err));
                     }
 
-                    if (l_boo_trans2 == false)
+                    if (l_boo_try_ok == false)
                     {
                         cls_loggen.p_v_meldung_loggen("Trotz p_stop nicht aussteigen da das Programm den nächsten Schritt ausführen soll");
                     }
                     cls_statics.p_eigenschaften.p_dummy = "hier nicht";
                     z = z + 1;
-                    if (l_boo_trans2 == false)
+                    if (l_boo_try_ok == false)
                     {
                         cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(false, false, false, string.Format("{0}", z));
                     }
@@ -1358,9 +1358,9 @@ namespace ns_gartaria
                 try
                 {
                     i_err = i_err + 1;
-                    l_boo_trans2 = false;
+                    l_boo_try_ok = false;
                     FbConnection.ClearPool(l_fb_datenbank.p_fb_connection);
-                    l_boo_trans2 = true;
+                    l_boo_try_ok = true;
                 }
                 catch (Exception ex)
                 {
@@ -1368,7 +1368,7 @@ namespace ns_gartaria
                 }
 
                 z = z + 1;
-                if (l_boo_trans2 == false)
+                if (l_boo_try_ok == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", z));
                 }
@@ -1388,9 +1388,9 @@ namespace ns_gartaria
                             try
                             {
                                 i_err = i_err + 1;
-                                l_boo_trans3 = false;
+                                l_boo_dispose_ok = false;
                                 l_fb_datenbank.p_fb_connection.Dispose();
-                                l_boo_trans3 = true;
+                                l_boo_dispose_ok = true;
                             }
                             catch (Exception ex)
                             {
@@ -1398,7 +1398,7 @@ namespace ns_gartaria
                             }
 
                             z = z + 1;
-                            if (l_boo_trans3 == false)
+                            if (l_boo_dispose_ok == false)
                             {
                                 cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", z));
                             }
