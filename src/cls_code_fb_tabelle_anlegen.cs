@@ -13,7 +13,7 @@ namespace ns_gartaria
             frm_tabelle_anlegen l_frm_tabelle_anlegen = null;
 
             bool l_return = false;
-            bool l_return_2 = false;
+            bool l_aufruf_ok = false;
 
             int l_zeile = 0;
 
@@ -63,11 +63,11 @@ namespace ns_gartaria
                 l_frm_tabelle_anlegen = null;
                 l_frm_tabelle_anlegen = new frm_tabelle_anlegen();
 
-                l_return_2 = false;
-                l_return_2 = l_frm_tabelle_anlegen.p_f_initialisieren(l_fb_datenbank, l_programm_funktion);
+                l_aufruf_ok = false;
+                l_aufruf_ok = l_frm_tabelle_anlegen.p_f_initialisieren(l_fb_datenbank, l_programm_funktion);
 
                 l_zeile = checked(l_zeile + 1);
-                if (l_return_2 == false)
+                if (l_aufruf_ok == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_zeile));
                 }
@@ -141,7 +141,7 @@ namespace ns_gartaria
             bool l_cls_datatable_leer = false;
             bool l_fb_primary_key = false;
 
-            bool l_return_2 = false;
+            bool l_try_ok = false;
 
             cls_fb_tabelle_basis l_return_fb_tabelle_basis = null;
 
@@ -483,9 +483,9 @@ namespace ns_gartaria
                 try
                 {
                     l_counter = checked(l_counter + 1);
-                    l_return_2 = false;
+                    l_try_ok = false;
                     l_fb_datenbank.p_fb_user_tabellen.p_f_item(l_fb_tabelle_name).p_tn_fb_user_tabelle.Nodes.Insert(0, l_tn_fb_user_tabelle);
-                    l_return_2 = true;
+                    l_try_ok = true;
                 }
                 catch (Exception ex)
                 {
@@ -493,7 +493,7 @@ namespace ns_gartaria
                 }
 
                 l_zeile = checked(l_zeile + 1);
-                if (l_return_2 == false)
+                if (l_try_ok == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_zeile));
                 }
