@@ -3345,7 +3345,7 @@ namespace ns_gartaria
             int l_index_primary_key_spalte = 0;
             int l_int_i = 0, l_int_j = 0, l_int_k = 0, l_int_m = 0;
             bool l_return = false;
-            bool l_bool_try_fbconnection_fborderedcoledataset_outer_datarow_absolute_position = false;
+            bool l_bool_sql_ausgefuehrt = false;
             int l_int_exceptions = 0;
             byte b_schleife = 0;
             byte b_ausgang = 0;
@@ -3520,12 +3520,12 @@ namespace ns_gartaria
                 }
                 #endregion
 
-                l_bool_try_fbconnection_fborderedcoledataset_outer_datarow_absolute_position = false;
-                l_bool_try_fbconnection_fborderedcoledataset_outer_datarow_absolute_position =
+                l_bool_sql_ausgefuehrt = false;
+                l_bool_sql_ausgefuehrt =
                     cls_fb_db_schreiben.p_f_sql_string_ausfuehren(l_fb_tabelle_basis.p_fb_datenbank, l_sql);
 
                 l_int_exceptions += 1;
-                if (l_bool_try_fbconnection_fborderedcoledataset_outer_datarow_absolute_position == false)
+                if (l_bool_sql_ausgefuehrt == false)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", l_int_exceptions));
                 }
