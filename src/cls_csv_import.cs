@@ -1140,8 +1140,8 @@ namespace ns_gartaria
             DataRow row = null;
             List<string> list_sql_strings = null;
             IntPtr meinIntPtr = IntPtr.Zero;
-            string sql_punkt1 = null;
-            string sql_punkt2 = null;
+            string meldung_text = null;
+            string sql_string_einzeln = null;
             string sql_string = null;
             int anz = 0;
             bool ergebnis = false;
@@ -1245,16 +1245,16 @@ namespace ns_gartaria
                         anz_sql = list_sql_strings.Count;
                         for (int i5 = 0; i5 < anz_sql; i5 = i5 + 1)
                         {
-                            sql_punkt2 = null;
-                            sql_punkt2 = list_sql_strings[i5];
+                            sql_string_einzeln = null;
+                            sql_string_einzeln = list_sql_strings[i5];
 
                             if (p_fb_datenbank.p_fb_connection_string_builder.Dialect == 1)
                             {
-                                sql_punkt2 = cls_texte.p_f_sql_string_dialect_1(sql_punkt2);
+                                sql_string_einzeln = cls_texte.p_f_sql_string_dialect_1(sql_string_einzeln);
                             }
-                            if (cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) p_fb_datenbank.p_liste_sql_strings.p_v_add(sql_punkt2);
+                            if (cls_statics.p_eigenschaften.p_ini_sql_historie_schreiben) p_fb_datenbank.p_liste_sql_strings.p_v_add(sql_string_einzeln);
 
-                            fbcommand.CommandText = sql_punkt2;
+                            fbcommand.CommandText = sql_string_einzeln;
 
                             cls_code_sql.p_v_sql_string_anzeigen(p_fb_datenbank, fbcommand.CommandText);
 
@@ -1309,9 +1309,9 @@ namespace ns_gartaria
                         cls_frm_code.p_v_fenster_schliessen(meinIntPtr);
                     }
 
-                    sql_punkt1 = string.Empty;
-                    sql_punkt1 += pc_txt.fehler_beim_ausfuehren_sql_string;
-                    cls_msgbox.p_f_frm_msgbox_warnung_ok(sql_punkt1
+                    meldung_text = string.Empty;
+                    meldung_text += pc_txt.fehler_beim_ausfuehren_sql_string;
+                    cls_msgbox.p_f_frm_msgbox_warnung_ok(meldung_text
                     , true, null);
 
                     try
