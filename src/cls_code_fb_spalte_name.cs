@@ -212,7 +212,7 @@ namespace ns_gartaria
             int l_dt_count = 0;
             int l_fb_spalte_nr = 0;
 
-            bool l_test = false;
+            bool l_return = false;
             bool l_ausgefuehrt = false;
             bool l_verwendet = false;
 
@@ -221,7 +221,7 @@ namespace ns_gartaria
 
             int l_code = 0;
 
-            l_test = false;
+            l_return = false;
 
             byte b1 = 1;
             byte b0 = 1;
@@ -485,7 +485,7 @@ namespace ns_gartaria
 
                 l_frm_dgv.p_fb_tabelle_basis.p_fb_datenbank.p_frm_datenbank.p_trv_db_objekte.Refresh();
 
-                l_test = true;
+                l_return = true;
             }
             b2 = 0;
 
@@ -510,7 +510,7 @@ namespace ns_gartaria
 
             l_dt_update = null;
 
-            return l_test;
+            return l_return;
         }
 
         private static bool pr_v_fb_spalte_umbenennen_ausfuehren(
