@@ -205,7 +205,6 @@ namespace ns_gartaria
             DataRow dr_start = null;
             cls_datatable dt_ref = null;
             cls_datatable dt_ref_neu = null;
-            object test = null;
             string filter = null;
             int spalten_zaehler = 0;
             int traeger = 0;
@@ -215,7 +214,6 @@ namespace ns_gartaria
             int for_max = 0;
             int c_zaehler = 0;
             erfolg = false;
-            test = l_manuell;
             for (byte v = 1; v == 1; v++)
             {
                 c_zaehler++;
