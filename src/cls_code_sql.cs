@@ -1000,7 +1000,7 @@ namespace ns_gartaria
         internal static int p_f_decimal_numeric_numeric_precision(FbDbType l_FbDbType, DataRow l_fb_spalte_row)
         {
             cls_startwerte.p_v_default();
-            int l_f_f_decimal_numeric_numeric_precision = 0;
+            int l_f_decimal_numeric_numeric_precision = 0;
             object l_wert_object;
             int l_numericprecision_fb_spalte = 0;
             int l_zhl_01 = 0;
@@ -1038,13 +1038,13 @@ namespace ns_gartaria
                     l_numericprecision_fb_spalte = cls_konvertierung.p_f_object_als_int32_convert(l_fb_spalte_row["NumericPrecision"]);
                     if (cls_statics.p_eigenschaften.p_stop == true) { break; }
                 }
-                l_f_f_decimal_numeric_numeric_precision = l_numericprecision_fb_spalte;
+                l_f_decimal_numeric_numeric_precision = l_numericprecision_fb_spalte;
             }
             // ebene_02_ende
             b_04 = 0;
 
             l_wert_object = null;
-            return l_f_f_decimal_numeric_numeric_precision;
+            return l_f_decimal_numeric_numeric_precision;
         }
 
         // p_f_decimal_numeric_numeric_scale
