@@ -745,7 +745,7 @@ namespace ns_gartaria
                                     l_bool_try = false;
 
                                     l_wert_string =
-                                     l_wert_string.ToString().Replace(l_where_string, string.Empty);
+                                     l_wert_string.Replace(l_where_string, string.Empty);
 
                                     if (cls_texte.p_f_letzte_zeichen(l_wert_string, 1) == "'")
                                     {
@@ -1631,7 +1631,7 @@ namespace ns_gartaria
                                         l_bool_try = false;
 
                                         l_wert_string =
-                                         l_wert_string.ToString().Replace(l_where_string, string.Empty);
+                                         l_wert_string.Replace(l_where_string, string.Empty);
 
                                         if (cls_texte.p_f_letzte_zeichen(l_wert_string, 1) == "'")
                                         {
