@@ -81,16 +81,16 @@ namespace ns_gartaria
                         l_frm_datensatz_anlegen.p_eingabe = Convert.ToString("1");
                         l_frm_datensatz_anlegen.p_meldung = Convert.ToString("Datensätze anlegen : ");
                         l_frm_datensatz_anlegen.p_titeltext = Convert.ToString(cls_statics.p_eigenschaften.p_programm_version);
-                        l_frm_datensatz_anlegen.p_true_type_font = Convert.ToBoolean(true);
+                        l_frm_datensatz_anlegen.p_true_type_font = true;
 
 
                         l_frm_datensatz_anlegen.Hide();
-                        l_frm_datensatz_anlegen.Visible = Convert.ToBoolean(false);
+                        l_frm_datensatz_anlegen.Visible = false;
                         l_frm_datensatz_anlegen.StartPosition = FormStartPosition.CenterParent;
                         l_frm_datensatz_anlegen.WindowState = FormWindowState.Minimized;
 
 
-                        cls_statics.p_eigenschaften.p_abbruch = Convert.ToBoolean(false);
+                        cls_statics.p_eigenschaften.p_abbruch = false;
                         l_frm_datensatz_anlegen.ShowDialog();
 
 
@@ -106,11 +106,11 @@ namespace ns_gartaria
 
 
                         l_int = Convert.ToInt32(0);
-                        l_bool = Convert.ToBoolean(false);
+                        l_bool = false;
                         l_bool = Convert.ToBoolean(Int32.TryParse(s: l_string, out l_int));
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                        if (l_bool == Convert.ToBoolean(false))
+                        if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
                                                     cls_stop.p_f_err(true
@@ -263,11 +263,11 @@ namespace ns_gartaria
 
                         if (l_msgbox_result == System.Windows.Forms.DialogResult.OK)
                         {
-                            l_bool = Convert.ToBoolean(false);
-                            l_bool = Convert.ToBoolean(l_frm_dgv.p_f_uebernehmen(Convert.ToBoolean(false)));
+                            l_bool = false;
+                            l_bool = Convert.ToBoolean(l_frm_dgv.p_f_uebernehmen(false));
 
                             l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                            if (l_bool == Convert.ToBoolean(false))
+                            if (l_bool == false)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
                                                         cls_stop.p_f_err(true
@@ -295,16 +295,16 @@ namespace ns_gartaria
                         l_frm_datensatz_anlegen.p_eingabe = Convert.ToString("1");
                         l_frm_datensatz_anlegen.p_meldung = Convert.ToString("Datensätze anlegen : ");
                         l_frm_datensatz_anlegen.p_titeltext = Convert.ToString(cls_statics.p_eigenschaften.p_programm_version);
-                        l_frm_datensatz_anlegen.p_true_type_font = Convert.ToBoolean(true);
+                        l_frm_datensatz_anlegen.p_true_type_font = true;
 
 
                         l_frm_datensatz_anlegen.Hide();
-                        l_frm_datensatz_anlegen.Visible = Convert.ToBoolean(false);
+                        l_frm_datensatz_anlegen.Visible = false;
                         l_frm_datensatz_anlegen.StartPosition = FormStartPosition.CenterParent;
                         l_frm_datensatz_anlegen.WindowState = FormWindowState.Minimized;
 
 
-                        cls_statics.p_eigenschaften.p_abbruch = Convert.ToBoolean(false);
+                        cls_statics.p_eigenschaften.p_abbruch = false;
                         l_frm_datensatz_anlegen.ShowDialog();
 
 
@@ -320,11 +320,11 @@ namespace ns_gartaria
 
 
                         l_int = Convert.ToInt32(0);
-                        l_bool = Convert.ToBoolean(false);
+                        l_bool = false;
                         l_bool = Convert.ToBoolean(Int32.TryParse(s: l_string, out l_int));
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                        if (l_bool == Convert.ToBoolean(false))
+                        if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
                                                     cls_stop.p_f_err(true
@@ -358,7 +358,7 @@ namespace ns_gartaria
 
             #region close
 
-            l_bool_messages = Convert.ToBoolean(false);
+            l_bool_messages = false;
 
 
             l_bool_messages = Convert.ToBoolean(cls_code_fb_verbindung.p_f_fb_connection_close(l_fb_tabelle_basis.p_fb_datenbank));
@@ -427,7 +427,7 @@ namespace ns_gartaria
 
             #endregion ol
 
-            l_b_funktion = Convert.ToBoolean(false);
+            l_b_funktion = false;
 
 
             l_byte_schleife = Convert.ToByte(1);
@@ -490,12 +490,12 @@ namespace ns_gartaria
                 for (l_byte_programm = Convert.ToByte(1); l_byte_programm == Convert.ToByte(1); l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + Convert.ToByte(1))))
                 {
 
-                    l_bool = Convert.ToBoolean(false);
+                    l_bool = false;
                     l_bool = Convert.ToBoolean(cls_code_fb_primary_key.p_f_primary_key_auslesen_v3(l_fb_tabelle_basis
-                                                                                                            , Convert.ToBoolean(true)));
+                                                                                                            , true));
 
                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                    if (l_bool == Convert.ToBoolean(false))
+                    if (l_bool == false)
                     {
                         cls_statics.p_eigenschaften.p_stop =
                                                 cls_stop.p_f_err(true
@@ -559,11 +559,11 @@ namespace ns_gartaria
                             l_cls_fb_primary_key_spalte = l_cls_fb_primary_key.p_fb_spalte_liste[Convert.ToInt32(l_int_anz_primary_key_spalten_identity_false_for)];
 
 
-                            if (l_cls_fb_primary_key_spalte.p_is_autoincrement == Convert.ToBoolean(false))
+                            if (l_cls_fb_primary_key_spalte.p_is_autoincrement == false)
                             {
                                 l_anz_primary_keys_identity_false = Convert.ToInt32(l_anz_primary_keys_identity_false + Convert.ToInt32(1));
                             }
-                            else if (l_cls_fb_primary_key_spalte.p_is_autoincrement == Convert.ToBoolean(true))
+                            else if (l_cls_fb_primary_key_spalte.p_is_autoincrement == true)
                             {
                                 l_anz_primary_keys_identity_true = Convert.ToInt32(l_anz_primary_keys_identity_true + Convert.ToInt32(1));
                             }
@@ -664,10 +664,10 @@ namespace ns_gartaria
 
 
                             l_long_wert = Convert.ToInt64(0);
-                            l_bool = Convert.ToBoolean(false);
+                            l_bool = false;
                             l_bool = Convert.ToBoolean(Int64.TryParse(s: Convert.ToString(l_object), out l_long_wert));
 
-                            if (l_bool == Convert.ToBoolean(false))
+                            if (l_bool == false)
                             {
 
                                 if (l_fb_tabelle_basis.p_dt_fb_daten.Columns.Count == 0
@@ -676,12 +676,12 @@ namespace ns_gartaria
                                 {
 
 
-                                    l_bool = Convert.ToBoolean(false);
+                                    l_bool = false;
                                     l_bool = Convert.ToBoolean(cls_code_fb_tabelle.p_f_fb_tabelle_daten_aktualisieren_v2(l_fb_tabelle_basis
-                                                                                                                             , Convert.ToBoolean(true)));
+                                                                                                                             , true));
 
                                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                                    if (l_bool == Convert.ToBoolean(false))
+                                    if (l_bool == false)
                                     {
                                         cls_statics.p_eigenschaften.p_stop =
                                                                 cls_stop.p_f_err(true
@@ -714,12 +714,12 @@ namespace ns_gartaria
 
 
                                 l_long_wert = Convert.ToInt64(0);
-                                l_bool = Convert.ToBoolean(false);
+                                l_bool = false;
                                 l_bool = Convert.ToBoolean(Int64.TryParse(s: Convert.ToString(l_object), out l_long_wert));
                             }
 
                             l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                            if (l_bool == Convert.ToBoolean(false))
+                            if (l_bool == false)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
                                                         cls_stop.p_f_err(true
@@ -815,12 +815,12 @@ namespace ns_gartaria
                         l_cls_datensatz.p_dt_row = l_DataRow;
 
 
-                        l_bool = Convert.ToBoolean(false);
+                        l_bool = false;
                         l_bool = Convert.ToBoolean(pr_f_fb_datensatz_anlegen_ausfuehren_parameter_version(l_fb_tabelle_basis
                                                                                                              , l_cls_datensatz));
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                        if (l_bool == Convert.ToBoolean(false))
+                        if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
                                                     cls_stop.p_f_err(true
@@ -873,15 +873,15 @@ namespace ns_gartaria
                              l_int_for4 = Convert.ToInt32(l_int_for4 + Convert.ToInt32(1)))
                     {
 
-                        l_bool = Convert.ToBoolean(false);
+                        l_bool = false;
                         l_bool = Convert.ToBoolean(cls_fb_db_schreiben.p_f_sql_string_ausfuehren(l_fb_tabelle_basis.p_fb_datenbank
                                                                                                 , l_string
-                                                                                                , Convert.ToBoolean(false)
-                                                                                                , Convert.ToBoolean(false)));
+                                                                                                , false
+                                                                                                , false));
 
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                        if (l_bool == Convert.ToBoolean(false))
+                        if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
                                                     cls_stop.p_f_err(true
@@ -930,7 +930,7 @@ namespace ns_gartaria
                 l_byte_schleife = Convert.ToByte(1);
                 for (l_byte_programm5 = Convert.ToByte(1); l_byte_programm5 == Convert.ToByte(1); l_byte_programm5 = Convert.ToByte(Convert.ToByte(l_byte_programm5 + Convert.ToByte(1))))
                 {
-                    l_b_funktion = Convert.ToBoolean(true);
+                    l_b_funktion = true;
                 }
                 l_byte_schleife = Convert.ToByte(0);
             }
@@ -991,7 +991,7 @@ namespace ns_gartaria
             #endregion ol
 
 
-            l_rt = Convert.ToBoolean(false);
+            l_rt = false;
             l_b_schleife = Convert.ToByte(1);
             for (l_b_programm = Convert.ToByte(1); l_b_programm == Convert.ToByte(1); l_b_programm = Convert.ToByte(Convert.ToByte(l_b_programm + Convert.ToByte(1))))
             {
@@ -1032,11 +1032,11 @@ namespace ns_gartaria
 
                     if (!(l_fb_tabelle_basis.p_fb_datenbank.p_fb_connection.State == ConnectionState.Open))
                     {
-                        l_bool = Convert.ToBoolean(false);
+                        l_bool = false;
                         l_bool = Convert.ToBoolean(cls_code_fb_verbindung.p_f_fb_connection_reopen(l_fb_tabelle_basis.p_fb_datenbank));
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                        if (l_bool == Convert.ToBoolean(false))
+                        if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
                                                    cls_stop.p_f_err(true
@@ -1077,7 +1077,7 @@ namespace ns_gartaria
 
                     #region query
 
-                    l_bool_query_executed = Convert.ToBoolean(false);
+                    l_bool_query_executed = false;
 
                     #region try
 
@@ -1086,7 +1086,7 @@ namespace ns_gartaria
                         l_int_versuch = Convert.ToInt32(Convert.ToInt32(l_int_versuch + Convert.ToInt32(1)));
 
 
-                        l_bool_query_executed = Convert.ToBoolean(false);
+                        l_bool_query_executed = false;
                         l_int_row_affected = Convert.ToInt32(0);
                         l_for_1 = Convert.ToInt32(0);
                         for (l_for_1 = Convert.ToInt32(l_for_1);
@@ -1105,7 +1105,7 @@ namespace ns_gartaria
                         }
 
 
-                        l_bool_query_executed = Convert.ToBoolean(true);
+                        l_bool_query_executed = true;
                     }
 
                     #endregion try
@@ -1115,9 +1115,9 @@ namespace ns_gartaria
                     catch (Exception ex)
                     {
                         cls_try.p_f_err(ex
-                                        , Convert.ToBoolean(true)
-                                        , Convert.ToBoolean(true)
-                                        , Convert.ToBoolean(false)
+                                        , true
+                                        , true
+                                        , false
                                         , Convert.ToString(l_int_versuch));
                     }
 
@@ -1139,23 +1139,23 @@ namespace ns_gartaria
                 {
 
 
-                    if (l_bool_query_executed == Convert.ToBoolean(false))
+                    if (l_bool_query_executed == false)
                     {
                         l_string = Convert.ToString(string.Empty);
                         l_string += pc_txt.fehler_beim_ausfuehren_sql_string;
                         cls_msgbox.p_f_frm_msgbox_warnung_ok(l_string
-                                                             , Convert.ToBoolean(true)
+                                                             , true
                                                              , null);
                     }
 
 
-                    if (l_bool_query_executed == Convert.ToBoolean(false))
+                    if (l_bool_query_executed == false)
                     {
                         break;
                     }
 
 
-                    l_bool_query_executed = Convert.ToBoolean(false);
+                    l_bool_query_executed = false;
                     l_bool_query_executed = Convert.ToBoolean(cls_fb_db_schreiben.p_f_transaction_commit(l_cls_fb_transaction));
 
                 }
@@ -1170,13 +1170,13 @@ namespace ns_gartaria
                 {
 
 
-                    if (l_bool_query_executed == Convert.ToBoolean(false))
+                    if (l_bool_query_executed == false)
                     {
                         break;
                     }
 
 
-                    l_rt = Convert.ToBoolean(true);
+                    l_rt = true;
 
 
                 }
@@ -1190,9 +1190,9 @@ namespace ns_gartaria
                 {
 
 
-                    if (!(l_bool_query_executed == Convert.ToBoolean(true)))
+                    if (!(l_bool_query_executed == true))
                     {
-                        l_bool_query_executed = Convert.ToBoolean(false);
+                        l_bool_query_executed = false;
                         l_bool_query_executed =
                                         Convert.ToBoolean(cls_fb_db_schreiben.p_f_transaction_rollback(l_cls_fb_transaction));
                     }
@@ -1205,11 +1205,11 @@ namespace ns_gartaria
             {
                 for (l_byte_programm4 = Convert.ToByte(1); l_byte_programm4 == Convert.ToByte(1); l_byte_programm4 = Convert.ToByte(Convert.ToByte(l_byte_programm4 + Convert.ToByte(1))))
                 {
-                    if (l_bool_query_executed == Convert.ToBoolean(true))
+                    if (l_bool_query_executed == true)
                     {
                         break;
                     }
-                    l_rt = Convert.ToBoolean(false);
+                    l_rt = false;
                 }
             }
 
@@ -1267,7 +1267,7 @@ namespace ns_gartaria
             #endregion ol
 
 
-            l_b_funktion = Convert.ToBoolean(false);
+            l_b_funktion = false;
 
 
             for (byte l_b_schleife = Convert.ToByte(1); l_b_schleife == Convert.ToByte(1); l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + Convert.ToByte(1))))
@@ -1342,7 +1342,7 @@ namespace ns_gartaria
 
                     if (l_anz_datensaetze == 0)
                     {
-                        l_b_funktion = Convert.ToBoolean(true);
+                        l_b_funktion = true;
                         break;
                     }
 
@@ -1378,18 +1378,18 @@ namespace ns_gartaria
                                                                       , null
                                                                       , l_string_query);
 
-                        l_bool = Convert.ToBoolean(false);
+                        l_bool = false;
 
                         if (l_object != null)
                         {
                             l_bool = Convert.ToBoolean(Int64.TryParse(s: Convert.ToString(l_object), out l_long_wert));
                         }
 
-                        if (l_bool == Convert.ToBoolean(false))
+                        if (l_bool == false)
                         {
                             if (l_fb_tabelle_basis.p_dt_fb_daten.Rows.Count <= 0)
                             {
-                                l_bool = Convert.ToBoolean(true);
+                                l_bool = true;
                             }
                         }
                     }
@@ -1400,7 +1400,7 @@ namespace ns_gartaria
 
                     l_cls_datatable = (cls_datatable)cls_konvertierung.p_f_datatable_zu_cls_datatable(l_fb_tabelle_basis.p_dt_fb_daten.Clone());
 
-                    l_fb_tabelle_basis.p_frm_dgv_daten.p_dgv_nicht_aktualisieren = Convert.ToBoolean(true);
+                    l_fb_tabelle_basis.p_frm_dgv_daten.p_dgv_nicht_aktualisieren = true;
                     l_fb_tabelle_basis.p_frm_dgv_daten.p_binding_source_daten.DataSource = l_cls_datatable;
 
 
@@ -1411,7 +1411,7 @@ namespace ns_gartaria
                     try
                     {
                         l_int = Convert.ToInt32(l_int + Convert.ToInt32(1));
-                        l_bool_messages = Convert.ToBoolean(false);
+                        l_bool_messages = false;
 
                         l_int_index = Convert.ToInt32(0);
                         for (l_int_index = l_int_index;
@@ -1423,7 +1423,7 @@ namespace ns_gartaria
                             l_DataRow = null;
                             l_DataRow = l_fb_tabelle_basis.p_dt_fb_daten.NewRow();
 
-                            if (l_bool == Convert.ToBoolean(true)
+                            if (l_bool == true
                                 &
                                 (string.IsNullOrEmpty(Convert.ToString(l_string_key_spalte)) == false))
                             {
@@ -1468,19 +1468,19 @@ namespace ns_gartaria
                         }
 
 
-                        l_bool_messages = Convert.ToBoolean(true);
+                        l_bool_messages = true;
                     }
                     catch (Exception ex)
                     {
                         cls_try.p_f_err(ex
-                                        , Convert.ToBoolean(true)
-                                        , Convert.ToBoolean(true)
-                                        , Convert.ToBoolean(false)
+                                        , true
+                                        , true
+                                        , false
                                         , Convert.ToString(l_int));
                     }
 
                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                    if (l_bool_messages == Convert.ToBoolean(false))
+                    if (l_bool_messages == false)
                     {
                         cls_statics.p_eigenschaften.p_stop =
                                                 cls_stop.p_f_err(true
@@ -1492,28 +1492,28 @@ namespace ns_gartaria
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
 
-                    l_bool_messages = Convert.ToBoolean(false);
+                    l_bool_messages = false;
                     try
                     {
                         l_int = Convert.ToInt32(l_int + Convert.ToInt32(1));
-                        l_bool_messages = Convert.ToBoolean(false);
+                        l_bool_messages = false;
 
                         l_fb_tabelle_basis.p_frm_dgv_daten.p_binding_source_daten.DataSource = l_fb_tabelle_basis.p_dt_fb_daten;
 
 
-                        l_bool_messages = Convert.ToBoolean(true);
+                        l_bool_messages = true;
                     }
                     catch (Exception ex)
                     {
                         cls_try.p_f_err(ex
-                                        , Convert.ToBoolean(true)
-                                        , Convert.ToBoolean(true)
-                                        , Convert.ToBoolean(false)
+                                        , true
+                                        , true
+                                        , false
                                         , Convert.ToString(l_int));
                     }
 
                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                    if (l_bool_messages == Convert.ToBoolean(false))
+                    if (l_bool_messages == false)
                     {
                         cls_statics.p_eigenschaften.p_stop =
                                                 cls_stop.p_f_err(true
@@ -1525,13 +1525,13 @@ namespace ns_gartaria
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
 
-                    l_fb_tabelle_basis.p_frm_dgv_daten.p_dgv_nicht_aktualisieren = Convert.ToBoolean(false);
+                    l_fb_tabelle_basis.p_frm_dgv_daten.p_dgv_nicht_aktualisieren = false;
 
 
                     l_fb_tabelle_basis.p_frm_dgv_daten.p_v_dgv_daten_rows_added_daten_mode();
 
 
-                    l_b_funktion = Convert.ToBoolean(true);
+                    l_b_funktion = true;
                     break;
                 }
             }
@@ -1599,7 +1599,7 @@ namespace ns_gartaria
             #endregion ol
 
 
-            l_b_funktion = Convert.ToBoolean(false);
+            l_b_funktion = false;
 
 
             l_byte_schleife = Convert.ToByte(1);
@@ -1692,7 +1692,7 @@ namespace ns_gartaria
                         try
                         {
                             l_int_versuch = Convert.ToInt32(l_int_versuch + Convert.ToInt32(1));
-                            l_bool_break = Convert.ToBoolean(false);
+                            l_bool_break = false;
 
                             l_int_index = Convert.ToInt32(0);
                             for (l_int_index = l_int_index;
@@ -1725,19 +1725,19 @@ namespace ns_gartaria
                             }
 
 
-                            l_bool_break = Convert.ToBoolean(true);
+                            l_bool_break = true;
                         }
                         catch (Exception ex)
                         {
                             cls_try.p_f_err(ex
-                                            , Convert.ToBoolean(true)
-                                            , Convert.ToBoolean(true)
-                                            , Convert.ToBoolean(false)
+                                            , true
+                                            , true
+                                            , false
                                             , Convert.ToString(l_int_versuch));
                         }
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                        if (l_bool_break == Convert.ToBoolean(false))
+                        if (l_bool_break == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
                                                     cls_stop.p_f_err(true
@@ -1749,7 +1749,7 @@ namespace ns_gartaria
                         if (cls_statics.p_eigenschaften.p_stop) break;
 
 
-                        l_frm_dgv.p_dgv_nicht_aktualisieren = Convert.ToBoolean(true);
+                        l_frm_dgv.p_dgv_nicht_aktualisieren = true;
                         l_frm_dgv.p_binding_source_daten.DataSource = l_cls_datatable_neu;
 
 
@@ -1757,11 +1757,11 @@ namespace ns_gartaria
                         l_list_geloeschte_index = new List<int>();
 
 
-                        l_bool_break = Convert.ToBoolean(false);
+                        l_bool_break = false;
                         try
                         {
                             l_int_versuch = Convert.ToInt32(l_int_versuch + Convert.ToInt32(1));
-                            l_bool_break = Convert.ToBoolean(false);
+                            l_bool_break = false;
 
                             foreach (KeyValuePair<int, int> item in l_sortedDictionary_int)
                             {
@@ -1815,19 +1815,19 @@ namespace ns_gartaria
                             l_frm_dgv.p_binding_source_daten.DataSource = l_cls_dt_fb_daten_org;
 
 
-                            l_bool_break = Convert.ToBoolean(true);
+                            l_bool_break = true;
                         }
                         catch (Exception ex)
                         {
                             cls_try.p_f_err(ex
-                                            , Convert.ToBoolean(true)
-                                            , Convert.ToBoolean(true)
-                                            , Convert.ToBoolean(false)
+                                            , true
+                                            , true
+                                            , false
                                             , Convert.ToString(l_int_versuch));
                         }
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                        if (l_bool_break == Convert.ToBoolean(false))
+                        if (l_bool_break == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
                                                     cls_stop.p_f_err(true
@@ -1847,7 +1847,7 @@ namespace ns_gartaria
                         l_double_millisekunden = (dateTime2 - dateTime1).TotalMilliseconds;
 
 
-                        l_b_funktion = Convert.ToBoolean(true);
+                        l_b_funktion = true;
                     }
                 }
             }
@@ -1856,7 +1856,7 @@ namespace ns_gartaria
 
             if (l_frm_dgv != null)
             {
-                l_frm_dgv.p_dgv_nicht_aktualisieren = Convert.ToBoolean(false);
+                l_frm_dgv.p_dgv_nicht_aktualisieren = false;
                 l_frm_dgv.p_v_dgv_daten_rows_removed_daten_mode();
                 l_frm_dgv.p_v_navigations_buttons_anzeigen();
             }
@@ -1918,7 +1918,7 @@ namespace ns_gartaria
             byte l_byte_programm = 0;
             byte l_byte_programm_schleife = 0;
 
-            l_bool_funktion = Convert.ToBoolean(false);
+            l_bool_funktion = false;
 
 
             l_byte_for1 = Convert.ToByte(1);
@@ -2112,16 +2112,16 @@ namespace ns_gartaria
                                     }
 
 
-                                    l_bool = Convert.ToBoolean(false);
+                                    l_bool = false;
                                     l_bool
                                         = Convert.ToBoolean(cls_fb_db_schreiben.p_f_sql_string_ausfuehren(l_frm_dgv.p_fb_tabelle_basis.p_fb_datenbank
                                                                                                             , l_s_query
-                                                                                                            , Convert.ToBoolean(false)
-                                                                                                            , Convert.ToBoolean(false)));
+                                                                                                            , false
+                                                                                                            , false));
 
 
                                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                                    if (l_bool == Convert.ToBoolean(false))
+                                    if (l_bool == false)
                                     {
                                         cls_statics.p_eigenschaften.p_stop =
                                                                 cls_stop.p_f_err(true
@@ -2155,7 +2155,7 @@ namespace ns_gartaria
                         break;
                     }
 
-                    l_bool_funktion = Convert.ToBoolean(true);
+                    l_bool_funktion = true;
                 }
 
                 l_byte_for2 = Convert.ToByte(0);
@@ -2273,7 +2273,7 @@ namespace ns_gartaria
                     if (l_fb_tabelle_basis.p_fb_primary_keys.Count == 0)
                     {
                         l_cls_liste_fb_primary_keys = cls_code_fb_primary_key.p_f_primary_key_auslesen_v4(l_fb_tabelle_basis
-                                                                                                              , Convert.ToBoolean(true));
+                                                                                                              , true);
                     }
                     else
                     {
@@ -2305,7 +2305,7 @@ namespace ns_gartaria
                     l_int_anz_primary_keys = Convert.ToInt32(0);
                     l_int_anz_primary_keys = Convert.ToInt32(l_cls_liste_fb_primary_keys.Count);
 
-                    l_bool_break = Convert.ToBoolean(false);
+                    l_bool_break = false;
 
                     l_int_for = Convert.ToInt32(0);
 
@@ -2564,7 +2564,7 @@ namespace ns_gartaria
             byte l_byte_programm2 = 0;
 
 
-            l_bool_funktion = Convert.ToBoolean(false);
+            l_bool_funktion = false;
 
 
             l_byte_schleife = Convert.ToByte(1);
@@ -2676,12 +2676,12 @@ namespace ns_gartaria
                     l_int = Convert.ToInt32(l_fb_tabelle_basis.p_fb_primary_keys.Count);
                     if (l_int == Convert.ToInt32(0))
                     {
-                        l_bool = Convert.ToBoolean(false);
+                        l_bool = false;
                         l_bool = Convert.ToBoolean(cls_code_fb_primary_key.p_f_primary_key_auslesen_v3(l_fb_tabelle_basis
-                                                                                                           , Convert.ToBoolean(true)));
+                                                                                                           , true));
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                        if (l_bool == Convert.ToBoolean(false))
+                        if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
                                                     cls_stop.p_f_err(true
@@ -2711,11 +2711,11 @@ namespace ns_gartaria
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
 
-                    l_bool = Convert.ToBoolean(false);
+                    l_bool = false;
                     l_bool = Convert.ToBoolean(cls_code_fb.p_f_tabelle_relations_aktualisieren(l_fb_tabelle_basis));
 
                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                    if (l_bool == Convert.ToBoolean(false))
+                    if (l_bool == false)
                     {
                         cls_statics.p_eigenschaften.p_stop =
                                                 cls_stop.p_f_err(true
@@ -2729,13 +2729,13 @@ namespace ns_gartaria
 
                     if (l_fb_tabelle_basis.p_dt_fb_spalten.Columns.Count == Convert.ToInt32(0))
                     {
-                        l_bool = Convert.ToBoolean(false);
+                        l_bool = false;
                         l_bool = Convert.ToBoolean(cls_code_fb_spalte.p_f_tabelle_fb_spalten_aktualisieren_v2(l_fb_tabelle_basis
-                                                                                                                   , Convert.ToBoolean(false)
-                                                                                                                   , Convert.ToBoolean(false)));
+                                                                                                                   , false
+                                                                                                                   , false));
 
                         l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                        if (l_bool == Convert.ToBoolean(false))
+                        if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
                                                     cls_stop.p_f_err(true
@@ -2750,13 +2750,13 @@ namespace ns_gartaria
                     {
                         if (l_fb_tabelle_basis.p_dt_fb_spalten.Rows.Count == Convert.ToInt32(0))
                         {
-                            l_bool = Convert.ToBoolean(false);
+                            l_bool = false;
                             l_bool = Convert.ToBoolean(cls_code_fb_spalte.p_f_tabelle_fb_spalten_aktualisieren_v2(l_fb_tabelle_basis
-                                                                                                                       , Convert.ToBoolean(false)
-                                                                                                                       , Convert.ToBoolean(false)));
+                                                                                                                       , false
+                                                                                                                       , false));
 
                             l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                            if (l_bool == Convert.ToBoolean(false))
+                            if (l_bool == false)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
                                                         cls_stop.p_f_err(true
@@ -2888,9 +2888,9 @@ namespace ns_gartaria
                             catch (Exception ex)
                             {
                                 cls_try.p_f_err(ex
-                                                , Convert.ToBoolean(true)
-                                                , Convert.ToBoolean(true)
-                                                , Convert.ToBoolean(false)
+                                                , true
+                                                , true
+                                                , false
                                                 , Convert.ToString(l_int_for));
                             }
 
@@ -2933,14 +2933,14 @@ namespace ns_gartaria
 
 
                             l_FbDbType = default(FbDbType);
-                            l_bool = Convert.ToBoolean(false);
+                            l_bool = false;
                             l_bool
                                 = Convert.ToBoolean(Enum.TryParse(value: Convert.ToString(l_DataRow["ProviderType"])
                                                                   , out l_FbDbType));
 
 
                             l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                            if (l_bool == Convert.ToBoolean(false))
+                            if (l_bool == false)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
                                                         cls_stop.p_f_err(true
@@ -3030,7 +3030,7 @@ namespace ns_gartaria
                     l_string_query = Convert.ToString(l_stringbuilder.ToString());
 
 
-                    l_bool = Convert.ToBoolean(false);
+                    l_bool = false;
                     l_bool
                         = Convert.ToBoolean(cls_fb_db_schreiben.p_f_fb_sql_string_ausfuehren_parameter_version(l_fb_tabelle_basis.p_fb_datenbank
                                                                                                                    , l_fb_command_parameters
@@ -3038,7 +3038,7 @@ namespace ns_gartaria
 
 
                     l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
-                    if (l_bool == Convert.ToBoolean(false))
+                    if (l_bool == false)
                     {
                         cls_statics.p_eigenschaften.p_stop =
                                                 cls_stop.p_f_err(true
@@ -3050,7 +3050,7 @@ namespace ns_gartaria
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
 
-                    l_bool_funktion = Convert.ToBoolean(true);
+                    l_bool_funktion = true;
                 }
             }
 
