@@ -33,7 +33,7 @@ namespace ns_gartaria
 
             l_anzahl_datensaetze = Convert.ToInt32(0);
 
-            for (byte l_b_schleife = Convert.ToByte(1); l_b_schleife == Convert.ToByte(1); l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + Convert.ToByte(1))))
+            for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + 1)))
             {
 
 
@@ -63,13 +63,13 @@ namespace ns_gartaria
             }
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                for (byte l_b_schleife = Convert.ToByte(1); l_b_schleife == Convert.ToByte(1); l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + Convert.ToByte(1))))
+                for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + 1)))
                 {
 
 
-                    byte l_b_programm = Convert.ToByte(0);
-                    l_b_programm = Convert.ToByte(2);
-                    if (l_b_programm == Convert.ToByte(1))
+                    byte l_b_programm = 0;
+                    l_b_programm = 2;
+                    if (l_b_programm == 1)
                     {
                         l_frm_datensatz_anlegen = null;
                         l_frm_datensatz_anlegen = new frm_datensatz_anlegen(l_fb_tabelle_basis);
@@ -125,7 +125,7 @@ namespace ns_gartaria
                     }
 
 
-                    if (l_b_programm == Convert.ToByte(2))
+                    if (l_b_programm == 2)
                     {
                         l_cls_async_thread = null;
                         l_cls_async_thread = new cls_async_thread_frm_datensatz_anlegen(l_fb_tabelle_basis);
@@ -177,7 +177,7 @@ namespace ns_gartaria
 
             l_anzahl_datensaetze = Convert.ToInt32(0);
 
-            for (byte l_b_schleife = Convert.ToByte(1); l_b_schleife == Convert.ToByte(1); l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + Convert.ToByte(1))))
+            for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + 1)))
             {
 
 
@@ -219,7 +219,7 @@ namespace ns_gartaria
             }
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                for (byte l_b_schleife = Convert.ToByte(1); l_b_schleife == Convert.ToByte(1); l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + Convert.ToByte(1))))
+                for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + 1)))
                 {
 
 
@@ -281,9 +281,9 @@ namespace ns_gartaria
                     }
 
 
-                    byte l_b_programm = Convert.ToByte(0);
-                    l_b_programm = Convert.ToByte(2);
-                    if (l_b_programm == Convert.ToByte(1))
+                    byte l_b_programm = 0;
+                    l_b_programm = 2;
+                    if (l_b_programm == 1)
                     {
                         l_frm_datensatz_anlegen = null;
                         l_frm_datensatz_anlegen = new frm_datensatz_anlegen(l_fb_tabelle_basis);
@@ -339,7 +339,7 @@ namespace ns_gartaria
                     }
 
 
-                    if (l_b_programm == Convert.ToByte(2))
+                    if (l_b_programm == 2)
                     {
 
                         l_cls_async_thread = null;
@@ -430,8 +430,8 @@ namespace ns_gartaria
             l_b_funktion = false;
 
 
-            l_byte_schleife = Convert.ToByte(1);
-            for (l_byte_programm = Convert.ToByte(1); l_byte_programm == Convert.ToByte(1); l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + Convert.ToByte(1))))
+            l_byte_schleife = 1;
+            for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + 1)))
             {
                 l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                 if (l_fb_tabelle_basis == null)
@@ -481,13 +481,13 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
-            l_byte_schleife = Convert.ToByte(0);
+            l_byte_schleife = 0;
 
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                l_byte_schleife = Convert.ToByte(1);
-                for (l_byte_programm = Convert.ToByte(1); l_byte_programm == Convert.ToByte(1); l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + Convert.ToByte(1))))
+                l_byte_schleife = 1;
+                for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + 1)))
                 {
 
                     l_bool = false;
@@ -584,14 +584,14 @@ namespace ns_gartaria
                         break;
                     }
                 }
-                l_byte_schleife = Convert.ToByte(0);
+                l_byte_schleife = 0;
             }
 
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                l_byte_schleife = Convert.ToByte(1);
-                for (l_byte_programm2 = Convert.ToByte(1); l_byte_programm2 == Convert.ToByte(1); l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + Convert.ToByte(1))))
+                l_byte_schleife = 1;
+                for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + 1)))
                 {
 
 
@@ -839,14 +839,14 @@ namespace ns_gartaria
                         break;
                     }
                 }
-                l_byte_schleife = Convert.ToByte(0);
+                l_byte_schleife = 0;
             }
 
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                l_byte_schleife = Convert.ToByte(1);
-                for (l_byte_programm3 = Convert.ToByte(1); l_byte_programm3 == Convert.ToByte(1); l_byte_programm3 = Convert.ToByte(Convert.ToByte(l_byte_programm3 + Convert.ToByte(1))))
+                l_byte_schleife = 1;
+                for (l_byte_programm3 = 1; l_byte_programm3 == 1; l_byte_programm3 = Convert.ToByte(Convert.ToByte(l_byte_programm3 + 1)))
                 {
 
 
@@ -900,7 +900,7 @@ namespace ns_gartaria
                         break;
                     }
                 }
-                l_byte_schleife = Convert.ToByte(0);
+                l_byte_schleife = 0;
             }
 
 
@@ -908,8 +908,8 @@ namespace ns_gartaria
             {
 
 
-                l_byte_schleife = Convert.ToByte(1);
-                for (l_byte_programm4 = Convert.ToByte(1); l_byte_programm4 == Convert.ToByte(1); l_byte_programm4 = Convert.ToByte(Convert.ToByte(l_byte_programm4 + Convert.ToByte(1))))
+                l_byte_schleife = 1;
+                for (l_byte_programm4 = 1; l_byte_programm4 == 1; l_byte_programm4 = Convert.ToByte(Convert.ToByte(l_byte_programm4 + 1)))
                 {
 
 
@@ -921,24 +921,24 @@ namespace ns_gartaria
 
                     cls_meldungen.p_v_todo();
                 }
-                l_byte_schleife = Convert.ToByte(0);
+                l_byte_schleife = 0;
             }
 
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                l_byte_schleife = Convert.ToByte(1);
-                for (l_byte_programm5 = Convert.ToByte(1); l_byte_programm5 == Convert.ToByte(1); l_byte_programm5 = Convert.ToByte(Convert.ToByte(l_byte_programm5 + Convert.ToByte(1))))
+                l_byte_schleife = 1;
+                for (l_byte_programm5 = 1; l_byte_programm5 == 1; l_byte_programm5 = Convert.ToByte(Convert.ToByte(l_byte_programm5 + 1)))
                 {
                     l_b_funktion = true;
                 }
-                l_byte_schleife = Convert.ToByte(0);
+                l_byte_schleife = 0;
             }
 
 
             #region close
 
-            l_byte_schleife = Convert.ToByte(0);
+            l_byte_schleife = 0;
             l_cls_dt_fb_primarykeys_org = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_dt_fb_primarykeys_org);
             l_cls_datensatz = null;
             l_cls_fb_primary_key = null;
@@ -992,8 +992,8 @@ namespace ns_gartaria
 
 
             l_rt = false;
-            l_b_schleife = Convert.ToByte(1);
-            for (l_b_programm = Convert.ToByte(1); l_b_programm == Convert.ToByte(1); l_b_programm = Convert.ToByte(Convert.ToByte(l_b_programm + Convert.ToByte(1))))
+            l_b_schleife = 1;
+            for (l_b_programm = 1; l_b_programm == 1; l_b_programm = Convert.ToByte(Convert.ToByte(l_b_programm + 1)))
             {
 
                 l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
@@ -1020,13 +1020,13 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
-            l_b_schleife = Convert.ToByte(0);
+            l_b_schleife = 0;
 
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                l_b_schleife = Convert.ToByte(1);
-                for (l_b_programm = Convert.ToByte(1); l_b_programm == Convert.ToByte(1); l_b_programm = Convert.ToByte(Convert.ToByte(l_b_programm + Convert.ToByte(1))))
+                l_b_schleife = 1;
+                for (l_b_programm = 1; l_b_programm == 1; l_b_programm = Convert.ToByte(Convert.ToByte(l_b_programm + 1)))
                 {
 
 
@@ -1126,7 +1126,7 @@ namespace ns_gartaria
                     #endregion query
 
                 }
-                l_b_schleife = Convert.ToByte(0);
+                l_b_schleife = 0;
             }
 
 
@@ -1134,8 +1134,8 @@ namespace ns_gartaria
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                l_b_schleife1 = Convert.ToByte(1);
-                for (l_b_programm1 = Convert.ToByte(1); l_b_programm1 == Convert.ToByte(1); l_b_programm1 = Convert.ToByte(Convert.ToByte(l_b_programm1 + Convert.ToByte(1))))
+                l_b_schleife1 = 1;
+                for (l_b_programm1 = 1; l_b_programm1 == 1; l_b_programm1 = Convert.ToByte(Convert.ToByte(l_b_programm1 + 1)))
                 {
 
 
@@ -1159,14 +1159,14 @@ namespace ns_gartaria
                     l_bool_query_executed = Convert.ToBoolean(cls_fb_db_schreiben.p_f_transaction_commit(l_cls_fb_transaction));
 
                 }
-                l_b_schleife1 = Convert.ToByte(0);
+                l_b_schleife1 = 0;
             }
 
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                l_b_schleife2 = Convert.ToByte(1);
-                for (l_b_programm2 = Convert.ToByte(1); l_b_programm2 == Convert.ToByte(1); l_b_programm2 = Convert.ToByte(Convert.ToByte(l_b_programm2 + Convert.ToByte(1))))
+                l_b_schleife2 = 1;
+                for (l_b_programm2 = 1; l_b_programm2 == 1; l_b_programm2 = Convert.ToByte(Convert.ToByte(l_b_programm2 + 1)))
                 {
 
 
@@ -1180,13 +1180,13 @@ namespace ns_gartaria
 
 
                 }
-                l_b_schleife2 = Convert.ToByte(0);
+                l_b_schleife2 = 0;
             }
 
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                for (l_byte_programm3 = Convert.ToByte(1); l_byte_programm3 == Convert.ToByte(1); l_byte_programm3 = Convert.ToByte(Convert.ToByte(l_byte_programm3 + Convert.ToByte(1))))
+                for (l_byte_programm3 = 1; l_byte_programm3 == 1; l_byte_programm3 = Convert.ToByte(Convert.ToByte(l_byte_programm3 + 1)))
                 {
 
 
@@ -1203,7 +1203,7 @@ namespace ns_gartaria
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                for (l_byte_programm4 = Convert.ToByte(1); l_byte_programm4 == Convert.ToByte(1); l_byte_programm4 = Convert.ToByte(Convert.ToByte(l_byte_programm4 + Convert.ToByte(1))))
+                for (l_byte_programm4 = 1; l_byte_programm4 == 1; l_byte_programm4 = Convert.ToByte(Convert.ToByte(l_byte_programm4 + 1)))
                 {
                     if (l_bool_query_executed == true)
                     {
@@ -1270,7 +1270,7 @@ namespace ns_gartaria
             l_b_funktion = false;
 
 
-            for (byte l_b_schleife = Convert.ToByte(1); l_b_schleife == Convert.ToByte(1); l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + Convert.ToByte(1))))
+            for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + 1)))
             {
 
                 l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
@@ -1336,7 +1336,7 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
 
-                for (byte l_b_schleife1 = Convert.ToByte(1); l_b_schleife1 == Convert.ToByte(1); l_b_schleife1 = Convert.ToByte(Convert.ToByte(l_b_schleife1 + Convert.ToByte(1))))
+                for (byte l_b_schleife1 = 1; l_b_schleife1 == 1; l_b_schleife1 = Convert.ToByte(Convert.ToByte(l_b_schleife1 + 1)))
                 {
 
 
@@ -1602,9 +1602,9 @@ namespace ns_gartaria
             l_b_funktion = false;
 
 
-            l_byte_schleife = Convert.ToByte(1);
-            l_byte_programm = Convert.ToByte(1);
-            for (l_byte_programm2 = Convert.ToByte(1); l_byte_programm2 == Convert.ToByte(1); l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + Convert.ToByte(1))))
+            l_byte_schleife = 1;
+            l_byte_programm = 1;
+            for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + 1)))
             {
 
 
@@ -1644,14 +1644,14 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
-            l_byte_schleife = Convert.ToByte(0);
+            l_byte_schleife = 0;
 
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                l_byte_schleife = Convert.ToByte(1);
-                l_byte_programm = Convert.ToByte(1);
-                for (l_byte_programm2 = Convert.ToByte(1); l_byte_programm2 == Convert.ToByte(1); l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + Convert.ToByte(1))))
+                l_byte_schleife = 1;
+                l_byte_programm = 1;
+                for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + 1)))
                 {
 
 
@@ -1851,7 +1851,7 @@ namespace ns_gartaria
                     }
                 }
             }
-            l_byte_schleife = Convert.ToByte(0);
+            l_byte_schleife = 0;
 
 
             if (l_frm_dgv != null)
@@ -1864,7 +1864,7 @@ namespace ns_gartaria
 
             #region close
 
-            l_byte_schleife = Convert.ToByte(0);
+            l_byte_schleife = 0;
             l_cls_datensatz = null;
             l_cls_dt_fb_daten_org = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_dt_fb_daten_org);
             l_cls_datatable_neu = (cls_datatable)cls_dispose.p_f_dispose_cls_datatable(l_cls_datatable_neu);
@@ -1921,11 +1921,11 @@ namespace ns_gartaria
             l_bool_funktion = false;
 
 
-            l_byte_for1 = Convert.ToByte(1);
+            l_byte_for1 = 1;
 
-            for (l_byte_programm = Convert.ToByte(1)
+            for (l_byte_programm = 1
                  ; l_byte_programm == Convert.ToByte(l_byte_for1)
-                 ; l_byte_programm = Convert.ToByte(l_byte_programm + Convert.ToByte(1)))
+                 ; l_byte_programm = Convert.ToByte(l_byte_programm + 1))
             {
 
                 l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
@@ -1966,10 +1966,10 @@ namespace ns_gartaria
             }
             if (cls_statics.p_eigenschaften.p_stop)
             {
-                l_byte_for1 = Convert.ToByte(0);
+                l_byte_for1 = 0;
             }
 
-            for (l_byte_programm = Convert.ToByte(1); l_byte_programm == Convert.ToByte(l_byte_for1); l_byte_programm = Convert.ToByte(l_byte_programm + Convert.ToByte(1)))
+            for (l_byte_programm = 1; l_byte_programm == Convert.ToByte(l_byte_for1); l_byte_programm = Convert.ToByte(l_byte_programm + 1))
             {
 
                 if (l_frm_dgv.p_binding_source_daten.DataSource is cls_datatable == false)
@@ -2032,8 +2032,8 @@ namespace ns_gartaria
                 l_for_sum = Convert.ToInt32(0);
                 l_for_sum = Convert.ToInt32(l_DataView.Count);
 
-                l_byte_for2 = Convert.ToByte(1);
-                for (l_byte_programm_schleife = Convert.ToByte(1); l_byte_programm_schleife == Convert.ToByte(l_byte_for2); l_byte_programm_schleife = Convert.ToByte(l_byte_programm_schleife + Convert.ToByte(1)))
+                l_byte_for2 = 1;
+                for (l_byte_programm_schleife = 1; l_byte_programm_schleife == Convert.ToByte(l_byte_for2); l_byte_programm_schleife = Convert.ToByte(l_byte_programm_schleife + 1))
                 {
 
 
@@ -2059,8 +2059,8 @@ namespace ns_gartaria
                         }
 
 
-                        l_byte_for3 = Convert.ToByte(1);
-                        for (byte l_byte_programm1 = Convert.ToByte(1); l_byte_programm1 == Convert.ToByte(l_byte_for3); l_byte_programm1 = Convert.ToByte(l_byte_programm1 + Convert.ToByte(1)))
+                        l_byte_for3 = 1;
+                        for (byte l_byte_programm1 = 1; l_byte_programm1 == Convert.ToByte(l_byte_for3); l_byte_programm1 = Convert.ToByte(l_byte_programm1 + 1))
                         {
 
 
@@ -2141,7 +2141,7 @@ namespace ns_gartaria
                                 break;
                             }
                         }
-                        l_byte_for3 = Convert.ToByte(0);
+                        l_byte_for3 = 0;
 
 
                         if (cls_statics.p_eigenschaften.p_stop)
@@ -2158,10 +2158,10 @@ namespace ns_gartaria
                     l_bool_funktion = true;
                 }
 
-                l_byte_for2 = Convert.ToByte(0);
+                l_byte_for2 = 0;
             }
 
-            l_byte_for1 = Convert.ToByte(0);
+            l_byte_for1 = 0;
 
 
             #region close
@@ -2225,9 +2225,9 @@ namespace ns_gartaria
             l_DataRow_rt = null;
 
 
-            l_byte_schleife = Convert.ToByte(1);
-            l_byte_schleife1 = Convert.ToByte(1);
-            for (l_byte_programm = Convert.ToByte(1); l_byte_programm == Convert.ToByte(1); l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + Convert.ToByte(1))))
+            l_byte_schleife = 1;
+            l_byte_schleife1 = 1;
+            for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + 1)))
             {
                 l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                 if (l_fb_tabelle_basis == null)
@@ -2253,19 +2253,19 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
-            l_byte_schleife1 = Convert.ToByte(0);
+            l_byte_schleife1 = 0;
 
             if (cls_statics.p_eigenschaften.p_stop == true)
             {
-                l_byte_schleife = Convert.ToByte(0);
+                l_byte_schleife = 0;
             }
 
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                l_byte_schleife = Convert.ToByte(1);
-                l_byte_schleife1 = Convert.ToByte(1);
-                for (l_byte_programm2 = Convert.ToByte(1); l_byte_programm2 == Convert.ToByte(1); l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + Convert.ToByte(1))))
+                l_byte_schleife = 1;
+                l_byte_schleife1 = 1;
+                for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + 1)))
                 {
 
 
@@ -2410,11 +2410,11 @@ namespace ns_gartaria
                             = l_cls_datatable.Rows[0];
                 }
             }
-            l_byte_schleife1 = Convert.ToByte(0);
+            l_byte_schleife1 = 0;
 
             if (cls_statics.p_eigenschaften.p_stop == true)
             {
-                l_byte_schleife = Convert.ToByte(0);
+                l_byte_schleife = 0;
             }
 
 
@@ -2451,8 +2451,8 @@ namespace ns_gartaria
 
             l_cls_datatable_rt = null;
 
-            l_byte_schleife = Convert.ToByte(1);
-            for (l_byte_programm = Convert.ToByte(1); l_byte_programm == Convert.ToByte(1); l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + Convert.ToByte(1))))
+            l_byte_schleife = 1;
+            for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + 1)))
             {
                 l_fb_spalten = Convert.ToInt32(l_fb_spalten + Convert.ToInt32(1));
                 if (l_fb_tabelle_basis == null)
@@ -2466,12 +2466,12 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
             }
-            l_byte_schleife = Convert.ToByte(0);
+            l_byte_schleife = 0;
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                l_byte_schleife = Convert.ToByte(1);
-                for (l_byte_programm1 = Convert.ToByte(1); l_byte_programm1 == Convert.ToByte(1); l_byte_programm1 = Convert.ToByte(Convert.ToByte(l_byte_programm1 + Convert.ToByte(1))))
+                l_byte_schleife = 1;
+                for (l_byte_programm1 = 1; l_byte_programm1 == 1; l_byte_programm1 = Convert.ToByte(Convert.ToByte(l_byte_programm1 + 1)))
                 {
 
 
@@ -2508,7 +2508,7 @@ namespace ns_gartaria
 
                     l_cls_datatable_rt = l_cls_datatable;
                 }
-                l_byte_schleife = Convert.ToByte(0);
+                l_byte_schleife = 0;
             }
 
 
@@ -2567,8 +2567,8 @@ namespace ns_gartaria
             l_bool_funktion = false;
 
 
-            l_byte_schleife = Convert.ToByte(1);
-            for (l_byte_programm = Convert.ToByte(1); l_byte_programm == Convert.ToByte(1); l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + Convert.ToByte(1))))
+            l_byte_schleife = 1;
+            for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + 1)))
             {
 
                 l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
@@ -2661,14 +2661,14 @@ namespace ns_gartaria
 
             if (cls_statics.p_eigenschaften.p_stop == true)
             {
-                l_byte_schleife = Convert.ToByte(0);
+                l_byte_schleife = 0;
             }
 
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                l_byte_schleife = Convert.ToByte(1);
-                for (l_byte_programm2 = Convert.ToByte(1); l_byte_programm2 == Convert.ToByte(1); l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + Convert.ToByte(1))))
+                l_byte_schleife = 1;
+                for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + 1)))
                 {
 
 
@@ -3056,7 +3056,7 @@ namespace ns_gartaria
 
             if (cls_statics.p_eigenschaften.p_stop == true)
             {
-                l_byte_schleife = Convert.ToByte(0);
+                l_byte_schleife = 0;
             }
 
 
