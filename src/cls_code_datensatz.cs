@@ -33,7 +33,7 @@ namespace ns_gartaria
 
             l_anzahl_datensaetze = Convert.ToInt32(0);
 
-            for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + 1)))
+            for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(l_b_schleife + 1))
             {
 
 
@@ -63,7 +63,7 @@ namespace ns_gartaria
             }
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + 1)))
+                for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(l_b_schleife + 1))
                 {
 
 
@@ -177,7 +177,7 @@ namespace ns_gartaria
 
             l_anzahl_datensaetze = Convert.ToInt32(0);
 
-            for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + 1)))
+            for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(l_b_schleife + 1))
             {
 
 
@@ -219,7 +219,7 @@ namespace ns_gartaria
             }
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + 1)))
+                for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(l_b_schleife + 1))
                 {
 
 
@@ -431,7 +431,7 @@ namespace ns_gartaria
 
 
             l_byte_schleife = 1;
-            for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + 1)))
+            for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(l_byte_programm + 1))
             {
                 l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                 if (l_fb_tabelle_basis == null)
@@ -487,7 +487,7 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
                 l_byte_schleife = 1;
-                for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + 1)))
+                for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(l_byte_programm + 1))
                 {
 
                     l_bool = false;
@@ -591,7 +591,7 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
                 l_byte_schleife = 1;
-                for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + 1)))
+                for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(l_byte_programm2 + 1))
                 {
 
 
@@ -846,7 +846,7 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
                 l_byte_schleife = 1;
-                for (l_byte_programm3 = 1; l_byte_programm3 == 1; l_byte_programm3 = Convert.ToByte(Convert.ToByte(l_byte_programm3 + 1)))
+                for (l_byte_programm3 = 1; l_byte_programm3 == 1; l_byte_programm3 = Convert.ToByte(l_byte_programm3 + 1))
                 {
 
 
@@ -909,7 +909,7 @@ namespace ns_gartaria
 
 
                 l_byte_schleife = 1;
-                for (l_byte_programm4 = 1; l_byte_programm4 == 1; l_byte_programm4 = Convert.ToByte(Convert.ToByte(l_byte_programm4 + 1)))
+                for (l_byte_programm4 = 1; l_byte_programm4 == 1; l_byte_programm4 = Convert.ToByte(l_byte_programm4 + 1))
                 {
 
 
@@ -928,7 +928,7 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
                 l_byte_schleife = 1;
-                for (l_byte_programm5 = 1; l_byte_programm5 == 1; l_byte_programm5 = Convert.ToByte(Convert.ToByte(l_byte_programm5 + 1)))
+                for (l_byte_programm5 = 1; l_byte_programm5 == 1; l_byte_programm5 = Convert.ToByte(l_byte_programm5 + 1))
                 {
                     l_b_funktion = true;
                 }
@@ -993,7 +993,7 @@ namespace ns_gartaria
 
             l_rt = false;
             l_b_schleife = 1;
-            for (l_b_programm = 1; l_b_programm == 1; l_b_programm = Convert.ToByte(Convert.ToByte(l_b_programm + 1)))
+            for (l_b_programm = 1; l_b_programm == 1; l_b_programm = Convert.ToByte(l_b_programm + 1))
             {
 
                 l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
@@ -1026,7 +1026,7 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
                 l_b_schleife = 1;
-                for (l_b_programm = 1; l_b_programm == 1; l_b_programm = Convert.ToByte(Convert.ToByte(l_b_programm + 1)))
+                for (l_b_programm = 1; l_b_programm == 1; l_b_programm = Convert.ToByte(l_b_programm + 1))
                 {
 
 
@@ -1135,7 +1135,7 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
                 l_b_schleife1 = 1;
-                for (l_b_programm1 = 1; l_b_programm1 == 1; l_b_programm1 = Convert.ToByte(Convert.ToByte(l_b_programm1 + 1)))
+                for (l_b_programm1 = 1; l_b_programm1 == 1; l_b_programm1 = Convert.ToByte(l_b_programm1 + 1))
                 {
 
 
@@ -1166,7 +1166,7 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
                 l_b_schleife2 = 1;
-                for (l_b_programm2 = 1; l_b_programm2 == 1; l_b_programm2 = Convert.ToByte(Convert.ToByte(l_b_programm2 + 1)))
+                for (l_b_programm2 = 1; l_b_programm2 == 1; l_b_programm2 = Convert.ToByte(l_b_programm2 + 1))
                 {
 
 
@@ -1186,7 +1186,7 @@ namespace ns_gartaria
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                for (l_byte_programm3 = 1; l_byte_programm3 == 1; l_byte_programm3 = Convert.ToByte(Convert.ToByte(l_byte_programm3 + 1)))
+                for (l_byte_programm3 = 1; l_byte_programm3 == 1; l_byte_programm3 = Convert.ToByte(l_byte_programm3 + 1))
                 {
 
 
@@ -1203,7 +1203,7 @@ namespace ns_gartaria
 
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
-                for (l_byte_programm4 = 1; l_byte_programm4 == 1; l_byte_programm4 = Convert.ToByte(Convert.ToByte(l_byte_programm4 + 1)))
+                for (l_byte_programm4 = 1; l_byte_programm4 == 1; l_byte_programm4 = Convert.ToByte(l_byte_programm4 + 1))
                 {
                     if (l_bool_query_executed == true)
                     {
@@ -1270,7 +1270,7 @@ namespace ns_gartaria
             l_b_funktion = false;
 
 
-            for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(Convert.ToByte(l_b_schleife + 1)))
+            for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(l_b_schleife + 1))
             {
 
                 l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
@@ -1336,7 +1336,7 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
 
-                for (byte l_b_schleife1 = 1; l_b_schleife1 == 1; l_b_schleife1 = Convert.ToByte(Convert.ToByte(l_b_schleife1 + 1)))
+                for (byte l_b_schleife1 = 1; l_b_schleife1 == 1; l_b_schleife1 = Convert.ToByte(l_b_schleife1 + 1))
                 {
 
 
@@ -1604,7 +1604,7 @@ namespace ns_gartaria
 
             l_byte_schleife = 1;
             l_byte_programm = 1;
-            for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + 1)))
+            for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(l_byte_programm2 + 1))
             {
 
 
@@ -1651,7 +1651,7 @@ namespace ns_gartaria
             {
                 l_byte_schleife = 1;
                 l_byte_programm = 1;
-                for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + 1)))
+                for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(l_byte_programm2 + 1))
                 {
 
 
@@ -2227,7 +2227,7 @@ namespace ns_gartaria
 
             l_byte_schleife = 1;
             l_byte_schleife1 = 1;
-            for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + 1)))
+            for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(l_byte_programm + 1))
             {
                 l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
                 if (l_fb_tabelle_basis == null)
@@ -2265,7 +2265,7 @@ namespace ns_gartaria
             {
                 l_byte_schleife = 1;
                 l_byte_schleife1 = 1;
-                for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + 1)))
+                for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(l_byte_programm2 + 1))
                 {
 
 
@@ -2452,7 +2452,7 @@ namespace ns_gartaria
             l_cls_datatable_rt = null;
 
             l_byte_schleife = 1;
-            for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + 1)))
+            for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(l_byte_programm + 1))
             {
                 l_fb_spalten = Convert.ToInt32(l_fb_spalten + Convert.ToInt32(1));
                 if (l_fb_tabelle_basis == null)
@@ -2471,7 +2471,7 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
                 l_byte_schleife = 1;
-                for (l_byte_programm1 = 1; l_byte_programm1 == 1; l_byte_programm1 = Convert.ToByte(Convert.ToByte(l_byte_programm1 + 1)))
+                for (l_byte_programm1 = 1; l_byte_programm1 == 1; l_byte_programm1 = Convert.ToByte(l_byte_programm1 + 1))
                 {
 
 
@@ -2568,7 +2568,7 @@ namespace ns_gartaria
 
 
             l_byte_schleife = 1;
-            for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(Convert.ToByte(l_byte_programm + 1)))
+            for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(l_byte_programm + 1))
             {
 
                 l_position = Convert.ToInt32(l_position + Convert.ToInt32(1));
@@ -2668,7 +2668,7 @@ namespace ns_gartaria
             if (cls_statics.p_eigenschaften.p_stop == false)
             {
                 l_byte_schleife = 1;
-                for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(Convert.ToByte(l_byte_programm2 + 1)))
+                for (l_byte_programm2 = 1; l_byte_programm2 == 1; l_byte_programm2 = Convert.ToByte(l_byte_programm2 + 1))
                 {
 
 
