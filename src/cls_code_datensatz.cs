@@ -37,7 +37,7 @@ namespace ns_gartaria
             {
 
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -49,7 +49,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -109,7 +109,7 @@ namespace ns_gartaria
                         l_bool = false;
                         l_bool = Convert.ToBoolean(Int32.TryParse(s: l_string, out l_int));
 
-                        l_position = Convert.ToInt32(l_position + 1);
+                        l_position = l_position + 1;
                         if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
@@ -181,7 +181,7 @@ namespace ns_gartaria
             {
 
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_frm_dgv == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -193,7 +193,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -205,7 +205,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -266,7 +266,7 @@ namespace ns_gartaria
                             l_bool = false;
                             l_bool = Convert.ToBoolean(l_frm_dgv.p_f_uebernehmen(false));
 
-                            l_position = Convert.ToInt32(l_position + 1);
+                            l_position = l_position + 1;
                             if (l_bool == false)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
@@ -323,7 +323,7 @@ namespace ns_gartaria
                         l_bool = false;
                         l_bool = Convert.ToBoolean(Int32.TryParse(s: l_string, out l_int));
 
-                        l_position = Convert.ToInt32(l_position + 1);
+                        l_position = l_position + 1;
                         if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
@@ -433,7 +433,7 @@ namespace ns_gartaria
             l_byte_schleife = 1;
             for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(l_byte_programm + 1))
             {
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -445,7 +445,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -457,7 +457,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_dt_fb_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -469,7 +469,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_dt_fb_spalten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -494,7 +494,7 @@ namespace ns_gartaria
                     l_bool = Convert.ToBoolean(cls_code_fb_primary_key.p_f_primary_key_auslesen_v3(l_fb_tabelle_basis
                                                                                                             , true));
 
-                    l_position = Convert.ToInt32(l_position + 1);
+                    l_position = l_position + 1;
                     if (l_bool == false)
                     {
                         cls_statics.p_eigenschaften.p_stop =
@@ -512,7 +512,7 @@ namespace ns_gartaria
 
                     cls_statics.p_eigenschaften.p_dummy = Convert.ToString("hier nicht");
 
-                    l_position = Convert.ToInt32(l_position + 1);
+                    l_position = l_position + 1;
                     if (l_int_anz_primary_keys == 0)
                     {
                         cls_statics.p_eigenschaften.p_stop =
@@ -538,7 +538,7 @@ namespace ns_gartaria
                     l_int_for = 0;
                     for (l_int_for = l_int_for;
                              l_int_for < l_anz_primary_keys_gesamt;
-                             l_int_for = Convert.ToInt32(l_int_for + 1))
+                             l_int_for = l_int_for + 1)
                     {
 
                         l_cls_fb_primary_key = null;
@@ -552,7 +552,7 @@ namespace ns_gartaria
                         l_int_anz_primary_key_spalten_identity_false_for = 0;
                         for (l_int_anz_primary_key_spalten_identity_false_for = l_int_anz_primary_key_spalten_identity_false_for;
                                  l_int_anz_primary_key_spalten_identity_false_for < l_int_anz_primary_key_spalten_identity_false;
-                                 l_int_anz_primary_key_spalten_identity_false_for = Convert.ToInt32(l_int_anz_primary_key_spalten_identity_false_for + 1))
+                                 l_int_anz_primary_key_spalten_identity_false_for = l_int_anz_primary_key_spalten_identity_false_for + 1)
                         {
 
                             l_cls_fb_primary_key_spalte = null;
@@ -561,11 +561,11 @@ namespace ns_gartaria
 
                             if (l_cls_fb_primary_key_spalte.p_is_autoincrement == false)
                             {
-                                l_anz_primary_keys_identity_false = Convert.ToInt32(l_anz_primary_keys_identity_false + 1);
+                                l_anz_primary_keys_identity_false = l_anz_primary_keys_identity_false + 1;
                             }
                             else if (l_cls_fb_primary_key_spalte.p_is_autoincrement == true)
                             {
-                                l_anz_primary_keys_identity_true = Convert.ToInt32(l_anz_primary_keys_identity_true + 1);
+                                l_anz_primary_keys_identity_true = l_anz_primary_keys_identity_true + 1;
                             }
                         }
                         l_int_anz_primary_key_spalten_identity_false_for = 0;
@@ -612,7 +612,7 @@ namespace ns_gartaria
                     l_int_for1 = 0;
                     for (l_int_for1 = l_int_for1;
                              l_int_for1 < l_int_anz_primary_keys;
-                             l_int_for1 = Convert.ToInt32(l_int_for1 + 1))
+                             l_int_for1 = l_int_for1 + 1)
                     {
 
                         l_cls_fb_primary_key = null;
@@ -625,7 +625,7 @@ namespace ns_gartaria
                         l_int_for2 = 0;
                         for (l_int_for2 = l_int_for2;
                                  l_int_for2 < l_int_anz_primary_key_spalten;
-                                 l_int_for2 = Convert.ToInt32(l_int_for2 + 1))
+                                 l_int_for2 = l_int_for2 + 1)
                         {
 
                             l_cls_fb_primary_key_spalte = null;
@@ -650,7 +650,7 @@ namespace ns_gartaria
                                                                           , l_string);
 
 
-                            l_position = Convert.ToInt32(l_position + 1);
+                            l_position = l_position + 1;
                             if (l_object == null)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
@@ -680,7 +680,7 @@ namespace ns_gartaria
                                     l_bool = Convert.ToBoolean(cls_code_fb_tabelle.p_f_fb_tabelle_daten_aktualisieren_v2(l_fb_tabelle_basis
                                                                                                                              , true));
 
-                                    l_position = Convert.ToInt32(l_position + 1);
+                                    l_position = l_position + 1;
                                     if (l_bool == false)
                                     {
                                         cls_statics.p_eigenschaften.p_stop =
@@ -694,7 +694,7 @@ namespace ns_gartaria
                                 }
 
 
-                                l_position = Convert.ToInt32(l_position + 1);
+                                l_position = l_position + 1;
                                 if ((l_fb_tabelle_basis.p_dt_fb_daten.Rows.Count == 0) == false)
                                 {
                                     cls_statics.p_eigenschaften.p_stop =
@@ -718,7 +718,7 @@ namespace ns_gartaria
                                 l_bool = Convert.ToBoolean(Int64.TryParse(s: Convert.ToString(l_object), out l_long_wert));
                             }
 
-                            l_position = Convert.ToInt32(l_position + 1);
+                            l_position = l_position + 1;
                             if (l_bool == false)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
@@ -753,7 +753,7 @@ namespace ns_gartaria
                     l_int_for3 = 0;
                     for (l_int_for3 = l_int_for3;
                              l_int_for3 < l_anz_datensaetze;
-                             l_int_for3 = Convert.ToInt32(l_int_for3 + 1))
+                             l_int_for3 = l_int_for3 + 1)
                     {
 
                         l_cls_datensatz = null;
@@ -777,7 +777,7 @@ namespace ns_gartaria
                         l_int_for4 = 0;
                         for (l_int_for4 = l_int_for4;
                                  l_int_for4 < l_int_anz_primary_keys;
-                                 l_int_for4 = Convert.ToInt32(l_int_for4 + 1))
+                                 l_int_for4 = l_int_for4 + 1)
                         {
 
                             l_cls_fb_primary_key = null;
@@ -791,7 +791,7 @@ namespace ns_gartaria
                             l_int_for = 0;
                             for (l_int_for = l_int_for;
                                      l_int_for < l_int_anz_primary_key_spalten;
-                                     l_int_for = Convert.ToInt32(l_int_for + 1))
+                                     l_int_for = l_int_for + 1)
                             {
 
                                 l_cls_fb_primary_key_spalte = null;
@@ -819,7 +819,7 @@ namespace ns_gartaria
                         l_bool = Convert.ToBoolean(pr_f_fb_datensatz_anlegen_ausfuehren_parameter_version(l_fb_tabelle_basis
                                                                                                              , l_cls_datensatz));
 
-                        l_position = Convert.ToInt32(l_position + 1);
+                        l_position = l_position + 1;
                         if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
@@ -870,7 +870,7 @@ namespace ns_gartaria
                     l_int_for4 = 0;
                     for (l_int_for4 = l_int_for4;
                              l_int_for4 < l_anz_datensaetze;
-                             l_int_for4 = Convert.ToInt32(l_int_for4 + 1))
+                             l_int_for4 = l_int_for4 + 1)
                     {
 
                         l_bool = false;
@@ -880,7 +880,7 @@ namespace ns_gartaria
                                                                                                 , false));
 
 
-                        l_position = Convert.ToInt32(l_position + 1);
+                        l_position = l_position + 1;
                         if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
@@ -996,7 +996,7 @@ namespace ns_gartaria
             for (l_b_programm = 1; l_b_programm == 1; l_b_programm = Convert.ToByte(l_b_programm + 1))
             {
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1008,7 +1008,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1035,7 +1035,7 @@ namespace ns_gartaria
                         l_bool = false;
                         l_bool = Convert.ToBoolean(cls_code_fb_verbindung.p_f_fb_connection_reopen(l_fb_tabelle_basis.p_fb_datenbank));
 
-                        l_position = Convert.ToInt32(l_position + 1);
+                        l_position = l_position + 1;
                         if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
@@ -1083,7 +1083,7 @@ namespace ns_gartaria
 
                     try
                     {
-                        l_int_versuch = Convert.ToInt32(Convert.ToInt32(l_int_versuch + 1));
+                        l_int_versuch = l_int_versuch + 1;
 
 
                         l_bool_query_executed = false;
@@ -1091,7 +1091,7 @@ namespace ns_gartaria
                         l_for_1 = 0;
                         for (l_for_1 = Convert.ToInt32(l_for_1);
                                  l_for_1 < l_anz_datensaetze;
-                                 l_for_1 = Convert.ToInt32(l_for_1 + 1))
+                                 l_for_1 = l_for_1 + 1)
                         {
                             l_int_row_affected = 0;
                             l_int_row_affected = l_cls_fbc_dt_fbtables.ExecuteNonQuery();
@@ -1273,7 +1273,7 @@ namespace ns_gartaria
             for (byte l_b_schleife = 1; l_b_schleife == 1; l_b_schleife = Convert.ToByte(l_b_schleife + 1))
             {
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1285,7 +1285,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1297,7 +1297,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_dt_fb_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1309,7 +1309,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_frm_dgv_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1321,7 +1321,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_frm_dgv_daten.p_dgv_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1410,13 +1410,13 @@ namespace ns_gartaria
 
                     try
                     {
-                        l_int = Convert.ToInt32(l_int + 1);
+                        l_int = l_int + 1;
                         l_bool_messages = false;
 
                         l_int_index = 0;
                         for (l_int_index = l_int_index;
                                  l_int_index < l_int_anz_datensaetze_neu;
-                                 l_int_index = Convert.ToInt32(l_int_index + 1))
+                                 l_int_index = l_int_index + 1)
                         {
 
 
@@ -1479,7 +1479,7 @@ namespace ns_gartaria
                                         , Convert.ToString(l_int));
                     }
 
-                    l_position = Convert.ToInt32(l_position + 1);
+                    l_position = l_position + 1;
                     if (l_bool_messages == false)
                     {
                         cls_statics.p_eigenschaften.p_stop =
@@ -1495,7 +1495,7 @@ namespace ns_gartaria
                     l_bool_messages = false;
                     try
                     {
-                        l_int = Convert.ToInt32(l_int + 1);
+                        l_int = l_int + 1;
                         l_bool_messages = false;
 
                         l_fb_tabelle_basis.p_frm_dgv_daten.p_binding_source_daten.DataSource = l_fb_tabelle_basis.p_dt_fb_daten;
@@ -1512,7 +1512,7 @@ namespace ns_gartaria
                                         , Convert.ToString(l_int));
                     }
 
-                    l_position = Convert.ToInt32(l_position + 1);
+                    l_position = l_position + 1;
                     if (l_bool_messages == false)
                     {
                         cls_statics.p_eigenschaften.p_stop =
@@ -1608,7 +1608,7 @@ namespace ns_gartaria
             {
 
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1620,7 +1620,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_frm_dgv_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1632,7 +1632,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_dt_fb_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1691,13 +1691,13 @@ namespace ns_gartaria
 
                         try
                         {
-                            l_int_versuch = Convert.ToInt32(l_int_versuch + 1);
+                            l_int_versuch = l_int_versuch + 1;
                             l_bool_break = false;
 
                             l_int_index = 0;
                             for (l_int_index = l_int_index;
                                      l_int_index < l_int_row_selected_anzahl;
-                                     l_int_index = Convert.ToInt32(l_int_index + 1))
+                                     l_int_index = l_int_index + 1)
                             {
 
 
@@ -1736,7 +1736,7 @@ namespace ns_gartaria
                                             , Convert.ToString(l_int_versuch));
                         }
 
-                        l_position = Convert.ToInt32(l_position + 1);
+                        l_position = l_position + 1;
                         if (l_bool_break == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
@@ -1760,7 +1760,7 @@ namespace ns_gartaria
                         l_bool_break = false;
                         try
                         {
-                            l_int_versuch = Convert.ToInt32(l_int_versuch + 1);
+                            l_int_versuch = l_int_versuch + 1;
                             l_bool_break = false;
 
                             foreach (KeyValuePair<int, int> item in l_sortedDictionary_int)
@@ -1775,9 +1775,9 @@ namespace ns_gartaria
                             }
 
 
-                            l_int_row_selected_anzahl = Convert.ToInt32(l_int_row_selected_anzahl - 1);
+                            l_int_row_selected_anzahl = l_int_row_selected_anzahl - 1;
 
-                            for (l_int_index = l_int_row_selected_anzahl; l_int_index >= 0; l_int_index = Convert.ToInt32(l_int_index - 1))
+                            for (l_int_index = l_int_row_selected_anzahl; l_int_index >= 0; l_int_index = l_int_index - 1)
                             {
                                 l_DataRow = null;
                                 l_DataRow = l_cls_dt_fb_daten_org.Rows[Convert.ToInt32(l_list_geloeschte_index[Convert.ToInt32(l_int_index)])];
@@ -1826,7 +1826,7 @@ namespace ns_gartaria
                                             , Convert.ToString(l_int_versuch));
                         }
 
-                        l_position = Convert.ToInt32(l_position + 1);
+                        l_position = l_position + 1;
                         if (l_bool_break == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
@@ -1928,7 +1928,7 @@ namespace ns_gartaria
                  ; l_byte_programm = Convert.ToByte(l_byte_programm + 1))
             {
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_frm_dgv == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1940,7 +1940,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_frm_dgv.p_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1952,7 +1952,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_frm_dgv.p_binding_source_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1981,7 +1981,7 @@ namespace ns_gartaria
                 l_cls_datatable_frm_daten = null;
                 l_cls_datatable_frm_daten = (cls_datatable)cls_konvertierung.p_f_object_als_datatable(l_frm_dgv.p_binding_source_daten.DataSource);
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_cls_datatable_frm_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -1997,7 +1997,7 @@ namespace ns_gartaria
                 l_cls_datatable_fb_spalten = null;
                 l_cls_datatable_fb_spalten = (cls_datatable)pr_f_fb_spalten_nach_datatable(l_frm_dgv.p_fb_tabelle_basis);
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_cls_datatable_fb_spalten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -2014,7 +2014,7 @@ namespace ns_gartaria
                 l_DataView = l_cls_datatable_frm_daten.DefaultView;
                 l_DataView.Sort = "ColumnOrdinal";
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_DataView.Count != l_cls_datatable_fb_spalten.Rows.Count)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -2039,7 +2039,7 @@ namespace ns_gartaria
 
                     for (l_for_1 = 0
                              ; l_for_1 < Convert.ToInt32(l_for_sum)
-                             ; l_for_1 = Convert.ToInt32(l_for_1 + 1))
+                             ; l_for_1 = l_for_1 + 1)
                     {
 
                         l_DataRowView = null;
@@ -2066,7 +2066,7 @@ namespace ns_gartaria
 
                             for (l_for_2 = 0
                                      ; l_for_2 < Convert.ToInt32(l_cls_datatable_fb_spalten.Rows.Count)
-                                     ; l_for_2 = Convert.ToInt32(l_for_2 + 1))
+                                     ; l_for_2 = l_for_2 + 1)
                             {
 
                                 l_DataRow = null;
@@ -2096,7 +2096,7 @@ namespace ns_gartaria
                                     }
 
 
-                                    l_frm_columnordinal = Convert.ToInt32(l_frm_columnordinal + 1);
+                                    l_frm_columnordinal = l_frm_columnordinal + 1;
 
 
                                     l_s_query = Convert.ToString(string.Empty);
@@ -2120,7 +2120,7 @@ namespace ns_gartaria
                                                                                                             , false));
 
 
-                                    l_position = Convert.ToInt32(l_position + 1);
+                                    l_position = l_position + 1;
                                     if (l_bool == false)
                                     {
                                         cls_statics.p_eigenschaften.p_stop =
@@ -2229,7 +2229,7 @@ namespace ns_gartaria
             l_byte_schleife1 = 1;
             for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(l_byte_programm + 1))
             {
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -2241,7 +2241,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_datensatz == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -2309,7 +2309,7 @@ namespace ns_gartaria
 
                     l_int_for = 0;
 
-                    for (l_int_for = l_int_for; l_int_for < l_int_anz_primary_keys; l_int_for = Convert.ToInt32(l_int_for + 1))
+                    for (l_int_for = l_int_for; l_int_for < l_int_anz_primary_keys; l_int_for = l_int_for + 1)
                     {
 
                         l_cls_fb_primary_key = null;
@@ -2321,7 +2321,7 @@ namespace ns_gartaria
                         l_int_for1 = 0;
                         for (l_int_for1 = l_int_for1;
                                  l_int_for1 < l_int_anz_primary_key_spalten;
-                                 l_int_for1 = Convert.ToInt32(l_int_for1 + 1))
+                                 l_int_for1 = l_int_for1 + 1)
                         {
 
 
@@ -2360,7 +2360,7 @@ namespace ns_gartaria
                     }
 
 
-                    l_stringBuilder.Remove(startIndex: Convert.ToInt32(l_stringBuilder.Length - 5)
+                    l_stringBuilder.Remove(startIndex: l_stringBuilder.Length - 5
                                             , length: 5);
                     l_stringBuilder.Append(value: ";");
 
@@ -2378,7 +2378,7 @@ namespace ns_gartaria
                                                                                                , l_string
                                                                                                , l_fb_tabelle_basis);
 
-                    l_position = Convert.ToInt32(l_position + 1);
+                    l_position = l_position + 1;
                     if (l_cls_datatable == null)
                     {
                         cls_statics.p_eigenschaften.p_stop =
@@ -2393,7 +2393,7 @@ namespace ns_gartaria
                     l_int_count = 0;
                     l_int_count = Convert.ToInt32(l_cls_datatable.Rows.Count);
 
-                    l_position = Convert.ToInt32(l_position + 1);
+                    l_position = l_position + 1;
                     if (l_int_count != 1)
                     {
                         cls_statics.p_eigenschaften.p_stop =
@@ -2454,7 +2454,7 @@ namespace ns_gartaria
             l_byte_schleife = 1;
             for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(l_byte_programm + 1))
             {
-                l_fb_spalten = Convert.ToInt32(l_fb_spalten + 1);
+                l_fb_spalten = l_fb_spalten + 1;
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -2493,7 +2493,7 @@ namespace ns_gartaria
                     l_cls_datatable = (cls_datatable)cls_fb_db_lesen.p_f_fb_data_reader_schema_nach_data_table(l_fb_tabelle_basis.p_fb_datenbank
                                                                                                                , l_fb_tabelle_basis
                                                                                                                , l_string_query);
-                    l_fb_spalten = Convert.ToInt32(l_fb_spalten + 1);
+                    l_fb_spalten = l_fb_spalten + 1;
                     if (l_cls_datatable == null)
                     {
                         cls_statics.p_eigenschaften.p_stop =
@@ -2571,7 +2571,7 @@ namespace ns_gartaria
             for (l_byte_programm = 1; l_byte_programm == 1; l_byte_programm = Convert.ToByte(l_byte_programm + 1))
             {
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -2583,7 +2583,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_fb_datenbank == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -2595,7 +2595,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_dt_fb_spalten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -2607,7 +2607,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_dt_fb_daten == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -2619,7 +2619,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_fb_tabelle_basis.p_fb_primary_keys == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -2631,7 +2631,7 @@ namespace ns_gartaria
                 }
                 if (cls_statics.p_eigenschaften.p_stop) break;
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_datensatz == null)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -2646,7 +2646,7 @@ namespace ns_gartaria
                 l_int_anz_spalten_liste = 0;
                 l_int_anz_spalten_liste = Convert.ToInt32(l_datensatz.p_dt_row.ItemArray.Length);
 
-                l_position = Convert.ToInt32(l_position + 1);
+                l_position = l_position + 1;
                 if (l_int_anz_spalten_liste == 0)
                 {
                     cls_statics.p_eigenschaften.p_stop =
@@ -2680,7 +2680,7 @@ namespace ns_gartaria
                         l_bool = Convert.ToBoolean(cls_code_fb_primary_key.p_f_primary_key_auslesen_v3(l_fb_tabelle_basis
                                                                                                            , true));
 
-                        l_position = Convert.ToInt32(l_position + 1);
+                        l_position = l_position + 1;
                         if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
@@ -2698,7 +2698,7 @@ namespace ns_gartaria
 
                     cls_statics.p_eigenschaften.p_dummy = Convert.ToString("hier nicht");
 
-                    l_position = Convert.ToInt32(l_position + 1);
+                    l_position = l_position + 1;
                     if (l_int == 0)
                     {
                         cls_statics.p_eigenschaften.p_stop =
@@ -2714,7 +2714,7 @@ namespace ns_gartaria
                     l_bool = false;
                     l_bool = Convert.ToBoolean(cls_code_fb.p_f_tabelle_relations_aktualisieren(l_fb_tabelle_basis));
 
-                    l_position = Convert.ToInt32(l_position + 1);
+                    l_position = l_position + 1;
                     if (l_bool == false)
                     {
                         cls_statics.p_eigenschaften.p_stop =
@@ -2734,7 +2734,7 @@ namespace ns_gartaria
                                                                                                                    , false
                                                                                                                    , false));
 
-                        l_position = Convert.ToInt32(l_position + 1);
+                        l_position = l_position + 1;
                         if (l_bool == false)
                         {
                             cls_statics.p_eigenschaften.p_stop =
@@ -2755,7 +2755,7 @@ namespace ns_gartaria
                                                                                                                        , false
                                                                                                                        , false));
 
-                            l_position = Convert.ToInt32(l_position + 1);
+                            l_position = l_position + 1;
                             if (l_bool == false)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
@@ -2787,7 +2787,7 @@ namespace ns_gartaria
                             l_for_1 = 0;
                             for (l_for_1 = l_for_1
                                      ; l_for_1 < Convert.ToInt32(l_for_sum)
-                                     ; l_for_1 = Convert.ToInt32(l_for_1 + 1))
+                                     ; l_for_1 = l_for_1 + 1)
                             {
 
                                 l_DataColumn = null;
@@ -2813,7 +2813,7 @@ namespace ns_gartaria
                         }
                     }
 
-                    l_position = Convert.ToInt32(l_position + 1);
+                    l_position = l_position + 1;
                     if (l_list_gefillte_spaltenname.Count < 1)
                     {
                         cls_statics.p_eigenschaften.p_stop =
@@ -2849,7 +2849,7 @@ namespace ns_gartaria
                     l_for_sum = Convert.ToInt32(l_datatable_dt_row.Columns.Count);
                     for (l_for = 0;
                              l_for < Convert.ToInt32(l_for_sum);
-                             l_for = Convert.ToInt32(l_for + 1))
+                             l_for = l_for + 1)
                     {
 
                         l_DataColumn = null;
@@ -2881,7 +2881,7 @@ namespace ns_gartaria
                             l_DataRows = null;
                             try
                             {
-                                l_int_for = Convert.ToInt32(Convert.ToInt32(l_int_for + 1));
+                                l_int_for = l_int_for + 1;
                                 l_DataRows
                                     = l_fb_tabelle_basis.p_dt_fb_spalten.Select(l_string_spaltenname_gefuellt);
                             }
@@ -2894,7 +2894,7 @@ namespace ns_gartaria
                                                 , Convert.ToString(l_int_for));
                             }
 
-                            l_position = Convert.ToInt32(l_position + 1);
+                            l_position = l_position + 1;
                             if (l_DataRows == null)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
@@ -2907,7 +2907,7 @@ namespace ns_gartaria
                             if (cls_statics.p_eigenschaften.p_stop) break;
 
 
-                            l_position = Convert.ToInt32(l_position + 1);
+                            l_position = l_position + 1;
                             if (l_DataRows.Length != 1)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
@@ -2939,7 +2939,7 @@ namespace ns_gartaria
                                                                   , out l_FbDbType));
 
 
-                            l_position = Convert.ToInt32(l_position + 1);
+                            l_position = l_position + 1;
                             if (l_bool == false)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
@@ -2952,7 +2952,7 @@ namespace ns_gartaria
                             if (cls_statics.p_eigenschaften.p_stop) break;
 
 
-                            l_position = Convert.ToInt32(l_position + 1);
+                            l_position = l_position + 1;
                             if (l_FbDbType == FbDbType.Array)
                             {
                                 cls_statics.p_eigenschaften.p_stop =
@@ -3001,7 +3001,7 @@ namespace ns_gartaria
                     l_for = 0;
                     l_int_anz_spalten_liste = Convert.ToInt32(l_fb_command_parameters.Count);
 
-                    for (l_for = l_for; l_for < l_int_anz_spalten_liste; l_for = Convert.ToInt32(l_for + 1))
+                    for (l_for = l_for; l_for < l_int_anz_spalten_liste; l_for = l_for + 1)
                     {
 
                         l_fb_command_parameter1 = null;
@@ -3020,9 +3020,9 @@ namespace ns_gartaria
                     }
 
 
-                    l_stringbuilder.Append(value: l_s_spaltenname.Substring(0, length: Convert.ToInt32(l_s_spaltenname.Length - 2)));
+                    l_stringbuilder.Append(value: l_s_spaltenname.Substring(0, length: l_s_spaltenname.Length - 2));
                     l_stringbuilder.Append(value: ") VALUES (");
-                    l_stringbuilder.Append(l_string.Substring(0, length: Convert.ToInt32(l_string.Length - 2)));
+                    l_stringbuilder.Append(l_string.Substring(0, length: l_string.Length - 2));
                     l_stringbuilder.Append(value: ");");
 
 
@@ -3037,7 +3037,7 @@ namespace ns_gartaria
                                                                                                                    , l_string_query));
 
 
-                    l_position = Convert.ToInt32(l_position + 1);
+                    l_position = l_position + 1;
                     if (l_bool == false)
                     {
                         cls_statics.p_eigenschaften.p_stop =
