@@ -798,7 +798,7 @@ namespace ns_gartaria
                                 l_cls_fb_primary_key_spalte = l_cls_fb_primary_key.p_fb_spalte_liste[Convert.ToInt32(l_int_for)];
 
 
-                                l_long_wert = Convert.ToInt64(Convert.ToInt64(l_cls_fb_primary_key_spalte.p_hoechster_wert + 1));
+                                l_long_wert = l_cls_fb_primary_key_spalte.p_hoechster_wert + 1;
 
                                 l_cls_fb_primary_key_spalte.p_hoechster_wert = Convert.ToInt64(l_long_wert);
 
@@ -1427,7 +1427,7 @@ namespace ns_gartaria
                                 &
                                 (string.IsNullOrEmpty(Convert.ToString(l_string_key_spalte)) == false))
                             {
-                                l_DataRow[l_string_key_spalte] = Convert.ToInt64(Convert.ToInt64(l_long_wert + l_int_index + 1));
+                                l_DataRow[l_string_key_spalte] = Convert.ToInt64(l_long_wert + l_int_index + 1);
                             }
 
                             l_fb_tabelle_basis.p_dt_fb_daten.Rows.Add(l_DataRow);
