@@ -78,8 +78,8 @@ namespace ns_gartaria
                         l_frm_datensatz_anlegen.p_v_initialisieren();
 
 
-                        l_frm_datensatz_anlegen.p_eingabe = Convert.ToString("1");
-                        l_frm_datensatz_anlegen.p_meldung = Convert.ToString("Datensätze anlegen : ");
+                        l_frm_datensatz_anlegen.p_eingabe = "1";
+                        l_frm_datensatz_anlegen.p_meldung = "Datensätze anlegen : ";
                         l_frm_datensatz_anlegen.p_titeltext = Convert.ToString(cls_statics.p_eigenschaften.p_programm_version);
                         l_frm_datensatz_anlegen.p_true_type_font = true;
 
@@ -292,8 +292,8 @@ namespace ns_gartaria
                         l_frm_datensatz_anlegen.p_v_initialisieren();
 
 
-                        l_frm_datensatz_anlegen.p_eingabe = Convert.ToString("1");
-                        l_frm_datensatz_anlegen.p_meldung = Convert.ToString("Datensätze anlegen : ");
+                        l_frm_datensatz_anlegen.p_eingabe = "1";
+                        l_frm_datensatz_anlegen.p_meldung = "Datensätze anlegen : ";
                         l_frm_datensatz_anlegen.p_titeltext = Convert.ToString(cls_statics.p_eigenschaften.p_programm_version);
                         l_frm_datensatz_anlegen.p_true_type_font = true;
 
@@ -510,7 +510,7 @@ namespace ns_gartaria
                     l_int_anz_primary_keys = 0;
                     l_int_anz_primary_keys = Convert.ToInt32(l_fb_tabelle_basis.p_fb_primary_keys.Count);
 
-                    cls_statics.p_eigenschaften.p_dummy = Convert.ToString("hier nicht");
+                    cls_statics.p_eigenschaften.p_dummy = "hier nicht";
 
                     l_position = l_position + 1;
                     if (l_int_anz_primary_keys == 0)
@@ -2696,7 +2696,7 @@ namespace ns_gartaria
                         l_int = Convert.ToInt32(l_fb_tabelle_basis.p_fb_primary_keys.Count);
                     }
 
-                    cls_statics.p_eigenschaften.p_dummy = Convert.ToString("hier nicht");
+                    cls_statics.p_eigenschaften.p_dummy = "hier nicht";
 
                     l_position = l_position + 1;
                     if (l_int == 0)
