@@ -101,7 +101,7 @@ namespace ns_gartaria
                         }
 
 
-                        l_string = Convert.ToString(string.Empty);
+                        l_string = string.Empty;
                         l_string = Convert.ToString(l_frm_datensatz_anlegen.p_eingabe);
 
 
@@ -238,7 +238,7 @@ namespace ns_gartaria
                     if (l_int > 0)
                     {
 
-                        l_string = Convert.ToString(string.Empty);
+                        l_string = string.Empty;
                         l_string = Convert.ToString(pc_txt.tabelle_aenderungen_uebernehmen);
 
 
@@ -315,7 +315,7 @@ namespace ns_gartaria
                         }
 
 
-                        l_string = Convert.ToString(string.Empty);
+                        l_string = string.Empty;
                         l_string = Convert.ToString(l_frm_datensatz_anlegen.p_eingabe);
 
 
@@ -632,7 +632,7 @@ namespace ns_gartaria
                             l_cls_fb_primary_key_spalte = l_cls_fb_primary_key.p_fb_spalte_liste[Convert.ToInt32(l_int_for2)];
 
 
-                            l_string = Convert.ToString(string.Empty);
+                            l_string = string.Empty;
                             l_string = cls_texte.p_f_format(new object[] { "SELECT MAX(\"{1}\") FROM \"{0}\";"
                                                                          , l_fb_tabelle_basis.p_name
                                                                          , l_cls_fb_primary_key_spalte.p_fb_spalte.p_ColumnName });
@@ -856,7 +856,7 @@ namespace ns_gartaria
                     }
 
 
-                    l_string = Convert.ToString(string.Empty);
+                    l_string = string.Empty;
                     l_string = cls_texte.p_f_format(new object[] { "INSERT INTO \"{0}\" DEFAULT VALUES;"
                                                                  , l_fb_tabelle_basis.p_name });
 
@@ -1066,7 +1066,7 @@ namespace ns_gartaria
                     }
 
 
-                    l_string_query = Convert.ToString(string.Empty);
+                    l_string_query = string.Empty;
                     l_string_query = string.Format("INSERT INTO \"{0}\" DEFAULT VALUES;", Convert.ToString(l_fb_tabelle_basis.p_name));
 
                     l_cls_fbc_dt_fbtables.CommandText = Convert.ToString(l_string_query);
@@ -1141,7 +1141,7 @@ namespace ns_gartaria
 
                     if (l_bool_query_executed == false)
                     {
-                        l_string = Convert.ToString(string.Empty);
+                        l_string = string.Empty;
                         l_string += pc_txt.fehler_beim_ausfuehren_sql_string;
                         cls_msgbox.p_f_frm_msgbox_warnung_ok(l_string
                                                              , true
@@ -1367,7 +1367,7 @@ namespace ns_gartaria
                         l_s_tabelle = Convert.ToString(l_fb_tabelle_basis.p_name);
 
 
-                        l_string_query = Convert.ToString(string.Empty);
+                        l_string_query = string.Empty;
                         l_string_query = string.Format("SELECT MAX(\"{1}\") FROM \"{0}\";"
                                                           , Convert.ToString(l_s_tabelle)
                                                           , Convert.ToString(l_string_key_spalte));
@@ -2099,7 +2099,7 @@ namespace ns_gartaria
                                     l_frm_columnordinal = l_frm_columnordinal + 1;
 
 
-                                    l_s_query = Convert.ToString(string.Empty);
+                                    l_s_query = string.Empty;
                                     l_s_query
                                             = cls_texte.p_f_format(new object[] { "ALTER TABLE \"{0}\" ALTER \"{1}\" POSITION {2};"
                                                                                 , l_frm_dgv.p_fb_tabelle_basis.p_name
@@ -2365,7 +2365,7 @@ namespace ns_gartaria
                     l_stringBuilder.Append(value: ";");
 
 
-                    l_string = Convert.ToString(string.Empty);
+                    l_string = string.Empty;
                     l_string = Convert.ToString(l_stringBuilder.ToString());
 
 
@@ -2475,7 +2475,7 @@ namespace ns_gartaria
                 {
 
 
-                    l_string_query = Convert.ToString(string.Empty);
+                    l_string_query = string.Empty;
                     l_string_query = cls_texte.p_f_format(new object[] { "SELECT * FROM \"{0}\";"
                                                                        , l_fb_tabelle_basis.p_name });
 
