@@ -941,7 +941,11 @@ namespace ns_gartaria
                     sb_sb.Append(" (");
 
                     s_ergebnis = string.Empty;
+                    // The changed column names are joined as A", "B and the parameters as @A, @B;
+                    // each list ends with ", ", which the Substring calls below cut off.
+                    s_ergebnis = string.Join("\", \"", s_a_spalten_name_sql_string) + ", ";
                     s_text = string.Empty;
+                    s_text = "@" + string.Join(", @", s_a_spalten_name_sql_string) + ", ";
                     if (cls_statics.p_eigenschaften.p_stop) break;
 
                     sb_sb.Append("\"");
