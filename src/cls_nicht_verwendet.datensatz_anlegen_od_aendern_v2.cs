@@ -1492,14 +1492,15 @@ namespace ns_gartaria
 
             #region Rollback
 
-            // Rolls back when `l_bool_Return` holds false, a transaction was opened, and that
+            // Rolls back when `l_bool_Return` holds false, a transaction was opened and is still
+            // open (its Connection is null once the writer committed or rolled it back), and that
             // transaction's isolation level is not ReadCommitted. `l_bool_Return` holds the result
             // of whichever helper call ran last before the loop ended.
             if (l_bool_Return == false)
             {
                 if (l_transaction != null)
                 {
-                    if (l_transaction.IsolationLevel != IsolationLevel.ReadCommitted)
+                    if (l_transaction.IsolationLevel != IsolationLevel.ReadCommitted && l_transaction.Connection != null)
                     {
                         l_transaction.Rollback();
 
@@ -1510,7 +1511,7 @@ namespace ns_gartaria
 
             if (l_transaction != null)
             {
-                if (l_transaction.IsolationLevel != IsolationLevel.ReadCommitted)
+                if (l_transaction.IsolationLevel != IsolationLevel.ReadCommitted && l_transaction.Connection != null)
                 {
                     l_transaction.Rollback();
 
