@@ -321,9 +321,10 @@ namespace ns_gartaria
                         //
                         j = 0;
                         // Nested scan: for each key and each of its columns, search the grid's
-                        // data columns for the same name. The flag becomes true at the first name
-                        // that matches, and every loop then breaks. Example: key columns ID and
-                        // POS against grid columns ID and NAME set the flag at ID.
+                        // data columns for the same name. The flag is cleared for each key column
+                        // and set when its name matches; the first key column without a match
+                        // breaks every loop. Example: key columns ID and POS against grid columns
+                        // ID and NAME leave the flag false at POS.
                         j = l_fb_tabelle.p_fb_primary_keys.Count;
                         for (i = 0; i < j; i++)
                         {
@@ -339,6 +340,7 @@ namespace ns_gartaria
                                 l_fb_primary_spalte = null;
                                 l_fb_primary_spalte = l_fb_primary_key.p_fb_spalte_liste[z];
                                 //
+                                l_prim_key_vorhanden = false;
                                 a = 0;
                                 // The names come from the data table of the form's own table, the
                                 // view, while the key columns come from the base table found
@@ -366,8 +368,8 @@ namespace ns_gartaria
                                     // ... hier beenden
                                     break;
                                 }
-                                // wenn Primarykey gefunden...
-                                if (l_prim_key_vorhanden == true)
+                                // wenn PrimaryKey Spalte fehlt...
+                                if (l_prim_key_vorhanden == false)
                                 {
                                     // ... Schleife beenden
                                     break;
@@ -381,8 +383,8 @@ namespace ns_gartaria
                                 // ... hier beenden
                                 break;
                             }
-                            // wenn Primarykey gefunden...
-                            if (l_prim_key_vorhanden == true)
+                            // wenn PrimaryKey Spalte fehlt...
+                            if (l_prim_key_vorhanden == false)
                             {
                                 // ... Schleife beenden
                                 break;
@@ -396,14 +398,15 @@ namespace ns_gartaria
                         {
                             break;
                         }
-                        // wenn kein Primarykey vorhanden...
+                        // wenn nicht alle PrimaryKey Spalten vorhanden...
                         if (l_prim_key_vorhanden == false)
                         {
                             // ... Meldung
                             l_text = string.Empty;
                             l_text = "Die Abfrage enthält nicht alle PrimaryKey Spalten der Basis Tabelle.";
-                            // The warning comes before the critical stop, so when no key column of
-                            // the base table is in the grid the user is told why nothing is saved.
+                            // The warning comes before the critical stop, so when a key column of
+                            // the base table is missing from the grid the user is told why nothing
+                            // is saved.
                             cls_msgbox.p_f_frm_msgbox_warnung_ok(l_text, true, null);
                         }
                         //
