@@ -1100,7 +1100,7 @@ namespace ns_gartaria
                     break;
                 }
 
-                if (!cls_statics.p_eigenschaften.p_fb_datentypen_char.Contains(l_FbDbType))
+                if (!cls_statics.p_eigenschaften.p_fb_datentypen_char_text.Contains(l_FbDbType))
                 {
                     break;
                 }
@@ -1117,10 +1117,9 @@ namespace ns_gartaria
                 }
                 
 
-                // Both straight and typographic apostrophes are doubled, so that it's gives
+                // Straight apostrophes, the literal's delimiter, are doubled, so that it's gives
                 // 'it''s', .
                 l_wert_string = l_wert_string.Replace("'", "''");
-                l_wert_string = l_wert_string.Replace("’", "’’");
 
                 Lv_wert_string_f = string.Empty;
                 Lv_wert_string_f += "'";
