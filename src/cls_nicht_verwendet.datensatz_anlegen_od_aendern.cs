@@ -735,10 +735,10 @@ namespace ns_gartaria
                         if (cls_statics.p_eigenschaften.p_en_aktuelle_programm_funktion ==
                             pc_enum.programm_funktion.datensatz_anlegen)
                         {
-                            // For an INSERT, VarChar and Text values are built by
+                            // For an INSERT, Char, VarChar and Text values are built by
                             // niv_pr_f_char_varchar. The result is appended directly after the
                             // previous fragment, with no column name.
-                            if (l_typ == FbDbType.VarChar || l_typ == FbDbType.Text) // ok
+                            if (l_typ == FbDbType.VarChar || l_typ == FbDbType.Char || l_typ == FbDbType.Text) // ok
                             {
                                 if (cls_statics.p_eigenschaften.p_en_aktuelle_programm_funktion ==
                                     pc_enum.programm_funktion.datensatz_aendern)
