@@ -218,7 +218,7 @@ namespace ns_gartaria
             lfrm_anfrage.p_lbl_meldung_weisser_hintergrund = true;
             lfrm_anfrage.p_meldung = l_meldung;
             lfrm_anfrage.p_position_berechnen = false;
-            lfrm_anfrage.p_std_buttons = pc_enum.button_modus.ok;
+            lfrm_anfrage.p_std_buttons = pc_enum.button_modus.ok_abbrechen;
             lfrm_anfrage.p_symbol_anzeigen = false;
             lfrm_anfrage.p_symbol_bitmap = null;
             lfrm_anfrage.p_symbol_icon = SystemIcons.Question;

@@ -25,5 +25,28 @@ namespace ns_gartaria.tests
 
             Assert.Equal(new[] { DialogResult.No, DialogResult.OK, DialogResult.Cancel }, l_ergebnisse);
         }
+
+        [Fact]
+        public void ok_abbrechen_frage_zeigt_abbrechen_und_gibt_cancel_zurueck()
+        {
+            string l_ini = test_basis.p_f_ini_schreiben("msgbox_anfrage");
+            string l_knopf = null;
+            DialogResult l_ergebnis = DialogResult.None;
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                // the user clicks Abbrechen with the mouse; a dialog without it is closed
+                test_basis.p_v_bei_form<frm_anfrage>(f =>
+                {
+                    Button l_btn = test_basis.p_f_control<Button>(f, "btn_beenden");
+                    l_knopf = l_btn.Visible ? l_btn.Text : "kein Abbrechen";
+                    if (!l_btn.Visible || test_basis.p_f_knopf_klicken(f, l_btn) != null) f.Close();
+                });
+                l_ergebnis = cls_msgbox.p_f_msgbox_mb_question_ok_cancel("Ohne Primary Key importieren?", false);
+            });
+
+            Assert.Equal("Abbrechen", l_knopf);
+            Assert.Equal(DialogResult.Cancel, l_ergebnis);
+        }
     }
 }
