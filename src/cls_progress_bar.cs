@@ -272,6 +272,7 @@ namespace ns_gartaria {
             #region Variablen
             #region Vorbelegung
             pr_worker = null;
+            p_progress_bar_stop = false;
             #endregion
             #region Variablen
             #region Task
@@ -461,7 +462,6 @@ namespace ns_gartaria {
                     break;
                 }
                 #endregion
-                p_progress_bar_stop = false;
                 pr_frm_progress_bar.ShowDialog();
                 #endregion
                 #endregion
