@@ -91,7 +91,8 @@ namespace ns_gartaria
     private bool pr_datenausgabe { get; set; } = false;
     /// <summary>
     /// Set by the replace methods while they rewrite tb_sql_code.Text, so TextChanged skips
-    /// history, caption reset and message clearing for those edits.
+    /// history, caption reset and message clearing for those edits; the replace methods then store
+    /// the replaced text and reset the caption themselves.
     /// </summary>
     private bool pr_text_changed_nicht_ausfuehren { get; set; } = false;
     #endregion _prs
@@ -920,8 +921,10 @@ namespace ns_gartaria
         cls_try.p_f_err(ex, true, true, false, string.Format("{0}", intZaehler));
       }
 
-      // The statement that runs is the replaced text (TextChanged is muted here).
+      // The statement that runs is the replaced text, and the next click tests it again as after any edit
+      // (TextChanged is muted here).
       p_sql_string = tb_sql_code.Text;
+      btn_ok.Text = "Ausführen";
 
       if (intFindIndex >= 0)
       {
@@ -954,9 +957,9 @@ namespace ns_gartaria
         intSelectStart = tb_sql_code.SelectionStart;
 
         tb_sql_code.Text = tb_sql_code.Text.Replace(l_suchen_nach, l_ersetzen_durch); // ersetzen
-        tb_sql_code.Text = tb_sql_code.Text.Replace(l_suchen_nach, l_ersetzen_durch); // falls mehrmals auf alle ersetzen geklickt wird
 
         p_sql_string = tb_sql_code.Text;
+        btn_ok.Text = "Ausführen";
         tb_sql_code.SelectionStart = intSelectStart;
       }
       catch (Exception ex)

@@ -260,6 +260,77 @@ namespace ns_gartaria.tests
             Assert.Equal("2|2", string.Join("|", test_basis.p_f_abfrage(l_db_datei, "SELECT A, B FROM T1").Rows[0].ItemArray));
         }
 
+        /// <summary>
+        /// "Suchen und ersetzen ..." from the SQL box's menu (right-click): both texts given, one button clicked and the
+        /// dialog closed, on the dialog's own thread.
+        /// </summary>
+        private static void pr_v_suchen_und_ersetzen(frm_direkteingabe l_de, string l_suchen_nach, string l_ersetzen_durch, string l_knopf)
+        {
+            ContextMenuStrip l_cms = l_de.p_tb_sql_code.ContextMenuStrip;
+            pr_v_maus_und_tasten(l_de.p_tb_sql_code, 3);
+            Assert.True(test_basis.p_f_warten_bis(() => l_cms.Visible, 10), "Kontextmenü");
+            ((ToolStripMenuItem)l_cms.Items["suchen_und_ersetzen"]).PerformClick();
+            l_cms.Close();
+            Assert.True(test_basis.p_f_warten_bis(() => Application.OpenForms.OfType<frm_suchen_und_ersetzen>().Any(f => f.Visible), 10));
+            frm_suchen_und_ersetzen l_su = Application.OpenForms.OfType<frm_suchen_und_ersetzen>().Single();
+            l_su.BeginInvoke((Action)(() =>
+            {
+                test_basis.p_f_control<TextBox>(l_su, "tb_suchen_nach").Text = l_suchen_nach;
+                test_basis.p_f_control<TextBox>(l_su, "tb_ersetzen_durch").Text = l_ersetzen_durch;
+                test_basis.p_f_control<Button>(l_su, l_knopf).PerformClick();
+                test_basis.p_f_control<Button>(l_su, "btn_beenden").PerformClick();
+            }));
+            Assert.True(test_basis.p_f_warten_bis(() => !Application.OpenForms.OfType<frm_suchen_und_ersetzen>().Any() && l_de.Enabled, 10));
+        }
+
+        /// <summary>
+        /// A tested statement changed by "Ersetzen": the button reads Ausführen again, so the next click tests the
+        /// replaced statement instead of committing it untested.
+        /// </summary>
+        [Fact]
+        public void ersetzen_nach_testlauf_testet_erneut()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("direkt_ersetzen_test", "CREATE TABLE T1 (A INTEGER)");
+            string l_ini = test_basis.p_f_ini_schreiben("direkt_ersetzen_test", l_db_datei);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_direkteingabe l_de = pr_f_direktfenster(csv_tests.p_f_db_oeffnen());
+                Button l_ok = test_basis.p_f_control<Button>(l_de, "btn_ok");
+                test_basis.p_f_control<CheckBox>(l_de, "cb_test_modus").Checked = true;
+                pr_v_ausfuehren(l_de, "INSERT INTO T1 VALUES (5)");
+                Assert.Equal("Festschreiben", l_ok.Text);
+
+                pr_v_suchen_und_ersetzen(l_de, "5", "6", "btn_naechstes_ersetzen");
+                Assert.Equal("INSERT INTO T1 VALUES (6)", l_de.p_tb_sql_code.Text);
+                Assert.Equal("Ausführen", l_ok.Text);
+                l_ok.PerformClick();
+                Assert.Equal("Festschreiben", l_ok.Text);
+            });
+
+            Assert.Equal(0L, test_basis.p_f_wert(l_db_datei, "SELECT COUNT(*) FROM T1"));
+        }
+
+        /// <summary>"Alle ersetzen" with a replacement that holds the search text replaces once: 5 by 55 gives 55.</summary>
+        [Fact]
+        public void alle_ersetzen_ersetzt_einmal()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("direkt_alle_ersetzen", "CREATE TABLE T1 (A INTEGER)");
+            string l_ini = test_basis.p_f_ini_schreiben("direkt_alle_ersetzen", l_db_datei);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_direkteingabe l_de = pr_f_direktfenster(csv_tests.p_f_db_oeffnen());
+                l_de.p_tb_sql_code.Text = "INSERT INTO T1 VALUES (5)";
+                pr_v_suchen_und_ersetzen(l_de, "5", "55", "btn_alle_ersetzen");
+                Assert.Equal("INSERT INTO T1 VALUES (55)", l_de.p_tb_sql_code.Text);
+                test_basis.p_f_control<Button>(l_de, "btn_ok").PerformClick();
+                Assert.Equal("Die Ausführung war erfolgreich.", pr_f_meldung(l_de));
+            });
+
+            Assert.Equal(55L, test_basis.p_f_wert(l_db_datei, "SELECT SUM(A) FROM T1"));
+        }
+
         /// <summary>A click on the tick box of a grid row, as the mouse gives it.</summary>
         private static void pr_v_haken_klicken(DataGridView l_dgv, int l_zeile)
         {
