@@ -25,12 +25,12 @@ namespace ns_gartaria
     #region variablen + controls
     #region charisma
     /// <summary>
-    /// Null, empty or unchanged values are ignored, so the last non-empty statement is kept. Each
+    /// Null or empty values clear the statement (an empty box runs nothing) and unchanged values are ignored. Each
     /// accepted value is appended to the history list, which p_f_initialisieren creates. Writing
     /// tb_sql_code.Text raises TextChanged, which assigns the same text back and stops at the
     /// equality check, so there is no loop.
     /// </summary>
-    internal string p_sql_string { get { return pr_sql_string; } set { if (string.IsNullOrEmpty(value)) { return; } if (pr_sql_string == value) { return; } pr_liste_sql_string.Add(value); pr_sql_string = value; tb_sql_code.Text = value; p_meldung = string.Empty; } }
+    internal string p_sql_string { get { return pr_sql_string; } set { if (string.IsNullOrEmpty(value)) { pr_sql_string = value; return; } if (pr_sql_string == value) { return; } pr_liste_sql_string.Add(value); pr_sql_string = value; tb_sql_code.Text = value; p_meldung = string.Empty; } }
 
     /// <summary>
     /// Builds the caption as program title, " - " and the value; e.g. P and V give "P - V". Load

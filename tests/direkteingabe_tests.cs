@@ -331,6 +331,32 @@ namespace ns_gartaria.tests
             Assert.Equal(55L, test_basis.p_f_wert(l_db_datei, "SELECT SUM(A) FROM T1"));
         }
 
+        /// <summary>
+        /// After "Ganzen Text löschen" the box is empty, and Ausführen runs nothing: the statement run before does not
+        /// run a second time.
+        /// </summary>
+        [Fact]
+        public void ausfuehren_nach_text_loeschen_wiederholt_nichts()
+        {
+            string l_db_datei = test_basis.p_f_datenbank_anlegen("direkt_leer", "CREATE TABLE T1 (A INTEGER)");
+            string l_ini = test_basis.p_f_ini_schreiben("direkt_leer", l_db_datei);
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_direkteingabe l_de = pr_f_direktfenster(csv_tests.p_f_db_oeffnen());
+                pr_v_ausfuehren(l_de, "INSERT INTO T1 VALUES (5)");
+                ContextMenuStrip l_cms = l_de.p_tb_sql_code.ContextMenuStrip;
+                pr_v_maus_und_tasten(l_de.p_tb_sql_code, 3);
+                Assert.True(test_basis.p_f_warten_bis(() => l_cms.Visible, 10), "Kontextmenü");
+                ((ToolStripMenuItem)l_cms.Items["loeschen_alles"]).PerformClick();
+                l_cms.Close();
+                Assert.Equal(string.Empty, l_de.p_tb_sql_code.Text);
+                test_basis.p_f_control<Button>(l_de, "btn_ok").PerformClick();
+            });
+
+            Assert.Equal(1L, test_basis.p_f_wert(l_db_datei, "SELECT COUNT(*) FROM T1"));
+        }
+
         /// <summary>A click on the tick box of a grid row, as the mouse gives it.</summary>
         private static void pr_v_haken_klicken(DataGridView l_dgv, int l_zeile)
         {
