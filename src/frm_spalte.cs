@@ -1461,7 +1461,10 @@ namespace ns_gartaria
             l_int_provider_type = 0;
             // The provider type number decides further down whether precision and scale are
             // required.
-            l_int_provider_type = Convert.ToInt32(l_str_provider_type);
+            if (!string.IsNullOrEmpty(l_str_provider_type))
+            {
+                l_int_provider_type = Convert.ToInt32(l_str_provider_type);
+            }
 
             if (string.IsNullOrEmpty(l_str_provider_type))
             {

@@ -66,6 +66,26 @@ namespace ns_gartaria.tests
         }
 
         [Fact]
+        public void spalte_hinzufuegen_mit_leerem_provider_typ_laesst_ok_aus()
+        {
+            tabelle_tests.p_v_mit_datenbank("sp_ohne_provider", pr_t1, (l_db, l_frm) =>
+            {
+                TreeNode l_tn = p_f_aufklappen(l_frm, "T1");
+                bool l_ok_an = true;
+                test_basis.p_v_bei_form<frm_spalte>(f =>
+                {
+                    // read-only for the user: emptied as the dialog's own writes do, through its change handler
+                    test_basis.p_f_control<TextBox>(f, "tb_fb_provider_type").Text = string.Empty;
+                    l_ok_an = test_basis.p_f_control<Button>(f, "btn_ok").Enabled;
+                    test_basis.p_f_control<Button>(f, "btn_beenden").PerformClick();
+                });
+                typeof(frm_datenbank).GetMethod("pr_v_linker_maus_button_double_click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(l_frm, new object[] { l_tn.Nodes["Spalte hinzufügen ..."] });
+                Assert.True(test_basis.p_f_warten_bis(() => !Application.OpenForms.OfType<frm_spalte>().Any()));
+                Assert.False(l_ok_an);
+            });
+        }
+
+        [Fact]
         public void spalte_aendern_aendert_typ_default_und_not_null()
         {
             tabelle_tests.p_v_mit_datenbank("sp_aendern", pr_t1, (l_db, l_frm) =>
