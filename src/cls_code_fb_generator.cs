@@ -396,11 +396,11 @@ namespace ns_gartaria
 
                         fb_spalte_name = string.Empty;
                         fb_spalte_name = arr_fb_generator[1];
-                        cls_fb_generator.p_fb_tabellen_name = fb_spalte_name;
+                        cls_fb_generator.p_fb_tabellen_name = fb_tabellen_name;
 
                         fb_automatisch_statement = string.Empty;
                         fb_automatisch_statement = arr_fb_generator[2];
-                        cls_fb_generator.p_fb_spalte_name = fb_automatisch_statement;
+                        cls_fb_generator.p_fb_spalte_name = fb_spalte_name;
                     }
 
                     l_fb_datenbank.p_fb_generatoren.Add(cls_fb_generator);

@@ -237,6 +237,21 @@ namespace ns_gartaria.tests
         }
 
         [Fact]
+        public void generatoren_einlesen_teilt_den_namen_in_tabelle_und_spalte()
+        {
+            string l_db = test_basis.p_f_datenbank_anlegen("vgt_generator_name",
+                "CREATE TABLE T1 (ID INTEGER NOT NULL PRIMARY KEY)",
+                "CREATE SEQUENCE T1_ID_GEN");
+            objektbaum_hilfe.p_v_mit_datenbank(l_db, l_frm =>
+            {
+                cls_fb_datenbank l_fb_datenbank = cls_statics.p_eigenschaften.p_fb_datenbanken.Single();
+                Assert.True(cls_code_fb_generator.p_f_fb_generatoren_einlesen(l_fb_datenbank, null, true));
+                cls_fb_generator l_generator = l_fb_datenbank.p_fb_generatoren.Single(g => g.p_name == "T1_ID_GEN");
+                Assert.Equal(new[] { "T1", "ID" }, new[] { l_generator.p_fb_tabellen_name, l_generator.p_fb_spalte_name });
+            });
+        }
+
+        [Fact]
         public void trigger_loeschen_droppt_den_trigger_und_seine_knoten()
         {
             string l_db = pr_f_datenbank("vgt_trigger_loeschen");
