@@ -4140,8 +4140,6 @@ namespace ns_gartaria
                 cls_loggen.p_v_meldung_loggen ( "Datenbank Backup erstellen ..." );
                 l_process_argument_01 = string.Empty;
                 l_process_argument_01 += " -B -T -V -Z ";
-                l_process_argument_01 = l_process_argument_01 + " -user " + "\"" + "SYSDBA" + "\"";
-                l_process_argument_01 = l_process_argument_01 + " -password " + "\"" + "masterkey" + "\"";
                 l_process_argument_01 = l_process_argument_01 + " " + "\"" + l_db_datei_info.FullName + "\"";
                 l_process_argument_01 = l_process_argument_01 + " " + "\"" + l_fbk_datei_info.FullName + "\"";
 
@@ -4152,6 +4150,8 @@ namespace ns_gartaria
                 l_process_gbak_01.StartInfo.RedirectStandardOutput = true;
                 l_process_gbak_01.StartInfo.CreateNoWindow = true;
                 l_process_gbak_01.StartInfo.UseShellExecute = false;
+                l_process_gbak_01.StartInfo.EnvironmentVariables [ "ISC_USER" ] = p_fb_connection_string_builder.UserID;
+                l_process_gbak_01.StartInfo.EnvironmentVariables [ "ISC_PASSWORD" ] = p_fb_connection_string_builder.Password;
 
                 try
                 {

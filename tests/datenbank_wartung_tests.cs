@@ -63,6 +63,38 @@ namespace ns_gartaria.tests
             Assert.Equal("Erster", test_basis.p_f_wert(l_zurueck, "SELECT NAME FROM KUNDEN WHERE ID = 1"));
         }
 
+        /// <summary>The test ini with the login NAME / geheim1 instead of SYSDBA / masterkey.</summary>
+        private static string pr_f_ini_mit_anmeldung(string l_name, string l_db, string l_anwender)
+        {
+            string l_ini = test_basis.p_f_ini_schreiben(l_name, l_db);
+            File.WriteAllText(l_ini, File.ReadAllText(l_ini).Replace("NAME=" + test_basis.p_user, "NAME=" + l_anwender).Replace("PASSWORT=" + test_basis.p_passwort, "PASSWORT=geheim1"));
+            return l_ini;
+        }
+
+        [Fact]
+        public void backup_erstellen_laeuft_mit_der_anmeldung_der_datenbank()
+        {
+            // registered with a user who is not the owner: Firebird gives that login no backup
+            const string l_anwender = "DB_B_BACKUPANWENDER";
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_backup_anwender", pr_tabelle, pr_daten);
+            string l_ini = pr_f_ini_mit_anmeldung("wartung_backup_anwender", l_db, l_anwender);
+            test_basis.p_v_ausfuehren(l_db, "CREATE OR ALTER USER " + l_anwender + " PASSWORD 'geheim1'");
+            try
+            {
+                test_basis.p_v_im_programm(l_ini, l_frm =>
+                {
+                    pr_f_db_waehlen(l_frm, l_db);
+                    pr_v_menue_klicken(l_frm.p_ml_fb_datenbanken, "Datenbanken", "Datenbank Backup erstellen");
+                });
+            }
+            finally
+            {
+                test_basis.p_v_ausfuehren(l_db, "DROP USER " + l_anwender);
+            }
+            Assert.Contains("Beim Erstellen des Datenbank Backup ist ein Fehler aufgetreten.", test_basis.p_liste_meldungen);
+            Assert.DoesNotContain(test_basis.p_liste_meldungen, m => m.Contains("erfolgreich erstellt"));
+        }
+
         /// <summary>Opens the registered database as the program does after the Lite check and returns it with its window.</summary>
         private static cls_fb_datenbank pr_f_db_oeffnen(frm_datenbanken l_frm, string l_datei)
         {
