@@ -436,10 +436,6 @@ using System.Windows.Forms;
                 //  Backup der Datenbank
                 str_text = string.Empty;
                 str_text += backup;
-                str_text += " -" + "user" + " ";
-                str_text += "\"" + "SYSDBA" + "\"";
-                str_text += " -" + "password" + " ";
-                str_text += "\"" + "masterkey" + "\"";
                 str_text += " ";
                 str_text += "\"" + pr_fb_datenbank.p_db_datei_info.FullName + "\"";
                 str_text += " ";
@@ -453,6 +449,8 @@ using System.Windows.Forms;
                 process.StartInfo.RedirectStandardOutput = true;
                 process.StartInfo.CreateNoWindow = true;
                 process.StartInfo.UseShellExecute = false;
+                process.StartInfo.EnvironmentVariables["ISC_USER"] = pr_fb_datenbank.p_fb_connection_string_builder.UserID;
+                process.StartInfo.EnvironmentVariables["ISC_PASSWORD"] = pr_fb_datenbank.p_fb_connection_string_builder.Password;
                 try
                 {
                     FehlerNr = checked(FehlerNr + 1);
@@ -504,10 +502,6 @@ using System.Windows.Forms;
                 //  Erstellen der Datenbank
                 str_text = string.Empty;
                 str_text += restore;
-                str_text += " -" + "user" + " ";
-                str_text += "\"" + "SYSDBA" + "\"";
-                str_text += " -" + "password" + " ";
-                str_text += "\"" + "masterkey" + "\"";
                 str_text += " -P " + fb_datenbank_neu.p_fb_page_size;
                 str_text += " ";
                 str_text += "\"" + fbk_datei + "\"";
@@ -522,6 +516,8 @@ using System.Windows.Forms;
                 process.StartInfo.RedirectStandardOutput = true;
                 process.StartInfo.CreateNoWindow = true;
                 process.StartInfo.UseShellExecute = false;
+                process.StartInfo.EnvironmentVariables["ISC_USER"] = fb_datenbank_neu.p_fb_connection_string_builder.UserID;
+                process.StartInfo.EnvironmentVariables["ISC_PASSWORD"] = fb_datenbank_neu.p_fb_connection_string_builder.Password;
                 try
                 {
                     FehlerNr = checked(FehlerNr + 1);
@@ -562,6 +558,10 @@ using System.Windows.Forms;
                 catch (ObjectDisposedException Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
                 catch (Exception Exception) { cls_try.p_f_err(Exception, true, true, false, string.Format("{0}", FehlerNr)); }
                 ZeilenNr = checked(ZeilenNr + 1); if (!aktion_ok)
+                {
+                    cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
+                } if (cls_statics.p_eigenschaften.p_stop) { break; }
+                ZeilenNr = checked(ZeilenNr + 1); if (exit_code != 0)
                 {
                     cls_statics.p_eigenschaften.p_stop = cls_stop.p_f_err(true, true, false, string.Format("{0}", ZeilenNr));
                 } if (cls_statics.p_eigenschaften.p_stop) { break; }

@@ -297,6 +297,69 @@ namespace ns_gartaria.tests
             Assert.Equal("Erster", test_basis.p_f_wert(l_ziel, "SELECT NAME FROM KUNDEN WHERE ID = 1"));
         }
 
+        /// <summary>Datenbank konvertieren to Firebird 3.0 into the file l_ziel with the page size; waits until the new file is there and the job has ended.</summary>
+        private static void pr_v_konvertieren(frm_datenbanken l_frm, string l_db, string l_ziel, string l_seite)
+        {
+            pr_f_db_waehlen(l_frm, l_db);
+            cls_statics.p_eigenschaften.p_lite_version = false;
+            test_basis.p_v_bei_form<frm_datenbank_anlegen_neu>(f =>
+            {
+                f.p_tb_fb_server_typ.Text = "Embedded";
+                f.p_tb_fb_ods_version.Text = "Firebird 3.0 - ODS 12.0";
+                f.p_tb_fb_datei.Text = l_ziel;
+                f.p_tb_fb_page_size.Text = l_seite;
+                test_basis.p_f_control<Button>(f, "btn_ok").PerformClick();
+            });
+            pr_v_pro_eintrag_ausfuehren(l_frm, "Datenbank konvertieren ... (Pro)", cls_menue_events.p_v_fb_db_konvertieren_click);
+            Assert.True(test_basis.p_f_warten_bis(() => File.Exists(l_ziel) && cls_statics.p_eigenschaften.p_progress_bar == null, 60),
+                        string.Join(" | ", test_basis.p_liste_meldungen));
+            test_basis.p_f_warten_bis(() => test_basis.p_liste_meldungen.Contains("Die Datenbank wurde erfolgreich konvertiert."), 5);
+        }
+
+        [Fact]
+        public void datenbank_konvertieren_legt_die_neue_datenbank_mit_der_anmeldung_an()
+        {
+            // a database of a user other than SYSDBA: the converted one belongs to the same user
+            const string l_anwender = "DB_B_KONVANWENDER";
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_konv_anwender");
+            string l_ziel = Path.Combine(test_basis.p_ordner, "wartung_konv_anwender_neu.fdb");
+            string l_ini = pr_f_ini_mit_anmeldung("wartung_konv_anwender", l_db, l_anwender);
+            test_basis.p_v_ausfuehren(l_db, "CREATE OR ALTER USER " + l_anwender + " PASSWORD 'geheim1'");
+            test_basis.p_v_ausfuehren(l_db, "GRANT CREATE DATABASE TO USER " + l_anwender);
+            FbConnection.DropDatabase(test_basis.p_f_connection_string(l_db));
+            FbConnection.CreateDatabase(new FbConnectionStringBuilder(test_basis.p_f_connection_string(l_db)) { UserID = l_anwender, Password = "geheim1" }.ToString(), 8192, true, false);
+            test_basis.p_v_ausfuehren(l_db, pr_tabelle);
+            if (File.Exists(l_ziel)) File.Delete(l_ziel);
+            foreach (string l_alt in Directory.GetFiles(test_basis.p_ordner, "wartung_konv_anwender.FBK")) File.Delete(l_alt);
+            try
+            {
+                test_basis.p_v_im_programm(l_ini, l_frm => pr_v_konvertieren(l_frm, l_db, l_ziel, "8192"));
+                Assert.Contains("Die Datenbank wurde erfolgreich konvertiert.", test_basis.p_liste_meldungen);
+                Assert.Equal(l_anwender, ((string)test_basis.p_f_wert(l_ziel, "SELECT MON$OWNER FROM MON$DATABASE")).Trim());
+            }
+            finally
+            {
+                test_basis.p_v_ausfuehren(l_db, "REVOKE CREATE DATABASE FROM USER " + l_anwender);
+                test_basis.p_v_ausfuehren(l_db, "DROP USER " + l_anwender);
+            }
+        }
+
+        [Fact]
+        public void datenbank_konvertieren_meldet_keinen_erfolg_wenn_der_restore_abbricht()
+        {
+            // with the smaller page size the key of the index is too long: the restore stops after the data
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_konv_seite", "CREATE TABLE KUNDEN (ID INTEGER NOT NULL PRIMARY KEY, NAME VARCHAR(300) CHARACTER SET UTF8)",
+                "CREATE INDEX IX_KUNDEN_NAME ON KUNDEN (NAME)", pr_daten);
+            string l_ini = test_basis.p_f_ini_schreiben("wartung_konv_seite", l_db);
+            string l_ziel = Path.Combine(test_basis.p_ordner, "wartung_konv_seite_neu.fdb");
+            if (File.Exists(l_ziel)) File.Delete(l_ziel);
+            foreach (string l_alt in Directory.GetFiles(test_basis.p_ordner, "wartung_konv_seite.FBK")) File.Delete(l_alt);
+
+            test_basis.p_v_im_programm(l_ini, l_frm => pr_v_konvertieren(l_frm, l_db, l_ziel, "4096"));
+
+            Assert.DoesNotContain("Die Datenbank wurde erfolgreich konvertiert.", test_basis.p_liste_meldungen);
+        }
+
         [Fact]
         public void ods_version_ermitteln_liest_die_ods_der_datei_und_stellt_die_client_library_ein_lite_verweist_auf_pro()
         {
