@@ -465,11 +465,11 @@ namespace ns_gartaria
                 }
                 else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_ascii)
                 {
-                    l_buffer = null; l_buffer = Encoding.ASCII.GetBytes(rtbox.Text);
+                    l_buffer = null; l_buffer = Encoding.ASCII.GetBytes(tbox.Text);
                 }
                 else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_utf)
                 {
-                    l_buffer = null; l_buffer = Encoding.UTF8.GetBytes(rtbox.Text);
+                    l_buffer = null; l_buffer = Encoding.UTF8.GetBytes(tbox.Text);
                 }
                 else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_convert)
                 {
@@ -796,15 +796,15 @@ namespace ns_gartaria
 
                 if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_default)
                 {
-                    l_buffer = null; l_buffer = Encoding.Default.GetBytes(rtbox.Text);
+                    l_buffer = null; l_buffer = Encoding.Default.GetBytes(tbox.Text);
                 }
                 else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_ascii)
                 {
-                    l_buffer = null; l_buffer = Encoding.ASCII.GetBytes(rtbox.Text);
+                    l_buffer = null; l_buffer = Encoding.ASCII.GetBytes(tbox.Text);
                 }
                 else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_utf)
                 {
-                    l_buffer = null; l_buffer = Encoding.UTF8.GetBytes(rtbox.Text);
+                    l_buffer = null; l_buffer = Encoding.UTF8.GetBytes(tbox.Text);
                 }
                 else if (p_objekt_typ == pc_enum.blob_editor_objekt_typ.tbox_convert)
                 {
@@ -1517,17 +1517,15 @@ namespace ns_gartaria
                         l_dummy_try = l_dummy_try + 1;
                         l_erfolg = false;
 
-                        using (var ms = new MemoryStream(p_binary_buffer))
+                        // The image reads its stream as long as it lives: the stream is not closed here.
+                        try
                         {
-                            try
-                            {
-                                l_image = Image.FromStream(ms);
-                            }
-                            catch (Exception ex)
-                            {
-                                cls_try.p_f_err(ex, true, true, false, l_dummy_try.ToString("0"));
-                                l_erfolg = false;
-                            }
+                            l_image = Image.FromStream(new MemoryStream(p_binary_buffer));
+                        }
+                        catch (Exception ex)
+                        {
+                            cls_try.p_f_err(ex, true, true, false, l_dummy_try.ToString("0"));
+                            l_erfolg = false;
                         }
                         l_erfolg = true;
 

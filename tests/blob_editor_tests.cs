@@ -139,6 +139,65 @@ namespace ns_gartaria.tests
             Assert.Equal("text", test_basis.p_f_wert(l_db, "SELECT NAME FROM T_BLOB WHERE ID = 1"));
         }
 
+        /// <summary>The text edited in the ASCII and the UTF view is what Speichern writes.</summary>
+        [Fact]
+        public void blob_editor_schreibt_den_im_ascii_und_utf_modus_bearbeiteten_text()
+        {
+            string l_ini = pr_f_ini("blob_modus");
+            string l_db = pr_f_datei("blob_modus");
+            object l_utf = null;
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = dgv_spalten_tests.p_f_dgv_oeffnen("T_BLOB", "Daten anzeigen ...");
+                frm_blob_editor l_editor = pr_f_editor_ueber_menue(l_dgv, 0);
+                pr_v_tab(l_editor, "tp_text");
+                test_basis.p_f_control<RadioButton>(l_editor, "rb_txt_utf").PerformClick();
+                l_editor.p_tbox.Text = "Text in UTF";
+                test_basis.p_f_control<Button>(l_editor, "btn_speichern").PerformClick();
+                l_utf = test_basis.p_f_wert(l_db, "SELECT DATEN FROM T_BLOB WHERE ID = 1");
+
+                test_basis.p_f_control<RadioButton>(l_editor, "rb_txt_ascii").PerformClick();
+                l_editor.p_tbox.Text = "Text in ASCII";
+                test_basis.p_f_control<Button>(l_editor, "btn_speichern").PerformClick();
+                l_editor.Close();
+                l_dgv.Close();
+            });
+
+            Assert.Equal("Text in UTF", Encoding.UTF8.GetString((byte[])l_utf));
+            Assert.Equal("Text in ASCII", Encoding.UTF8.GetString((byte[])test_basis.p_f_wert(l_db, "SELECT DATEN FROM T_BLOB WHERE ID = 1")));
+        }
+
+        /// <summary>Export in the text views writes the text shown and edited in the text box.</summary>
+        [Fact]
+        public void blob_editor_exportiert_den_bearbeiteten_text()
+        {
+            string l_ini = pr_f_ini("blob_text_export");
+            string l_ziel = Path.Combine(test_basis.p_ordner, "blob_text_export.txt");
+            string l_default = null;
+
+            test_basis.p_v_im_programm(l_ini, l_frm =>
+            {
+                frm_dgv l_dgv = dgv_spalten_tests.p_f_dgv_oeffnen("T_BLOB", "Daten anzeigen ...");
+                frm_blob_editor l_editor = pr_f_editor_ueber_menue(l_dgv, 0);
+                pr_v_tab(l_editor, "tp_text");
+                l_editor.p_tbox.Text = "Exportierter Text";
+                test_basis.p_v_datei_dialog(l_ziel);
+                test_basis.p_f_control<Button>(l_editor, "btn_export").PerformClick();
+                l_default = File.ReadAllText(l_ziel);
+
+                test_basis.p_f_control<RadioButton>(l_editor, "rb_txt_utf").PerformClick();
+                l_editor.p_tbox.Text = "Exportierter UTF Text";
+                test_basis.p_v_datei_dialog(l_ziel);
+                test_basis.p_f_control<Button>(l_editor, "btn_export").PerformClick();
+                l_editor.Close();
+                l_dgv.Close();
+            });
+
+            Assert.Equal("Exportierter Text", l_default);
+            Assert.Equal("Exportierter UTF Text", File.ReadAllText(l_ziel));
+        }
+
         /// <summary>After the red message of the "Convert" view, which cannot be written, the grid's next message is blue and not bold again.</summary>
         [Fact]
         public void meldung_nach_einer_roten_meldung_ist_wieder_blau()
