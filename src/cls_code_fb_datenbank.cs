@@ -992,6 +992,8 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 pr_e_process.StartInfo.RedirectStandardOutput = true;
                 pr_e_process.StartInfo.CreateNoWindow = true;
                 pr_e_process.StartInfo.UseShellExecute = false;
+                pr_e_process.StartInfo.EnvironmentVariables["ISC_USER"] = l_fb_datenbank.p_fb_connection_string_builder.UserID;
+                pr_e_process.StartInfo.EnvironmentVariables["ISC_PASSWORD"] = l_fb_datenbank.p_fb_connection_string_builder.Password;
 
                 pr_e_bool = false;
                 try {  pr_i_counter_try = checked(pr_i_counter_try + 1); pr_e_bool = false; pr_e_process.Start(); pr_e_bool = true; }
@@ -1006,8 +1008,6 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 pr_e_command = string.Empty;
                 pr_e_command = pr_e_command + "\"" + pr_v_gbak_exe + "\"";
                 pr_e_command = pr_e_command + l_backup_parameter + "";
-                pr_e_command = pr_e_command + " -" + "user" + " " + "\"" + "SYSDBA" + "\""; 
-                pr_e_command = pr_e_command + " -" + "password" + " " + "\"" + "masterkey" + "\"";
                 pr_e_command = pr_e_command + " ";
                 pr_e_command = pr_e_command + "\"" + l_fb_datenbank.p_db_datei_info.FullName + "\"";
                 pr_e_command = pr_e_command + " ";
@@ -1090,6 +1090,8 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 pr_e_process.StartInfo.RedirectStandardOutput = true;
                 pr_e_process.StartInfo.CreateNoWindow = true;
                 pr_e_process.StartInfo.UseShellExecute = false;
+                pr_e_process.StartInfo.EnvironmentVariables["ISC_USER"] = l_fb_datenbank.p_fb_connection_string_builder.UserID;
+                pr_e_process.StartInfo.EnvironmentVariables["ISC_PASSWORD"] = l_fb_datenbank.p_fb_connection_string_builder.Password;
 
                 pr_e_bool = false;
                 try {  pr_i_counter_try = checked(pr_i_counter_try + 1); pr_e_bool = false; pr_e_process.Start(); pr_e_bool = true; }
@@ -1104,8 +1106,6 @@ if (string.IsNullOrEmpty(l_fb_datenbank.p_fb_client_library_ordner))
                 pr_e_command = string.Empty;
                 pr_e_command = pr_e_command + "\"" + pr_v_gbak_exe + "\"";
                 pr_e_command = pr_e_command + l_restore_parameter + "";
-                pr_e_command = pr_e_command + " -" + "user" + " " + "\"" + "SYSDBA" + "\""; 
-                pr_e_command = pr_e_command + " -" + "password" + " " + "\"" + "masterkey" + "\"";
                 pr_e_command = pr_e_command + " ";
                 pr_e_command = pr_e_command + "\"" + pr_v_backup_datei + "\"";
                 pr_e_command = pr_e_command + " ";

@@ -240,6 +240,30 @@ namespace ns_gartaria.tests
         }
 
         [Fact]
+        public void datenbank_bereinigen_laeuft_mit_der_anmeldung_der_datenbank()
+        {
+            // registered with a user who is not the owner: Firebird gives that login no backup, so nothing is rebuilt
+            const string l_anwender = "DB_B_BEREINIGANWENDER";
+            string l_db = test_basis.p_f_datenbank_anlegen("wartung_bereinigen_anwender", pr_tabelle, pr_daten);
+            string l_ini = pr_f_ini_mit_anmeldung("wartung_bereinigen_anwender", l_db, l_anwender);
+            test_basis.p_v_ausfuehren(l_db, "CREATE OR ALTER USER " + l_anwender + " PASSWORD 'geheim1'");
+            try
+            {
+                test_basis.p_v_im_programm(l_ini, l_frm =>
+                {
+                    pr_f_db_waehlen(l_frm, l_db);
+                    pr_v_pro_eintrag_ausfuehren(l_frm, "Datenbank bereinigen (Pro)", cls_menue_events.p_v_fb_db_bereinigen_click);
+                });
+            }
+            finally
+            {
+                test_basis.p_v_ausfuehren(l_db, "DROP USER " + l_anwender);
+            }
+            Assert.DoesNotContain("Die Datenbank wurde erfolgreich bereinigt.", test_basis.p_liste_meldungen);
+            Assert.Equal("Erster", test_basis.p_f_wert(l_db, "SELECT NAME FROM KUNDEN WHERE ID = 1"));
+        }
+
+        [Fact]
         public void datenbank_reparieren_schreibt_die_fehler_der_validierung_in_das_protokoll()
         {
             string l_db = test_basis.p_f_datenbank_anlegen("wartung_reparieren", pr_tabelle, pr_daten);
