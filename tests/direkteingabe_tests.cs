@@ -42,6 +42,16 @@ namespace ns_gartaria.tests
             Assert.True(test_basis.p_f_warten_bis(() => l_xdotool.HasExited, 30));
         }
 
+        /// <summary>The item L_NAME of the SQL box's menu, opened by a right-click into the box.</summary>
+        private static void pr_v_sql_box_menue_klicken(TextBox l_tb, string l_name)
+        {
+            ContextMenuStrip l_cms = l_tb.ContextMenuStrip;
+            pr_v_maus_und_tasten(l_tb, 3);
+            Assert.True(test_basis.p_f_warten_bis(() => l_cms.Visible, 10), "Kontextmenü");
+            ((ToolStripMenuItem)l_cms.Items[l_name]).PerformClick();
+            l_cms.Close();
+        }
+
         private static string pr_f_meldung(frm_direkteingabe l_de)
         {
             return test_basis.p_f_control<TextBox>(l_de, "tb_meldung").Text;
@@ -198,17 +208,10 @@ namespace ns_gartaria.tests
                 cls_fb_datenbank l_db = csv_tests.p_f_db_oeffnen();
                 frm_direkteingabe l_de = pr_f_direktfenster(l_db);
                 TextBox l_tb = l_de.p_tb_sql_code;
-                ContextMenuStrip l_cms = l_tb.ContextMenuStrip;
                 // a right-click into the box shows the program's menu: Mono's own English menu of the text box (kept in
                 // Control.context_menu, which its ContextMenu hides) is gone, else it took the right-click
                 Assert.Null(typeof(Control).GetField("context_menu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(l_tb));
-                Action<string> l_klick = l_name =>
-                {
-                    pr_v_maus_und_tasten(l_tb, 3);
-                    Assert.True(test_basis.p_f_warten_bis(() => l_cms.Visible, 10), "Kontextmenü");
-                    ((ToolStripMenuItem)l_cms.Items[l_name]).PerformClick();
-                    l_cms.Close();
-                };
+                Action<string> l_klick = l_name => pr_v_sql_box_menue_klicken(l_tb, l_name);
 
                 l_tb.Text = "INSERT INTO T1 VALUES (1, 1)";
                 l_tb.Select(0, 7);
@@ -266,11 +269,7 @@ namespace ns_gartaria.tests
         /// </summary>
         private static void pr_v_suchen_und_ersetzen(frm_direkteingabe l_de, string l_suchen_nach, string l_ersetzen_durch, string l_knopf)
         {
-            ContextMenuStrip l_cms = l_de.p_tb_sql_code.ContextMenuStrip;
-            pr_v_maus_und_tasten(l_de.p_tb_sql_code, 3);
-            Assert.True(test_basis.p_f_warten_bis(() => l_cms.Visible, 10), "Kontextmenü");
-            ((ToolStripMenuItem)l_cms.Items["suchen_und_ersetzen"]).PerformClick();
-            l_cms.Close();
+            pr_v_sql_box_menue_klicken(l_de.p_tb_sql_code, "suchen_und_ersetzen");
             Assert.True(test_basis.p_f_warten_bis(() => Application.OpenForms.OfType<frm_suchen_und_ersetzen>().Any(f => f.Visible), 10));
             frm_suchen_und_ersetzen l_su = Application.OpenForms.OfType<frm_suchen_und_ersetzen>().Single();
             l_su.BeginInvoke((Action)(() =>
@@ -345,11 +344,7 @@ namespace ns_gartaria.tests
             {
                 frm_direkteingabe l_de = pr_f_direktfenster(csv_tests.p_f_db_oeffnen());
                 pr_v_ausfuehren(l_de, "INSERT INTO T1 VALUES (5)");
-                ContextMenuStrip l_cms = l_de.p_tb_sql_code.ContextMenuStrip;
-                pr_v_maus_und_tasten(l_de.p_tb_sql_code, 3);
-                Assert.True(test_basis.p_f_warten_bis(() => l_cms.Visible, 10), "Kontextmenü");
-                ((ToolStripMenuItem)l_cms.Items["loeschen_alles"]).PerformClick();
-                l_cms.Close();
+                pr_v_sql_box_menue_klicken(l_de.p_tb_sql_code, "loeschen_alles");
                 Assert.Equal(string.Empty, l_de.p_tb_sql_code.Text);
                 test_basis.p_f_control<Button>(l_de, "btn_ok").PerformClick();
             });
